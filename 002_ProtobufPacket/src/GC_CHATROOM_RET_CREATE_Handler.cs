@@ -1,0 +1,45 @@
+using UnityEngine;
+using ProtobufPacket;
+using Games.Item;
+using Games.Mission;
+using Games.Table;
+using Games.Team;
+using Games.GlobeDefine;
+using Games.Implement;
+using Games.SceneObj;
+using Games.Rank;
+using Games.Relation;
+using Games.Login;
+using Games.Chat;
+using Games.ZHuan;
+using Games.Hotkey;
+using Games.SceneEffect;
+using Games.Char;
+using Games.GameObj;
+using Games.LogicObj;
+using Games.Wings;
+using GameProcedure = Games.Implement.GameProcedure;
+using Games.MiniMap;
+using Games.Guild;
+using Games.Role;
+using Games.CopyScene;
+
+public class GC_CHATROOM_RET_CREATE_Handler
+{    
+    public static void ReceivePacket(GC_CHATROOM_RET_CREATE packet)
+    {
+        // The chat room screen opens only on success and when the local player is now the host.
+        if (packet.result == (int)ChatRoomInfo.CHATROOM_RET_TYPE.Success
+            && GameManager.PlayerDataPool.IsChatRoomHost() == true)
+        {
+            if (ChatRoomController.Instance() == null)
+            {
+                UIManager.ShowUI(UIInfo.ChatRoom);
+            }
+            else
+            {
+                ChatRoomController.Instance().ChangeTab("ChatZone");
+            }
+        }
+    }
+}

@@ -1,0 +1,10 @@
+using Network;
+
+public class GC_FASHION_COLOR_CHANGE_Handler 
+{ 
+    public static void ReceivePacket(ProtobufPacket.GC_FASHION_COLOR_CHANGE packet)
+    {
+        // Called with no null check on FashionInfo.
+        GameManager.PlayerDataPool.FashionInfo.HandlePacket(packet);
+    }		    		  
+}

@@ -1,0 +1,15 @@
+using UnityEngine;
+using Games.GlobeDefine;
+using Games.Item;
+using Games.LogicObj;
+using Games.Table;
+using Games.Events;
+using Games.RelationShip;
+using Games.Doodads;
+
+/// <summary>
+/// A behaviour class that has no members.
+/// </summary>
+public class PetWindow_Fly : MonoBehaviour
+{
+}

@@ -1,0 +1,304 @@
+using SilentOrbit.ProtocolBuffers;
+using System;
+using System.IO;
+
+namespace ProtobufPacket
+{
+	/// <summary>
+	/// Client-to-server message with an approver id (field 1), an agree flag (field 2) and an
+	/// optional report flag (field 3).
+	/// </summary>
+	[global::System.Serializable]
+	public class CG_GUILD_APPROVE_RESERVE
+	{
+		private bool m_isHave_approver;
+		private ulong m_approver;
+
+		public bool has_approver
+		{
+			get
+			{
+				return this.m_isHave_approver;
+			}
+		}
+
+		public ulong approver
+		{
+			get
+			{
+				return this.m_approver;
+			}
+			set
+			{
+				this.m_approver = value;
+				this.m_isHave_approver = true;
+			}
+		}
+
+		private bool m_isHave_isAgree;
+		private int m_isAgree;
+
+		public bool has_isAgree
+		{
+			get
+			{
+				return this.m_isHave_isAgree;
+			}
+		}
+
+		public int isAgree
+		{
+			get
+			{
+				return this.m_isAgree;
+			}
+			set
+			{
+				this.m_isAgree = value;
+				this.m_isHave_isAgree = true;
+			}
+		}
+
+		private bool m_isHave_isReport;
+		private int m_isReport;
+
+		public bool has_isReport
+		{
+			get
+			{
+				return this.m_isHave_isReport;
+			}
+		}
+
+		public int isReport
+		{
+			get
+			{
+				return this.m_isReport;
+			}
+			set
+			{
+				this.m_isReport = value;
+				// Only this field's presence flag changes the output: Serialize writes field 3
+				// only after isReport has been set.
+				this.m_isHave_isReport = true;
+			}
+		}
+
+		public static CG_GUILD_APPROVE_RESERVE Deserialize(Stream stream)
+		{
+			CG_GUILD_APPROVE_RESERVE cg_GUILD_APPROVE_RESERVE = new CG_GUILD_APPROVE_RESERVE();
+			CG_GUILD_APPROVE_RESERVE.Deserialize(stream, cg_GUILD_APPROVE_RESERVE);
+			return cg_GUILD_APPROVE_RESERVE;
+		}
+
+		public static CG_GUILD_APPROVE_RESERVE DeserializeLengthDelimited(Stream stream)
+		{
+			CG_GUILD_APPROVE_RESERVE cg_GUILD_APPROVE_RESERVE = new CG_GUILD_APPROVE_RESERVE();
+			CG_GUILD_APPROVE_RESERVE.DeserializeLengthDelimited(stream, cg_GUILD_APPROVE_RESERVE);
+			return cg_GUILD_APPROVE_RESERVE;
+		}
+
+		public static CG_GUILD_APPROVE_RESERVE DeserializeLength(Stream stream, int length)
+		{
+			CG_GUILD_APPROVE_RESERVE cg_GUILD_APPROVE_RESERVE = new CG_GUILD_APPROVE_RESERVE();
+			CG_GUILD_APPROVE_RESERVE.DeserializeLength(stream, length, cg_GUILD_APPROVE_RESERVE);
+			return cg_GUILD_APPROVE_RESERVE;
+		}
+
+		public static CG_GUILD_APPROVE_RESERVE Deserialize(byte[] buffer)
+		{
+			CG_GUILD_APPROVE_RESERVE cg_GUILD_APPROVE_RESERVE = new CG_GUILD_APPROVE_RESERVE();
+			using (MemoryStream memoryStream = new MemoryStream(buffer))
+			{
+				CG_GUILD_APPROVE_RESERVE.Deserialize(memoryStream, cg_GUILD_APPROVE_RESERVE);
+			}
+			return cg_GUILD_APPROVE_RESERVE;
+		}
+
+		public static CG_GUILD_APPROVE_RESERVE Deserialize(byte[] buffer, CG_GUILD_APPROVE_RESERVE instance)
+		{
+			using (MemoryStream memoryStream = new MemoryStream(buffer))
+			{
+				CG_GUILD_APPROVE_RESERVE.Deserialize(memoryStream, instance);
+			}
+			return instance;
+		}
+
+		public static CG_GUILD_APPROVE_RESERVE Deserialize(Stream stream, CG_GUILD_APPROVE_RESERVE instance)
+		{
+			while (true)
+			{
+				int num = stream.ReadByte();
+				if (num == -1)
+				{
+					break;
+				}
+				int num2 = num;
+				// Tags 8, 16 and 24 are fields 1, 2 and 3 as varints; anything else is skipped by
+				// its wire type.
+				if (num2 != 8)
+				{
+					if (num2 != 16)
+					{
+						if (num2 != 24)
+						{
+							Key key = ProtocolParser.ReadKey((byte)num, stream);
+							uint field = key.Field;
+							if (field == 0u)
+							{
+								throw new Exception("Invalid field id: 0, something went wrong in the stream");
+							}
+							ProtocolParser.SkipKey(stream, key);
+						}
+						else
+						{
+							// Without field 3 in the input, isReport stays 0 and has_isReport
+							// stays false, so re-serialising drops it again.
+							instance.isReport = (int)ProtocolParser.ReadUInt64(stream);
+						}
+					}
+					else
+					{
+						instance.isAgree = (int)ProtocolParser.ReadUInt64(stream);
+					}
+				}
+				else
+				{
+					instance.approver = ProtocolParser.ReadUInt64(stream);
+				}
+			}
+			return instance;
+		}
+
+		public static CG_GUILD_APPROVE_RESERVE DeserializeLengthDelimited(Stream stream, CG_GUILD_APPROVE_RESERVE instance)
+		{
+			// The end limit is the position after the prefix plus the declared length; an empty
+			// body (length 0) leaves every field unset.
+			long num = (long)((ulong)ProtocolParser.ReadUInt32(stream));
+			num += stream.Position;
+			while (stream.Position < num)
+			{
+				int num2 = stream.ReadByte();
+				if (num2 == -1)
+				{
+					throw new EndOfStreamException();
+				}
+				int num3 = num2;
+				if (num3 != 8)
+				{
+					if (num3 != 16)
+					{
+						if (num3 != 24)
+						{
+							Key key = ProtocolParser.ReadKey((byte)num2, stream);
+							uint field = key.Field;
+							if (field == 0u)
+							{
+								throw new Exception("Invalid field id: 0, something went wrong in the stream");
+							}
+							ProtocolParser.SkipKey(stream, key);
+						}
+						else
+						{
+							instance.isReport = (int)ProtocolParser.ReadUInt64(stream);
+						}
+					}
+					else
+					{
+						instance.isAgree = (int)ProtocolParser.ReadUInt64(stream);
+					}
+				}
+				else
+				{
+					instance.approver = ProtocolParser.ReadUInt64(stream);
+				}
+			}
+			if (stream.Position != num)
+			{
+				throw new InvalidOperationException("Read past max limit");
+			}
+			return instance;
+		}
+
+		public static CG_GUILD_APPROVE_RESERVE DeserializeLength(Stream stream, int length, CG_GUILD_APPROVE_RESERVE instance)
+		{
+			long num = stream.Position + (long)length;
+			while (stream.Position < num)
+			{
+				int num2 = stream.ReadByte();
+				if (num2 == -1)
+				{
+					throw new EndOfStreamException();
+				}
+				int num3 = num2;
+				if (num3 != 8)
+				{
+					if (num3 != 16)
+					{
+						if (num3 != 24)
+						{
+							Key key = ProtocolParser.ReadKey((byte)num2, stream);
+							uint field = key.Field;
+							if (field == 0u)
+							{
+								throw new Exception("Invalid field id: 0, something went wrong in the stream");
+							}
+							ProtocolParser.SkipKey(stream, key);
+						}
+						else
+						{
+							instance.isReport = (int)ProtocolParser.ReadUInt64(stream);
+						}
+					}
+					else
+					{
+						instance.isAgree = (int)ProtocolParser.ReadUInt64(stream);
+					}
+				}
+				else
+				{
+					instance.approver = ProtocolParser.ReadUInt64(stream);
+				}
+			}
+			if (stream.Position != num)
+			{
+				throw new InvalidOperationException("Read past max limit");
+			}
+			return instance;
+		}
+
+		public static void Serialize(Stream stream, CG_GUILD_APPROVE_RESERVE instance)
+		{
+			stream.WriteByte(8);
+			ProtocolParser.WriteUInt64(stream, instance.approver);
+			stream.WriteByte(16);
+			// isAgree is always written, so an unset value is sent as 0 and cannot be told apart
+			// from an explicit 0.
+			ProtocolParser.WriteUInt64(stream, (ulong)((long)instance.isAgree));
+			if (instance.has_isReport)
+			{
+				stream.WriteByte(24);
+				ProtocolParser.WriteUInt64(stream, (ulong)((long)instance.isReport));
+			}
+		}
+
+		public static byte[] SerializeToBytes(CG_GUILD_APPROVE_RESERVE instance)
+		{
+			byte[] result;
+			using (MemoryStream memoryStream = new MemoryStream())
+			{
+				CG_GUILD_APPROVE_RESERVE.Serialize(memoryStream, instance);
+				result = memoryStream.ToArray();
+			}
+			return result;
+		}
+
+		public static void SerializeLengthDelimited(Stream stream, CG_GUILD_APPROVE_RESERVE instance)
+		{
+			byte[] array = CG_GUILD_APPROVE_RESERVE.SerializeToBytes(instance);
+			ProtocolParser.WriteUInt32(stream, (uint)array.Length);
+			stream.Write(array, 0, array.Length);
+		}
+	}
+}

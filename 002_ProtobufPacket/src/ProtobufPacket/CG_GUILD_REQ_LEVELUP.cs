@@ -1,0 +1,154 @@
+using SilentOrbit.ProtocolBuffers;
+using System;
+using System.IO;
+
+namespace ProtobufPacket
+{
+	/// <summary>
+	/// Client-to-server level-up request with no fields, so the body is always empty.
+	/// </summary>
+	[global::System.Serializable]
+	public class CG_GUILD_REQ_LEVELUP
+	{
+		public static CG_GUILD_REQ_LEVELUP Deserialize(Stream stream)
+		{
+			CG_GUILD_REQ_LEVELUP cg_GUILD_REQ_LEVELUP = new CG_GUILD_REQ_LEVELUP();
+			CG_GUILD_REQ_LEVELUP.Deserialize(stream, cg_GUILD_REQ_LEVELUP);
+			return cg_GUILD_REQ_LEVELUP;
+		}
+
+		public static CG_GUILD_REQ_LEVELUP DeserializeLengthDelimited(Stream stream)
+		{
+			CG_GUILD_REQ_LEVELUP cg_GUILD_REQ_LEVELUP = new CG_GUILD_REQ_LEVELUP();
+			CG_GUILD_REQ_LEVELUP.DeserializeLengthDelimited(stream, cg_GUILD_REQ_LEVELUP);
+			return cg_GUILD_REQ_LEVELUP;
+		}
+
+		public static CG_GUILD_REQ_LEVELUP DeserializeLength(Stream stream, int length)
+		{
+			CG_GUILD_REQ_LEVELUP cg_GUILD_REQ_LEVELUP = new CG_GUILD_REQ_LEVELUP();
+			CG_GUILD_REQ_LEVELUP.DeserializeLength(stream, length, cg_GUILD_REQ_LEVELUP);
+			return cg_GUILD_REQ_LEVELUP;
+		}
+
+		public static CG_GUILD_REQ_LEVELUP Deserialize(byte[] buffer)
+		{
+			CG_GUILD_REQ_LEVELUP cg_GUILD_REQ_LEVELUP = new CG_GUILD_REQ_LEVELUP();
+			using (MemoryStream memoryStream = new MemoryStream(buffer))
+			{
+				CG_GUILD_REQ_LEVELUP.Deserialize(memoryStream, cg_GUILD_REQ_LEVELUP);
+			}
+			return cg_GUILD_REQ_LEVELUP;
+		}
+
+		public static CG_GUILD_REQ_LEVELUP Deserialize(byte[] buffer, CG_GUILD_REQ_LEVELUP instance)
+		{
+			using (MemoryStream memoryStream = new MemoryStream(buffer))
+			{
+				CG_GUILD_REQ_LEVELUP.Deserialize(memoryStream, instance);
+			}
+			return instance;
+		}
+
+		/// <summary>
+		/// There are no known fields, so every tag is read and skipped; only a key with field
+		/// number 0 raises an error.
+		/// </summary>
+		public static CG_GUILD_REQ_LEVELUP Deserialize(Stream stream, CG_GUILD_REQ_LEVELUP instance)
+		{
+			while (true)
+			{
+				int num = stream.ReadByte();
+				if (num == -1)
+				{
+					break;
+				}
+				Key key = ProtocolParser.ReadKey((byte)num, stream);
+				uint field = key.Field;
+				if (field == 0u)
+				{
+					throw new Exception("Invalid field id: 0, something went wrong in the stream");
+				}
+				ProtocolParser.SkipKey(stream, key);
+			}
+			return instance;
+		}
+
+		public static CG_GUILD_REQ_LEVELUP DeserializeLengthDelimited(Stream stream, CG_GUILD_REQ_LEVELUP instance)
+		{
+			// A zero-length prefix yields an instance straight away without reading further.
+			long num = (long)((ulong)ProtocolParser.ReadUInt32(stream));
+			num += stream.Position;
+			while (stream.Position < num)
+			{
+				int num2 = stream.ReadByte();
+				if (num2 == -1)
+				{
+					throw new EndOfStreamException();
+				}
+				Key key = ProtocolParser.ReadKey((byte)num2, stream);
+				uint field = key.Field;
+				if (field == 0u)
+				{
+					throw new Exception("Invalid field id: 0, something went wrong in the stream");
+				}
+				ProtocolParser.SkipKey(stream, key);
+			}
+			if (stream.Position != num)
+			{
+				throw new InvalidOperationException("Read past max limit");
+			}
+			return instance;
+		}
+
+		public static CG_GUILD_REQ_LEVELUP DeserializeLength(Stream stream, int length, CG_GUILD_REQ_LEVELUP instance)
+		{
+			long num = stream.Position + (long)length;
+			while (stream.Position < num)
+			{
+				int num2 = stream.ReadByte();
+				if (num2 == -1)
+				{
+					throw new EndOfStreamException();
+				}
+				Key key = ProtocolParser.ReadKey((byte)num2, stream);
+				uint field = key.Field;
+				if (field == 0u)
+				{
+					throw new Exception("Invalid field id: 0, something went wrong in the stream");
+				}
+				ProtocolParser.SkipKey(stream, key);
+			}
+			if (stream.Position != num)
+			{
+				throw new InvalidOperationException("Read past max limit");
+			}
+			return instance;
+		}
+
+		/// <summary>
+		/// Writes nothing; SerializeLengthDelimited therefore sends a single prefix byte of 0.
+		/// </summary>
+		public static void Serialize(Stream stream, CG_GUILD_REQ_LEVELUP instance)
+		{
+		}
+
+		public static byte[] SerializeToBytes(CG_GUILD_REQ_LEVELUP instance)
+		{
+			byte[] result;
+			using (MemoryStream memoryStream = new MemoryStream())
+			{
+				CG_GUILD_REQ_LEVELUP.Serialize(memoryStream, instance);
+				result = memoryStream.ToArray();
+			}
+			return result;
+		}
+
+		public static void SerializeLengthDelimited(Stream stream, CG_GUILD_REQ_LEVELUP instance)
+		{
+			byte[] array = CG_GUILD_REQ_LEVELUP.SerializeToBytes(instance);
+			ProtocolParser.WriteUInt32(stream, (uint)array.Length);
+			stream.Write(array, 0, array.Length);
+		}
+	}
+}
