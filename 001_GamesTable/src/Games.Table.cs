@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using UnityEngine;
 using System.Diagnostics;
 
 namespace Games.Table
@@ -82,7 +81,7 @@ namespace Games.Table
 			// ReaderPList calls SerializableTable once for each row and passes it the key and the
 			// shared dictionary. A false result from it is turned into an exception, so the method
 			// never returns false.
-			if ( !TableManager.ReaderPList(GetInstanceFile(), new TableManager.SerializableTable(SerializableTable), _tab))	
+			if ( !TableManager.ReaderPList(GetInstanceFile(), new SerializableTable(SerializableTable), _tab))	
 			{
 				throw TableException.ErrorReader("Load File{0} Fail!!!", GetInstanceFile());
 			} 
@@ -267,7 +266,7 @@ namespace Games.Table
 		public static bool LoadTable(  Dictionary<int, List<object>> _tab  )
 		{
 			// A failed read throws, so the true result only means the load succeeded.
-			if ( !TableManager.ReaderPList(GetInstanceFile(), new TableManager.SerializableTable(SerializableTable), _tab))	
+			if ( !TableManager.ReaderPList(GetInstanceFile(), new SerializableTable(SerializableTable), _tab))	
 			{
 				throw TableException.ErrorReader("Load File{0} Fail!!!", GetInstanceFile());
 			} 
@@ -477,7 +476,7 @@ namespace Games.Table
 		public static bool LoadTable(  Dictionary<int, List<object>> _tab  )
 		{
 			// Returns only on success; any read failure throws.
-			if ( !TableManager.ReaderPList(GetInstanceFile(), new TableManager.SerializableTable(SerializableTable), _tab))	
+			if ( !TableManager.ReaderPList(GetInstanceFile(), new SerializableTable(SerializableTable), _tab))	
 			{
 				throw TableException.ErrorReader("Load File{0} Fail!!!", GetInstanceFile());
 			} 
@@ -813,7 +812,7 @@ namespace Games.Table
 		public static bool LoadTable(  Dictionary<int, List<object>> _tab  )
 		{
 			// On failure this throws instead of returning false.
-			if ( !TableManager.ReaderPList(GetInstanceFile(), new TableManager.SerializableTable(SerializableTable), _tab))	
+			if ( !TableManager.ReaderPList(GetInstanceFile(), new SerializableTable(SerializableTable), _tab))	
 			{
 				throw TableException.ErrorReader("Load File{0} Fail!!!", GetInstanceFile());
 			} 
@@ -1072,7 +1071,7 @@ namespace Games.Table
 		{
 			// A reader failure is raised as a TableException, so callers do not need to check the
 			// result.
-			if ( !TableManager.ReaderPList(GetInstanceFile(), new TableManager.SerializableTable(SerializableTable), _tab))	
+			if ( !TableManager.ReaderPList(GetInstanceFile(), new SerializableTable(SerializableTable), _tab))	
 			{
 				throw TableException.ErrorReader("Load File{0} Fail!!!", GetInstanceFile());
 			} 

@@ -2,7 +2,6 @@
 
 using System;
 using System.Collections.Generic;
-using UnityEngine;
 
 namespace Games.Table
 {
@@ -180,7 +179,7 @@ public class Tab_EffectVisual
 	{
 		// A failed read throws instead of returning false, so callers only ever see true.
 		if (!TableManager.ReaderPList(GetInstanceFile(),
-			new TableManager.SerializableTable(SerializableTable),
+			new SerializableTable(SerializableTable),
 			_tab))
 		{			
 			throw TableException.ErrorReader("Load File{0} Fail!!!", GetInstanceFile());

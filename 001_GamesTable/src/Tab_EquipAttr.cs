@@ -2,7 +2,6 @@
 
 using System;
 using System.Collections.Generic;
-using UnityEngine;
 
 namespace Games.Table
 {
@@ -461,7 +460,7 @@ public class Tab_EquipAttr
 	{
 		// A read failure throws, so true is the only value ever returned.
 		if (!TableManager.ReaderPList(GetInstanceFile(),
-			new TableManager.SerializableTable(SerializableTable),
+			new SerializableTable(SerializableTable),
 			_tab))
 		{			
 			throw TableException.ErrorReader("Load File{0} Fail!!!", GetInstanceFile());

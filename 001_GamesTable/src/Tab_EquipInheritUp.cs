@@ -2,7 +2,6 @@
 
 using System;
 using System.Collections.Generic;
-using UnityEngine;
 
 namespace Games.Table
 {
@@ -92,7 +91,7 @@ public class Tab_EquipInheritUp
 	static public bool LoadTable(Dictionary<int, List<object> > _tab)
 	{
 		if (!TableManager.ReaderPList(GetInstanceFile(),
-			new TableManager.SerializableTable(SerializableTable),
+			new SerializableTable(SerializableTable),
 			_tab))
 		{			
 			throw TableException.ErrorReader("Load File{0} Fail!!!", GetInstanceFile());

@@ -2,7 +2,6 @@
 
 using System;
 using System.Collections.Generic;
-using UnityEngine;
 
 namespace Games.Table
 {
@@ -61,7 +60,7 @@ public class Tab_EquipPerfusionAttrId
 	static public bool LoadTable(Dictionary<int, List<object> > _tab)
 	{
 		if (!TableManager.ReaderPList(GetInstanceFile(),
-			new TableManager.SerializableTable(SerializableTable),
+			new SerializableTable(SerializableTable),
 			_tab))
 		{			
 			throw TableException.ErrorReader("Load File{0} Fail!!!", GetInstanceFile());

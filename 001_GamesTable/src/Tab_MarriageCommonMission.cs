@@ -1,9 +1,6 @@
-using Games.GlobeDefine;
-using Games.LogicObj;
 using System;
 using System.IO;
 using System.Collections.Generic;
-using Games.Events;
 
 namespace Games.Table
 {

@@ -68,7 +68,7 @@ namespace Games.Table
         #region function ************************************
         public static bool LoadTable(Dictionary<int, List<object>> _tab)
         {
-            if (!TableManager.ReaderPList(GetInstanceFile(), new TableManager.SerializableTable(SerializableTable), _tab))
+            if (!TableManager.ReaderPList(GetInstanceFile(), new SerializableTable(SerializableTable), _tab))
             {
                 throw TableException.ErrorReader("Load File{0} Fail!!!", GetInstanceFile());
             }

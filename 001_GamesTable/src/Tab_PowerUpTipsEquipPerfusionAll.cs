@@ -105,7 +105,7 @@ namespace Games.Table
         {
 
             // Loader 
-            if(!TableManager.ReaderPList(GetInstanceFile(), new TableManager.SerializableTable(SerializableTable), _tab))
+            if(!TableManager.ReaderPList(GetInstanceFile(), new SerializableTable(SerializableTable), _tab))
                 throw TableException.ErrorReader( "Load File{0} Fail!!!", GetInstanceFile() );
 
 

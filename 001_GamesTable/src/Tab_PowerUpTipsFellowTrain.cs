@@ -80,7 +80,7 @@ namespace Games.Table
 	    {
 	        // The reader calls SerializableTable once per row; a false return is turned into an
 	        // exception, so this method never returns false.
-	        if (!TableManager.ReaderPList(GetInstanceFile(), new TableManager.SerializableTable(SerializableTable), _tab))
+	        if (!TableManager.ReaderPList(GetInstanceFile(), new SerializableTable(SerializableTable), _tab))
 	        {
 	            throw TableException.ErrorReader("Load File{0} Fail!!!", GetInstanceFile());
 	        }

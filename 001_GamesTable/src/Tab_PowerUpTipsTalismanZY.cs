@@ -1,4 +1,3 @@
-using UnityEngine;
 using System;
 using System.Collections.Generic;
 
@@ -175,7 +174,7 @@ namespace Games.Table
         /// </summary>
         public static bool LoadTable(Dictionary<int, List<object>> _tab)
         {
-            if(!TableManager.ReaderPList(GetInstanceFile(), new PListItemSerializableDelegate(SerializableTable), _tab)) {
+            if(!TableManager.ReaderPList(GetInstanceFile(), new SerializableTable(SerializableTable), _tab)) {
                                        throw TableException.ErrorReader("Load File{0} Fail!!!", GetInstanceFile());
             }
             return true;

@@ -41,7 +41,7 @@ namespace Games.Table
         /// </summary>
         public static bool LoadTable(Dictionary<int,List<object>> _tab )
         {
-            if( !TableManager.ReaderPList(GetInstanceFile() , new TableManager.SerializableTable(SerializableTable) , _tab )) {
+            if( !TableManager.ReaderPList(GetInstanceFile() , new SerializableTable(SerializableTable) , _tab )) {
                 throw TableException.ErrorReader("Load File{0} Fail!!!", GetInstanceFile());
             }
             return true ;

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using UnityEngine;
 
 namespace Games.Table
 {
@@ -87,7 +86,7 @@ namespace Games.Table
 		/// </summary>
 		public static bool LoadTable(Dictionary<int,List<object> > _tab)
 		{
-			if ( !TableManager.ReaderPList( GetInstanceFile() , new TableManager.SerializableTable( SerializableTable ) , _tab ) )
+			if ( !TableManager.ReaderPList( GetInstanceFile() , new SerializableTable( SerializableTable ) , _tab ) )
 			{
 				throw TableException.ErrorReader( "Load File{0} Fail!!!" , GetInstanceFile() );
 			}

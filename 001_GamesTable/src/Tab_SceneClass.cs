@@ -73,9 +73,9 @@ namespace Games.Table
         /// </summary>
         public static bool LoadTable(Dictionary<int, List<object>> _tab)
         {
-            if (!TableManager.ReaderPList(Tab_SceneClass.GetInstanceFile(), new TableManager.SerializableTable(Tab_SceneClass.SerializableTable), _tab))
+            if (!TableManager.ReaderPList(Tab_SceneClass.GetInstanceFile(), new SerializableTable(Tab_SceneClass.SerializableTable), _tab))
             {
-                throw TableManager.TableException.ErrorReader("Load File{0} Fail!!!", new object[] { Tab_SceneClass.GetInstanceFile() });
+                throw TableException.ErrorReader("Load File{0} Fail!!!", new object[] { Tab_SceneClass.GetInstanceFile() });
             }
             return true;
         }
@@ -90,7 +90,7 @@ namespace Games.Table
             // the expected size. Adding a column means changing both.
             if (valuesList.Length != 0x2e)
             {
-                throw TableManager.TableException.ErrorReader("Load {0} error as CodeSize:{1} not Equal DataSize:{2}", new object[] { Tab_SceneClass.GetInstanceFile(), _ID.MAX_RECORD, valuesList.Length });
+                throw TableException.ErrorReader("Load {0} error as CodeSize:{1} not Equal DataSize:{2}", new object[] { Tab_SceneClass.GetInstanceFile(), _ID.MAX_RECORD, valuesList.Length });
             }
             Tab_SceneClass item = new Tab_SceneClass();
             // Column 1 is never read, so any value there is ignored.

@@ -36,9 +36,9 @@ namespace Games.Table
         /// </summary>
         public static bool LoadTable(Dictionary<int, List<object>> _tab)
         {
-            if (!TableManager.ReaderPList(Tab_SceneNpc.GetInstanceFile(), new TableManager.SerializableTable(Tab_SceneNpc.SerializableTable), _tab))
+            if (!TableManager.ReaderPList(Tab_SceneNpc.GetInstanceFile(), new SerializableTable(Tab_SceneNpc.SerializableTable), _tab))
             {
-                throw TableManager.TableException.ErrorReader("Load File{0} Fail!!!", new object[] { Tab_SceneNpc.GetInstanceFile() });
+                throw TableException.ErrorReader("Load File{0} Fail!!!", new object[] { Tab_SceneNpc.GetInstanceFile() });
             }
             return true;
         }
@@ -52,7 +52,7 @@ namespace Games.Table
             // differs.
             if (valuesList.Length != 12)
             {
-                throw TableManager.TableException.ErrorReader("Load {0} error as CodeSize:{1} not Equal DataSize:{2}", new object[] { Tab_SceneNpc.GetInstanceFile(), _ID.MAX_RECORD, valuesList.Length });
+                throw TableException.ErrorReader("Load {0} error as CodeSize:{1} not Equal DataSize:{2}", new object[] { Tab_SceneNpc.GetInstanceFile(), _ID.MAX_RECORD, valuesList.Length });
             }
             Tab_SceneNpc item = new Tab_SceneNpc();
             // Column 1 is skipped. The data starts at column 2 with SceneID.

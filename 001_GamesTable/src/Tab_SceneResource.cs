@@ -27,9 +27,9 @@ namespace Games.Table
 
         public static bool LoadTable(Dictionary<int, List<object>> _tab)
         {
-            if (!TableManager.ReaderPList(Tab_SceneResource.GetInstanceFile(), new TableManager.SerializableTable(Tab_SceneResource.SerializableTable), _tab))
+            if (!TableManager.ReaderPList(Tab_SceneResource.GetInstanceFile(), new SerializableTable(Tab_SceneResource.SerializableTable), _tab))
             {
-                throw TableManager.TableException.ErrorReader("Load File{0} Fail!!!", new object[] { Tab_SceneResource.GetInstanceFile() });
+                throw TableException.ErrorReader("Load File{0} Fail!!!", new object[] { Tab_SceneResource.GetInstanceFile() });
             }
             return true;
         }
@@ -42,7 +42,7 @@ namespace Games.Table
             // 6 must stay in step with _ID.MAX_RECORD.
             if (valuesList.Length != 6)
             {
-                throw TableManager.TableException.ErrorReader("Load {0} error as CodeSize:{1} not Equal DataSize:{2}", new object[] { Tab_SceneResource.GetInstanceFile(), _ID.MAX_RECORD, valuesList.Length });
+                throw TableException.ErrorReader("Load {0} error as CodeSize:{1} not Equal DataSize:{2}", new object[] { Tab_SceneResource.GetInstanceFile(), _ID.MAX_RECORD, valuesList.Length });
             }
             Tab_SceneResource item = new Tab_SceneResource();
             item.m_BlockID = TableManager.ConvertToInt32(valuesList[5]);

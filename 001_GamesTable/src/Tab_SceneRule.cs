@@ -39,9 +39,9 @@ namespace Games.Table
         /// </summary>
         public static bool LoadTable(Dictionary<int, List<object>> _tab)
         {
-            if (!TableManager.ReaderPList(Tab_SceneRule.GetInstanceFile(), new TableManager.SerializableTable(Tab_SceneRule.SerializableTable), _tab))
+            if (!TableManager.ReaderPList(Tab_SceneRule.GetInstanceFile(), new SerializableTable(Tab_SceneRule.SerializableTable), _tab))
             {
-                throw TableManager.TableException.ErrorReader("Load File{0} Fail!!!", new object[] { Tab_SceneRule.GetInstanceFile() });
+                throw TableException.ErrorReader("Load File{0} Fail!!!", new object[] { Tab_SceneRule.GetInstanceFile() });
             }
             return true;
         }
@@ -55,7 +55,7 @@ namespace Games.Table
             // 14 must match _ID.MAX_RECORD, the CodeSize in the error text.
             if (valuesList.Length != 14)
             {
-                throw TableManager.TableException.ErrorReader("Load {0} error as CodeSize:{1} not Equal DataSize:{2}", new object[] { Tab_SceneRule.GetInstanceFile(), _ID.MAX_RECORD, valuesList.Length });
+                throw TableException.ErrorReader("Load {0} error as CodeSize:{1} not Equal DataSize:{2}", new object[] { Tab_SceneRule.GetInstanceFile(), _ID.MAX_RECORD, valuesList.Length });
             }
             Tab_SceneRule item = new Tab_SceneRule();
             // Column 1 is unused. Columns 2 to 13 follow in _ID order.

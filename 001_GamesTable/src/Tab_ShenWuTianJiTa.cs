@@ -40,9 +40,9 @@ namespace Games.Table
         /// </summary>
         public static bool LoadTable(Dictionary<int, List<object>> _tab)
         {
-            if (!TableManager.ReaderPList(Tab_ShenWuTianJiTa.GetInstanceFile(), new TableManager.SerializableTable(Tab_ShenWuTianJiTa.SerializableTable), _tab))
+            if (!TableManager.ReaderPList(Tab_ShenWuTianJiTa.GetInstanceFile(), new SerializableTable(Tab_ShenWuTianJiTa.SerializableTable), _tab))
             {
-                throw TableManager.TableException.ErrorReader("Load File{0} Fail!!!", new object[] { Tab_ShenWuTianJiTa.GetInstanceFile() });
+                throw TableException.ErrorReader("Load File{0} Fail!!!", new object[] { Tab_ShenWuTianJiTa.GetInstanceFile() });
             }
             return true;
         }
@@ -55,7 +55,7 @@ namespace Games.Table
             // 0x12 is 18, which must equal _ID.MAX_RECORD.
             if (valuesList.Length != 0x12)
             {
-                throw TableManager.TableException.ErrorReader("Load {0} error as CodeSize:{1} not Equal DataSize:{2}", new object[] { Tab_ShenWuTianJiTa.GetInstanceFile(), _ID.MAX_RECORD, valuesList.Length });
+                throw TableException.ErrorReader("Load {0} error as CodeSize:{1} not Equal DataSize:{2}", new object[] { Tab_ShenWuTianJiTa.GetInstanceFile(), _ID.MAX_RECORD, valuesList.Length });
             }
             Tab_ShenWuTianJiTa item = new Tab_ShenWuTianJiTa();
             // Column 1 is never read. Assignment follows name order, so the column indexes jump

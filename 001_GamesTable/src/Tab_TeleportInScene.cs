@@ -77,7 +77,7 @@ namespace Games.Table
         /// </summary>
         public static bool LoadTable(Dictionary<int, List<object>> _tab)
         {
-            if (!TableManager.ReaderPList(GetInstanceFile(), new TableManager.SerializableTable(Tab_TeleportInScene.SerializableTable), _tab))
+            if (!TableManager.ReaderPList(GetInstanceFile(), new SerializableTable(Tab_TeleportInScene.SerializableTable), _tab))
             {
                 throw TableException.ErrorReader("Load File{0} Fail!!!", new object[] { GetInstanceFile() });
             }

@@ -55,7 +55,7 @@ namespace Games.Table
 
         public static bool LoadTable(Dictionary<int, List<object>> _tab)
         {
-            if (!TableManager.ReaderPList(GetInstanceFile(), new TableManager.SerializableTable(Tab_TimeZone.SerializableTable), _tab))
+            if (!TableManager.ReaderPList(GetInstanceFile(), new SerializableTable(Tab_TimeZone.SerializableTable), _tab))
             {
                 throw TableException.ErrorReader("Load File{0} Fail!!!", new object[] { GetInstanceFile() });
             }

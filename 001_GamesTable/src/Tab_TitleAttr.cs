@@ -418,7 +418,7 @@ namespace Games.Table
         /// </summary>
         public static bool LoadTable(Dictionary<int, List<object>> _tab)
         {
-            if (!TableManager.ReaderPList(GetInstanceFile(), new TableManager.SerializableTable(Tab_TitleAttr.SerializableTable), _tab))
+            if (!TableManager.ReaderPList(GetInstanceFile(), new SerializableTable(Tab_TitleAttr.SerializableTable), _tab))
             {
                 throw TableException.ErrorReader("Load File{0} Fail!!!", new object[] { GetInstanceFile() });
             }

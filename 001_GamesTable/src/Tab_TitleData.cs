@@ -113,7 +113,7 @@ namespace Games.Table
         /// </summary>
         public static bool LoadTable(Dictionary<int, List<object>> _tab)
         {
-            if (!TableManager.ReaderPList(GetInstanceFile(), new TableManager.SerializableTable(Tab_TitleData.SerializableTable), _tab))
+            if (!TableManager.ReaderPList(GetInstanceFile(), new SerializableTable(Tab_TitleData.SerializableTable), _tab))
             {
                 throw TableException.ErrorReader("Load File{0} Fail!!!", new object[] { GetInstanceFile() });
             }

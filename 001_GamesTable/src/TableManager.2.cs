@@ -1,4 +1,3 @@
-using Games.LogicObj;
 using System.Collections.Generic;
 
 namespace Games.Table

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Games;
 using Games.Table;
-using UnityEngine;
 namespace Games.Table
 {    
     public partial class TableManager

@@ -190,7 +190,7 @@ public class ChatRoomChatController : MonoBehaviour
             return;
         }
 
-        Tab_ChatRoomInfo tTabRoomInfo = TableManager.GetChatRoomInfoByID(tCurRoom.m_nRoomType);
+        Tab_ChatRoomInfo tTabRoomInfo = TableManager.GetChatRoomInfoByID(tCurRoom.m_nRoomType, 0);
         if (tTabRoomInfo == null)
         {
             return;
@@ -1151,7 +1151,7 @@ public class ChatRoomChatController : MonoBehaviour
 
     public static void SetTipsBtnLink(int titleid, string titlename)
     {
-        Tab_TitleData titledata = TableManager.GetTitleDataByID(titleid);
+        Tab_TitleData titledata = TableManager.GetTitleDataByID(titleid, 0);
         if (titledata == null)
         {
             return;
@@ -1165,7 +1165,7 @@ public class ChatRoomChatController : MonoBehaviour
     /// </summary>
     public static void SetMountTipsBtnLink(int nMountBaseId, string mountName)
     {
-        Tab_MountBase mountdata = TableManager.GetMountBaseByID(nMountBaseId);
+        Tab_MountBase mountdata = TableManager.GetMountBaseByID(nMountBaseId, 0);
         if (mountdata == null)
         {
             return;

@@ -81,7 +81,7 @@ public class FindMasterAndPupilItemLogic : MonoBehaviour
             if (GetGroupIdBylbId(lbId) == (int)EnumMasterLabel.ML_MASTER || GetGroupIdBylbId(lbId) == (int)EnumMasterLabel.ML_CULTURE
                 || GetGroupIdBylbId(lbId) == (int)EnumMasterLabel.ML_PROFUCTION || GetGroupIdBylbId(lbId) == (int)EnumMasterLabel.ML_SCORE)
 			{
-				Tab_MasterAndPupilLable tabLbAndPupil = TableManager.GetMasterAndPupilLableByID(lbId);
+				Tab_MasterAndPupilLable tabLbAndPupil = TableManager.GetMasterAndPupilLableByID(lbId, 0);
 				if(tabLbAndPupil != null && itemIndex < m_LbContent.Length)
 				{
 					m_LbContent[itemIndex].text = tabLbAndPupil.LbItemName;

@@ -21,7 +21,7 @@ public class GC_ENTER_SCENE_Handler
             return;
         }
 
-        Games.Table.Tab_SceneClass sceneCls = Games.Table.TableManager.GetSceneClassByID(packet.sceneclass);
+        Games.Table.Tab_SceneClass sceneCls = Games.Table.TableManager.GetSceneClassByID(packet.sceneclass, 0);
         if (sceneCls == null)
         {
             return;

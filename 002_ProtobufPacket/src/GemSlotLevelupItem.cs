@@ -19,7 +19,7 @@ public class GemSlotLevelupItem : MonoBehaviour
             return;
         }
 
-        Tab_GemSlotConsume tabConsume = TableManager.GetGemSlotConsumeByID(dataid);
+        Tab_GemSlotConsume tabConsume = TableManager.GetGemSlotConsumeByID(dataid, 0);
         if(tabConsume == null)
         {
             return;

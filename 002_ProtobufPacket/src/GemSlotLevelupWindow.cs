@@ -142,7 +142,7 @@ public class GemSlotLevelupWindow : MonoBehaviour
         // Cost is computed before m_TabGemAttr is looked up, so it sees the previous value, or
         // null after OnDisable.
         UpdateCost(this.m_CurGemSlotLevel, m_GemSlotNextLevel);
-        this.m_TabGemAttr = TableManager.GetGemAttrByID(nGemId);
+        this.m_TabGemAttr = TableManager.GetGemAttrByID(nGemId, 0);
 
         if (m_TabGemAttr == null)
         {
@@ -175,7 +175,7 @@ public class GemSlotLevelupWindow : MonoBehaviour
     {
         if (m_CurGemId != -1)
         {
-            Tab_CommonItem tabCommonItem = TableManager.GetCommonItemByID(m_CurGemId);
+            Tab_CommonItem tabCommonItem = TableManager.GetCommonItemByID(m_CurGemId, 0);
             if (tabCommonItem != null)
             {
                 m_GemIconLeft.gameObject.SetActive(true);

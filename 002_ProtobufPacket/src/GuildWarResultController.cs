@@ -128,7 +128,7 @@ public class GuildWarResultController : MonoBehaviour
             {
                 if (rst.m_nRewardID[i] != -1)
                 {
-                    Tab_GuildWarBattleReward tabReward = TableManager.GetGuildWarBattleRewardByID(rst.m_nRewardID[i]);
+                    Tab_GuildWarBattleReward tabReward = TableManager.GetGuildWarBattleRewardByID(rst.m_nRewardID[i], 0);
                     if (tabReward != null)
                     {
                         //战勋奖励
@@ -136,7 +136,7 @@ public class GuildWarResultController : MonoBehaviour
                         {
                             if (rst.m_nResult == 0)
                             {
-                                Tab_CommonItem itemName = TableManager.GetCommonItemByID(tabReward.WinItemID);
+                                Tab_CommonItem itemName = TableManager.GetCommonItemByID(tabReward.WinItemID, 0);
                                 // If the item row is missing, the label keeps whatever text it
                                 // already had.
                                 if (itemName != null)
@@ -148,7 +148,7 @@ public class GuildWarResultController : MonoBehaviour
                             }
                             else if (rst.m_nResult == 1)
                             {
-                                Tab_CommonItem itemName = TableManager.GetCommonItemByID(tabReward.DrawItemID);
+                                Tab_CommonItem itemName = TableManager.GetCommonItemByID(tabReward.DrawItemID, 0);
                                 if (itemName != null)
                                 {
                                     m_ExpZhanXunLabel.text = itemName.Name;    //平局奖励物品名
@@ -159,7 +159,7 @@ public class GuildWarResultController : MonoBehaviour
                             }
                             else if (rst.m_nResult == 2)
                             {
-                                Tab_CommonItem itemName = TableManager.GetCommonItemByID(tabReward.LoseItemID);
+                                Tab_CommonItem itemName = TableManager.GetCommonItemByID(tabReward.LoseItemID, 0);
                                 if (itemName != null)
                                 {
                                     m_ExpZhanXunLabel.text = itemName.Name;    //战败奖励物品名

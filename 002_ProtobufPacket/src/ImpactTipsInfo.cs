@@ -46,7 +46,7 @@ public class ImpactTipsInfo : UIControllerBase<ImpactTipsInfo>
 	{
 		m_nImpactId = nImpactId;
 
-		Games.Table.Tab_Impact impact = Games.Table.TableManager.GetImpactByID(m_nImpactId);
+		Games.Table.Tab_Impact impact = Games.Table.TableManager.GetImpactByID(m_nImpactId, 0);
 		// An unknown id leaves the previous icon and text on the card.
 		if (impact != null)
 		{

@@ -19,7 +19,7 @@ public class LittleGemItem : MonoBehaviour
             {
                 // When the id has no table row the sprite keeps its earlier state instead of being
                 // hidden.
-                Tab_GemAttr gemAttr = TableManager.GetGemAttrByID(gemId);
+                Tab_GemAttr gemAttr = TableManager.GetGemAttrByID(gemId, 0);
                 if (gemAttr != null)
                 {
                     m_GemSprite[i].spriteName = gemAttr.LittleIcon;

@@ -247,7 +247,7 @@ public class OtherRoleAttrInfoLogic : MonoBehaviour
                 strName = StrDictionary.GetClientDictionaryString("#{348}");
                 // If no level-up row exists for this level, the value is left empty but the row is
                 // still shown.
-                Games.Table.Tab_LevelUp pTable = Games.Table.TableManager.GetLevelUpByID(selfRoleViewInfo.Level);
+                Games.Table.Tab_LevelUp pTable = Games.Table.TableManager.GetLevelUpByID(selfRoleViewInfo.Level, 0);
                 if (pTable != null)
                 {
                     strValue = string.Format("{0}/{1}", Utils.ConvertLargeNumToString(selfRoleViewInfo.curExp), Utils.ConvertLargeNumToString(pTable.ExpNeed));

@@ -136,7 +136,7 @@ public class PowerUpTips_SpiritsLogic : UIControllerBase<PowerUpTips_SpiritsLogi
         if (powerUpType == PowerUpType.TYPE_ZF)
         {
             int nCurCombatVaule = GetCurCombatVaule(powerUpType);
-           Tab_PowerUpTipsSpiritZFAll curTarget = TableManager.GetPowerUpTipsSpiritZFAllByID(GetCurTarId(powerUpType));
+           Tab_PowerUpTipsSpiritZFAll curTarget = TableManager.GetPowerUpTipsSpiritZFAllByID(GetCurTarId(powerUpType), 0);
            if (curTarget != null)
            {
                if (curTarget.TargetCombatValue <= nCurCombatVaule)
@@ -147,7 +147,7 @@ public class PowerUpTips_SpiritsLogic : UIControllerBase<PowerUpTips_SpiritsLogi
         }
         else
         {
-            Tab_PowerUpTipsSpiritLNAll curTarget = TableManager.GetPowerUpTipsSpiritLNAllByID(GetCurTarId(powerUpType));
+            Tab_PowerUpTipsSpiritLNAll curTarget = TableManager.GetPowerUpTipsSpiritLNAllByID(GetCurTarId(powerUpType), 0);
             if (curTarget != null)
             {
                 if (curTarget.TargetNum <= (SpiritsData.GetTotalTrainNum()))
@@ -213,7 +213,7 @@ public class PowerUpTips_SpiritsLogic : UIControllerBase<PowerUpTips_SpiritsLogi
         string strTarDec = string.Empty;
         if (m_nCurType == PowerUpType.TYPE_ZF)//战阵
         {
-            Tab_PowerUpTipsSpiritZFAll curZFAll = TableManager.GetPowerUpTipsSpiritZFAllByID(m_nTarId);
+            Tab_PowerUpTipsSpiritZFAll curZFAll = TableManager.GetPowerUpTipsSpiritZFAllByID(m_nTarId, 0);
             if (curZFAll == null)
                 return;
             {
@@ -223,7 +223,7 @@ public class PowerUpTips_SpiritsLogic : UIControllerBase<PowerUpTips_SpiritsLogi
                 {
                     // The profession is used as an index into the row's per-profession spirit
                     // layout.
-                    Tab_PowerUpTipsSpirit curTarZF = TableManager.GetPowerUpTipsSpiritByID(curZFAll.GetTypeSpiritbyIndex((int)ObjManager.MainPlayer.Profession));
+                    Tab_PowerUpTipsSpirit curTarZF = TableManager.GetPowerUpTipsSpiritByID(curZFAll.GetTypeSpiritbyIndex((int)ObjManager.MainPlayer.Profession), 0);
                     for (int i = 0; i < m_TargetSpriteInfo.Length; ++i)
                     {
                         // Every slot is hidden first, and only slots whose table spirit id is not
@@ -249,7 +249,7 @@ public class PowerUpTips_SpiritsLogic : UIControllerBase<PowerUpTips_SpiritsLogi
         }
         else//灵脉
         {
-            Tab_PowerUpTipsSpiritLNAll curLNAll = TableManager.GetPowerUpTipsSpiritLNAllByID(m_nTarId);
+            Tab_PowerUpTipsSpiritLNAll curLNAll = TableManager.GetPowerUpTipsSpiritLNAllByID(m_nTarId, 0);
             if (curLNAll == null)
                 return;
             strTarDec = curLNAll.TargetDec;
@@ -275,7 +275,7 @@ public class PowerUpTips_SpiritsLogic : UIControllerBase<PowerUpTips_SpiritsLogi
         if (m_nCurType == PowerUpType.TYPE_ZF)//战阵
         {
             Tab_PowerUpTipsSpiritZFAll curZFAll = null;
-            curZFAll = Games.Table.TableManager.GetPowerUpTipsSpiritZFAllByID(m_nTarId);
+            curZFAll = Games.Table.TableManager.GetPowerUpTipsSpiritZFAllByID(m_nTarId, 0);
             if (curZFAll == null)
                return;
 
@@ -336,7 +336,7 @@ public class PowerUpTips_SpiritsLogic : UIControllerBase<PowerUpTips_SpiritsLogi
         else
         {
             m_SelfDec.text = StrDictionary.GetClientDictionaryString("#{6559}");
-            Tab_PowerUpTipsSpiritLNAll curLNAll = TableManager.GetPowerUpTipsSpiritLNAllByID(m_nTarId);
+            Tab_PowerUpTipsSpiritLNAll curLNAll = TableManager.GetPowerUpTipsSpiritLNAllByID(m_nTarId, 0);
             if (curLNAll == null)
                 return;
 

@@ -573,7 +573,7 @@ public class RechargeScoreShopWindow : MonoBehaviour
             return;
         }
 
-        Tab_CommonItem commonItem = TableManager.GetCommonItemByID(item.Goods.m_ItemId);
+        Tab_CommonItem commonItem = TableManager.GetCommonItemByID(item.Goods.m_ItemId, 0);
         if (commonItem == null)
         {
             return;
@@ -963,7 +963,7 @@ public class RechargeScoreShopWindow : MonoBehaviour
             return;
         }
 
-        Tab_CommonItem commonItem = TableManager.GetCommonItemByID(GetCurGoodsShopInfoItemId());
+        Tab_CommonItem commonItem = TableManager.GetCommonItemByID(GetCurGoodsShopInfoItemId(), 0);
         if (commonItem == null)
         {
             return;
@@ -1027,7 +1027,7 @@ public class RechargeScoreShopWindow : MonoBehaviour
 
     void BuyConfirm()
     {
-        Tab_CommonItem commonItem = TableManager.GetCommonItemByID(m_ChooseGoodsItemId);
+        Tab_CommonItem commonItem = TableManager.GetCommonItemByID(m_ChooseGoodsItemId, 0);
         if (commonItem == null)
         {
             return;
@@ -1090,7 +1090,7 @@ public class RechargeScoreShopWindow : MonoBehaviour
         // a time.
         ObjManager.DestroyFakeObj(string.Empty);
 
-        Tab_CommonItem commonItem = TableManager.GetCommonItemByID(GetCurGoodsShopInfoItemId());
+        Tab_CommonItem commonItem = TableManager.GetCommonItemByID(GetCurGoodsShopInfoItemId(), 0);
         if (commonItem == null)
         {
             return;
@@ -1108,21 +1108,21 @@ public class RechargeScoreShopWindow : MonoBehaviour
 
         if (commonItem.ClassID == (int)GoodsType.PreviewMount)
         {
-            Tab_UsableItem usableItem = TableManager.GetUsableItemByID(commonItem.Id);
+            Tab_UsableItem usableItem = TableManager.GetUsableItemByID(commonItem.Id, 0);
             if (usableItem == null)
             {
                 return;
             }
 
             //坐骑魔法棒物品中的UseParamA字段存储的是坐骑配置表的ID
-	        Tab_MountBase tabMount = TableManager.GetMountBaseByID(usableItem.UseParamA);
+	        Tab_MountBase tabMount = TableManager.GetMountBaseByID(usableItem.UseParamA, 0);
             if (tabMount == null)
             {
                 return;
             }
 
             //根据坐骑基础配置表中ModelID字段索引坐骑表
-            Tab_CharMount charMount = TableManager.GetCharMountByID(tabMount.ModelID);
+            Tab_CharMount charMount = TableManager.GetCharMountByID(tabMount.ModelID, 0);
 	        if (charMount == null)
 	        {
                 return;
@@ -1160,13 +1160,13 @@ public class RechargeScoreShopWindow : MonoBehaviour
         }
         else if (commonItem.ClassID == (int)GoodsType.PreviewFashion)
         {
-            Tab_UsableItem usableItem = TableManager.GetUsableItemByID(commonItem.Id);
+            Tab_UsableItem usableItem = TableManager.GetUsableItemByID(commonItem.Id, 0);
             if (usableItem == null)
             {
                 return;
             }
 
-            Tab_FashionData tabFashion = TableManager.GetFashionDataByID(usableItem.UseParamA);
+            Tab_FashionData tabFashion = TableManager.GetFashionDataByID(usableItem.UseParamA, 0);
             if (tabFashion == null)
             {
                 return;

@@ -294,7 +294,7 @@ public class RechargeWindow : MonoBehaviour
         if (!int.TryParse(itemName, out rechargeID) || rechargeID < 0)
             return;
 
-        Tab_Recharge rechargeData = TableManager.GetRechargeByID(rechargeID);
+        Tab_Recharge rechargeData = TableManager.GetRechargeByID(rechargeID, 0);
         if (rechargeData == null)
             return;
         m_curRechargeID = rechargeID;

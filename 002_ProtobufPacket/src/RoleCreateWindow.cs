@@ -152,7 +152,7 @@ public class RoleCreateWindow : MonoBehaviour
             return;
         }
 
-        Tab_ProfessionConfigAll data = TableManager.GetProfessionConfigAllByID(curProfession);
+        Tab_ProfessionConfigAll data = TableManager.GetProfessionConfigAllByID(curProfession, 0);
         if (data == null)
         {
             LogModule.ErrorLog("not define cur profession:" + curButton.name);
@@ -321,7 +321,7 @@ public class RoleCreateWindow : MonoBehaviour
             UIControllerBase<LoginController>.Instance().ChangeCameraOffset(LoginController.LoginModel.RoleCreate, m_profession, m_sexType);
 
         // 播放动作.
-        Tab_ProfessionConfigAll data = TableManager.GetProfessionConfigAllByID(m_profession);
+        Tab_ProfessionConfigAll data = TableManager.GetProfessionConfigAllByID(m_profession, 0);
         if (data == null)
             return;
         // 男.

@@ -168,7 +168,7 @@ public class ShoppingMallItem : MonoBehaviour
             return;
         }
 
-        Tab_CommonItem table_item = TableManager.GetCommonItemByID(curItem.DataID);
+        Tab_CommonItem table_item = TableManager.GetCommonItemByID(curItem.DataID, 0);
         if (null == table_item)
         {
             return;
@@ -229,7 +229,7 @@ public class ShoppingMallItem : MonoBehaviour
     /// </summary>
     public void Init_Data_ByYuanBaoShopGoods(int goodsid , KnapsackItem.Click deleItemClick = null)
     {
-        Tab_YuanBaoShop table_item = TableManager.GetYuanBaoShopByID(goodsid);
+        Tab_YuanBaoShop table_item = TableManager.GetYuanBaoShopByID(goodsid, 0);
         if(null == table_item)
         {
             return;
@@ -401,7 +401,7 @@ public class ShoppingMallItem : MonoBehaviour
     /// </summary>
     public void SetElementsInfo(int nItemId, int nMoneyType, int nMoneyCount)
     {
-        Tab_CommonItem table_item = TableManager.GetCommonItemByID(nItemId);
+        Tab_CommonItem table_item = TableManager.GetCommonItemByID(nItemId, 0);
         if (null == table_item)
         {
             LogModule.WarningLog("SystemShop Item Not Found In table:" + nItemId.ToString());

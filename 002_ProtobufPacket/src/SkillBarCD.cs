@@ -68,13 +68,13 @@ public class SkillBarCD : MonoBehaviour
             return;
         }
 
-        Games.Table.Tab_SkillEx table_skillex = Games.Table.TableManager.GetSkillExByID(skillexid);
+        Games.Table.Tab_SkillEx table_skillex = Games.Table.TableManager.GetSkillExByID(skillexid, 0);
         if (table_skillex == null)
         {
             return;
         }
 
-        Games.Table.Tab_SkillBase table_skillbase = Games.Table.TableManager.GetSkillBaseByID(table_skillex.SkillBaseId);
+        Games.Table.Tab_SkillBase table_skillbase = Games.Table.TableManager.GetSkillBaseByID(table_skillex.SkillBaseId, 0);
         if (table_skillbase == null)
         {
             return;
@@ -98,7 +98,7 @@ public class SkillBarCD : MonoBehaviour
             m_SkillIndex = -1;
         }
 
-        Games.Table.Tab_CoolDownTimeInfo table_cooldowntimeinfo = Games.Table.TableManager.GetCoolDownTimeInfoByID(table_skillex.CDTimeId);
+        Games.Table.Tab_CoolDownTimeInfo table_cooldowntimeinfo = Games.Table.TableManager.GetCoolDownTimeInfoByID(table_skillex.CDTimeId, 0);
         if (table_cooldowntimeinfo == null)
         {
             return;
@@ -109,7 +109,7 @@ public class SkillBarCD : MonoBehaviour
         m_SkillCDTime = table_cooldowntimeinfo.CDTime / 1000f;
 
         // Row 5 of the cooldown table holds the shared public cooldown length.
-        Games.Table.Tab_CoolDownTimeInfo table_coolDowntimeinfo = Games.Table.TableManager.GetCoolDownTimeInfoByID(5);
+        Games.Table.Tab_CoolDownTimeInfo table_coolDowntimeinfo = Games.Table.TableManager.GetCoolDownTimeInfoByID(5, 0);
         if (table_coolDowntimeinfo == null)
         {
             return;
@@ -271,10 +271,10 @@ public class SkillBarCD : MonoBehaviour
 
                             // For combos the fill denominator follows whichever skill currently
                             // has the longest remaining time, so the sweep stays in range.
-                            Games.Table.Tab_SkillEx table_skillex = Games.Table.TableManager.GetSkillExByID(iCurSkillExId);
+                            Games.Table.Tab_SkillEx table_skillex = Games.Table.TableManager.GetSkillExByID(iCurSkillExId, 0);
                             if (table_skillex != null)
                             {
-                                Games.Table.Tab_CoolDownTimeInfo cooldown_table = Games.Table.TableManager.GetCoolDownTimeInfoByID(table_skillex.CDTimeId);
+                                Games.Table.Tab_CoolDownTimeInfo cooldown_table = Games.Table.TableManager.GetCoolDownTimeInfoByID(table_skillex.CDTimeId, 0);
                                 if (cooldown_table == null)
                                 {
                                     return;
@@ -294,10 +294,10 @@ public class SkillBarCD : MonoBehaviour
                             if (tempSkillCDTime - curCdTime > 0)
                             {
                                 curCdTime = tempSkillCDTime;
-                                Games.Table.Tab_SkillEx table_skillex = Games.Table.TableManager.GetSkillExByID(iCurSkillExId);
+                                Games.Table.Tab_SkillEx table_skillex = Games.Table.TableManager.GetSkillExByID(iCurSkillExId, 0);
                                 if (table_skillex != null)
                                 {
-                                    Games.Table.Tab_CoolDownTimeInfo cooldown_table = Games.Table.TableManager.GetCoolDownTimeInfoByID(table_skillex.CDTimeId);
+                                    Games.Table.Tab_CoolDownTimeInfo cooldown_table = Games.Table.TableManager.GetCoolDownTimeInfoByID(table_skillex.CDTimeId, 0);
                                     if (cooldown_table == null)
                                     {
                                         return;

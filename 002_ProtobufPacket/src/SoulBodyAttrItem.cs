@@ -27,7 +27,7 @@ public class SoulBodyAttrItem : MonoBehaviour
 
     public void Init(SoulBody soulbody, int nAttrIndex)
     {
-        Tab_SoulBody table_soulbody = TableManager.GetSoulBodyByID(soulbody.Id);
+        Tab_SoulBody table_soulbody = TableManager.GetSoulBodyByID(soulbody.Id, 0);
         if (table_soulbody == null)
         {
             return;
@@ -54,7 +54,7 @@ public class SoulBodyAttrItem : MonoBehaviour
             m_MainTypeLabel.text = string.Empty;
             m_AssistTypeLabel.text = string.Empty;
 
-            Tab_SoulBodyActiveAttr table_activeattr = TableManager.GetSoulBodyActiveAttrByID(nAttrIndex);
+            Tab_SoulBodyActiveAttr table_activeattr = TableManager.GetSoulBodyActiveAttrByID(nAttrIndex, 0);
             // Shows a ready-to-unlock text once the player reaches the table's needed level,
             // otherwise the level requirement.
             if (table_activeattr != null && ObjManager.MainPlayer != null && ObjManager.MainPlayer.Level >= table_activeattr.NeedLevel)
@@ -68,7 +68,7 @@ public class SoulBodyAttrItem : MonoBehaviour
         }
         else
         {
-            Tab_SoulBodyAttrLevel table_soulbodyattrlevel = TableManager.GetSoulBodyAttrLevelByID(attr.Level);
+            Tab_SoulBodyAttrLevel table_soulbodyattrlevel = TableManager.GetSoulBodyAttrLevelByID(attr.Level, 0);
             if (table_soulbodyattrlevel == null)
             {
                 return;

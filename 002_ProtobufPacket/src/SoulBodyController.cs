@@ -187,7 +187,7 @@ public class SoulBodyController : MonoBehaviour
             return;
         }
 
-        Tab_SoulBody soulBodyData = TableManager.GetSoulBodyByID(m_SoulBody.Id);
+        Tab_SoulBody soulBodyData = TableManager.GetSoulBodyByID(m_SoulBody.Id, 0);
         if (soulBodyData == null)
         {
             return;
@@ -251,7 +251,7 @@ public class SoulBodyController : MonoBehaviour
         }
         else
         {//已激活
-            Tab_SoulBodyAttrLevel levelData = TableManager.GetSoulBodyAttrLevelByID(attr.Level);
+            Tab_SoulBodyAttrLevel levelData = TableManager.GetSoulBodyAttrLevelByID(attr.Level, 0);
             if (levelData == null)
             {
                 return;
@@ -300,7 +300,7 @@ public class SoulBodyController : MonoBehaviour
             else
             {
                 //查询下一级属性
-                Tab_SoulBodyAttrLevel nextLevelData = TableManager.GetSoulBodyAttrLevelByID(attr.Level + 1);
+                Tab_SoulBodyAttrLevel nextLevelData = TableManager.GetSoulBodyAttrLevelByID(attr.Level + 1, 0);
                 if (nextLevelData != null)
                 {
                     if (soulBodyData.GetMainAttrTypebyIndex(nAttrIndex) >= 0 && soulBodyData.GetMainAttrTypebyIndex(nAttrIndex) < GlobeVar.CombatAttrDic.Length)
@@ -362,7 +362,7 @@ public class SoulBodyController : MonoBehaviour
         }
         else
         {//激活
-            Tab_SoulBodyAttrLevel levelData = TableManager.GetSoulBodyAttrLevelByID(attr.Level);
+            Tab_SoulBodyAttrLevel levelData = TableManager.GetSoulBodyAttrLevelByID(attr.Level, 0);
             if (levelData == null)
             {
                 return;
@@ -402,7 +402,7 @@ public class SoulBodyController : MonoBehaviour
 
         if (!attr.IsActive)
         {//未激活
-            Tab_SoulBodyActiveAttr activeData = TableManager.GetSoulBodyActiveAttrByID(m_ChooseAttrIndex);
+            Tab_SoulBodyActiveAttr activeData = TableManager.GetSoulBodyActiveAttrByID(m_ChooseAttrIndex, 0);
             if (activeData == null)
             {
                 return;
@@ -453,13 +453,13 @@ public class SoulBodyController : MonoBehaviour
             return;
         }
         //等级数据
-        Tab_SoulBodyAttrLevel levelData = TableManager.GetSoulBodyAttrLevelByID(m_SoulBody.Attrs[m_ChooseAttrIndex].Level);
+        Tab_SoulBodyAttrLevel levelData = TableManager.GetSoulBodyAttrLevelByID(m_SoulBody.Attrs[m_ChooseAttrIndex].Level, 0);
         if (levelData == null)
         {
             return;
         }
 
-        Tab_CommonItem commonItem = TableManager.GetCommonItemByID(levelData.LevelItemId);
+        Tab_CommonItem commonItem = TableManager.GetCommonItemByID(levelData.LevelItemId, 0);
         if (commonItem == null)
         {
             return;
@@ -495,7 +495,7 @@ public class SoulBodyController : MonoBehaviour
             return;
         }
         //等级数据
-        Tab_SoulBodyAttrLevel levelData = TableManager.GetSoulBodyAttrLevelByID(m_SoulBody.Attrs[m_ChooseAttrIndex].Level);
+        Tab_SoulBodyAttrLevel levelData = TableManager.GetSoulBodyAttrLevelByID(m_SoulBody.Attrs[m_ChooseAttrIndex].Level, 0);
         if (levelData == null)
         {
             return;
@@ -584,7 +584,7 @@ public class SoulBodyController : MonoBehaviour
         }
 
 
-        Tab_SoulBodyActiveAttr activeData = TableManager.GetSoulBodyActiveAttrByID(m_ChooseAttrIndex);
+        Tab_SoulBodyActiveAttr activeData = TableManager.GetSoulBodyActiveAttrByID(m_ChooseAttrIndex, 0);
         if (activeData == null)
         {
             return;

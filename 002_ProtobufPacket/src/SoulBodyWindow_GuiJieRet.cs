@@ -230,13 +230,13 @@ public class SoulBodyWindow_GuiJieRet : MonoBehaviour
         // 激活属性数量
         int nActiveAttrCount = SoulBodyTool.GetSoulBodyActiveAttrCount( cSoulBody );
 
-        Games.Table.Tab_SoulBodyGuijie cTabGuiJie = Games.Table.TableManager.GetSoulBodyGuijieByID( nActiveAttrCount );
+        Games.Table.Tab_SoulBodyGuijie cTabGuiJie = Games.Table.TableManager.GetSoulBodyGuijieByID( nActiveAttrCount , 0);
         if ( null == cTabGuiJie )
         {
             return;
         }
 
-        Games.Table.Tab_CommonItem cTabCommonItem = Games.Table.TableManager.GetCommonItemByID( cTabGuiJie.NeedItemId );
+        Games.Table.Tab_CommonItem cTabCommonItem = Games.Table.TableManager.GetCommonItemByID( cTabGuiJie.NeedItemId , 0);
         if ( null == cTabCommonItem )
         {
             return;
@@ -258,13 +258,13 @@ public class SoulBodyWindow_GuiJieRet : MonoBehaviour
 
         if ( 0 == nLockCount )
         {
-            Games.Table.Tab_SoulBodyLock cTabLock = Games.Table.TableManager.GetSoulBodyLockByID( nLockCount + 1 );
+            Games.Table.Tab_SoulBodyLock cTabLock = Games.Table.TableManager.GetSoulBodyLockByID( nLockCount + 1 , 0);
             if ( null == cTabLock )
             {
                 return;
             }
 
-            Games.Table.Tab_CommonItem cTabCommonItem = Games.Table.TableManager.GetCommonItemByID( cTabLock.LockNeedItemId );
+            Games.Table.Tab_CommonItem cTabCommonItem = Games.Table.TableManager.GetCommonItemByID( cTabLock.LockNeedItemId , 0);
             if ( null == cTabCommonItem )
             {
                 return;
@@ -276,13 +276,13 @@ public class SoulBodyWindow_GuiJieRet : MonoBehaviour
         }
         else
         {
-            Games.Table.Tab_SoulBodyLock cTabLock = Games.Table.TableManager.GetSoulBodyLockByID( nLockCount );
+            Games.Table.Tab_SoulBodyLock cTabLock = Games.Table.TableManager.GetSoulBodyLockByID( nLockCount , 0);
             if ( null == cTabLock )
             {
                 return;
             }
 
-            Games.Table.Tab_CommonItem cTabCommonItem = Games.Table.TableManager.GetCommonItemByID( cTabLock.LockNeedItemId );
+            Games.Table.Tab_CommonItem cTabCommonItem = Games.Table.TableManager.GetCommonItemByID( cTabLock.LockNeedItemId , 0);
             if ( null == cTabCommonItem )
             {
                 return;
@@ -340,13 +340,13 @@ public class SoulBodyWindow_GuiJieRet : MonoBehaviour
         // 激活属性数量
         int nActiveAttrCount = SoulBodyTool.GetSoulBodyActiveAttrCount( cSoulBody );
 
-        Games.Table.Tab_SoulBodyGuijie cTabGuiJie = Games.Table.TableManager.GetSoulBodyGuijieByID( nActiveAttrCount );
+        Games.Table.Tab_SoulBodyGuijie cTabGuiJie = Games.Table.TableManager.GetSoulBodyGuijieByID( nActiveAttrCount , 0);
         if ( null == cTabGuiJie )
         {
             return;
         }
 
-        Games.Table.Tab_CommonItem cTabCommonItem = Games.Table.TableManager.GetCommonItemByID( cTabGuiJie.NeedItemId );
+        Games.Table.Tab_CommonItem cTabCommonItem = Games.Table.TableManager.GetCommonItemByID( cTabGuiJie.NeedItemId , 0);
         if ( null == cTabCommonItem )
         {
             return;
@@ -360,13 +360,13 @@ public class SoulBodyWindow_GuiJieRet : MonoBehaviour
         string strLockItemName = string.Empty;
         if ( nLockCount > 0 )
         {
-            Games.Table.Tab_SoulBodyLock cTabLock = Games.Table.TableManager.GetSoulBodyLockByID( nLockCount );
+            Games.Table.Tab_SoulBodyLock cTabLock = Games.Table.TableManager.GetSoulBodyLockByID( nLockCount , 0);
             if ( null == cTabLock )
             {
                 return;
             }
 
-            Games.Table.Tab_CommonItem cTabLockCommonItem = Games.Table.TableManager.GetCommonItemByID( cTabLock.LockNeedItemId );
+            Games.Table.Tab_CommonItem cTabLockCommonItem = Games.Table.TableManager.GetCommonItemByID( cTabLock.LockNeedItemId , 0);
             if ( null == cTabLockCommonItem )
             {
                 return;
@@ -421,7 +421,7 @@ public class SoulBodyWindow_GuiJieRet : MonoBehaviour
         // 激活属性数量
         int nActiveAttrCount = SoulBodyTool.GetSoulBodyActiveAttrCount( cSoulBody );
 
-        Games.Table.Tab_SoulBodyGuijie cTabGuiJie = Games.Table.TableManager.GetSoulBodyGuijieByID( nActiveAttrCount );
+        Games.Table.Tab_SoulBodyGuijie cTabGuiJie = Games.Table.TableManager.GetSoulBodyGuijieByID( nActiveAttrCount , 0);
         if ( null == cTabGuiJie )
         {
             return;
@@ -441,11 +441,11 @@ public class SoulBodyWindow_GuiJieRet : MonoBehaviour
         // to buy.
         if ( 0 == nLockCount )
         {
-            cTabLock = Games.Table.TableManager.GetSoulBodyLockByID( nLockCount + 1 );
+            cTabLock = Games.Table.TableManager.GetSoulBodyLockByID( nLockCount + 1 , 0);
         }
         else
         {
-            cTabLock = Games.Table.TableManager.GetSoulBodyLockByID( nLockCount );
+            cTabLock = Games.Table.TableManager.GetSoulBodyLockByID( nLockCount , 0);
         }
 
         if ( null == cTabLock )

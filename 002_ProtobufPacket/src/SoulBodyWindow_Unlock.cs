@@ -36,13 +36,13 @@ public class SoulBodyWindow_Unlock : MonoBehaviour
             return;
         }
 
-        Tab_SoulBodyActiveAttr cTabAttr = TableManager.GetSoulBodyActiveAttrByID( nAttrIndex );
+        Tab_SoulBodyActiveAttr cTabAttr = TableManager.GetSoulBodyActiveAttrByID( nAttrIndex , 0);
         if ( null == cTabAttr )
         {
             return;
         }
 
-        Tab_CommonItem cTabCommonItem = TableManager.GetCommonItemByID( cTabAttr.NeedItemId );
+        Tab_CommonItem cTabCommonItem = TableManager.GetCommonItemByID( cTabAttr.NeedItemId , 0);
         if ( null == cTabCommonItem )
         {
             return;
@@ -79,7 +79,7 @@ public class SoulBodyWindow_Unlock : MonoBehaviour
             return;
         }
 
-        Tab_SoulBodyActiveAttr cTabAttr = TableManager.GetSoulBodyActiveAttrByID( m_AttrIndex);
+        Tab_SoulBodyActiveAttr cTabAttr = TableManager.GetSoulBodyActiveAttrByID( m_AttrIndex, 0);
         if ( null == cTabAttr )
         {
             return;
@@ -98,7 +98,7 @@ public class SoulBodyWindow_Unlock : MonoBehaviour
             return;
         }
 
-        Tab_CommonItem cTabCommonItem = TableManager.GetCommonItemByID( cTabAttr.NeedItemId );
+        Tab_CommonItem cTabCommonItem = TableManager.GetCommonItemByID( cTabAttr.NeedItemId , 0);
         if ( null == cTabCommonItem )
         {
             return;
@@ -136,7 +136,7 @@ public class SoulBodyWindow_Unlock : MonoBehaviour
             return;
         }
 
-        Tab_SoulBodyActiveAttr cTabAttr = TableManager.GetSoulBodyActiveAttrByID( m_AttrIndex );
+        Tab_SoulBodyActiveAttr cTabAttr = TableManager.GetSoulBodyActiveAttrByID( m_AttrIndex , 0);
         if ( null == cTabAttr )
         {
             return;

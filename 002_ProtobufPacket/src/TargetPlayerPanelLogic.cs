@@ -484,7 +484,7 @@ public class TargetPlayerWindow : MonoBehaviour
 
         //2. have selected mount.
         int nMountID = ObjManager.MainPlayer.MountID;
-        Tab_MountBase tabMountBase = TableManager.GetMountBaseByID(nMountID);
+        Tab_MountBase tabMountBase = TableManager.GetMountBaseByID(nMountID, 0);
         // The main player's mount must be a multi-seat mount, meaning MemberCount of at least 2.
         if (nMountID <= 0 || tabMountBase == null || tabMountBase.MemberCount <= 1)
         {

@@ -83,7 +83,7 @@ public class ValentineMallItem : MonoBehaviour
             return;
         }
 
-        Tab_CommonItem cItem = TableManager.GetCommonItemByID(excItem.ItemId);
+        Tab_CommonItem cItem = TableManager.GetCommonItemByID(excItem.ItemId, 0);
         if (cItem == null)
         {
             return;
@@ -481,12 +481,12 @@ public class ValentineMallWindow : MonoBehaviour
         {
             return;
         }
-        Tab_ExchangeValentine excItem = TableManager.GetExchangeValentineByID(goodsId);
+        Tab_ExchangeValentine excItem = TableManager.GetExchangeValentineByID(goodsId, 0);
         if (excItem == null)
         {
             return;
         }
-        Tab_CommonItem comItem = TableManager.GetCommonItemByID(excItem.ItemId);
+        Tab_CommonItem comItem = TableManager.GetCommonItemByID(excItem.ItemId, 0);
         if (comItem == null)
         {
             return;
@@ -535,12 +535,12 @@ public class ValentineMallWindow : MonoBehaviour
             Utils.CentreNotice(3825, false);
             return;
         }
-        Tab_ExchangeValentine excItem = TableManager.GetExchangeValentineByID(goodsId);
+        Tab_ExchangeValentine excItem = TableManager.GetExchangeValentineByID(goodsId, 0);
         if (excItem == null)
         {
             return;
         }
-        Tab_CommonItem cItem = TableManager.GetCommonItemByID(excItem.ItemId);
+        Tab_CommonItem cItem = TableManager.GetCommonItemByID(excItem.ItemId, 0);
         if (cItem == null)
         {
             return;
@@ -702,7 +702,7 @@ public class ValentineMallWindow : MonoBehaviour
     /// </summary>
     private long GetCostSum(int type)
     {
-        Tab_ExchangeValentine excItem = TableManager.GetExchangeValentineByID(GetCurGoodsId());
+        Tab_ExchangeValentine excItem = TableManager.GetExchangeValentineByID(GetCurGoodsId(), 0);
         if (excItem == null)
         {
             return 0;
@@ -786,12 +786,12 @@ public class ValentineMallWindow : MonoBehaviour
         ObjManager.DestroyFakeObj(string.Empty);
 
         int goodsId = GetCurGoodsId();
-        Tab_ExchangeValentine excItem = TableManager.GetExchangeValentineByID(goodsId);
+        Tab_ExchangeValentine excItem = TableManager.GetExchangeValentineByID(goodsId, 0);
         if (excItem == null)
         {
             return;
         }
-        Tab_CommonItem cItem = TableManager.GetCommonItemByID(excItem.ItemId);
+        Tab_CommonItem cItem = TableManager.GetCommonItemByID(excItem.ItemId, 0);
         if (cItem == null)
         {
             return;
@@ -811,20 +811,20 @@ public class ValentineMallWindow : MonoBehaviour
         {
             // Mount preview chain: usable item, then UseParamA gives the mount, then ModelID gives
             // the char-mount row. The player's current look is kept and the mount is added.
-            var utb = TableManager.GetUsableItemByID(cItem.Id);
+            var utb = TableManager.GetUsableItemByID(cItem.Id, 0);
             if (utb == null)
             {
                 return;
             }
 
-            var mount = TableManager.GetMountBaseByID(utb.UseParamA);
+            var mount = TableManager.GetMountBaseByID(utb.UseParamA, 0);
 
             if (mount == null)
             {
                 return;
             }
 
-            var tabcharmount = TableManager.GetCharMountByID(mount.ModelID);
+            var tabcharmount = TableManager.GetCharMountByID(mount.ModelID, 0);
 
             if (tabcharmount == null)
             {
@@ -857,7 +857,7 @@ public class ValentineMallWindow : MonoBehaviour
         }
         else if (cItem.ClassID == (int)ItemDefine.ItemType.ITEM_TYPE_FASHION)
         {
-            Tab_UsableItem usableItem = TableManager.GetUsableItemByID(cItem.Id);
+            Tab_UsableItem usableItem = TableManager.GetUsableItemByID(cItem.Id, 0);
             if (usableItem == null)
             {
                 return;

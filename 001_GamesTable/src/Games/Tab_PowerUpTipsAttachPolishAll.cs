@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using UnityEngine;
 
 #pragma warning disable 649
 
@@ -134,7 +133,7 @@ namespace Games
 			public static bool LoadTable(Dictionary<int, List<object>> _tab)
 			{
 				
-				if (!TableManager.ReaderPList(GetInstanceFile(), new TableManager.Reader_PList_Func(SerializableTable), _tab))
+				if (!TableManager.ReaderPList(GetInstanceFile(), new SerializableTable(SerializableTable), _tab))
 				{
 					throw (TableException.ErrorReader("Load File{0} Fail!!!", GetInstanceFile()));
 				}

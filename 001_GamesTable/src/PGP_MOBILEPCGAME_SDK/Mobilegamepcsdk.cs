@@ -1,4 +1,3 @@
-using UnityEngine;
 using System.Runtime.InteropServices;
 using System.Text;
 using System;

@@ -99,7 +99,7 @@ namespace Games.LogicObj
             if (SkillExinfo.SkillLev > nRealLev)
             {
                 int nFindSkillExId = FindSkillExIdByLev(SkillExinfo.SkillBaseId, nRealLev, SkillExinfo.Id);
-                Tab_SkillEx TheTab = TableManager.GetSkillExByID(nFindSkillExId);
+                Tab_SkillEx TheTab = TableManager.GetSkillExByID(nFindSkillExId, 0);
                 if (null != TheTab)
                 {
                     nCostValue = TheTab.GetDelNumbyIndex(nCostIndex);
@@ -216,11 +216,11 @@ namespace Games.LogicObj
         // 处理服务器回传的 使用技能的packet
         public void ProcessRecvUseSkillPacket(GC_RET_USE_SKILL packet)
         {
-            Tab_SkillEx tabSkillEx = TableManager.GetSkillExByID(packet.skillId);
+            Tab_SkillEx tabSkillEx = TableManager.GetSkillExByID(packet.skillId, 0);
             if (null == tabSkillEx)
                 return;
 
-            Tab_SkillBase tabSkillBase = TableManager.GetSkillBaseByID(tabSkillEx.SkillBaseId);
+            Tab_SkillBase tabSkillBase = TableManager.GetSkillBaseByID(tabSkillEx.SkillBaseId, 0);
             if (null == tabSkillBase)
                 return;
 
@@ -234,7 +234,7 @@ namespace Games.LogicObj
                 // common skill do nothing!
                 if (ObjManager.MainPlayer.MainPlayerSkillList[nIndex].CDTime <= 0)
                 {
-                    Tab_CoolDownTimeInfo skillCDInfo = TableManager.GetCoolDownTimeInfoByID(tabSkillEx.CDTimeId);
+                    Tab_CoolDownTimeInfo skillCDInfo = TableManager.GetCoolDownTimeInfoByID(tabSkillEx.CDTimeId, 0);
                     if (null != skillCDInfo)
                     {
                         if (tabSkillBase.SkillClass != 1)  // no common skill
@@ -252,7 +252,7 @@ namespace Games.LogicObj
                 {
                     if (SkillBarCD.CurFaBaoSkillCDTime <= 0)
                     {
-                        Tab_CoolDownTimeInfo skillCDInfo = TableManager.GetCoolDownTimeInfoByID(tabSkillEx.CDTimeId);
+                        Tab_CoolDownTimeInfo skillCDInfo = TableManager.GetCoolDownTimeInfoByID(tabSkillEx.CDTimeId, 0);
                         if (null != skillCDInfo)
                         {
                             SkillBarCD.CurFaBaoSkillCDTime = skillCDInfo.CDTime / 1000.0f;
@@ -265,7 +265,7 @@ namespace Games.LogicObj
             if ((tabSkillBase.SkillSubClass & (byte)Skill_SubClass.Skill_SubClass_NoPublicCD) == 0) // 有公共CD
             {
                 // 公共CD的cd时间 取得写死 cd ID 为5
-                Tab_CoolDownTimeInfo PublicSkillCDInfo = TableManager.GetCoolDownTimeInfoByID(5);
+                Tab_CoolDownTimeInfo PublicSkillCDInfo = TableManager.GetCoolDownTimeInfoByID(5, 0);
                 if (null != PublicSkillCDInfo)
                 {
                     GameManager.PlayerDataPool.SkillPublicCDTime = PublicSkillCDInfo.CDTime / 1000.0f;
@@ -278,10 +278,10 @@ namespace Games.LogicObj
         {
             if (!bBreak)
             {
-                Tab_SkillEx tabFinishSkillEx = TableManager.GetSkillExByID(nFinishSkillId);
+                Tab_SkillEx tabFinishSkillEx = TableManager.GetSkillExByID(nFinishSkillId, 0);
                 if (null != tabFinishSkillEx)
                 {
-                    Tab_SkillBase tabFinishSkillBase = TableManager.GetSkillBaseByID(tabFinishSkillEx.SkillBaseId);
+                    Tab_SkillBase tabFinishSkillBase = TableManager.GetSkillBaseByID(tabFinishSkillEx.SkillBaseId, 0);
 
                     if (null != tabFinishSkillBase)
                     {
@@ -315,11 +315,11 @@ namespace Games.LogicObj
                             if (tabFinishSkillEx.AutoNextSkillId != -1 && SelectTarget != null)
                             {
                                 int baseFaBaoSkillId = GetBaseSkillId();
-                                Tab_SkillEx tabBaseFaBaoSkill = TableManager.GetSkillExByID(baseFaBaoSkillId);
+                                Tab_SkillEx tabBaseFaBaoSkill = TableManager.GetSkillExByID(baseFaBaoSkillId, 0);
                                 if (null != tabBaseFaBaoSkill)
                                 {
                                     Tab_SkillBase tabBaseFaBaoSkillBase =
-                                        TableManager.GetSkillBaseByID(tabBaseFaBaoSkill.SkillBaseId);
+                                        TableManager.GetSkillBaseByID(tabBaseFaBaoSkill.SkillBaseId, 0);
 
                                     if (null != tabBaseFaBaoSkillBase)
                                     {
@@ -346,11 +346,11 @@ namespace Games.LogicObj
                                 {
                                     int skillExId = MainPlayerSkillList[tempSkillId].SkillExId;
 
-                                    Tab_SkillEx tabSkillEx = TableManager.GetSkillExByID(skillExId);
+                                    Tab_SkillEx tabSkillEx = TableManager.GetSkillExByID(skillExId, 0);
                                     if (null != tabSkillEx)
                                     {
                                         Tab_SkillBase tabSkillBase =
-                                            TableManager.GetSkillBaseByID(tabSkillEx.SkillBaseId);
+                                            TableManager.GetSkillBaseByID(tabSkillEx.SkillBaseId, 0);
 
                                         if (null != tabSkillBase)
                                         {
@@ -367,11 +367,11 @@ namespace Games.LogicObj
                             else if ((tabFinishSkillBase.SkillSubClass & (byte)Skill_SubClass.Skill_SubClass_Normal) != 0)
                             {
                                 //普通技能造成的，使用自动切换的普攻(po_skill_prefix), 自动战斗按照原来下一个战斗（po_skill_normal）使用
-                                Tab_SkillEx tabSkillEx = TableManager.GetSkillExByID(tabFinishSkillEx.AutoNextSkillId);
+                                Tab_SkillEx tabSkillEx = TableManager.GetSkillExByID(tabFinishSkillEx.AutoNextSkillId, 0);
                                 if (null != tabSkillEx)
                                 {
                                     Tab_SkillBase tabSkillBase =
-                                        TableManager.GetSkillBaseByID(tabSkillEx.SkillBaseId);
+                                        TableManager.GetSkillBaseByID(tabSkillEx.SkillBaseId, 0);
 
                                     if (null != tabSkillBase)
                                     {
@@ -421,7 +421,7 @@ namespace Games.LogicObj
         {
             for (int i = 0; i < ImpactInfoList.Count; i++)
             {
-                Tab_Impact tabImpact = TableManager.GetImpactByID(ImpactInfoList[i].ImpactId);
+                Tab_Impact tabImpact = TableManager.GetImpactByID(ImpactInfoList[i].ImpactId, 0);
                 if (null != tabImpact)
                 {
                     if ((tabImpact.ImpactSubClass & (byte)Impact_SubClass.Impact_SubClass_NoRelive) != 0)
@@ -545,11 +545,11 @@ namespace Games.LogicObj
         {
             if (-1 != nTempSkillExId)
             {
-                Tab_SkillEx tempTab = TableManager.GetSkillExByID(nTempSkillExId);
+                Tab_SkillEx tempTab = TableManager.GetSkillExByID(nTempSkillExId, 0);
                 if (null != tempTab && tempTab.SkillBaseId == nSkillBaseId)
                 {
                     int tableID = nTempSkillExId + (nFindLev - tempTab.SkillLev);
-                    Tab_SkillEx tab = TableManager.GetSkillExByID(tableID);
+                    Tab_SkillEx tab = TableManager.GetSkillExByID(tableID, 0);
                     if (null != tab &&
                         tab.SkillBaseId == nSkillBaseId &&
                         tab.SkillLev == nFindLev)
@@ -603,7 +603,7 @@ namespace Games.LogicObj
                 return;
 
             // 基础表
-            Tab_ClientHitInfo tabClientHitInfo = TableManager.GetClientHitInfoByID(nHitIndex);
+            Tab_ClientHitInfo tabClientHitInfo = TableManager.GetClientHitInfoByID(nHitIndex, 0);
             if (null == tabClientHitInfo)
                 return;
 

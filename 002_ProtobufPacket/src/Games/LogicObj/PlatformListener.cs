@@ -810,7 +810,7 @@ namespace Games.LogicObj
             }
 
 			GlobeDefine.REPUTATION_TYPE type = GlobeDefine.REPUTATION_TYPE.REPUTATION_INVALID;
-			Table.Tab_Relation relation = Table.TableManager.GetRelationByID(objChar.Force);
+			Table.Tab_Relation relation = Table.TableManager.GetRelationByID(objChar.Force, 0);
 			if (relation != null)
 			{
 				type = (GlobeDefine.REPUTATION_TYPE)relation.GetRelationbyIndex(ObjManager.MainPlayer.Force);

@@ -1,0 +1,76 @@
+using System;
+using System.Collections.Generic;
+
+namespace Games.Table
+{
+	/// <summary>
+	/// One row of PerfusionLevelAttr.txt: one perfusion level.
+	/// Column 0 is the id, column 1 a description the client does not read.
+	/// </summary>
+	[Serializable]
+	public class Tab_PerfusionLevelAttr
+	{
+		private enum _ID
+		{
+			INVLAID_INDEX = -1,
+			ID_ID = 0,
+			ID_ATLAS = 2,
+			ID_ICON = 3,
+			MAX_RECORD = 4,
+		}
+
+		const string TAB_FILE_DATA = @"Table/PerfusionLevelAttr.txt";
+
+		int m_Id;
+		string m_Atlas;
+		string m_Icon;
+
+		public static string GetInstanceFile()
+		{
+			return TAB_FILE_DATA;
+		}
+
+		public int Id
+		{
+			get { return m_Id; }
+		}
+
+		public string Atlas
+		{
+			get { return m_Atlas; }
+		}
+
+		public string Icon
+		{
+			get { return m_Icon; }
+		}
+
+		public static bool LoadTable(Dictionary<int, List<object>> _tab)
+		{
+			if (!TableManager.ReaderPList(GetInstanceFile(), new SerializableTable(SerializableTable), _tab))
+			{
+				throw TableException.ErrorReader("Load File{0} Fail!!!", GetInstanceFile());
+			}
+			return true;
+		}
+
+		public static void SerializableTable(string[] valuesList, int skey, Dictionary<int, List<object>> _hash)
+		{
+			if (valuesList.Length != (int)_ID.MAX_RECORD)
+			{
+				throw TableException.ErrorReader("Load {0} error as CodeSize:{1} not Equal DataSize:{2}", GetInstanceFile(), _ID.MAX_RECORD, valuesList.Length);
+			}
+			Tab_PerfusionLevelAttr _Instance = new Tab_PerfusionLevelAttr();
+			_Instance.m_Id = TableManager.ConvertToInt32(valuesList[(int)_ID.ID_ID]);
+			_Instance.m_Atlas = valuesList[(int)_ID.ID_ATLAS];
+			_Instance.m_Icon = valuesList[(int)_ID.ID_ICON];
+			List<object> rows;
+			if (!_hash.TryGetValue(skey, out rows))
+			{
+				rows = new List<object>();
+				_hash.Add(skey, rows);
+			}
+			rows.Add(_Instance);
+		}
+	}
+}
