@@ -21,9 +21,8 @@ namespace Games.Table
 			{
 				return false;
 			}
-			foreach (string rawLine in File.ReadAllLines(path, Encoding.UTF8))
+			foreach (string line in File.ReadAllLines(path, Encoding.UTF8))
 			{
-				string line = rawLine.TrimEnd('\r', '\n');
 				if (line.Length == 0 || line.StartsWith("#"))
 				{
 					continue;
