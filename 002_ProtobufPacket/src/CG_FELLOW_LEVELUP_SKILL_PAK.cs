@@ -1,0 +1,24 @@
+public class CG_FELLOW_LEVELUP_SKILL_PAK : ProtoPacket
+{
+
+	private ProtobufPacket.CG_FELLOW_LEVELUP_SKILL m_packet = new ProtobufPacket.CG_FELLOW_LEVELUP_SKILL();
+	public CG_FELLOW_LEVELUP_SKILL_PAK()
+	{
+	}
+
+	public ProtobufPacket.CG_FELLOW_LEVELUP_SKILL data
+	{
+		get{ return m_packet;}
+	}
+
+	public override short GetMessageID()
+	{
+		return (short)MessageID.CG.CG_FELLOW_LEVELUP_SKILL;
+	}
+
+	public override byte[] GetPacketArray()
+	{
+		return ProtobufPacket.CG_FELLOW_LEVELUP_SKILL.SerializeToBytes(m_packet);
+	}
+
+}
