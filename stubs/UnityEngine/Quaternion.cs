@@ -1,0 +1,138 @@
+// Stand-in for the Unity engine: Quaternion, rotations (Euler angles applied Z, then X, then Y, as Unity does).
+namespace UnityEngine
+{
+	public struct Quaternion
+	{
+		public float x, y, z, w;
+		public Quaternion(float x, float y, float z, float w) { this.x = x; this.y = y; this.z = z; this.w = w; }
+
+		public static Quaternion identity { get { return new Quaternion(0f, 0f, 0f, 1f); } }
+
+		public static Quaternion AngleAxis(float angle, Vector3 axis)
+		{
+			axis = axis.normalized;
+			float h = angle * Mathf.Deg2Rad * 0.5f, s = Mathf.Sin(h);
+			return new Quaternion(axis.x * s, axis.y * s, axis.z * s, Mathf.Cos(h));
+		}
+
+		public static Quaternion Euler(float x, float y, float z)
+		{
+			return AngleAxis(y, Vector3.up) * AngleAxis(x, Vector3.right) * AngleAxis(z, Vector3.forward);
+		}
+		public static Quaternion Euler(Vector3 e) { return Euler(e.x, e.y, e.z); }
+
+		public Vector3 eulerAngles
+		{
+			get
+			{
+				float r02 = 2f * (x * z + y * w), r12 = 2f * (y * z - x * w), r22 = 1f - 2f * (x * x + y * y);
+				float r10 = 2f * (x * y + z * w), r11 = 1f - 2f * (x * x + z * z);
+				float r00 = 1f - 2f * (y * y + z * z), r20 = 2f * (x * z - y * w);
+				float ex = Mathf.Asin(Mathf.Clamp(-r12, -1f, 1f)), ey, ez;
+				if (Mathf.Abs(r12) < 0.9999f)
+				{
+					ey = Mathf.Atan2(r02, r22);
+					ez = Mathf.Atan2(r10, r11);
+				}
+				else
+				{
+					ey = Mathf.Atan2(-r20, r00);
+					ez = 0f;
+				}
+				return new Vector3(Wrap(ex * Mathf.Rad2Deg), Wrap(ey * Mathf.Rad2Deg), Wrap(ez * Mathf.Rad2Deg));
+			}
+			set { this = Euler(value); }
+		}
+
+		static float Wrap(float a)
+		{
+			a %= 360f;
+			return a < 0f ? a + 360f : a;
+		}
+
+		public static Quaternion Inverse(Quaternion q)
+		{
+			float n = q.x * q.x + q.y * q.y + q.z * q.z + q.w * q.w;
+			if (n == 0f) return identity;
+			return new Quaternion(-q.x / n, -q.y / n, -q.z / n, q.w / n);
+		}
+
+		public static float Dot(Quaternion a, Quaternion b) { return a.x * b.x + a.y * b.y + a.z * b.z + a.w * b.w; }
+
+		public static float Angle(Quaternion a, Quaternion b)
+		{
+			float d = Mathf.Min(Mathf.Abs(Dot(a, b)), 1f);
+			return d > 0.999999f ? 0f : Mathf.Acos(d) * 2f * Mathf.Rad2Deg;
+		}
+
+		public static Quaternion LookRotation(Vector3 forward) { return LookRotation(forward, Vector3.up); }
+		public static Quaternion LookRotation(Vector3 forward, Vector3 upwards)
+		{
+			Vector3 f = forward.normalized;
+			if (f == Vector3.zero) return identity;
+			Vector3 r = Vector3.Cross(upwards, f).normalized;
+			if (r == Vector3.zero) r = Vector3.Cross(Vector3.forward, f).normalized;
+			Vector3 u = Vector3.Cross(f, r);
+			// Rotation matrix with columns r, u, f, turned into a quaternion.
+			float trace = r.x + u.y + f.z;
+			if (trace > 0f)
+			{
+				float s = Mathf.Sqrt(trace + 1f) * 2f;
+				return new Quaternion((u.z - f.y) / s, (f.x - r.z) / s, (r.y - u.x) / s, 0.25f * s);
+			}
+			if (r.x > u.y && r.x > f.z)
+			{
+				float s = Mathf.Sqrt(1f + r.x - u.y - f.z) * 2f;
+				return new Quaternion(0.25f * s, (u.x + r.y) / s, (f.x + r.z) / s, (u.z - f.y) / s);
+			}
+			if (u.y > f.z)
+			{
+				float s = Mathf.Sqrt(1f + u.y - r.x - f.z) * 2f;
+				return new Quaternion((u.x + r.y) / s, 0.25f * s, (f.y + u.z) / s, (f.x - r.z) / s);
+			}
+			float t = Mathf.Sqrt(1f + f.z - r.x - u.y) * 2f;
+			return new Quaternion((f.x + r.z) / t, (f.y + u.z) / t, 0.25f * t, (r.y - u.x) / t);
+		}
+
+		public static Quaternion Slerp(Quaternion a, Quaternion b, float t)
+		{
+			t = Mathf.Clamp01(t);
+			float d = Dot(a, b);
+			if (d < 0f) { b = new Quaternion(-b.x, -b.y, -b.z, -b.w); d = -d; }
+			float wa, wb;
+			if (d > 0.9995f) { wa = 1f - t; wb = t; }
+			else
+			{
+				float th = Mathf.Acos(d), s = Mathf.Sin(th);
+				wa = Mathf.Sin((1f - t) * th) / s;
+				wb = Mathf.Sin(t * th) / s;
+			}
+			Quaternion q = new Quaternion(a.x * wa + b.x * wb, a.y * wa + b.y * wb, a.z * wa + b.z * wb, a.w * wa + b.w * wb);
+			float n = Mathf.Sqrt(Dot(q, q));
+			return new Quaternion(q.x / n, q.y / n, q.z / n, q.w / n);
+		}
+		public static Quaternion Lerp(Quaternion a, Quaternion b, float t) { return Slerp(a, b, t); }
+
+		public static Quaternion operator *(Quaternion a, Quaternion b)
+		{
+			return new Quaternion(
+				a.w * b.x + a.x * b.w + a.y * b.z - a.z * b.y,
+				a.w * b.y + a.y * b.w + a.z * b.x - a.x * b.z,
+				a.w * b.z + a.z * b.w + a.x * b.y - a.y * b.x,
+				a.w * b.w - a.x * b.x - a.y * b.y - a.z * b.z);
+		}
+
+		public static Vector3 operator *(Quaternion q, Vector3 v)
+		{
+			Vector3 u = new Vector3(q.x, q.y, q.z);
+			Vector3 t = Vector3.Cross(u, v) * 2f;
+			return v + t * q.w + Vector3.Cross(u, t);
+		}
+
+		public static bool operator ==(Quaternion a, Quaternion b) { return Dot(a, b) > 0.999999f; }
+		public static bool operator !=(Quaternion a, Quaternion b) { return !(a == b); }
+		public override bool Equals(object o) { return o is Quaternion && Dot(this, (Quaternion)o) == 1f; }
+		public override int GetHashCode() { return x.GetHashCode() ^ (y.GetHashCode() << 2) ^ (z.GetHashCode() >> 2) ^ (w.GetHashCode() >> 1); }
+		public override string ToString() { return string.Format("({0:F1}, {1:F1}, {2:F1}, {3:F1})", x, y, z, w); }
+	}
+}
