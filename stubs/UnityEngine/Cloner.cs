@@ -82,7 +82,7 @@ namespace UnityEngine
 		{
 			foreach (FieldInfo f in t.GetFields(Flags))
 			{
-				if (f.IsInitOnly || f.IsLiteral || f.IsNotSerialized) continue;
+				if (f.IsInitOnly || f.IsLiteral || (f.Attributes & FieldAttributes.NotSerialized) != 0) continue;
 				object v = f.GetValue(src);
 				object r;
 				if (Copy(f.FieldType, v, map, out r)) f.SetValue(dst, r);
