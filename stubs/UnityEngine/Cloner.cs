@@ -27,7 +27,7 @@ namespace UnityEngine
 			Transform t = copy.transform;
 			if (parent != null) t.SetParent(parent, false);
 			if (placed) { t.position = position; t.rotation = rotation; }
-			Engine.SetAsset(t, parent != null && parent.gameObject.m_IsAsset);
+			EngineLoop.SetAsset(t, parent != null && parent.gameObject.m_IsAsset);
 			if (copy.activeInHierarchy) WakeTree(t);
 			return map[original];
 		}
@@ -46,7 +46,7 @@ namespace UnityEngine
 		static GameObject CopyTree(Transform src, Dictionary<Object, Object> map)
 		{
 			GameObject go = new GameObject(src.name);
-			Engine.SetAsset(go.transform, true);
+			EngineLoop.SetAsset(go.transform, true);
 			GameObject from = src.gameObject;
 			go.m_ActiveSelf = from.m_ActiveSelf;
 			go.tag = from.tag;

@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine: coroutines and what they may yield, stepped once a frame by Engine.
+// Stand-in for the Unity engine: coroutines and what they may yield, stepped once a frame by EngineLoop.
 using System.Collections;
 using System.Collections.Generic;
 

@@ -24,7 +24,7 @@ namespace UnityEngine
 			m_Transform = new Transform();
 			m_Transform.m_GameObject = this;
 			m_Components.Add(m_Transform);
-			Engine.Register(this);
+			EngineLoop.Register(this);
 			foreach (Type t in components) AddComponent(t);
 		}
 
@@ -186,7 +186,7 @@ namespace UnityEngine
 			string path = name.TrimStart('/');
 			int slash = path.IndexOf('/');
 			string first = slash < 0 ? path : path.Substring(0, slash);
-			foreach (GameObject go in Engine.SceneObjects())
+			foreach (GameObject go in EngineLoop.SceneObjects())
 			{
 				if (go.name != first || !go.activeInHierarchy) continue;
 				if (rooted && go.transform.parent != null) continue;
@@ -206,7 +206,7 @@ namespace UnityEngine
 		public static GameObject[] FindGameObjectsWithTag(string tag)
 		{
 			List<GameObject> r = new List<GameObject>();
-			foreach (GameObject go in Engine.SceneObjects())
+			foreach (GameObject go in EngineLoop.SceneObjects())
 				if (go.tag == tag && go.activeInHierarchy) r.Add(go);
 			return r.ToArray();
 		}
@@ -234,7 +234,7 @@ namespace UnityEngine
 				c.m_Destroyed = true;
 			}
 			go.m_Destroyed = true;
-			Engine.Unregister(go);
+			EngineLoop.Unregister(go);
 			Resources.Forget(go);
 		}
 	}

@@ -35,7 +35,7 @@ namespace UnityEngine
 		public static void Destroy(Object obj, float t)
 		{
 			if (IsNull(obj)) return;
-			Engine.QueueDestroy(obj, Time.time + t);
+			EngineLoop.QueueDestroy(obj, Time.time + t);
 		}
 
 		public static void DestroyImmediate(Object obj) { DestroyImmediate(obj, false); }
@@ -69,7 +69,7 @@ namespace UnityEngine
 		public static Object[] FindObjectsOfType(Type type)
 		{
 			List<Object> found = new List<Object>();
-			foreach (GameObject go in Engine.SceneObjects())
+			foreach (GameObject go in EngineLoop.SceneObjects())
 			{
 				if (!go.activeInHierarchy) continue;
 				if (type.IsInstanceOfType(go)) found.Add(go);

@@ -19,7 +19,7 @@ namespace UnityEngine
 		{
 			s_Assets[path] = asset;
 			GameObject go = asset as GameObject;
-			if (go != null) Engine.SetAsset(go.transform, true);
+			if (go != null) EngineLoop.SetAsset(go.transform, true);
 		}
 
 		internal static void Forget(Object obj)

@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine: Time, advanced by Engine.RunFrame.
+// Stand-in for the Unity engine: Time, advanced by EngineLoop.RunFrame.
 namespace UnityEngine
 {
 	public static class Time

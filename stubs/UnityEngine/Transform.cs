@@ -32,7 +32,7 @@ namespace UnityEngine
 				if (p != null)
 				{
 					p.m_Children.Add(this);
-					Engine.SetAsset(this, p.gameObject.m_IsAsset);
+					EngineLoop.SetAsset(this, p.gameObject.m_IsAsset);
 				}
 			});
 			if (worldPositionStays)

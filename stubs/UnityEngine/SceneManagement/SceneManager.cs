@@ -59,7 +59,7 @@ namespace UnityEngine.SceneManagement
 			AsyncOperation op = s_PendingOp;
 			if (e == null) return;
 			s_Pending = null;
-			Engine.ClearScene();
+			EngineLoop.ClearScene();
 			s_Active = new Scene { m_Index = e.index, m_Name = e.name };
 			if (e.build != null) e.build();
 			op.m_Done = true;

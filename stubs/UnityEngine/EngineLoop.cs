@@ -4,7 +4,7 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
-	public static class Engine
+	public static class EngineLoop
 	{
 		static readonly List<GameObject> s_Objects = new List<GameObject>();
 		static readonly List<KeyValuePair<Object, float>> s_ToDestroy = new List<KeyValuePair<Object, float>>();
