@@ -18,14 +18,8 @@ namespace UnityEngine
 		public static bool isQuitting;
 
 		public static RuntimePlatform platform { get { return RuntimePlatform.LinuxPlayer; } }
-		public static bool isEditor { get { return false; } }
-		public static bool isMobilePlatform { get { return false; } }
-		public static bool isPlaying { get { return true; } }
 		public static string version { get { return "1.0"; } }
 		public static int loadedLevel { get { return SceneManagement.SceneManager.GetActiveScene().buildIndex; } }
-		public static string loadedLevelName { get { return SceneManagement.SceneManager.GetActiveScene().name; } }
-		public static string dataPath { get { return AppContext.BaseDirectory; } }
-		public static string streamingAssetsPath { get { return Path.Combine(AppContext.BaseDirectory, "StreamingAssets"); } }
 
 		// A folder under the temp dir, made once per run.
 		public static string persistentDataPath
@@ -40,7 +34,6 @@ namespace UnityEngine
 				return s_Persistent;
 			}
 		}
-		public static string temporaryCachePath { get { return persistentDataPath; } }
 
 		public static void Quit() { isQuitting = true; Debug.Log("Application.Quit"); }
 		public static void OpenURL(string url) { Debug.Log("Application.OpenURL " + url); }
@@ -56,7 +49,6 @@ namespace UnityEngine
 	{
 		static System.Random s_Random = new System.Random();
 
-		public static int seed { set { s_Random = new System.Random(value); } }
 		public static float value { get { return (float)s_Random.NextDouble(); } }
 		// max is excluded for ints, included for floats, as in Unity.
 		public static int Range(int min, int max) { return max <= min ? min : s_Random.Next(min, max); }

@@ -11,7 +11,7 @@ namespace UnityEngine
 	{
 		const BindingFlags Flags = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly;
 
-		internal static Object Clone(Object original, Transform parent, bool placed, Vector3 position, Quaternion rotation)
+		internal static Object Clone(Object original, Transform parent)
 		{
 			if (original == null) throw new ArgumentException("The Object you want to instantiate is null.");
 			GameObject source = original as GameObject;
@@ -26,7 +26,6 @@ namespace UnityEngine
 			copy.name = source.name + "(Clone)";
 			Transform t = copy.transform;
 			if (parent != null) t.SetParent(parent, false);
-			if (placed) { t.position = position; t.rotation = rotation; }
 			EngineLoop.SetAsset(t, parent != null && parent.gameObject.m_IsAsset);
 			if (copy.activeInHierarchy) WakeTree(t);
 			return map[original];

@@ -13,7 +13,6 @@ namespace UnityEngine
 	}
 
 	public sealed class WaitForEndOfFrame : YieldInstruction { }
-	public sealed class WaitForFixedUpdate : YieldInstruction { }
 
 	public abstract class CustomYieldInstruction : IEnumerator
 	{
@@ -90,7 +89,5 @@ namespace UnityEngine
 		internal bool m_Done;
 		public bool isDone { get { return m_Done; } }
 		public float progress { get { return m_Done ? 1f : 0f; } }
-		public bool allowSceneActivation = true;
-		public int priority;
 	}
 }

@@ -41,16 +41,12 @@ namespace UnityEngine
 				return true;
 			}
 		}
-		// Unity 4 names still called by old scripts.
-		public bool active { get { return activeInHierarchy; } set { SetActive(value); } }
 
 		public void SetActive(bool value)
 		{
 			if (m_ActiveSelf == value) return;
 			Lifecycle.ChangeActivity(m_Transform, () => m_ActiveSelf = value);
 		}
-
-		public bool CompareTag(string t) { return tag == t; }
 
 		public T AddComponent<T>() where T : Component { return (T)AddComponent(typeof(T)); }
 		public Component AddComponent(Type type)
@@ -89,27 +85,6 @@ namespace UnityEngine
 			foreach (Component c in m_Components)
 				if (type.IsInstanceOfType(c) && !c.m_Destroyed) return c;
 			return null;
-		}
-		public Component GetComponent(string type)
-		{
-			foreach (Component c in m_Components)
-				if (c.GetType().Name == type && !c.m_Destroyed) return c;
-			return null;
-		}
-
-		public T[] GetComponents<T>()
-		{
-			List<T> r = new List<T>();
-			foreach (Component c in m_Components)
-				if (c is T && !c.m_Destroyed) r.Add((T)(object)c);
-			return r.ToArray();
-		}
-		public Component[] GetComponents(Type type)
-		{
-			List<Component> r = new List<Component>();
-			foreach (Component c in m_Components)
-				if (type.IsInstanceOfType(c) && !c.m_Destroyed) r.Add(c);
-			return r.ToArray();
 		}
 
 		public T GetComponentInChildren<T>() { return GetComponentInChildren<T>(false); }
@@ -170,14 +145,6 @@ namespace UnityEngine
 			if (!received && options == SendMessageOptions.RequireReceiver)
 				Debug.LogError("SendMessage " + methodName + " has no receiver!");
 		}
-		public void BroadcastMessage(string methodName) { BroadcastMessage(methodName, null, SendMessageOptions.RequireReceiver); }
-		public void BroadcastMessage(string methodName, object value) { BroadcastMessage(methodName, value, SendMessageOptions.RequireReceiver); }
-		public void BroadcastMessage(string methodName, object value, SendMessageOptions options)
-		{
-			foreach (MonoBehaviour mb in GetComponentsInChildren<MonoBehaviour>())
-				Lifecycle.CallWith(mb, methodName, value);
-		}
-
 		// Finds an active object by name or by path ("a/b/c", "/root/child").
 		public static GameObject Find(string name)
 		{
@@ -195,20 +162,6 @@ namespace UnityEngine
 				if (t != null && t.gameObject.activeInHierarchy) return t.gameObject;
 			}
 			return null;
-		}
-
-		public static GameObject FindWithTag(string tag) { return FindGameObjectWithTag(tag); }
-		public static GameObject FindGameObjectWithTag(string tag)
-		{
-			GameObject[] all = FindGameObjectsWithTag(tag);
-			return all.Length > 0 ? all[0] : null;
-		}
-		public static GameObject[] FindGameObjectsWithTag(string tag)
-		{
-			List<GameObject> r = new List<GameObject>();
-			foreach (GameObject go in EngineLoop.SceneObjects())
-				if (go.tag == tag && go.activeInHierarchy) r.Add(go);
-			return r.ToArray();
 		}
 
 		internal override void DestroyNow()

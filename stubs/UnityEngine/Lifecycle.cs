@@ -33,41 +33,52 @@ namespace UnityEngine
 		{
 			MonoBehaviour mb = c as MonoBehaviour;
 			if (mb == null) return;
-			object r = Invoke(mb, name, null);
+			object r;
+			Run(mb, Pick(mb, name, null, false), null, out r);
 			if (r is IEnumerator && name == "Start") mb.StartCoroutine((IEnumerator)r);
 		}
 
 		internal static object Invoke(MonoBehaviour mb, string name, object arg)
 		{
 			object result;
-			CallWith(mb, name, arg, out result);
+			Run(mb, Pick(mb, name, arg, true), arg, out result);
 			return result;
 		}
 
+		// SendMessage: true when the object had a method of that name to take it.
 		internal static bool CallWith(MonoBehaviour mb, string name, object arg)
 		{
 			object result;
-			return CallWith(mb, name, arg, out result);
+			return Run(mb, Pick(mb, name, arg, true), arg, out result);
 		}
 
-		static bool CallWith(MonoBehaviour mb, string name, object arg, out object result)
+		// With an argument, the method taking it comes first; without, the one taking nothing.
+		static MethodInfo Pick(MonoBehaviour mb, string name, object arg, bool withArg)
 		{
-			result = null;
+			MethodInfo none = null, one = null;
 			foreach (MethodInfo m in Methods(mb.GetType(), name))
 			{
 				ParameterInfo[] ps = m.GetParameters();
-				if (ps.Length == 1 && arg != null && !ps[0].ParameterType.IsInstanceOfType(arg)) continue;
-				try
-				{
-					result = m.Invoke(mb, ps.Length == 0 ? null : new object[] { arg });
-				}
-				catch (TargetInvocationException e)
-				{
-					Debug.LogException(e.InnerException);
-				}
-				return true;
+				if (ps.Length == 0) { if (none == null) none = m; continue; }
+				Type t = ps[0].ParameterType;
+				if (withArg && one == null && (arg != null ? t.IsInstanceOfType(arg) : !t.IsValueType)) one = m;
 			}
-			return false;
+			return arg != null ? one ?? none : none ?? one;
+		}
+
+		static bool Run(MonoBehaviour mb, MethodInfo m, object arg, out object result)
+		{
+			result = null;
+			if (m == null) return false;
+			try
+			{
+				result = m.Invoke(mb, m.GetParameters().Length == 0 ? null : new object[] { arg });
+			}
+			catch (TargetInvocationException e)
+			{
+				Debug.LogException(e.InnerException);
+			}
+			return true;
 		}
 
 		// Awake, then OnEnable, for a component whose object is active.

@@ -17,7 +17,6 @@ namespace UnityEngine
 			public float repeat;
 		}
 
-		public bool useGUILayout = true;
 
 		public static void print(object message) { Debug.Log(message); }
 
@@ -78,8 +77,6 @@ namespace UnityEngine
 		}
 		public void CancelInvoke() { m_Invokes.Clear(); }
 		public void CancelInvoke(string methodName) { m_Invokes.RemoveAll(i => i.method == methodName); }
-		public bool IsInvoking() { return m_Invokes.Count > 0; }
-		public bool IsInvoking(string methodName) { return m_Invokes.Exists(i => i.method == methodName); }
 
 		internal void RunInvokes()
 		{

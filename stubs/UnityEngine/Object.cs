@@ -13,8 +13,6 @@ namespace UnityEngine
 
 		public virtual string name { get { return m_Name; } set { m_Name = value ?? ""; } }
 
-		public int GetInstanceID() { return m_Id; }
-
 		public override int GetHashCode() { return m_Id; }
 		public override bool Equals(object other) { return ReferenceEquals(this, other) || (other == null && m_Destroyed); }
 		public override string ToString() { return name + " (" + GetType().Name + ")"; }
@@ -38,6 +36,9 @@ namespace UnityEngine
 			EngineLoop.QueueDestroy(obj, Time.time + t);
 		}
 
+		public static void DestroyObject(Object obj) { Destroy(obj, 0f); }
+		public static void DestroyObject(Object obj, float t) { Destroy(obj, t); }
+
 		public static void DestroyImmediate(Object obj) { DestroyImmediate(obj, false); }
 		public static void DestroyImmediate(Object obj, bool allowDestroyingAssets)
 		{
@@ -54,31 +55,11 @@ namespace UnityEngine
 			if (go != null) go.transform.root.gameObject.m_KeepOnLoad = true;
 		}
 
-		public static Object Instantiate(Object original) { return Cloner.Clone(original, null, false, Vector3.zero, Quaternion.identity); }
-		public static Object Instantiate(Object original, Transform parent) { return Cloner.Clone(original, parent, false, Vector3.zero, Quaternion.identity); }
-		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation) { return Cloner.Clone(original, null, true, position, rotation); }
+		public static Object Instantiate(Object original) { return Cloner.Clone(original, null); }
+		public static Object Instantiate(Object original, Transform parent) { return Cloner.Clone(original, parent); }
 		public static T Instantiate<T>(T original) where T : Object { return (T)Instantiate((Object)original); }
 		public static T Instantiate<T>(T original, Transform parent) where T : Object { return (T)Instantiate((Object)original, parent); }
 
-		public static T FindObjectOfType<T>() where T : Object { return (T)FindObjectOfType(typeof(T)); }
-		public static Object FindObjectOfType(Type type)
-		{
-			Object[] all = FindObjectsOfType(type);
-			return all.Length > 0 ? all[0] : null;
-		}
-		public static Object[] FindObjectsOfType(Type type)
-		{
-			List<Object> found = new List<Object>();
-			foreach (GameObject go in EngineLoop.SceneObjects())
-			{
-				if (!go.activeInHierarchy) continue;
-				if (type.IsInstanceOfType(go)) found.Add(go);
-				foreach (Component c in go.m_Components)
-					if (type.IsInstanceOfType(c)) found.Add(c);
-			}
-			return found.ToArray();
-		}
 	}
 
-	public enum HideFlags { None = 0, HideInHierarchy = 1, HideInInspector = 2, DontSaveInEditor = 4, NotEditable = 8, DontSaveInBuild = 16, DontUnloadUnusedAsset = 32, DontSave = 52, HideAndDontSave = 61 }
 }

@@ -8,7 +8,7 @@ namespace UnityEngine
 
 		public static Quaternion identity { get { return new Quaternion(0f, 0f, 0f, 1f); } }
 
-		public static Quaternion AngleAxis(float angle, Vector3 axis)
+		static Quaternion AngleAxis(float angle, Vector3 axis)
 		{
 			axis = axis.normalized;
 			float h = angle * Mathf.Deg2Rad * 0.5f, s = Mathf.Sin(h);
@@ -58,60 +58,6 @@ namespace UnityEngine
 		}
 
 		public static float Dot(Quaternion a, Quaternion b) { return a.x * b.x + a.y * b.y + a.z * b.z + a.w * b.w; }
-
-		public static float Angle(Quaternion a, Quaternion b)
-		{
-			float d = Mathf.Min(Mathf.Abs(Dot(a, b)), 1f);
-			return d > 0.999999f ? 0f : Mathf.Acos(d) * 2f * Mathf.Rad2Deg;
-		}
-
-		public static Quaternion LookRotation(Vector3 forward) { return LookRotation(forward, Vector3.up); }
-		public static Quaternion LookRotation(Vector3 forward, Vector3 upwards)
-		{
-			Vector3 f = forward.normalized;
-			if (f == Vector3.zero) return identity;
-			Vector3 r = Vector3.Cross(upwards, f).normalized;
-			if (r == Vector3.zero) r = Vector3.Cross(Vector3.forward, f).normalized;
-			Vector3 u = Vector3.Cross(f, r);
-			// Rotation matrix with columns r, u, f, turned into a quaternion.
-			float trace = r.x + u.y + f.z;
-			if (trace > 0f)
-			{
-				float s = Mathf.Sqrt(trace + 1f) * 2f;
-				return new Quaternion((u.z - f.y) / s, (f.x - r.z) / s, (r.y - u.x) / s, 0.25f * s);
-			}
-			if (r.x > u.y && r.x > f.z)
-			{
-				float s = Mathf.Sqrt(1f + r.x - u.y - f.z) * 2f;
-				return new Quaternion(0.25f * s, (u.x + r.y) / s, (f.x + r.z) / s, (u.z - f.y) / s);
-			}
-			if (u.y > f.z)
-			{
-				float s = Mathf.Sqrt(1f + u.y - r.x - f.z) * 2f;
-				return new Quaternion((u.x + r.y) / s, 0.25f * s, (f.y + u.z) / s, (f.x - r.z) / s);
-			}
-			float t = Mathf.Sqrt(1f + f.z - r.x - u.y) * 2f;
-			return new Quaternion((f.x + r.z) / t, (f.y + u.z) / t, 0.25f * t, (r.y - u.x) / t);
-		}
-
-		public static Quaternion Slerp(Quaternion a, Quaternion b, float t)
-		{
-			t = Mathf.Clamp01(t);
-			float d = Dot(a, b);
-			if (d < 0f) { b = new Quaternion(-b.x, -b.y, -b.z, -b.w); d = -d; }
-			float wa, wb;
-			if (d > 0.9995f) { wa = 1f - t; wb = t; }
-			else
-			{
-				float th = Mathf.Acos(d), s = Mathf.Sin(th);
-				wa = Mathf.Sin((1f - t) * th) / s;
-				wb = Mathf.Sin(t * th) / s;
-			}
-			Quaternion q = new Quaternion(a.x * wa + b.x * wb, a.y * wa + b.y * wb, a.z * wa + b.z * wb, a.w * wa + b.w * wb);
-			float n = Mathf.Sqrt(Dot(q, q));
-			return new Quaternion(q.x / n, q.y / n, q.z / n, q.w / n);
-		}
-		public static Quaternion Lerp(Quaternion a, Quaternion b, float t) { return Slerp(a, b, t); }
 
 		public static Quaternion operator *(Quaternion a, Quaternion b)
 		{

@@ -8,47 +8,30 @@ namespace UnityEngine
 	{
 		public float x, y, width, height;
 		public Rect(float x, float y, float width, float height) { this.x = x; this.y = y; this.width = width; this.height = height; }
-		public float xMin { get { return x; } }
-		public float yMin { get { return y; } }
-		public float xMax { get { return x + width; } }
-		public float yMax { get { return y + height; } }
-		public Vector2 center { get { return new Vector2(x + width / 2f, y + height / 2f); } }
-		public bool Contains(Vector2 p) { return p.x >= x && p.x < xMax && p.y >= y && p.y < yMax; }
-		public bool Contains(Vector3 p) { return Contains((Vector2)p); }
 	}
 
 	public class Camera : Behaviour
 	{
 		public float orthographicSize = 5f;
-		public bool orthographic;
-		public float fieldOfView = 60f;
-		public float depth;
-		public int cullingMask = -1;
-		public Color backgroundColor = Color.black;
 
-		// The first enabled camera tagged "MainCamera".
+		// The first enabled camera, on an active object tagged "MainCamera".
 		public static Camera main
 		{
 			get
 			{
-				foreach (Object o in FindObjectsOfType(typeof(Camera)))
+				foreach (GameObject go in EngineLoop.SceneObjects())
 				{
-					Camera c = (Camera)o;
-					if (c.enabled && c.gameObject.CompareTag("MainCamera")) return c;
+					Camera c = go.GetComponent<Camera>();
+					if (c != null && c.isActiveAndEnabled && go.tag == "MainCamera") return c;
 				}
 				return null;
 			}
 		}
 	}
 
-	public class Renderer : Component
+	public class MeshRenderer : Component
 	{
-		public bool enabled = true;
-		public Material material;
-		public Material sharedMaterial;
 	}
-
-	public class MeshRenderer : Renderer { }
 
 	public class Shader : Object
 	{

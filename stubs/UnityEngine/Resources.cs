@@ -49,7 +49,6 @@ namespace UnityEngine
 		}
 
 		public static AsyncOperation UnloadUnusedAssets() { return new AsyncOperation { m_Done = true }; }
-		public static void UnloadAsset(Object assetToUnload) { }
 	}
 
 	public class TextAsset : Object

@@ -11,11 +11,7 @@ namespace UnityEngine.SceneManagement
 		internal string m_Name;
 		public int buildIndex { get { return m_Index; } }
 		public string name { get { return m_Name; } }
-		public bool isLoaded { get { return true; } }
-		public bool IsValid() { return m_Index >= 0; }
 	}
-
-	public enum LoadSceneMode { Single = 0, Additive = 1 }
 
 	public static class SceneManager
 	{
@@ -34,12 +30,9 @@ namespace UnityEngine.SceneManagement
 
 		public static Scene GetActiveScene() { return s_Active; }
 
-		public static void LoadScene(int sceneBuildIndex) { LoadScene(sceneBuildIndex, LoadSceneMode.Single); }
-		public static void LoadScene(string sceneName) { LoadScene(sceneName, LoadSceneMode.Single); }
-		public static void LoadScene(int sceneBuildIndex, LoadSceneMode mode) { Queue(Find(e => e.index == sceneBuildIndex, sceneBuildIndex, "")); }
-		public static void LoadScene(string sceneName, LoadSceneMode mode) { Queue(Find(e => e.name == sceneName, -1, sceneName)); }
+		public static void LoadScene(int sceneBuildIndex) { Queue(Find(e => e.index == sceneBuildIndex, sceneBuildIndex, "")); }
+		public static void LoadScene(string sceneName) { Queue(Find(e => e.name == sceneName, -1, sceneName)); }
 		public static AsyncOperation LoadSceneAsync(int sceneBuildIndex) { LoadScene(sceneBuildIndex); return s_PendingOp; }
-		public static AsyncOperation LoadSceneAsync(string sceneName) { LoadScene(sceneName); return s_PendingOp; }
 
 		static Entry Find(Predicate<Entry> match, int index, string name)
 		{
