@@ -80,6 +80,14 @@ namespace UnityEngine
 			SceneManagement.SceneManager.RunPendingLoad();
 		}
 
+		// A fresh start for the host (e.g. between tests): every object goes, kept ones too.
+		public static void Reset()
+		{
+			s_ToDestroy.Clear();
+			foreach (GameObject go in s_Objects.ToArray())
+				if (!go.m_Destroyed && go.transform.parent == null) Object.DestroyImmediate(go);
+		}
+
 		// Destroys every object that was not kept with DontDestroyOnLoad (a scene change).
 		internal static void ClearScene()
 		{
