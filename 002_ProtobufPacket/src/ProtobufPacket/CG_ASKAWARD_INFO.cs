@@ -1,4 +1,3 @@
-using System;
 using SilentOrbit.ProtocolBuffers;
 
 namespace ProtobufPacket

@@ -1,7 +1,3 @@
-using System;
-using System.Linq;
-using System.IO;
-using SilentOrbit.ProtocolBuffers;
 
 namespace ProtobufPacket
 {

@@ -1,4 +1,4 @@
-using System;using System.Text;using System.IO;using System.Collections.Generic;using SilentOrbit.ProtocolBuffers;
+using System;using System.IO;using System.Collections.Generic;using SilentOrbit.ProtocolBuffers;
 
 namespace ProtobufPacket
 {

@@ -1,4 +1,3 @@
-using System;
 using System.IO;
 using SilentOrbit.ProtocolBuffers;
 namespace ProtobufPacket{

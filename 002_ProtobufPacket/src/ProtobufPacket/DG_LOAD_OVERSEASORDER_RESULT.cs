@@ -1,5 +1,4 @@
 #region Using Directives
-using System;
 using System.IO;
 #endregion
 namespace ProtobufPacket

@@ -1,6 +1,4 @@
-using System;
 using System.Collections.Generic;
-using System.Text;
 using SilentOrbit.ProtocolBuffers;
 using System.IO;
 namespace ProtobufPacket {

@@ -1,5 +1,3 @@
-using System;
-using System.Text;
 using SilentOrbit.ProtocolBuffers;
 
 namespace ProtobufPacket

@@ -1,5 +1,4 @@
 using System;
-using System.Text;
 using SilentOrbit.ProtocolBuffers;
 using System.IO;
 

@@ -4,7 +4,6 @@
 namespace ProtobufPacket
 {
 
-    [global::System.Serializable]
     public partial class GC_SYNC_GAMECONFIG
     {
 

@@ -1,4 +1,3 @@
-using SilentOrbit.ProtocolBuffers;
 
 namespace ProtobufPacket
 {

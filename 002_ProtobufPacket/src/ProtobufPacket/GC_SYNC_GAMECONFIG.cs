@@ -1,6 +1,5 @@
 namespace ProtobufPacket
 {
-  [global::System.Serializable]
   public partial class GC_SYNC_GAMECONFIG
   {
     /// <summary>

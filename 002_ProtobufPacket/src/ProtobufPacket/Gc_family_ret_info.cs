@@ -3,7 +3,6 @@ using System.IO;
 using System.Collections.Generic;
 using SilentOrbit.ProtocolBuffers;
 using ProtobufPacket;
-using System.Text;
 
 namespace ProtobufPacket
 {

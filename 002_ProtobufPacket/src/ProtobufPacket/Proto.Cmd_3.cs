@@ -1,9 +1,6 @@
 using System;
-using System.Net.Sockets;
 using System.IO;
-using System.Text;
 using SilentOrbit.ProtocolBuffers;
-using System.Xml.Serialization;
 
 
 namespace ProtobufPacket
