@@ -5,7 +5,7 @@ namespace Games.Table
 {
 	/// <summary>
 	/// One row of StrFilter.txt: one filtered word.
-	/// Column 0 is the id, column 1 a description the client does not read.
+	/// Column 0 is the id, column 1 the word (ChatFilter hides it in what players write).
 	/// </summary>
 	[Serializable]
 	public class Tab_StrFilter
@@ -14,12 +14,14 @@ namespace Games.Table
 		{
 			INVLAID_INDEX = -1,
 			ID_ID = 0,
+			ID_STR = 1,
 			MAX_RECORD = 2,
 		}
 
 		const string TAB_FILE_DATA = @"Table/StrFilter.txt";
 
 		int m_Id;
+		string m_Str;
 
 		public static string GetInstanceFile()
 		{
@@ -29,6 +31,11 @@ namespace Games.Table
 		public int Id
 		{
 			get { return m_Id; }
+		}
+
+		public string Str
+		{
+			get { return m_Str; }
 		}
 
 		public static bool LoadTable(Dictionary<int, List<object>> _tab)
@@ -48,6 +55,7 @@ namespace Games.Table
 			}
 			Tab_StrFilter _Instance = new Tab_StrFilter();
 			_Instance.m_Id = TableManager.ConvertToInt32(valuesList[(int)_ID.ID_ID]);
+			_Instance.m_Str = valuesList[(int)_ID.ID_STR];
 			List<object> rows;
 			if (!_hash.TryGetValue(skey, out rows))
 			{

@@ -90,6 +90,10 @@ namespace Network
 			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_DROPITEM_INFO, body => GC_DROPITEM_INFO_Handler.ReceivePacket(ProtobufPacket.GC_DROPITEM_INFO.Deserialize(body)));
 			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_DUELROOMFIGHTERHP, body => GC_DUELROOMFIGHTERHP_Handler.ReceivePacket(ProtobufPacket.GC_DUELROOMFIGHTERHP.Deserialize(body)));
 			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_ENTERDUELROOMLIVEMODE, body => GC_ENTERDUELROOMLIVEMODE_Handler.ReceivePacket(ProtobufPacket.GC_ENTERDUELROOMLIVEMODE.Deserialize(body)));
+			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_LOGIN_RET, body => GC_LOGIN_RET_Handler.ReceivePacket(ProtobufPacket.GC_LOGIN_RET.Deserialize(body)));
+			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_LOGIN_QUEUE, body => GC_LOGIN_QUEUE_Handler.ReceivePacket(ProtobufPacket.GC_LOGIN_QUEUE.Deserialize(body)));
+			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_SELECT_ROLE_RET, body => GC_SELECT_ROLE_RET_Handler.ReceivePacket(ProtobufPacket.GC_SELECT_ROLE_RET.Deserialize(body)));
+			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_RET_RANDOMNAMES, body => GC_RET_RANDOMNAMES_Handler.ReceivePacket(ProtobufPacket.GC_RET_RANDOMNAMES.Deserialize(body)));
 			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_ENTER_SCENE, body => GC_ENTER_SCENE_Handler.ReceivePacket(ProtobufPacket.GC_ENTER_SCENE.Deserialize(body)));
 			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_EQUIP_PERFUSION_RET, body => GC_EQUIP_PERFUSION_RET_Handler.ReceivePacket(ProtobufPacket.GC_EQUIP_PERFUSION_RET.Deserialize(body)));
 			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_EQUIP_POLISH_RET, body => GC_EQUIP_POLISH_RET_Handler.ReceivePacket(ProtobufPacket.GC_EQUIP_POLISH_RET.Deserialize(body)));
