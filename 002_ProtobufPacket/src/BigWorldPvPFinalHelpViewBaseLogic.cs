@@ -96,8 +96,8 @@ public class BigWorldPvPFinalHelpViewBaseLogic : UIControllerBase<BigWorldPvPFin
             {
                 m_ReTimeTipsLabel.text = StrDictionary.GetClientDictionaryString("#{7763}");
                 m_ReTimeInfoLabel.text = StrDictionary.GetClientDictionaryString("#{7769}",
-                    Games.GlobeDefine.Utils.GetServerAnsiDateTime(GC_BWPVPFINAL_HELPMEMINFO_Handler.m_HelpInfoRet.nextStartTime).Hour,
-                    Games.GlobeDefine.Utils.GetServerAnsiDateTime(GC_BWPVPFINAL_HELPMEMINFO_Handler.m_HelpInfoRet.nextStartTime).Minute);
+                    Utils.GetServerAnsiDateTime(GC_BWPVPFINAL_HELPMEMINFO_Handler.m_HelpInfoRet.nextStartTime).Hour,
+                    Utils.GetServerAnsiDateTime(GC_BWPVPFINAL_HELPMEMINFO_Handler.m_HelpInfoRet.nextStartTime).Minute);
             }
         }
     }

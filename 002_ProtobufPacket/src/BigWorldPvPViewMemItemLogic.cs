@@ -28,7 +28,7 @@ public class BigWorldPvPViewMemItemLogic : MonoBehaviour
         //X转
         int iSamsara = 0;
         int iSamsaraLevel = 0;
-        Utils.CalcSamsara(_nLev, out iSamsara, out iSamsaraLevel);
+        Utils.CalcSamsara(_nLev, ref iSamsara, ref iSamsaraLevel);
         // Any nonzero samsara count switches the level and outline colours to the samsara set.
         Color iLevColor = iSamsara != 0 ? SamsaraLvColor : NomalLvColor;
         Color iEffColor = iSamsara != 0 ? SamsaraEffectColor : NomalEffectColor;

@@ -16,9 +16,9 @@ public class TabButton : MonoBehaviour
     {
         get
         {
-            if (null == m_Controller && null != transform.parent)
+            if (null == m_Controller)
             {
-                m_Controller = transform.parent.GetComponent<TabController>();
+                m_Controller = gameObject.GetComponentInParent<TabController>();
             }
             return m_Controller;
         }
