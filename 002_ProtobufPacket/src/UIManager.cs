@@ -194,7 +194,6 @@ public class UIManager : MonoBehaviour
             m_dicWindows[pathData.path] = window;
             m_dicPathData[pathData.path] = pathData;
         }
-        window.transform.SetAsLastSibling();
         if ((pathData == UIInfo.MenuBar && m_bHideMenuBar) || (pathData == UIInfo.CopySceneRoot && m_bHideCopySceneRoot))
         {
             window.SetActive(false);

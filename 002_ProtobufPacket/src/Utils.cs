@@ -63,6 +63,11 @@ public class Utils
         HelpTipsController.ShowTips(StrDictionary.GetDicByID(nContentId), nTitleId >= 0 ? StrDictionary.GetDicByID(nTitleId) : string.Empty);
     }
 
+    public static void HelpTips(string strContent, string strTitle)
+    {
+        HelpTipsController.ShowTips(strContent, strTitle);
+    }
+
     /// <summary>
     /// Walks the main player to the place of row nPathId of the ChatLinkPath table.
     /// </summary>
@@ -117,7 +122,7 @@ public class Utils
         }
     }
 
-    static Dictionary<int, Color> s_GrayColors = new Dictionary<int, Color>();
+    static Dictionary<UIWidget, Color> s_GrayColors = new Dictionary<UIWidget, Color>();
 
     /// <summary>
     /// Greys every widget under obj (bGray) or gives them back the colour they had before.
@@ -130,12 +135,11 @@ public class Utils
         }
         foreach (UIWidget widget in obj.GetComponentsInChildren<UIWidget>(true))
         {
-            int nId = widget.GetInstanceID();
             if (bGray)
             {
-                if (!s_GrayColors.ContainsKey(nId))
+                if (!s_GrayColors.ContainsKey(widget))
                 {
-                    s_GrayColors[nId] = widget.color;
+                    s_GrayColors[widget] = widget.color;
                 }
                 float fGray = widget.color.r * 0.299f + widget.color.g * 0.587f + widget.color.b * 0.114f;
                 widget.color = new Color(fGray, fGray, fGray, widget.color.a);
@@ -143,10 +147,10 @@ public class Utils
             else
             {
                 Color color;
-                if (s_GrayColors.TryGetValue(nId, out color))
+                if (s_GrayColors.TryGetValue(widget, out color))
                 {
                     widget.color = color;
-                    s_GrayColors.Remove(nId);
+                    s_GrayColors.Remove(widget);
                 }
             }
         }
