@@ -147,4 +147,7 @@ public class UIInfo
     public static UIPathData YuanYingTips = new UIPathData("Prefab/UI/YuanYingTips", UIPathData.UIType.TYPE_TIP);
     public static UIPathData ZhenLingTip = new UIPathData("Prefab/UI/ZhenLingTip", UIPathData.UIType.TYPE_TIP);
     public static UIPathData iOSLiveShowRoot = new UIPathData("Prefab/UI/iOSLiveShowRoot", UIPathData.UIType.TYPE_POP);
+    public static UIPathData HelpTips = new UIPathData("Prefab/UI/HelpTips", UIPathData.UIType.TYPE_TIP);
+    public static UIPathData NumericKeyboard = new UIPathData("Prefab/UI/NumericKeyboard", UIPathData.UIType.TYPE_TIP);
+    public static UIPathData CountDown = new UIPathData("Prefab/UI/CountDown", UIPathData.UIType.TYPE_TIP);
 }
