@@ -35,7 +35,7 @@ public class HelpTipsController : MonoBehaviour
         }
     }
 
-    public static void ShowTips(string strContent, string strTitle, HelpTipsInfo info = null)
+    public static void ShowTips(string strContent, string strTitle = "", HelpTipsInfo info = null)
     {
         TipsData data = new TipsData();
         data.content = strContent ?? string.Empty;
