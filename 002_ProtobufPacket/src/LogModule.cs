@@ -33,7 +33,7 @@ public class LogModule
         Debug.Log(strMsg);
         try
         {
-            Utils.CheckTargetPath(AssetManager.UserDataPath + "/Log/");
+            Directory.CreateDirectory(AssetManager.UserDataPath + "/Log/");
             File.AppendAllText(LogFilePath, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + " " + strMsg + "\n");
         }
         catch (Exception e)
