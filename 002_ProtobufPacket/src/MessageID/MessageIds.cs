@@ -227,6 +227,7 @@ namespace MessageID
 		CG_LOGIN = 1308,
 		CG_SELECT_ROLE = 1309,
 		CG_REQ_RANDOMNAMES = 1310,
+		CG_PUSH_NOTIFICATION = 1311,
 	}
 
 	/// <summary>
