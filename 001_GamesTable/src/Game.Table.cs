@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Games.ClientData;
-using CrypticLibrary;
 
 namespace Games.Table 
 {

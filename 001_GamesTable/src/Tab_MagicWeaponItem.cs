@@ -3,7 +3,6 @@ using Games.LogicObj;
 using System;
 using System.IO;
 using System.Collections.Generic;
-using Games.Events;
 
 namespace Games.Table
 {

@@ -1,7 +1,6 @@
 using UnityEngine;
 using Games.GlobeDefine;
 using Games.LogicObj;
-using Games.AssistantData;
 
 /// <summary>
 /// Label showing the auto-combat state. It cycles one, two and three trailing dots, once per

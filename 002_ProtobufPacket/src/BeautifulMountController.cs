@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Games.GlobeDefine;
 using Games.Table;
 using Games.Item;
-using Games.Talisman;
 using Games.LogicObj;
 
 /// <summary>

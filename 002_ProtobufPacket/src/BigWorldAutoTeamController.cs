@@ -1,7 +1,6 @@
 using UnityEngine;
 using Games.GlobeDefine;
 using Games.LogicObj;
-using Games.Events;
 
 public class BigWorldAutoTeamController : MonoBehaviour {
 

@@ -1,9 +1,7 @@
 using UnityEngine;
 using Games.LogicObj;
 using Games.GlobeDefine;
-using GameMessage;
 using Games.Table;
-using Games.MessageBox;
 using ProtobufPacket;
 
 /// <summary>

@@ -1,8 +1,6 @@
 using UnityEngine;
-using GameMessage;
 using ProtobufPacket;
 using Games.Table;
-using Games.MessageBox;
 
 /// <summary>
 /// Support-phase overlay inside scene 704: countdown, the supported player's name, and static

@@ -1,5 +1,4 @@
 using UnityEngine;
-using LuaInterface;
 
 /// <summary>
 /// Pages the groups held in BigWorldPvPFinalLogic's RetInfo, MAXITEM rows per page, reusing one

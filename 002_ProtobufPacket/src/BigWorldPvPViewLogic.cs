@@ -1,5 +1,4 @@
 using UnityEngine;
-using LuaInterface;
 using Games.LogicObj;
 using Games.Chat;
 using ProtobufPacket;

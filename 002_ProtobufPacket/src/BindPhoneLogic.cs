@@ -1,6 +1,5 @@
 using UnityEngine;
 using Games.GlobeDefine;
-using Games.GlobeDefine.GameProtocol;
 
 /// <summary>
 /// Panel for binding a phone number and claiming the bind reward; a second review-bind reward is

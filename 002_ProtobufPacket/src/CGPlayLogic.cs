@@ -1,7 +1,6 @@
 using UnityEngine;
 using Games.Chat;
 using Games.GlobeDefine;
-using Games.GlobeDefine.GameProtocol;
 /// <summary>
 /// Plays full-screen cutscene videos by name, adding ".mp4".
 /// </summary>

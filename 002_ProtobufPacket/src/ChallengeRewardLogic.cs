@@ -1,6 +1,5 @@
 using UnityEngine;
 using Games.GlobeDefine;
-using Games.GlobeDefine.GameProtocol;
 using Games.LogicObj;
 using Games.Scene;
 

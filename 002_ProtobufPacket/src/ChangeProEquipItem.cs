@@ -1,6 +1,5 @@
 using UnityEngine;
 using Games.GlobeDefine;
-using Games.GlobeDefine.GameProtocol;
 using Games.Table;
 using Games.Item;
 

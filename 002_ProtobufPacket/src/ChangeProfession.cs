@@ -1,6 +1,5 @@
 using UnityEngine;
 using Games.GlobeDefine;
-using Games.GlobeDefine.GameProtocol;
 using Games.Item;
 using Games.Mission;
 

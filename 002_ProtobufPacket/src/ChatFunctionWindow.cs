@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections.Generic;
 using Games.Item;
 using Games.Table;
-using Games.MountModule;
 using Games.Chat;
 
 public class ChatFunctionWindow : MonoBehaviour 

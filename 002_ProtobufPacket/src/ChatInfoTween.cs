@@ -2,14 +2,8 @@ using UnityEngine;
 using Games;
 using Games.LogicObj;
 using Games.GlobeDefine;
-using Games.MapTransfer;
 using Games.Chat;
 using ProtobufPacket;
-using Games.WorldBoss;
-using ProtoBuf;
-using Games.FamilyWar;
-using Games.Settings;
-using Games.Family;
 
 /// <summary>
 /// Drives two independent state machines with TweenPositions: the main chat body (Normal, Function,

@@ -5,13 +5,7 @@ using Games.Chat;
 using ProtobufPacket;
 using Games.LogicObj;
 using Games;
-using Games.Refine;
 using Games.OperationActivityLogic;
-using Games.Family;
-using Games.WorldBoss;
-using Games.BigWorldPvp;
-using Games.NewServerServing;
-using Games.Package;
 
 /// <summary>
 /// One clickable link in a chat line. It stores the link type, channel and integer payload from

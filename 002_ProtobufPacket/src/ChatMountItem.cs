@@ -1,6 +1,5 @@
 using UnityEngine;
 using Games.GlobeDefine;
-using Games.Talisman;
 using Games.Table;
 using Games.Item;
 

@@ -6,11 +6,8 @@ using Games.Item;
 using Games.LogicObj;
 using Games.Mission;
 using Games.Table;
-using Games.Team;
 using ProtobufPacket;
 using UnityEngine;
-using Games.Peitu;
-using Games.Fellow;
 
 public class ChatRoomChatController : MonoBehaviour
 {

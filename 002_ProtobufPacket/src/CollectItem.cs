@@ -2,7 +2,6 @@ using UnityEngine;
 using Games.GlobeDefine;
 using Games.Mission;
 using Games.Table;
-using Games.Events;
 
 /// <summary>
 /// One entry in the gathering panel. It shows the background for its type, the products, a level

@@ -1,9 +1,7 @@
 using UnityEngine;
 using Games.GlobeDefine;
-using Games.UI;
 using Games.OtherLogic;
 using Games.LogicObj;
-using Games.AI;
 using Games.Item;
 using Games.Table;
 public class DayCard : MonoBehaviour 

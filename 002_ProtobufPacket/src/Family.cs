@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Games.Table;
-using GCGame;
-using GCGame.Table;
 using UnityEngine;
 
 /// <summary>

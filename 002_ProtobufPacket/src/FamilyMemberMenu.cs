@@ -1,11 +1,7 @@
 using UnityEngine;
 using Family;
-using Games.ActType;
 using Games.GlobeDefine;
-using Games.NPCTalkEvent;
 using Games.LogicObj;
-using Games.SkillType;
-using GamePlayer;
 using Network;
 using Network.Packets;
 

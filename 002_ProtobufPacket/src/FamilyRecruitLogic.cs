@@ -1,5 +1,4 @@
 using UnityEngine;
-using GamePlayer;
 using System.Collections.Generic;
 using Family;
 using Network;

@@ -2,9 +2,7 @@ using UnityEngine;
 using Games.GlobeDefine;
 using Games.Item;
 using System;
-using Games.Team;
 using UnityEngine.CrashLog;
-using DataCenter;
 
 /// <summary>
 /// Client-side record of one clan member. A new or CleanUp'd instance is invalid until Guid is set;

@@ -1,12 +1,8 @@
 using UnityEngine;
 using Family;
-using Games.ActType;
 using Games.GlobeDefine;
-using Games.NPCTalkEvent;
 using Games.LogicObj;
 using System.Collections.Generic;
-using Games.SkillType;
-using GamePlayer;
 using Network;
 using Network.Packets;
 

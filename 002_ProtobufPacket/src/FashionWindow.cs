@@ -3,7 +3,6 @@ using UnityEngine;
 using Games.GlobeDefine;
 using Games.LogicObj;
 using Games.Fashion;
-using GCGame;
 using Games.Table;
 
 //时装界面

@@ -1,8 +1,6 @@
 using UnityEngine;
 using Games.GlobeDefine;
-using Games.UI;
 using Games.OtherLogic;
-using Games.AI;
 using Games.LogicObj;
 using Games.Item;
 using Games.Table;

@@ -1,9 +1,7 @@
 using UnityEngine;
 
 
-using GUIFramework;
 
-using Games.ItemCompensate;
 using Games.GlobeDefine;
 using Games.LogicObj;
 

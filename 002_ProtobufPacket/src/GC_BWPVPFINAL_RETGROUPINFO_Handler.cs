@@ -1,15 +1,11 @@
 using UnityEngine;
 using ProtobufPacket;
-using Games.Rank;
-using Games.TurnBaseData;
 using Games.Item;
 using Games.Mission;
 using Games.GlobeDefine;
 using Games.Table;
 using Games.LogicObj;
 using Games.Chat;
-using Games.Billboard;
-using Games.Wings;
 
 public class GC_BWPVPFINAL_RETGROUPINFO_Handler
 {    

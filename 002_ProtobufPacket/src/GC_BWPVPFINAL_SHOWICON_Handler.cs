@@ -4,11 +4,7 @@ using Games.Item;
 using Games.Table;
 using Games.Mission;
 using Games.GlobeDefine;
-using Games.Rank;
 using Games.LogicObj;
-using Games.SceneObj;
-using Games.Wings;
-using GameProcedure = Games.Implement.GameProcedure;
 
 public class GC_BWPVPFINAL_SHOWICON_Handler
 {

@@ -2,7 +2,6 @@ using Games.Item;
 using Games.LogicObj;
 using Games.Table;
 using Games.GlobeDefine;
-using Games.SceneObj;
 using UnityEngine;
 using System;
 

@@ -1,7 +1,6 @@
 using UnityEngine;
 using Games.GlobeDefine;
 using Games.Table;
-using GameProcedure = Games.Implement.GameProcedure;
 
 public class GC_CHANGE_PROFESSION_BOX_Handler
 {    

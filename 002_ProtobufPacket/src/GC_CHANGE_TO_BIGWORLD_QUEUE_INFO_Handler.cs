@@ -1,27 +1,11 @@
 using UnityEngine;
 using ProtobufPacket;
-using Games.Team;
 using Games.Item;
 using Games.Table;
 using Games.Mission;
 using Games.GlobeDefine;
-using Games.Implement;
-using Games.SceneObj;
-using Games.Message;
-using Games.Rank;
-using Games.Relation;
-using Games.Login;
 using Games.Chat;
-using Games.ZHuan;
-using Games.Hotkey;
-using Games.SceneEffect;
-using Games.Char;
-using Games.GameObj;
 using Games.LogicObj;
-using Games.Role;
-using Games.Wings;
-using GameProcedure = Games.Implement.GameProcedure;
-using Games.MiniMap;
 
 public class GC_CHANGE_TO_BIGWORLD_QUEUE_INFO_Handler 
 {

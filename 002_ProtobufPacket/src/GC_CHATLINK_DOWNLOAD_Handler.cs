@@ -4,12 +4,8 @@ using Games.Item;
 using Games.Table;
 using Games.Mission;
 using Games.GlobeDefine;
-using Games.Rank;
 using Games.LogicObj;
-using Games.SceneObj;
 using Games.Chat;
-using Games.Wings;
-using GameProcedure = Games.Implement.GameProcedure;
 
 public class GC_CHATLINK_DOWNLOAD_Handler
 {

@@ -3,26 +3,9 @@ using ProtobufPacket;
 using Games.Item;
 using Games.Mission;
 using Games.Table;
-using Games.Team;
 using Games.GlobeDefine;
-using Games.Implement;
-using Games.SceneObj;
-using Games.Rank;
-using Games.Relation;
-using Games.Login;
 using Games.Chat;
-using Games.ZHuan;
-using Games.Hotkey;
-using Games.SceneEffect;
-using Games.Char;
-using Games.GameObj;
 using Games.LogicObj;
-using Games.Wings;
-using GameProcedure = Games.Implement.GameProcedure;
-using Games.Guild;
-using Games.Role;
-using Games.CopyScene;
-using Games.MiniMap;
 
 
 public class GC_CHATROOM_GIFTSTATE_Handler

@@ -1,6 +1,4 @@
 using UnityEngine;
-using Games.Char;
-using Games.Rank;
 using NativeObj = Games.Item.NativeObj;
 
 public class GC_CHAT_Handler

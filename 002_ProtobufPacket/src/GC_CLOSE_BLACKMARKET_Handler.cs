@@ -1,7 +1,5 @@
 using UnityEngine;
-using Games.SceneObj;
 using Games.Mission;
-using Games.Course;
 using Games.Table;
 
 public class GC_CLOSE_BLACKMARKET_Handler

@@ -2,7 +2,6 @@ using Games.Item;
 using Games.LogicObj;
 using Games.Table;
 using Games.GlobeDefine;
-using Games.SceneObj;
 using UnityEngine;
 
 public class GC_CLOSE_FELLOW_RET_Handler

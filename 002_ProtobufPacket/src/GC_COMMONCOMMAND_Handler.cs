@@ -4,8 +4,6 @@ using Games.Item;
 using Games.Mission;
 using Games.Table;
 using Games.GlobeDefine;
-using Games.Rank;
-using Games.Message;
 
 // 通用命令
 public class GC_COMMONCOMMAND_Handler

@@ -1,5 +1,4 @@
 using Network;
-using LuaInterface;
 
 public class GC_DELRECENTCONTACTLIST_Handler 
 {     

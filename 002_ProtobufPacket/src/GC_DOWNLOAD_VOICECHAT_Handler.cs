@@ -1,5 +1,4 @@
 using Network;
-using LuaInterface;
 
 public class GC_DOWNLOAD_VOICECHAT_Handler 
 {     

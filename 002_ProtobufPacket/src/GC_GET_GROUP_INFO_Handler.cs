@@ -1,4 +1,3 @@
-using Games.ChatModule;
 using Games.GlobeDefine;
 
 public class GC_GET_GROUP_INFO_Handler

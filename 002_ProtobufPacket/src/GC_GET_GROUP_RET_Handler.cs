@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Games.ChatModule;
 using Games.GlobeDefine;
 
 public class GC_GET_GROUP_RET_Handler

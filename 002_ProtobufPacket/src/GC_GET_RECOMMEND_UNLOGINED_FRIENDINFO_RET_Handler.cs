@@ -1,5 +1,4 @@
 using System;
-using Games.ChatModule;
 using Games.GlobeDefine;
 
 public class GC_GET_RECOMMEND_UNLOGINED_FRIENDINFO_RET_Handler

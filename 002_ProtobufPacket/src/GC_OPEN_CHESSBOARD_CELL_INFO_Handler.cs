@@ -1,6 +1,5 @@
 using Games.GlobeDefine;
 
-using Games.ChessBoardModule;
 public class GC_OPEN_CHESSBOARD_CELL_INFO_Handler
 {
     public static void ReceivePacket(ProtobufPacket.GC_OPEN_CHESSBOARD_CELL_INFO packet)

@@ -1,6 +1,5 @@
 using System;
 using Games.GlobeDefine;
-using Games.PushHotTip;
 
 class GC_PUSH_VISIT_RECOMMOND_FRIEND_LIST_Handler
 {

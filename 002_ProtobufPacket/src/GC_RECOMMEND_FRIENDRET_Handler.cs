@@ -1,4 +1,3 @@
-using Games.ChatModule;
 
 public class GC_RECOMMEND_FRIENDRET_Handler
 {

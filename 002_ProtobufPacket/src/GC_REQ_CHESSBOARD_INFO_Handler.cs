@@ -1,6 +1,5 @@
 using Games.GlobeDefine;
 
-using Games.ChessBoardModule;
 public class GC_REQ_CHESSBOARD_INFO_Handler
 {
     public static void ReceivePacket(ProtobufPacket.GC_REQ_CHESSBOARD_INFO packet)

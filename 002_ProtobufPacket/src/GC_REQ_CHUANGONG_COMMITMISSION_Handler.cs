@@ -1,4 +1,3 @@
-using Games.UIBulletin;
 using Games.GlobeDefine;
 
 public class GC_REQ_CHUANGONG_COMMITMISSION_Handler

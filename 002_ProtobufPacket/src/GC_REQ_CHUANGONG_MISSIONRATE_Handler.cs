@@ -2,8 +2,6 @@ using UnityEngine;
 
 using Games.GlobeDefine;
 using Games.LogicObj;
-using Games.UIBulletin;
-using Games.ResourceUtil;
 
 public class GC_REQ_CHUANGONG_MISSIONRATE_Handler
 {

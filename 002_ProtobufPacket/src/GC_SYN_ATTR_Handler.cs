@@ -1,7 +1,6 @@
 using Games.GlobeDefine;
 using UnityEngine;
 using Games.LogicObj;
-using Games.Mail;
 
 public class GC_SYN_ATTR_Handler
 {

@@ -3,7 +3,6 @@ using ProtobufPacket;
 using Games;
 using Games.Scene;
 using Games.LogicObj;
-using Games.AI;
 using Games.GlobeDefine;
 
 /// <summary>

@@ -1,7 +1,6 @@
 using UnityEngine;
 using ProtobufPacket;
 using Games.LogicObj;
-using Games.EventAction;
 using Games.GlobeDefine;
 
 public class GC_TODAY_FIRST_LOGIN_Handler

@@ -2,7 +2,6 @@ using UnityEngine;
 using ProtobufPacket;
 using Games.LogicObj;
 using Games.GlobeDefine;
-using Games.AI;
 
 public class GC_UPDATE_FOLLOWSTATE_Handler
 {

@@ -1,11 +1,7 @@
 using Games.GlobeDefine;
-using Games.Data;
-using Games.GlobeFun;
-using Games.Events;
 using Games.LogicObj;
 using Games.Table;
 using Games;
-using Games.Packets;
 
 /// <summary>
 /// Handles an incoming challenge from another guild and sends this guild's answer back.

@@ -2,9 +2,6 @@ using System.Collections;
 using Games.GlobeDefine;
 using Games.Item;
 using Games.Table;
-using GCGame;
-using GCGame.Table;
-using GCGame.Ini;
 using UnityEngine;
 
 

@@ -1,4 +1,3 @@
-using GCGame;
 using UnityEngine;
 
 /// <summary>

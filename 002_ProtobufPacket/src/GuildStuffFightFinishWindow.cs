@@ -1,5 +1,3 @@
-using GCGame.Ini;
-using GCGame;
 using UnityEngine;
 
 /// <summary>

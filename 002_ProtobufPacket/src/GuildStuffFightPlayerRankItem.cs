@@ -1,7 +1,6 @@
 using Games.Item;
 using Games;
 using Games.GlobeDefine;
-using GCGame;
 using UnityEngine;
 
 public class GuildStuffFightPlayerRankItem : MonoBehaviour 

@@ -1,9 +1,6 @@
-using Apprentice;
 using Games.Item;
 using Games;
 using Games.GlobeDefine;
-using GCGame.Table;
-using GCGame;
 using UnityEngine;
 
 /// <summary>

@@ -1,4 +1,3 @@
-using common;
 using Games.GlobeDefine;
 using Games.Table;
 using System.Collections.Generic;

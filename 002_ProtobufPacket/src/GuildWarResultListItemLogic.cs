@@ -1,4 +1,3 @@
-using common;
 using Games.Table;
 using UnityEngine;
 

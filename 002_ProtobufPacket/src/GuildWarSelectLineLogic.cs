@@ -1,4 +1,3 @@
-using common;
 using UnityEngine;
 
 public class GuildWarSelectLineLogic: MonoBehaviour

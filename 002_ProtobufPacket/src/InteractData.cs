@@ -3,7 +3,6 @@ using Games.Mission;
 using Games.Table;
 using Games.GlobeDefine;
 using Games.LogicObj;
-using Games.AI;
 using Games.Scene;
 using ProtobufPacket;
 

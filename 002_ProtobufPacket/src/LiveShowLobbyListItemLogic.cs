@@ -1,18 +1,7 @@
 using UnityEngine;
 using Games.GlobeDefine;
 using Games.LogicObj;
-using Games.Mail;
 using Games.Item;
-using Games.ExData;
-using Games.UserPackage;
-using Games.ShortcutList;
-using Games.ExTable;
-using Games.Functions;
-using Games.ObjCamp;
-using Games.TeamHandle;
-using Games.Relation;
-using Games.FriendHandle;
-using Games.Pet;
 
 /// <summary>
 /// One room entry in the lobby grid. It forwards selection to its lobby controller and handles the

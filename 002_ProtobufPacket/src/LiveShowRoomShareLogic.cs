@@ -1,8 +1,6 @@
 using UnityEngine;
 using Games.GlobeDefine;
 using Games.LogicObj;
-using DataTable;
-using GCGame;
 
 /// <summary>
 /// Share panel for the current live-show room. It posts a room link to the world, guild or family

@@ -1,10 +1,8 @@
 using UnityEngine;
 using System;
 using System.Text;
-using Games.Module;
 using Games.GlobeDefine;
 using Games.Table;
-using UIWidgets;
 
 
 public class LoveWallApply : MonoBehaviour 

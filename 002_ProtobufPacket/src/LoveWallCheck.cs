@@ -1,7 +1,5 @@
 using UnityEngine;
-using Games.Module;
 using Games.GlobeDefine;
-using UIWidgets;
 
 /// <summary>
 /// Detail panel for one love wall post; Init fills it and OnClickHello starts a chat with that

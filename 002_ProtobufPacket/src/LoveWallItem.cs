@@ -1,7 +1,5 @@
 using UnityEngine;
-using Games.Module;
 using Games.GlobeDefine;
-using UIWidgets;
 
 /// <summary>
 /// One card in a love wall result grid; clicking it opens the shared detail panel with this post.

@@ -1,7 +1,5 @@
 using UnityEngine;
-using Games.Module;
 using Games.GlobeDefine;
-using UIWidgets;
 
 public class LoveWallLook : MonoBehaviour 
 {

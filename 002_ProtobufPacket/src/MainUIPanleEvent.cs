@@ -1,6 +1,5 @@
 using UnityEngine;
 using Games.GlobeDefine;
-using UI_Common_AchieveAnnounce;
 
 
 /// <summary>

@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 using Games.GlobeDefine;
-using Games.UI;
 using Games.LogicObj;
 
 /// <summary>

@@ -3,7 +3,6 @@ using Games.LogicObj;
 using Games.GlobeDefine;
 using Games.Chat;
 using Games.Table;
-using Games.UI;
 
 /// <summary>
 /// Action menu for one candidate in the search list: view details, add friend, private chat, team

@@ -1,9 +1,7 @@
 using UnityEngine;
 using Games.GlobeDefine;
 using Games.Chat;
-using Games.ResourceLoad;
 using Games.Table;
-using Games.Data;
 using Games.Logic;
 
 /// <summary>

@@ -1,7 +1,6 @@
 using Games.GlobeDefine;
 using Games.Table;
 using System;
-using Module.Log;
 using UnityEngine;
 
 /// <summary>

@@ -1,5 +1,4 @@
 using Games.GlobeDefine;
-using Module.Log;
 using System;
 using UnityEngine;
 

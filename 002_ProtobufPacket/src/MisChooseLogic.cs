@@ -3,15 +3,10 @@ using System.Collections.Generic;
 using Games.LogicObj;
 using Games.Mission;
 using Games.GlobeDefine;
-using JaldeLio;
-using JaldeLio.Table;
 using Games;
 using Games.Scene;
-using Games.Story;
-using JaldeLio.Manager;
 using Games.Item;
 using Games.Table;
-using Games.UI;
 using System;
 
 /// <summary>

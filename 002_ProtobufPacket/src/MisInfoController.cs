@@ -1,6 +1,4 @@
 using UnityEngine;
-using GameDefine;
-using GameDefine.Base;
 using Games.GlobeDefine;
 using Games.LogicObj;
 

@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 using Games.GlobeDefine;
-using Games.Talisman;
 using Games.Table;
 using Games.Item;
 

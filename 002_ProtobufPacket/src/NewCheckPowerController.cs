@@ -1,7 +1,4 @@
 using UnityEngine;
-using GameDefine;
-using GameDefine.Base;
-using Games.Module.CheckPower;
 using Games.Table;
 
 /// <summary>

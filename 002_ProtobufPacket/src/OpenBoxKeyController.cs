@@ -2,8 +2,6 @@ using System.Linq;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using GameDefine;
-using GameDefine.Base;
 using Games.Item;
 using Games.Table;
 

@@ -1,5 +1,4 @@
 using Games.Table;
-using Module.Log;
 using UnityEngine;
 
 public class OwnTreasureItem : MonoBehaviour

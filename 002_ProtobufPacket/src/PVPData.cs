@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Engine;
-using Engine.Utility;
 using UnityEngine;
 using Games.GlobeDefine;
 using Games.LogicObj;

@@ -5,7 +5,6 @@ using FriendChatLogic;
 using Games.Chat;
 using Games.LogicObj;
 using Games.GlobeDefine;
-using CrashLogManager;
 
 public class PersonalSpace : MonoBehaviour
 {

@@ -2,7 +2,6 @@ using UnityEngine;
 using Games.GlobeDefine;
 using Games.Item;
 using Games.LogicObj;
-using Games.Events;
 
 /// <summary>
 /// Shows the selected companion's numeric panel, which is the call level, growth, experience,

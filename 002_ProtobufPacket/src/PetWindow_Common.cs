@@ -1,13 +1,8 @@
 using UnityEngine;
-using Games.RelationShip;
 using Games.LogicObj;
 using Games.Table;
 using Games.GlobeDefine;
 using Games.Item;
-using Games.NPCShop;
-using Games.ShopMall;
-using Games.Events;
-using Games.Doodads;
 
 /// <summary>
 /// Shows the identity and action side of the selected companion, which is the name, level, combat

@@ -3,9 +3,6 @@ using Games.GlobeDefine;
 using Games.Item;
 using Games.LogicObj;
 using Games.Table;
-using Games.Events;
-using Games.RelationShip;
-using Games.Doodads;
 
 /// <summary>
 /// A behaviour class that has no members.

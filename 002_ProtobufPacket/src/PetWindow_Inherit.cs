@@ -3,9 +3,7 @@ using System;
 using System.Collections.Generic;
 using Games.Table;
 using Games.Item;
-using Games.GlobalDefine;
 using Games.LogicObj;
-using DataCenter;
 
 public class PetWindow_Inherit : MonoBehaviour
 {

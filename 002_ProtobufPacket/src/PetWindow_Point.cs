@@ -1,6 +1,5 @@
 using UnityEngine;
 using System;
-using Games.GlobalDefine;
 using Games.LogicObj;
 
 public class PetWindow_Point : MonoBehaviour {

@@ -1,5 +1,4 @@
 using UnityEngine;
-using Games.Present;
 
 /// <summary>
 /// A friend or stranger row, shared by the present window and the bill-record window. m_ItemType

@@ -1,6 +1,5 @@
 using Games.Item;
 using Games.GlobeDefine;
-using Games.Present;
 using Games.Table;
 
 using UnityEngine;

@@ -1,7 +1,4 @@
-using Games.GlobalDefine;
 using Games.Item;
-using Games.Items;
-using Games.Mount;
 using Games.Psychic;
 using System.Collections.Generic;
 using UnityEngine;

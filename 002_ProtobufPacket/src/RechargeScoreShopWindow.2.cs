@@ -2,17 +2,11 @@ using UnityEngine;
 using System;
 using System.Collections.Generic;
 using Games.GlobeDefine;
-using Games.Action;
 using Games.Item;
 using Games.LogicObj;
-using Games.Item.Configure.Message;
 using Games.Mission;
 using Games.Scene;
-using Games.Item.Configure;
 using Games.Table;
-using Games.SceneServer.Configure;
-using Games.ScriptSys;
-using GamePhysics;
 
 /// <summary>
 /// Shop window component. Only one instance is reachable through Instance(), and only while it is

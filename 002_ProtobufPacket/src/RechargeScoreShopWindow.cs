@@ -2,8 +2,6 @@ using System.Collections.Generic;
 using Games.GlobeDefine;
 using UnityEngine;
 using System.Collections;
-using Games.GoodsExchange;
-using Games.ExhibitionRoom;
 using Games.LogicObj;
 
 public struct RechargeScoreShopGoods

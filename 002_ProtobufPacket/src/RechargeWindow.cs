@@ -2,10 +2,6 @@ using UnityEngine;
 using System;
 using System.Collections.Generic;
 
-using GameDefine;
-using GameStruct;
-using GameCmd;
-using Games.FarmModle;
 using Games.GlobeDefine;
 using Games.Table;
 

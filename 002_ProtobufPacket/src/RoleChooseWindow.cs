@@ -1,7 +1,5 @@
 using UnityEngine;
 using System.Collections;
-using GameCmd;
-using GameStruct;
 using System.Collections.Generic;
 using Games.GlobeDefine;
 

@@ -2,9 +2,6 @@ using UnityEngine;
 
 using LitJson;
 
-using GameCmd;
-using GameStruct;
-using GameDefine;
 using Games.Table;
 using Games.GlobeDefine;
 

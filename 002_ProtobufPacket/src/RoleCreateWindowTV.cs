@@ -1,8 +1,5 @@
 using UnityEngine;
 
-using GameDefine;
-using GameCmd;
-using GameStruct;
 using Games.GlobeDefine;
 
 

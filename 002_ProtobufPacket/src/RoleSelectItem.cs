@@ -1,5 +1,4 @@
 using UnityEngine;
-using Games.Login;
 using Games.Table;
 
 public class RoleSelectItem : MonoBehaviour

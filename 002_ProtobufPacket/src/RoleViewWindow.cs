@@ -1,9 +1,5 @@
 using UnityEngine;
 
-using GameCmd;
-using GameStruct;
-using GameDefine;
-using Games.Skill;
 using System.Collections;
 using System.Collections.Generic;
 using Games.Table;

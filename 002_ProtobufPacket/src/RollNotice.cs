@@ -2,7 +2,6 @@ using UnityEngine;
 using System;
 using System.Collections.Generic;
 using Games.GlobeDefine;
-using Games.OperateData;
 
 /// <summary>
 /// Scrolling announcement banner. Five queues are stored in PlayerDataPool; lower-numbered queues

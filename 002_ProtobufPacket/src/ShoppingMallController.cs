@@ -1,11 +1,6 @@
-using DataTable;
-using Games.Activities;
 using Games.Table;
-using GCGame;
-using GCGame.Table;
 using System.Runtime.CompilerServices;
 using UnityEngine;
-using UtilityTools;
 
 public class ShoppingMallController : MonoBehaviour
 {

@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections.Generic;
 using Games.GlobeDefine;
 using Games.LogicObj;
-using Games.Skill;
 using Games.Table;
 
 

@@ -1,7 +1,6 @@
 using ProtobufPacket;
 using Games.Table;
 using UnityEngine;
-using SG;
 
 
 /// <summary>

@@ -1,6 +1,5 @@
 using Games.Table;
 using UnityEngine;
-using SG;
 
 
 // 魂体解锁窗口

@@ -2,7 +2,6 @@ using System;
 using UnityEngine;
 using Games.GlobeDefine;
 using Games.LogicObj;
-using Games.Events;
 
 /// <summary>
 /// 战队成员数据显示格

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using Games.GlobeDefine;
 using Games.LogicObj;
-using Games.Events;
 
 public class SwordTeamViewLogic : MonoBehaviour
 {

@@ -1,4 +1,3 @@
-using Games.Data;
 using Games.GlobeDefine;
 using Games.LogicObj;
 using UnityEngine;

@@ -4,8 +4,6 @@ using Games.Chat;
 using Games.LogicObj;
 using Games.Table;
 using Games.GlobeDefine;
-using GCGame;
-using GCGame.Table;
 
 /// <summary>
 /// Sends a scene-change request when the main player comes within ActiveRadius of this object, but

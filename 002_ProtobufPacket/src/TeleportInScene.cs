@@ -5,8 +5,6 @@ using Games.Chat;
 using Games.LogicObj;
 using Games.Table;
 using Games.GlobeDefine;
-using GCGame;
-using GCGame.Table;
 
 /// <summary>
 /// Asks for an in-scene teleport on every physics step while the player is in range. There is no

@@ -2,7 +2,6 @@ namespace ProtobufPacket
 {
     using System;
     using System.IO;
-    using ProtoBuf;
 
     [Serializable]
     public partial class GC_SYNC_GAMECONFIG 

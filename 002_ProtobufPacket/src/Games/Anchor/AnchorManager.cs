@@ -1,5 +1,3 @@
-using Engine;
-using Engine.Utility;
 using Games.GlobeDefine;
 using Games.Table;
 using ProtobufPacket;

@@ -6,9 +6,7 @@ using Games.GlobeDefine;
 using Games.Table;
 
 using Games.Item;
-using Games.LogicManager;
 using Games.Mission;
-using Games.Formula;
 
 namespace Games.GlobeDefine
 {

@@ -1,18 +1,11 @@
 using System.Collections;
 using System.Collections.Generic;
 using Games;
-using Games.Const;
 using Games.GlobeDefine;
-using Games.ItemCom;
-using Games.ItemDoll;
-using Games.ItemGem;
-using Games.ItemStore;
 using Games.LogicObj;
 using Games.Network;
 using Games.Scene;
-using Games.SkillSys;
 using Games.Table;
-using Games.UI.Game;
 using ProtobufPacket;
 using UnityEngine;
 

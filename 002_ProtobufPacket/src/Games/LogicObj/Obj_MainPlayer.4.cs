@@ -3,12 +3,6 @@ using System;
 using Games.GlobeDefine;
 using Games.Item;
 using Games.Mission;
-using Games.PackageData;
-using Games.Skill;
-using Games.Pk;
-using Games.SocialContact;
-using Games.LiveShow;
-using Games.Action;
 using ProtobufPacket;
 
 namespace Games.LogicObj

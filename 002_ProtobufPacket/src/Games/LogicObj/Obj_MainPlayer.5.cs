@@ -8,8 +8,6 @@ using System.Collections.Generic;
 using Games.GlobeDefine;
 using Games.Table;
 using Games.Network;
-using Games.BoardPlat;
-using Games.KindRank;
 using Games.Item;
 
 namespace Games.LogicObj

@@ -1,28 +1,14 @@
 #region Using Directives
 
 using System.Collections.Generic;
-using Games.Anim.Animation;
 using Games.Chat;
-using Games.Equip;
 using Games.GlobeDefine;
-using Games.Input;
-using Games.Input.KeyBoardHandler;
-using Games.Input.MouseHandler;
 using Games.Item;
 using Games.LogicObj;
-using Games.Login;
-using Games.Magic;
 using Games.Mission;
-using Games.Pet;
-using Games.RideAnimal;
-using Games.Role;
-using Games.Scenario;
-using Games.SkillMagic;
 using Games.Table;
-using Games.Events;
 using Network;
 using UnityEngine;
-using Games.City;
 
 #endregion
 

@@ -3,7 +3,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using Games;
-using Games.Events;
 using Games.Anchor;
 using Network;
 

@@ -6,7 +6,6 @@ using Games.Table;
 using Games.LogicObj;
 using Games.Item;
 using Games.Scene;
-using Games.Events;
 
 namespace Games.Mission
 {

@@ -1,6 +1,5 @@
 using System;
 using ProtobufPacket;
-using GCGame.Table;
 using Games.Table;
 
 
