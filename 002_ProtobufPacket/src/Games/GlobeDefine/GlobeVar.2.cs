@@ -3,7 +3,7 @@ namespace Games.GlobeDefine
 	/// <summary>
 	/// Static holder for a nested enum of numeric codes.
 	/// </summary>
-	static public class GlobeVar
+	static public partial class GlobeVar
 	{
 		/// <summary>
 		/// Some members share a value, since ITEM_TEST_UPGRADE and SYSTEMCOMMIT are both 30000, so

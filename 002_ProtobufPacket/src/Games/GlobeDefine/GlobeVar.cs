@@ -7,7 +7,7 @@ namespace Games.GlobeDefine
     /// one needs every assembly that reads it rebuilt, because the value is copied in at compile
     /// time.
     /// </summary>
-    public class GlobeVar {
+    public partial class GlobeVar {
 
         #region GM命令
         // GM 命令前缀【英文双逗号】

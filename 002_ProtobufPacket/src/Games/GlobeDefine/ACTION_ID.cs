@@ -1,0 +1,10 @@
+namespace Games.GlobeDefine
+{
+	/// <summary>
+	/// Player actions.
+	/// </summary>
+	public enum ACTION_ID
+	{
+		PICK = 0,
+	}
+}

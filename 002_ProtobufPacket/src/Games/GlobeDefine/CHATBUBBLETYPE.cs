@@ -1,0 +1,10 @@
+namespace Games.GlobeDefine
+{
+	/// <summary>
+	/// Chat bubble kinds.
+	/// </summary>
+	public enum CHATBUBBLETYPE
+	{
+		CHAT_BUBBLE_NORMAL = 0,
+	}
+}

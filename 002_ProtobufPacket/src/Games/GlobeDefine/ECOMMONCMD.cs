@@ -1,0 +1,19 @@
+namespace Games.GlobeDefine
+{
+	/// <summary>
+	/// Common commands sent by NPC dialog options.
+	/// </summary>
+	public enum ECOMMONCMD
+	{
+		COMMANDNPC_GUILDBONUS_L,
+		COMMANDNPC_GUILDBONUS_R,
+		COMMANDNPC_HEYANGZHI1,
+		COMMANDNPC_HEYANGZHI2,
+		COMMANDNPC_JIANNAN4_L,
+		COMMANDNPC_JIANNAN4_R,
+		COMMANDNPC_JIANNAN_L,
+		COMMANDNPC_JIANNAN_R,
+		COMMANDNPC_TESHU_L,
+		COMMANDNPC_TESHU_R,
+	}
+}

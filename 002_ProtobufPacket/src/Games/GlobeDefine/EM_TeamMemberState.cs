@@ -1,0 +1,11 @@
+namespace Games.GlobeDefine
+{
+	/// <summary>
+	/// Team member states.
+	/// </summary>
+	public enum EM_TeamMemberState
+	{
+		_TEAM_IN_FOLLOW = 0,
+		_TEAM_OFFLINE = 1,
+	}
+}

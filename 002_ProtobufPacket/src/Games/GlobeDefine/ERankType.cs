@@ -1,0 +1,16 @@
+namespace Games.GlobeDefine
+{
+	/// <summary>
+	/// Ranking lists.
+	/// </summary>
+	public enum ERankType
+	{
+		ALLSWORDTEAM,
+		RACEREGION1,
+		RACEREGION2,
+		RACEREGION3,
+		RACEREGION4,
+		RACEREGION5,
+		SWORDTEAMFINALPVP,
+	}
+}

@@ -1,0 +1,11 @@
+namespace Games.GlobeDefine
+{
+	/// <summary>
+	/// Fashion sex.
+	/// </summary>
+	public enum FashionSex
+	{
+		Male = 0,
+		SEX_MALE = 0,
+	}
+}

@@ -1,0 +1,10 @@
+namespace Games.GlobeDefine
+{
+	/// <summary>
+	/// Fellow actions.
+	/// </summary>
+	public enum FellowAction
+	{
+		FA_YAWN = 0,
+	}
+}

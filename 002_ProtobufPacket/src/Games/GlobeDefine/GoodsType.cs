@@ -1,0 +1,11 @@
+namespace Games.GlobeDefine
+{
+	/// <summary>
+	/// Kinds of goods that can be previewed.
+	/// </summary>
+	public enum GoodsType
+	{
+		PreviewFashion = 0,
+		PreviewMount = 1,
+	}
+}

@@ -1,0 +1,10 @@
+namespace Games.GlobeDefine
+{
+	/// <summary>
+	/// Guild reminder kinds.
+	/// </summary>
+	public enum GuildTiShiType
+	{
+		GUILD_TISHI_MAX = 1,
+	}
+}

@@ -1,0 +1,10 @@
+namespace Games.GlobeDefine
+{
+	/// <summary>
+	/// Impact sub classes.
+	/// </summary>
+	public enum Impact_SubClass
+	{
+		Impact_SubClass_NoRelive = 0,
+	}
+}

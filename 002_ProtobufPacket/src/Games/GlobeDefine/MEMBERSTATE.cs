@@ -1,0 +1,10 @@
+namespace Games.GlobeDefine
+{
+	/// <summary>
+	/// Member states.
+	/// </summary>
+	public enum MEMBERSTATE
+	{
+		MEMBER_STATE_LINE = 0,
+	}
+}

@@ -1,0 +1,10 @@
+namespace Games.GlobeDefine
+{
+	/// <summary>
+	/// Name board kinds.
+	/// </summary>
+	public enum NameBoardRefixType
+	{
+		Normal = 0,
+	}
+}

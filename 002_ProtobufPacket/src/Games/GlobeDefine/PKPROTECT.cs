@@ -1,0 +1,14 @@
+namespace Games.GlobeDefine
+{
+	/// <summary>
+	/// PK protection modes.
+	/// </summary>
+	public enum PKPROTECT
+	{
+		PKPROTECT_PEACE = 0,
+		PKPROTECT_WORLD = 1,
+		PKPROTECT_GUILD = 2,
+		PKPROTECT_FAMILY = 3,
+		PKPROTECT_ALL = 4,
+	}
+}

@@ -1,0 +1,10 @@
+namespace Games.GlobeDefine
+{
+	/// <summary>
+	/// Professions.
+	/// </summary>
+	public enum ProfessionType
+	{
+		PROFESSION_WIZZARD = 0,
+	}
+}

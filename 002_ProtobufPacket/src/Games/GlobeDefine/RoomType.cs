@@ -1,0 +1,12 @@
+namespace Games.GlobeDefine
+{
+	/// <summary>
+	/// Live room types.
+	/// </summary>
+	public enum RoomType
+	{
+		Live_RoomType_Normal = 0,
+		Show = 1,
+		Duel = 2,
+	}
+}

@@ -1,0 +1,10 @@
+namespace Games.GlobeDefine
+{
+	/// <summary>
+	/// Sex.
+	/// </summary>
+	public enum Sex_Type
+	{
+		SEX_FEMALE = 1,
+	}
+}

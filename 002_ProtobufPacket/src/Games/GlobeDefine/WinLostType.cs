@@ -1,0 +1,11 @@
+namespace Games.GlobeDefine
+{
+	/// <summary>
+	/// Winner side of a duel.
+	/// </summary>
+	public enum WinLostType
+	{
+		WinType_MemberA = 0,
+		WinType_MemberB = 1,
+	}
+}
