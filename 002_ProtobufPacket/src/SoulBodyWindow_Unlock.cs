@@ -35,13 +35,13 @@ public class SoulBodyWindow_Unlock : MonoBehaviour
             return;
         }
 
-        Tab_SoulBodyActiveAttr cTabAttr = TableManager.GetSoulBodyActiveAttrByID( nAttrIndex );
+        Tab_SoulBodyActiveAttr cTabAttr = TableManager.GetSoulBodyActiveAttrByID( nAttrIndex , 0);
         if ( null == cTabAttr )
         {
             return;
         }
 
-        Tab_CommonItem cTabCommonItem = TableManager.GetCommonItemByID( cTabAttr.NeedItemId );
+        Tab_CommonItem cTabCommonItem = TableManager.GetCommonItemByID( cTabAttr.NeedItemId , 0);
         if ( null == cTabCommonItem )
         {
             return;
@@ -78,7 +78,7 @@ public class SoulBodyWindow_Unlock : MonoBehaviour
             return;
         }
 
-        Tab_SoulBodyActiveAttr cTabAttr = TableManager.GetSoulBodyActiveAttrByID( m_AttrIndex);
+        Tab_SoulBodyActiveAttr cTabAttr = TableManager.GetSoulBodyActiveAttrByID( m_AttrIndex, 0);
         if ( null == cTabAttr )
         {
             return;
@@ -97,7 +97,7 @@ public class SoulBodyWindow_Unlock : MonoBehaviour
             return;
         }
 
-        Tab_CommonItem cTabCommonItem = TableManager.GetCommonItemByID( cTabAttr.NeedItemId );
+        Tab_CommonItem cTabCommonItem = TableManager.GetCommonItemByID( cTabAttr.NeedItemId , 0);
         if ( null == cTabCommonItem )
         {
             return;
@@ -135,7 +135,7 @@ public class SoulBodyWindow_Unlock : MonoBehaviour
             return;
         }
 
-        Tab_SoulBodyActiveAttr cTabAttr = TableManager.GetSoulBodyActiveAttrByID( m_AttrIndex );
+        Tab_SoulBodyActiveAttr cTabAttr = TableManager.GetSoulBodyActiveAttrByID( m_AttrIndex , 0);
         if ( null == cTabAttr )
         {
             return;
