@@ -5,7 +5,7 @@ namespace Games.GlobeDefine
 	/// </summary>
 	public enum ITEM_SUBCLASS_FRAG
 	{
+		ITEM_GEM = 3,
 		CHANGE_PET_ITEM,
-		ITEM_GEM,
 	}
 }

@@ -5,6 +5,6 @@ namespace Games.GlobeDefine
 	/// </summary>
 	public enum ITEM_SUBCLASS_SKILL
 	{
-		ITEM_SKILLBOOK,
+		ITEM_SKILLBOOK = 8,
 	}
 }
