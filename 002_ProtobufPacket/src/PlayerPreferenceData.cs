@@ -1,6 +1,7 @@
 using System.Text;
 using UnityEngine;
 using Games;
+using GlobeDefine = Games.GlobeDefine;
 
 /// <summary>
 /// 玩家首选项数据

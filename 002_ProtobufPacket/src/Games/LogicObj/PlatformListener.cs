@@ -3,6 +3,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using Games;
+using GlobeDefine = Games.GlobeDefine;
 using Games.Anchor;
 using Network;
 
