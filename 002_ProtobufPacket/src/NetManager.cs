@@ -17,6 +17,7 @@ public class NetManager : MonoBehaviour
 	void Awake()
 	{
 		m_Instance = this;
+		PacketRegistry.RegisterAll();
 		NetworkLogic.OnConnectLost = GameManager.OnConnectLost;
 	}
 

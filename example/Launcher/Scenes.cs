@@ -1,0 +1,301 @@
+using System;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+/// <summary>
+/// What the launch, login and game scenes hold, and the prefabs the game loads, built the way the
+/// Unity editor would have saved them: objects, components, and the widgets' references and click
+/// targets. Each scene builds inactive and wakes once wired, as a loaded scene does.
+/// </summary>
+public static class Scenes
+{
+    // The scene the stand-in server's first scene class (3) stands on.
+    public const int CityScene = 3;
+
+    public static void Register()
+    {
+        SceneManager.Register(0, "Launch", () => new GameObject("GameLaunch").AddComponent<GameLaunch>());
+        SceneManager.Register(1, "Login", BuildLogin);
+        SceneManager.Register(2, "LoadingScene", BuildLoading);
+        SceneManager.Register(CityScene, "City", () => new GameObject("City"));
+
+        Resources.Register("Prefab/Logic/AndroidHelper", Asset<AndroidHelper>("AndroidHelper"));
+        Resources.Register(UIInfo.MessageBox.path, BuildMessageBox());
+    }
+
+    // A prefab: an object that is no part of any scene.
+    static GameObject Asset<T>(string name) where T : Component
+    {
+        GameObject go = new GameObject(name);
+        go.AddComponent<T>();
+        return go;
+    }
+
+    static GameObject Node(GameObject parent, string name, bool active = true)
+    {
+        GameObject go = new GameObject(name);
+        if (null != parent)
+        {
+            go.transform.parent = parent.transform;
+        }
+        go.SetActive(active);
+        return go;
+    }
+
+    static T Add<T>(GameObject parent, string name, bool active = true) where T : Component
+    {
+        return Node(parent, name, active).AddComponent<T>();
+    }
+
+    static UIButton Button(GameObject parent, string name, EventDelegate.Callback onClick)
+    {
+        UIButton button = Add<UIButton>(parent, name);
+        EventDelegate.Add(button.onClick, onClick);
+        return button;
+    }
+
+    static UIGrid Grid(GameObject parent, string name)
+    {
+        return Add<UIGrid>(parent, name);
+    }
+
+    static GameObject BuildMessageBox()
+    {
+        GameObject root = new GameObject("MessageBox");
+        root.SetActive(false);
+        MessageBoxController box = root.AddComponent<MessageBoxController>();
+        box.m_BoxObj = Node(root, "Box");
+        box.m_WaitObj = Node(root, "Wait");
+        box.m_LabelText = Add<UILabel>(box.m_BoxObj, "Text");
+        box.m_LabelTitle = Add<UILabel>(box.m_BoxObj, "Title");
+        box.m_ButtonOK = Button(box.m_BoxObj, "OK", box.OnClickOK);
+        box.m_LabelOK = Add<UILabel>(box.m_ButtonOK.gameObject, "Label");
+        box.m_ButtonCancel = Button(box.m_BoxObj, "Cancel", box.OnClickCancel);
+        box.m_LabelCancel = Add<UILabel>(box.m_ButtonCancel.gameObject, "Label");
+        box.m_ButtonDynamic = Button(box.m_BoxObj, "Dynamic", box.OnClickDynamic);
+        box.m_LabelDynamic = Add<UILabel>(box.m_ButtonDynamic.gameObject, "Label");
+        root.SetActive(true);
+        return root;
+    }
+
+    static void BuildLoading()
+    {
+        GameObject root = new GameObject("GameSceneLogic");
+        root.SetActive(false);
+        GameSceneLogic logic = root.AddComponent<GameSceneLogic>();
+        logic.uiRoot = Node(null, "UIRoot");
+        logic.uiRoot.AddComponent<UIManager>();
+        logic.cloudLoadingWindow = Node(logic.uiRoot, "CloudLoading", false);
+        logic.normalLoadingWindow = Node(logic.uiRoot, "NormalLoading", false);
+        logic.CGBackGroundWindow = Node(logic.uiRoot, "CGBackGround", false);
+        logic.sceneLoadingWindow = Node(logic.uiRoot, "SceneLoading", false);
+        logic.sceneLoadingBack = Add<UITexture>(logic.sceneLoadingWindow, "Back");
+        logic.panelCGBack = Add<UIPanel>(logic.CGBackGroundWindow, "Panel");
+        logic.labelCloud = Add<UILabel>(logic.cloudLoadingWindow, "Label");
+        logic.labelCloudLoadingTip = Add<UILabel>(logic.cloudLoadingWindow, "Tip");
+        logic.labelCGTip = Add<UILabel>(logic.CGBackGroundWindow, "Tip");
+        logic.labelNormalLoadingTip = Add<UILabel>(logic.normalLoadingWindow, "Tip");
+        logic.normalLoadingSlider = Add<ClipSlider>(logic.normalLoadingWindow, "Slider");
+        root.SetActive(true);
+    }
+
+    // The login scene: its UI root, the four login windows, the scene's set pieces and camera.
+    static void BuildLogin()
+    {
+        Node(null, "UIRoot").AddComponent<UIManager>();
+
+        GameObject root = new GameObject("LoginController");
+        root.SetActive(false);
+        LoginController login = root.AddComponent<LoginController>();
+        login.version = Add<UILabel>(root, "Version");
+        login.serverChooseWindow = BuildServerChoose(root);
+        login.roleChooseWindow = BuildRoleChoose(root);
+        login.roleCreateWindow = BuildRoleCreate(root);
+        login.appearanceCreateWindow = BuildAppearanceCreate(root);
+
+        login.objServerBack = Node(root, "ServerBack");
+        login.objRoleBack = Node(root, "RoleBack", false);
+        login.objRole = Node(login.objRoleBack, "Role");
+        login.objKaiChangeTV = Node(root, "KaiChangTV", false);
+        login.objChuchange = Node(login.objKaiChangeTV, "ChuChang", false);
+        login.objChuchangnan = Node(login.objChuchange, "Nan", false);
+        login.objChuchangnv = Node(login.objChuchange, "Nv", false);
+        login.objChuchangnan.AddComponent<RoleCreateWindowTV>();
+        login.objChuchangnv.AddComponent<RoleCreateWindowTV>();
+        login.m_SceneCamera = Node(root, "SceneCamera", false);
+        login.m_CameraTrans = Add<Camera>(login.m_SceneCamera, "Camera").transform;
+        login.m_Bottom = Add<Camera>(root, "BottomCamera");
+        root.SetActive(true);
+    }
+
+    static ServerChooseWindow BuildServerChoose(GameObject parent)
+    {
+        ServerChooseWindow window = Add<ServerChooseWindow>(parent, "ServerChooseWindow");
+        GameObject go = window.gameObject;
+
+        GameObject groupItem = new GameObject("ServerGroupItem");
+        ServerGroupItem group = groupItem.AddComponent<ServerGroupItem>();
+        group.labelName = Add<UILabel>(groupItem, "Name");
+        group.sprNormal = Node(groupItem, "Normal");
+        group.sprHighlight = Node(groupItem, "Highlight");
+        window.resObjLeftItem = groupItem;
+
+        GameObject listItem = new GameObject("ServerListItem");
+        ServerListItem server = listItem.AddComponent<ServerListItem>();
+        server.labelID = Add<UILabel>(listItem, "ID");
+        server.labelName = Add<UILabel>(listItem, "Name");
+        server.sprState = Add<UISprite>(listItem, "State");
+        server.labelTextState = Add<UILabel>(listItem, "TextState");
+        window.resObjRightitem = listItem;
+
+        GameObject autoItem = new GameObject("ServerListAutoLoginItem");
+        ServerListAutoLoginItem auto = autoItem.AddComponent<ServerListAutoLoginItem>();
+        auto.labelID = Add<UILabel>(autoItem, "ID");
+        auto.labelName = Add<UILabel>(autoItem, "Name");
+        auto.sprState = Add<UISprite>(autoItem, "State");
+        auto.labelRoleLevel = Add<UILabel>(autoItem, "RoleLevel");
+        auto.labelRoleName = Add<UILabel>(autoItem, "RoleName");
+        auto.sprRoleHead = Add<UISprite>(autoItem, "RoleHead");
+        window.resObjAutoLoginItem = autoItem;
+
+        Resources.Register("Prefab/UI/ServerGroupItem", groupItem);
+        Resources.Register("Prefab/UI/ServerListItem", listItem);
+        Resources.Register("Prefab/UI/ServerListAutoLoginItem", autoItem);
+
+        window.firstWindow = Node(go, "FirstWindow");
+        window.labelSelServerID = Add<UILabel>(window.firstWindow, "SelServerID");
+        window.labelSelServerName = Add<UILabel>(window.firstWindow, "SelServerName");
+        window.btnEnterGame = Button(window.firstWindow, "EnterGame", window.OnClickEnterGame);
+        Button(window.firstWindow, "ChooseServer", window.OnClickChooseServer);
+        window.existRoleListGrid = Grid(window.firstWindow, "ExistRoleList");
+        window.gridFuncButton = Grid(window.firstWindow, "FuncButtons");
+        window.ChangeAccount = Button(window.gridFuncButton.gameObject, "ChangeAccount", window.OnClickChangeAccount).gameObject;
+        window.ChangeAccount.SetActive(false);
+        window.ObjQRCode = Button(window.gridFuncButton.gameObject, "QRCode", window.OnClickQRCode).gameObject;
+        window.ObjQRCode.SetActive(false);
+
+        window.chooseListWindow = Node(go, "ChooseListWindow", false);
+        window.serverGroupGrid = Grid(window.chooseListWindow, "ServerGroups");
+        window.serverListRoot = Node(window.chooseListWindow, "ServerList");
+        window.serverListGrid = Grid(window.serverListRoot, "Grid");
+        window.userRecordRoot = Node(window.chooseListWindow, "UserRecord");
+        window.userRecordGrid = Grid(window.userRecordRoot, "Grid");
+        window.recomandListRoot = Node(window.chooseListWindow, "RecomandList");
+        window.recomandListGrid = Grid(window.recomandListRoot, "Grid");
+        Button(window.chooseListWindow, "Close", window.OnClickCloseServerList);
+
+        window.accountWindow = Node(go, "AccountWindow", false);
+        window.inputAccount = Add<UIInput>(window.accountWindow, "Account");
+        Button(window.accountWindow, "OK", window.OnClickAccountOK);
+        Button(window.accountWindow, "Cancel", window.OnClickAccountCancel);
+
+        window.queueWindow = Node(go, "QueueWindow", false);
+        window.labelQueueStatus = Add<UILabel>(window.queueWindow, "Status");
+        Button(window.queueWindow, "Cancel", window.OnClickCancelQueue);
+
+        window.objActivationWindow = Node(go, "ActivationWindow", false);
+        window.inputActivationCode = Add<UIInput>(window.objActivationWindow, "Code");
+        Button(window.objActivationWindow, "OK", window.OnClickActivatoinLogin);
+        Button(window.objActivationWindow, "Cancel", window.OnClickCancelAvtivation);
+        return window;
+    }
+
+    static RoleChooseWindow BuildRoleChoose(GameObject parent)
+    {
+        RoleChooseWindow window = Add<RoleChooseWindow>(parent, "RoleChooseWindow", false);
+        GameObject go = window.gameObject;
+        window.roleSelectItems = new RoleSelectItem[3];
+        for (int i = 0; i < window.roleSelectItems.Length; i++)
+        {
+            RoleSelectItem item = Add<RoleSelectItem>(go, "RoleItem" + i);
+            item.sprProfession = Add<UISprite>(item.gameObject, "Profession");
+            item.labelName = Add<UILabel>(item.gameObject, "Name");
+            item.labelLevel = Add<UILabel>(item.gameObject, "Level");
+            item.m_ProLabel = Add<UILabel>(item.gameObject, "ProName");
+            EventDelegate.Add(item.gameObject.AddComponent<UIButton>().onClick, item.OnClickItem);
+            window.roleSelectItems[i] = item;
+        }
+        window.avatarItem = Add<LoginAvatarItem>(go, "Avatar");
+        Button(go, "EnterGame", window.OnEnterGameClick);
+        Button(go, "Back", window.OnClickBack);
+        return window;
+    }
+
+    static RoleCreateWindow BuildRoleCreate(GameObject parent)
+    {
+        RoleCreateWindow window = Add<RoleCreateWindow>(parent, "RoleCreateWindow", false);
+        GameObject go = window.gameObject;
+        window.tabProfession = Tabs(go, "ProfessionTabs", "4", "1", "2", "3", "0");
+        window.tabSex = Tabs(go, "SexTabs", "nan", "nv");
+        window.avatarItem = Add<LoginAvatarItem>(go, "Avatar");
+        window.sprProfessionTip = new UISprite[2];
+        window.sprProfessionText = new UISprite[2];
+        window.sprProfessionIcon = new UISprite[2];
+        for (int i = 0; i < 2; i++)
+        {
+            window.sprProfessionTip[i] = TweenedSprite(go, "Tip" + i);
+            window.sprProfessionText[i] = TweenedSprite(go, "Text" + i);
+            window.sprProfessionIcon[i] = TweenedSprite(go, "Icon" + i);
+        }
+        FadeIn(go, window.OnFadePlayOver);
+        Button(go, "Next", window.OnClickNext);
+        Button(go, "Back", window.OnClickBack);
+        return window;
+    }
+
+    static AppearanceCreateWindow BuildAppearanceCreate(GameObject parent)
+    {
+        AppearanceCreateWindow window = Add<AppearanceCreateWindow>(parent, "AppearanceCreateWindow", false);
+        GameObject go = window.gameObject;
+        window.tabHair = Tabs(go, "HairTabs", "01", "02", "03", "04", "05", "06", "07");
+        window.tabFace = Tabs(go, "FaceTabs", "01", "02", "03", "04", "05", "06", "07");
+        window.tabModel = Tabs(go, "ModelTabs", "01", "02", "03");
+        window.inputName = Add<UIInput>(go, "Name");
+        window.m_LoginAvatar = Add<LoginAvatarItem>(go, "Avatar");
+        window.m_MaleIcon = new[] { Node(go, "MaleIcon") };
+        window.m_FemaleIcon = new[] { Node(go, "FemaleIcon") };
+        window.m_curProfession = new GameObject[5];
+        for (int i = 0; i < window.m_curProfession.Length; i++)
+        {
+            window.m_curProfession[i] = Node(go, "Profession" + i);
+        }
+        window.objActivationWindow = Node(go, "ActivationWindow", false);
+        window.inputActivationCode = Add<UIInput>(window.objActivationWindow, "Code");
+        Button(window.objActivationWindow, "OK", window.OnClickActivation);
+        Button(window.objActivationWindow, "Cancel", window.OnClickCancelAvtivation);
+        FadeIn(go, window.OnFadePlayOver);
+        Button(go, "RandomName", window.OnClickRandomName);
+        Button(go, "CreateRole", window.OnClickCreateRole);
+        Button(go, "Back", window.OnClickBack);
+        return window;
+    }
+
+    static TabController Tabs(GameObject parent, string name, params string[] tabNames)
+    {
+        TabController tabs = Add<TabController>(parent, name);
+        foreach (string tabName in tabNames)
+        {
+            TabButton tab = Add<TabButton>(tabs.gameObject, tabName);
+            tab.highlightObj = Node(tab.gameObject, "Highlight");
+            tab.normalObj = Node(tab.gameObject, "Normal");
+        }
+        return tabs;
+    }
+
+    static UISprite TweenedSprite(GameObject parent, string name)
+    {
+        UISprite sprite = Add<UISprite>(parent, name);
+        sprite.gameObject.AddComponent<TweenPosition>().enabled = false;
+        sprite.gameObject.AddComponent<TweenAlpha>().enabled = false;
+        return sprite;
+    }
+
+    // The window's fade-in, which tells the window when it has played.
+    static void FadeIn(GameObject window, EventDelegate.Callback onFinished)
+    {
+        TweenAlpha fade = Add<TweenAlpha>(window, "FadeIn");
+        fade.from = 0f;
+        fade.to = 1f;
+        EventDelegate.Add(fade.onFinished, onFinished);
+    }
+}
