@@ -3,7 +3,6 @@ using Engine.Utility;
 using Games.GlobeDefine;
 using Games.Table;
 using ProtobufPacket;
-using ProtobufPacket.CSCmd;
 using System;
 using System.Collections.Generic;
 using UnityEngine;

@@ -1,0 +1,130 @@
+using System;
+using System.IO;
+using System.Text;
+using SilentOrbit.ProtocolBuffers;
+
+namespace ProtobufPacket
+{
+	/// <summary>
+	/// Client request; CG_AID_PUBLISH_PAK carries it to the server. Fields as used by MissionManager.
+	/// </summary>
+	[Serializable]
+	public class CG_AID_PUBLISH
+	{
+		private bool m_isHave_misID;
+		private int m_misID;
+		private bool m_isHave_misName;
+		private string m_misName;
+
+		public static CG_AID_PUBLISH Deserialize(Stream stream)
+		{
+			return Read(stream, -1, new CG_AID_PUBLISH());
+		}
+
+		public static CG_AID_PUBLISH DeserializeLengthDelimited(Stream stream)
+		{
+			return DeserializeLengthDelimited(stream, new CG_AID_PUBLISH());
+		}
+
+		public static CG_AID_PUBLISH DeserializeLength(Stream stream, int length)
+		{
+			return Read(stream, stream.Position + length, new CG_AID_PUBLISH());
+		}
+
+		public static CG_AID_PUBLISH Deserialize(byte[] buffer)
+		{
+			return Deserialize(buffer, new CG_AID_PUBLISH());
+		}
+
+		public static CG_AID_PUBLISH Deserialize(byte[] buffer, CG_AID_PUBLISH instance)
+		{
+			using (var ms = new MemoryStream(buffer))
+				return Read(ms, -1, instance);
+		}
+
+		public static CG_AID_PUBLISH Deserialize(Stream stream, CG_AID_PUBLISH instance)
+		{
+			return Read(stream, -1, instance);
+		}
+
+		public static CG_AID_PUBLISH DeserializeLengthDelimited(Stream stream, CG_AID_PUBLISH instance)
+		{
+			long length = ProtocolParser.ReadUInt32(stream);
+			return Read(stream, stream.Position + length, instance);
+		}
+
+		public static CG_AID_PUBLISH DeserializeLength(Stream stream, int length, CG_AID_PUBLISH instance)
+		{
+			return Read(stream, stream.Position + length, instance);
+		}
+
+		/// <summary>
+		/// Reads to the end of the stream when limit is negative, else exactly up to limit. Unknown
+		/// fields are skipped; repeated fields append.
+		/// </summary>
+		private static CG_AID_PUBLISH Read(Stream stream, long limit, CG_AID_PUBLISH instance)
+		{
+			while (limit < 0 || stream.Position < limit)
+			{
+				int keyByte = stream.ReadByte();
+				if (keyByte == -1)
+				{
+					if (limit < 0)
+						break;
+					throw new EndOfStreamException();
+				}
+				Key key = ProtocolParser.ReadKey((byte)keyByte, stream);
+				switch (key.Field)
+				{
+					case 0:
+						throw new Exception("Invalid field id: 0, something went wrong in the stream");
+					case 1:
+						instance.misID = (int)ProtocolParser.ReadUInt64(stream);
+						continue;
+					case 2:
+						instance.misName = ProtocolParser.ReadString(stream);
+						continue;
+				}
+				ProtocolParser.SkipKey(stream, key);
+			}
+			if (limit >= 0 && stream.Position != limit)
+				throw new InvalidOperationException("Read past max limit");
+			return instance;
+		}
+
+		public static void Serialize(Stream stream, CG_AID_PUBLISH instance)
+		{
+			if (instance.has_misID)
+			{
+				stream.WriteByte(8);
+				ProtocolParser.WriteUInt64(stream, (ulong)instance.misID);
+			}
+			if (instance.misName != null)
+			{
+				stream.WriteByte(18);
+				ProtocolParser.WriteBytes(stream, Encoding.UTF8.GetBytes(instance.misName));
+			}
+		}
+
+		public static byte[] SerializeToBytes(CG_AID_PUBLISH instance)
+		{
+			using (var ms = new MemoryStream())
+			{
+				Serialize(ms, instance);
+				return ms.ToArray();
+			}
+		}
+
+		public static void SerializeLengthDelimited(Stream stream, CG_AID_PUBLISH instance)
+		{
+			byte[] buffer = SerializeToBytes(instance);
+			ProtocolParser.WriteUInt32(stream, (uint)buffer.Length);
+			stream.Write(buffer, 0, buffer.Length);
+		}
+
+		public bool has_misID { get { return m_isHave_misID; } }
+		public int misID { get { return m_misID; } set { m_misID = value; m_isHave_misID = true; } }
+		public bool has_misName { get { return m_isHave_misName; } }
+		public string misName { get { return m_misName; } set { m_misName = value; m_isHave_misName = true; } }
+	}
+}

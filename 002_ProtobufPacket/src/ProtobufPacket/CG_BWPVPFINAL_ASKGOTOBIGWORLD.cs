@@ -1,0 +1,104 @@
+using System;
+using System.IO;
+using SilentOrbit.ProtocolBuffers;
+
+namespace ProtobufPacket
+{
+	/// <summary>
+	/// Client request; CG_BWPVPFINAL_ASKGOTOBIGWORLD_PAK carries it to the server. Fields as used by
+	/// GC_REQ_CHANGETOBIGWORLD_Handler, Obj_MainPlayer.2.
+	/// </summary>
+	[Serializable]
+	public class CG_BWPVPFINAL_ASKGOTOBIGWORLD
+	{
+		public static CG_BWPVPFINAL_ASKGOTOBIGWORLD Deserialize(Stream stream)
+		{
+			return Read(stream, -1, new CG_BWPVPFINAL_ASKGOTOBIGWORLD());
+		}
+
+		public static CG_BWPVPFINAL_ASKGOTOBIGWORLD DeserializeLengthDelimited(Stream stream)
+		{
+			return DeserializeLengthDelimited(stream, new CG_BWPVPFINAL_ASKGOTOBIGWORLD());
+		}
+
+		public static CG_BWPVPFINAL_ASKGOTOBIGWORLD DeserializeLength(Stream stream, int length)
+		{
+			return Read(stream, stream.Position + length, new CG_BWPVPFINAL_ASKGOTOBIGWORLD());
+		}
+
+		public static CG_BWPVPFINAL_ASKGOTOBIGWORLD Deserialize(byte[] buffer)
+		{
+			return Deserialize(buffer, new CG_BWPVPFINAL_ASKGOTOBIGWORLD());
+		}
+
+		public static CG_BWPVPFINAL_ASKGOTOBIGWORLD Deserialize(byte[] buffer, CG_BWPVPFINAL_ASKGOTOBIGWORLD instance)
+		{
+			using (var ms = new MemoryStream(buffer))
+				return Read(ms, -1, instance);
+		}
+
+		public static CG_BWPVPFINAL_ASKGOTOBIGWORLD Deserialize(Stream stream, CG_BWPVPFINAL_ASKGOTOBIGWORLD instance)
+		{
+			return Read(stream, -1, instance);
+		}
+
+		public static CG_BWPVPFINAL_ASKGOTOBIGWORLD DeserializeLengthDelimited(Stream stream, CG_BWPVPFINAL_ASKGOTOBIGWORLD instance)
+		{
+			long length = ProtocolParser.ReadUInt32(stream);
+			return Read(stream, stream.Position + length, instance);
+		}
+
+		public static CG_BWPVPFINAL_ASKGOTOBIGWORLD DeserializeLength(Stream stream, int length, CG_BWPVPFINAL_ASKGOTOBIGWORLD instance)
+		{
+			return Read(stream, stream.Position + length, instance);
+		}
+
+		/// <summary>
+		/// Reads to the end of the stream when limit is negative, else exactly up to limit. Unknown
+		/// fields are skipped; repeated fields append.
+		/// </summary>
+		private static CG_BWPVPFINAL_ASKGOTOBIGWORLD Read(Stream stream, long limit, CG_BWPVPFINAL_ASKGOTOBIGWORLD instance)
+		{
+			while (limit < 0 || stream.Position < limit)
+			{
+				int keyByte = stream.ReadByte();
+				if (keyByte == -1)
+				{
+					if (limit < 0)
+						break;
+					throw new EndOfStreamException();
+				}
+				Key key = ProtocolParser.ReadKey((byte)keyByte, stream);
+				switch (key.Field)
+				{
+					case 0:
+						throw new Exception("Invalid field id: 0, something went wrong in the stream");
+				}
+				ProtocolParser.SkipKey(stream, key);
+			}
+			if (limit >= 0 && stream.Position != limit)
+				throw new InvalidOperationException("Read past max limit");
+			return instance;
+		}
+
+		public static void Serialize(Stream stream, CG_BWPVPFINAL_ASKGOTOBIGWORLD instance)
+		{
+		}
+
+		public static byte[] SerializeToBytes(CG_BWPVPFINAL_ASKGOTOBIGWORLD instance)
+		{
+			using (var ms = new MemoryStream())
+			{
+				Serialize(ms, instance);
+				return ms.ToArray();
+			}
+		}
+
+		public static void SerializeLengthDelimited(Stream stream, CG_BWPVPFINAL_ASKGOTOBIGWORLD instance)
+		{
+			byte[] buffer = SerializeToBytes(instance);
+			ProtocolParser.WriteUInt32(stream, (uint)buffer.Length);
+			stream.Write(buffer, 0, buffer.Length);
+		}
+	}
+}

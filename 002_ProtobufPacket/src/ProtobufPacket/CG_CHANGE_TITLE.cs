@@ -1,0 +1,117 @@
+using System;
+using System.IO;
+using SilentOrbit.ProtocolBuffers;
+
+namespace ProtobufPacket
+{
+	/// <summary>
+	/// Client request; CG_CHANGE_TITLE_PAK carries it to the server. Fields as used by TitleWindow.
+	/// </summary>
+	[Serializable]
+	public class CG_CHANGE_TITLE
+	{
+		private bool m_isHave_TitleId;
+		private int m_TitleId;
+
+		public static CG_CHANGE_TITLE Deserialize(Stream stream)
+		{
+			return Read(stream, -1, new CG_CHANGE_TITLE());
+		}
+
+		public static CG_CHANGE_TITLE DeserializeLengthDelimited(Stream stream)
+		{
+			return DeserializeLengthDelimited(stream, new CG_CHANGE_TITLE());
+		}
+
+		public static CG_CHANGE_TITLE DeserializeLength(Stream stream, int length)
+		{
+			return Read(stream, stream.Position + length, new CG_CHANGE_TITLE());
+		}
+
+		public static CG_CHANGE_TITLE Deserialize(byte[] buffer)
+		{
+			return Deserialize(buffer, new CG_CHANGE_TITLE());
+		}
+
+		public static CG_CHANGE_TITLE Deserialize(byte[] buffer, CG_CHANGE_TITLE instance)
+		{
+			using (var ms = new MemoryStream(buffer))
+				return Read(ms, -1, instance);
+		}
+
+		public static CG_CHANGE_TITLE Deserialize(Stream stream, CG_CHANGE_TITLE instance)
+		{
+			return Read(stream, -1, instance);
+		}
+
+		public static CG_CHANGE_TITLE DeserializeLengthDelimited(Stream stream, CG_CHANGE_TITLE instance)
+		{
+			long length = ProtocolParser.ReadUInt32(stream);
+			return Read(stream, stream.Position + length, instance);
+		}
+
+		public static CG_CHANGE_TITLE DeserializeLength(Stream stream, int length, CG_CHANGE_TITLE instance)
+		{
+			return Read(stream, stream.Position + length, instance);
+		}
+
+		/// <summary>
+		/// Reads to the end of the stream when limit is negative, else exactly up to limit. Unknown
+		/// fields are skipped; repeated fields append.
+		/// </summary>
+		private static CG_CHANGE_TITLE Read(Stream stream, long limit, CG_CHANGE_TITLE instance)
+		{
+			while (limit < 0 || stream.Position < limit)
+			{
+				int keyByte = stream.ReadByte();
+				if (keyByte == -1)
+				{
+					if (limit < 0)
+						break;
+					throw new EndOfStreamException();
+				}
+				Key key = ProtocolParser.ReadKey((byte)keyByte, stream);
+				switch (key.Field)
+				{
+					case 0:
+						throw new Exception("Invalid field id: 0, something went wrong in the stream");
+					case 1:
+						instance.TitleId = (int)ProtocolParser.ReadUInt64(stream);
+						continue;
+				}
+				ProtocolParser.SkipKey(stream, key);
+			}
+			if (limit >= 0 && stream.Position != limit)
+				throw new InvalidOperationException("Read past max limit");
+			return instance;
+		}
+
+		public static void Serialize(Stream stream, CG_CHANGE_TITLE instance)
+		{
+			if (instance.has_TitleId)
+			{
+				stream.WriteByte(8);
+				ProtocolParser.WriteUInt64(stream, (ulong)instance.TitleId);
+			}
+		}
+
+		public static byte[] SerializeToBytes(CG_CHANGE_TITLE instance)
+		{
+			using (var ms = new MemoryStream())
+			{
+				Serialize(ms, instance);
+				return ms.ToArray();
+			}
+		}
+
+		public static void SerializeLengthDelimited(Stream stream, CG_CHANGE_TITLE instance)
+		{
+			byte[] buffer = SerializeToBytes(instance);
+			ProtocolParser.WriteUInt32(stream, (uint)buffer.Length);
+			stream.Write(buffer, 0, buffer.Length);
+		}
+
+		public bool has_TitleId { get { return m_isHave_TitleId; } }
+		public int TitleId { get { return m_TitleId; } set { m_TitleId = value; m_isHave_TitleId = true; } }
+	}
+}

@@ -1,0 +1,129 @@
+using System;
+using System.IO;
+using SilentOrbit.ProtocolBuffers;
+
+namespace ProtobufPacket
+{
+	/// <summary>
+	/// Client request; CG_DELFRIEND_PAK carries it to the server. Fields as used by Obj_MainPlayer.4.
+	/// </summary>
+	[Serializable]
+	public class CG_DELFRIEND
+	{
+		private bool m_isHave_guid;
+		private ulong m_guid;
+		private bool m_isHave_delType;
+		private int m_delType;
+
+		public static CG_DELFRIEND Deserialize(Stream stream)
+		{
+			return Read(stream, -1, new CG_DELFRIEND());
+		}
+
+		public static CG_DELFRIEND DeserializeLengthDelimited(Stream stream)
+		{
+			return DeserializeLengthDelimited(stream, new CG_DELFRIEND());
+		}
+
+		public static CG_DELFRIEND DeserializeLength(Stream stream, int length)
+		{
+			return Read(stream, stream.Position + length, new CG_DELFRIEND());
+		}
+
+		public static CG_DELFRIEND Deserialize(byte[] buffer)
+		{
+			return Deserialize(buffer, new CG_DELFRIEND());
+		}
+
+		public static CG_DELFRIEND Deserialize(byte[] buffer, CG_DELFRIEND instance)
+		{
+			using (var ms = new MemoryStream(buffer))
+				return Read(ms, -1, instance);
+		}
+
+		public static CG_DELFRIEND Deserialize(Stream stream, CG_DELFRIEND instance)
+		{
+			return Read(stream, -1, instance);
+		}
+
+		public static CG_DELFRIEND DeserializeLengthDelimited(Stream stream, CG_DELFRIEND instance)
+		{
+			long length = ProtocolParser.ReadUInt32(stream);
+			return Read(stream, stream.Position + length, instance);
+		}
+
+		public static CG_DELFRIEND DeserializeLength(Stream stream, int length, CG_DELFRIEND instance)
+		{
+			return Read(stream, stream.Position + length, instance);
+		}
+
+		/// <summary>
+		/// Reads to the end of the stream when limit is negative, else exactly up to limit. Unknown
+		/// fields are skipped; repeated fields append.
+		/// </summary>
+		private static CG_DELFRIEND Read(Stream stream, long limit, CG_DELFRIEND instance)
+		{
+			while (limit < 0 || stream.Position < limit)
+			{
+				int keyByte = stream.ReadByte();
+				if (keyByte == -1)
+				{
+					if (limit < 0)
+						break;
+					throw new EndOfStreamException();
+				}
+				Key key = ProtocolParser.ReadKey((byte)keyByte, stream);
+				switch (key.Field)
+				{
+					case 0:
+						throw new Exception("Invalid field id: 0, something went wrong in the stream");
+					case 1:
+						instance.guid = ProtocolParser.ReadUInt64(stream);
+						continue;
+					case 2:
+						instance.delType = (int)ProtocolParser.ReadUInt64(stream);
+						continue;
+				}
+				ProtocolParser.SkipKey(stream, key);
+			}
+			if (limit >= 0 && stream.Position != limit)
+				throw new InvalidOperationException("Read past max limit");
+			return instance;
+		}
+
+		public static void Serialize(Stream stream, CG_DELFRIEND instance)
+		{
+			if (instance.has_guid)
+			{
+				stream.WriteByte(8);
+				ProtocolParser.WriteUInt64(stream, instance.guid);
+			}
+			if (instance.has_delType)
+			{
+				stream.WriteByte(16);
+				ProtocolParser.WriteUInt64(stream, (ulong)instance.delType);
+			}
+		}
+
+		public static byte[] SerializeToBytes(CG_DELFRIEND instance)
+		{
+			using (var ms = new MemoryStream())
+			{
+				Serialize(ms, instance);
+				return ms.ToArray();
+			}
+		}
+
+		public static void SerializeLengthDelimited(Stream stream, CG_DELFRIEND instance)
+		{
+			byte[] buffer = SerializeToBytes(instance);
+			ProtocolParser.WriteUInt32(stream, (uint)buffer.Length);
+			stream.Write(buffer, 0, buffer.Length);
+		}
+
+		public bool has_guid { get { return m_isHave_guid; } }
+		public ulong guid { get { return m_guid; } set { m_guid = value; m_isHave_guid = true; } }
+		public bool has_delType { get { return m_isHave_delType; } }
+		public int delType { get { return m_delType; } set { m_delType = value; m_isHave_delType = true; } }
+	}
+}

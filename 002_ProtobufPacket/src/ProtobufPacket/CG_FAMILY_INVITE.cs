@@ -1,0 +1,118 @@
+using System;
+using System.IO;
+using SilentOrbit.ProtocolBuffers;
+
+namespace ProtobufPacket
+{
+	/// <summary>
+	/// Client request; CG_FAMILY_INVITE_PAK carries it to the server. Fields as used by
+	/// Obj_MainPlayer.3.
+	/// </summary>
+	[Serializable]
+	public class CG_FAMILY_INVITE
+	{
+		private bool m_isHave_invitedGuid;
+		private ulong m_invitedGuid;
+
+		public static CG_FAMILY_INVITE Deserialize(Stream stream)
+		{
+			return Read(stream, -1, new CG_FAMILY_INVITE());
+		}
+
+		public static CG_FAMILY_INVITE DeserializeLengthDelimited(Stream stream)
+		{
+			return DeserializeLengthDelimited(stream, new CG_FAMILY_INVITE());
+		}
+
+		public static CG_FAMILY_INVITE DeserializeLength(Stream stream, int length)
+		{
+			return Read(stream, stream.Position + length, new CG_FAMILY_INVITE());
+		}
+
+		public static CG_FAMILY_INVITE Deserialize(byte[] buffer)
+		{
+			return Deserialize(buffer, new CG_FAMILY_INVITE());
+		}
+
+		public static CG_FAMILY_INVITE Deserialize(byte[] buffer, CG_FAMILY_INVITE instance)
+		{
+			using (var ms = new MemoryStream(buffer))
+				return Read(ms, -1, instance);
+		}
+
+		public static CG_FAMILY_INVITE Deserialize(Stream stream, CG_FAMILY_INVITE instance)
+		{
+			return Read(stream, -1, instance);
+		}
+
+		public static CG_FAMILY_INVITE DeserializeLengthDelimited(Stream stream, CG_FAMILY_INVITE instance)
+		{
+			long length = ProtocolParser.ReadUInt32(stream);
+			return Read(stream, stream.Position + length, instance);
+		}
+
+		public static CG_FAMILY_INVITE DeserializeLength(Stream stream, int length, CG_FAMILY_INVITE instance)
+		{
+			return Read(stream, stream.Position + length, instance);
+		}
+
+		/// <summary>
+		/// Reads to the end of the stream when limit is negative, else exactly up to limit. Unknown
+		/// fields are skipped; repeated fields append.
+		/// </summary>
+		private static CG_FAMILY_INVITE Read(Stream stream, long limit, CG_FAMILY_INVITE instance)
+		{
+			while (limit < 0 || stream.Position < limit)
+			{
+				int keyByte = stream.ReadByte();
+				if (keyByte == -1)
+				{
+					if (limit < 0)
+						break;
+					throw new EndOfStreamException();
+				}
+				Key key = ProtocolParser.ReadKey((byte)keyByte, stream);
+				switch (key.Field)
+				{
+					case 0:
+						throw new Exception("Invalid field id: 0, something went wrong in the stream");
+					case 1:
+						instance.invitedGuid = ProtocolParser.ReadUInt64(stream);
+						continue;
+				}
+				ProtocolParser.SkipKey(stream, key);
+			}
+			if (limit >= 0 && stream.Position != limit)
+				throw new InvalidOperationException("Read past max limit");
+			return instance;
+		}
+
+		public static void Serialize(Stream stream, CG_FAMILY_INVITE instance)
+		{
+			if (instance.has_invitedGuid)
+			{
+				stream.WriteByte(8);
+				ProtocolParser.WriteUInt64(stream, instance.invitedGuid);
+			}
+		}
+
+		public static byte[] SerializeToBytes(CG_FAMILY_INVITE instance)
+		{
+			using (var ms = new MemoryStream())
+			{
+				Serialize(ms, instance);
+				return ms.ToArray();
+			}
+		}
+
+		public static void SerializeLengthDelimited(Stream stream, CG_FAMILY_INVITE instance)
+		{
+			byte[] buffer = SerializeToBytes(instance);
+			ProtocolParser.WriteUInt32(stream, (uint)buffer.Length);
+			stream.Write(buffer, 0, buffer.Length);
+		}
+
+		public bool has_invitedGuid { get { return m_isHave_invitedGuid; } }
+		public ulong invitedGuid { get { return m_invitedGuid; } set { m_invitedGuid = value; m_isHave_invitedGuid = true; } }
+	}
+}

@@ -1,0 +1,130 @@
+using System;
+using System.IO;
+using SilentOrbit.ProtocolBuffers;
+
+namespace ProtobufPacket
+{
+	/// <summary>
+	/// Client request; CG_GUILD_DIG_UP_THE_HATCHET_PAK carries it to the server. Fields as used by
+	/// GuildDigUpTheHatchetOp.
+	/// </summary>
+	[Serializable]
+	public class CG_GUILD_DIG_UP_THE_HATCHET
+	{
+		private bool m_isHave_targetGuildGuid;
+		private ulong m_targetGuildGuid;
+		private bool m_isHave_initiateType;
+		private int m_initiateType;
+
+		public static CG_GUILD_DIG_UP_THE_HATCHET Deserialize(Stream stream)
+		{
+			return Read(stream, -1, new CG_GUILD_DIG_UP_THE_HATCHET());
+		}
+
+		public static CG_GUILD_DIG_UP_THE_HATCHET DeserializeLengthDelimited(Stream stream)
+		{
+			return DeserializeLengthDelimited(stream, new CG_GUILD_DIG_UP_THE_HATCHET());
+		}
+
+		public static CG_GUILD_DIG_UP_THE_HATCHET DeserializeLength(Stream stream, int length)
+		{
+			return Read(stream, stream.Position + length, new CG_GUILD_DIG_UP_THE_HATCHET());
+		}
+
+		public static CG_GUILD_DIG_UP_THE_HATCHET Deserialize(byte[] buffer)
+		{
+			return Deserialize(buffer, new CG_GUILD_DIG_UP_THE_HATCHET());
+		}
+
+		public static CG_GUILD_DIG_UP_THE_HATCHET Deserialize(byte[] buffer, CG_GUILD_DIG_UP_THE_HATCHET instance)
+		{
+			using (var ms = new MemoryStream(buffer))
+				return Read(ms, -1, instance);
+		}
+
+		public static CG_GUILD_DIG_UP_THE_HATCHET Deserialize(Stream stream, CG_GUILD_DIG_UP_THE_HATCHET instance)
+		{
+			return Read(stream, -1, instance);
+		}
+
+		public static CG_GUILD_DIG_UP_THE_HATCHET DeserializeLengthDelimited(Stream stream, CG_GUILD_DIG_UP_THE_HATCHET instance)
+		{
+			long length = ProtocolParser.ReadUInt32(stream);
+			return Read(stream, stream.Position + length, instance);
+		}
+
+		public static CG_GUILD_DIG_UP_THE_HATCHET DeserializeLength(Stream stream, int length, CG_GUILD_DIG_UP_THE_HATCHET instance)
+		{
+			return Read(stream, stream.Position + length, instance);
+		}
+
+		/// <summary>
+		/// Reads to the end of the stream when limit is negative, else exactly up to limit. Unknown
+		/// fields are skipped; repeated fields append.
+		/// </summary>
+		private static CG_GUILD_DIG_UP_THE_HATCHET Read(Stream stream, long limit, CG_GUILD_DIG_UP_THE_HATCHET instance)
+		{
+			while (limit < 0 || stream.Position < limit)
+			{
+				int keyByte = stream.ReadByte();
+				if (keyByte == -1)
+				{
+					if (limit < 0)
+						break;
+					throw new EndOfStreamException();
+				}
+				Key key = ProtocolParser.ReadKey((byte)keyByte, stream);
+				switch (key.Field)
+				{
+					case 0:
+						throw new Exception("Invalid field id: 0, something went wrong in the stream");
+					case 1:
+						instance.targetGuildGuid = ProtocolParser.ReadUInt64(stream);
+						continue;
+					case 2:
+						instance.initiateType = (int)ProtocolParser.ReadUInt64(stream);
+						continue;
+				}
+				ProtocolParser.SkipKey(stream, key);
+			}
+			if (limit >= 0 && stream.Position != limit)
+				throw new InvalidOperationException("Read past max limit");
+			return instance;
+		}
+
+		public static void Serialize(Stream stream, CG_GUILD_DIG_UP_THE_HATCHET instance)
+		{
+			if (instance.has_targetGuildGuid)
+			{
+				stream.WriteByte(8);
+				ProtocolParser.WriteUInt64(stream, instance.targetGuildGuid);
+			}
+			if (instance.has_initiateType)
+			{
+				stream.WriteByte(16);
+				ProtocolParser.WriteUInt64(stream, (ulong)instance.initiateType);
+			}
+		}
+
+		public static byte[] SerializeToBytes(CG_GUILD_DIG_UP_THE_HATCHET instance)
+		{
+			using (var ms = new MemoryStream())
+			{
+				Serialize(ms, instance);
+				return ms.ToArray();
+			}
+		}
+
+		public static void SerializeLengthDelimited(Stream stream, CG_GUILD_DIG_UP_THE_HATCHET instance)
+		{
+			byte[] buffer = SerializeToBytes(instance);
+			ProtocolParser.WriteUInt32(stream, (uint)buffer.Length);
+			stream.Write(buffer, 0, buffer.Length);
+		}
+
+		public bool has_targetGuildGuid { get { return m_isHave_targetGuildGuid; } }
+		public ulong targetGuildGuid { get { return m_targetGuildGuid; } set { m_targetGuildGuid = value; m_isHave_targetGuildGuid = true; } }
+		public bool has_initiateType { get { return m_isHave_initiateType; } }
+		public int initiateType { get { return m_initiateType; } set { m_initiateType = value; m_isHave_initiateType = true; } }
+	}
+}

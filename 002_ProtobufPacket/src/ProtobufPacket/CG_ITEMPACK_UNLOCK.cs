@@ -1,0 +1,130 @@
+using System;
+using System.IO;
+using SilentOrbit.ProtocolBuffers;
+
+namespace ProtobufPacket
+{
+	/// <summary>
+	/// Client request; CG_ITEMPACK_UNLOCK_PAK carries it to the server. Fields as used by
+	/// KnapsackWindow.
+	/// </summary>
+	[Serializable]
+	public class CG_ITEMPACK_UNLOCK
+	{
+		private bool m_isHave_packtype;
+		private int m_packtype;
+		private bool m_isHave_type;
+		private int m_type;
+
+		public static CG_ITEMPACK_UNLOCK Deserialize(Stream stream)
+		{
+			return Read(stream, -1, new CG_ITEMPACK_UNLOCK());
+		}
+
+		public static CG_ITEMPACK_UNLOCK DeserializeLengthDelimited(Stream stream)
+		{
+			return DeserializeLengthDelimited(stream, new CG_ITEMPACK_UNLOCK());
+		}
+
+		public static CG_ITEMPACK_UNLOCK DeserializeLength(Stream stream, int length)
+		{
+			return Read(stream, stream.Position + length, new CG_ITEMPACK_UNLOCK());
+		}
+
+		public static CG_ITEMPACK_UNLOCK Deserialize(byte[] buffer)
+		{
+			return Deserialize(buffer, new CG_ITEMPACK_UNLOCK());
+		}
+
+		public static CG_ITEMPACK_UNLOCK Deserialize(byte[] buffer, CG_ITEMPACK_UNLOCK instance)
+		{
+			using (var ms = new MemoryStream(buffer))
+				return Read(ms, -1, instance);
+		}
+
+		public static CG_ITEMPACK_UNLOCK Deserialize(Stream stream, CG_ITEMPACK_UNLOCK instance)
+		{
+			return Read(stream, -1, instance);
+		}
+
+		public static CG_ITEMPACK_UNLOCK DeserializeLengthDelimited(Stream stream, CG_ITEMPACK_UNLOCK instance)
+		{
+			long length = ProtocolParser.ReadUInt32(stream);
+			return Read(stream, stream.Position + length, instance);
+		}
+
+		public static CG_ITEMPACK_UNLOCK DeserializeLength(Stream stream, int length, CG_ITEMPACK_UNLOCK instance)
+		{
+			return Read(stream, stream.Position + length, instance);
+		}
+
+		/// <summary>
+		/// Reads to the end of the stream when limit is negative, else exactly up to limit. Unknown
+		/// fields are skipped; repeated fields append.
+		/// </summary>
+		private static CG_ITEMPACK_UNLOCK Read(Stream stream, long limit, CG_ITEMPACK_UNLOCK instance)
+		{
+			while (limit < 0 || stream.Position < limit)
+			{
+				int keyByte = stream.ReadByte();
+				if (keyByte == -1)
+				{
+					if (limit < 0)
+						break;
+					throw new EndOfStreamException();
+				}
+				Key key = ProtocolParser.ReadKey((byte)keyByte, stream);
+				switch (key.Field)
+				{
+					case 0:
+						throw new Exception("Invalid field id: 0, something went wrong in the stream");
+					case 1:
+						instance.packtype = (int)ProtocolParser.ReadUInt64(stream);
+						continue;
+					case 2:
+						instance.type = (int)ProtocolParser.ReadUInt64(stream);
+						continue;
+				}
+				ProtocolParser.SkipKey(stream, key);
+			}
+			if (limit >= 0 && stream.Position != limit)
+				throw new InvalidOperationException("Read past max limit");
+			return instance;
+		}
+
+		public static void Serialize(Stream stream, CG_ITEMPACK_UNLOCK instance)
+		{
+			if (instance.has_packtype)
+			{
+				stream.WriteByte(8);
+				ProtocolParser.WriteUInt64(stream, (ulong)instance.packtype);
+			}
+			if (instance.has_type)
+			{
+				stream.WriteByte(16);
+				ProtocolParser.WriteUInt64(stream, (ulong)instance.type);
+			}
+		}
+
+		public static byte[] SerializeToBytes(CG_ITEMPACK_UNLOCK instance)
+		{
+			using (var ms = new MemoryStream())
+			{
+				Serialize(ms, instance);
+				return ms.ToArray();
+			}
+		}
+
+		public static void SerializeLengthDelimited(Stream stream, CG_ITEMPACK_UNLOCK instance)
+		{
+			byte[] buffer = SerializeToBytes(instance);
+			ProtocolParser.WriteUInt32(stream, (uint)buffer.Length);
+			stream.Write(buffer, 0, buffer.Length);
+		}
+
+		public bool has_packtype { get { return m_isHave_packtype; } }
+		public int packtype { get { return m_packtype; } set { m_packtype = value; m_isHave_packtype = true; } }
+		public bool has_type { get { return m_isHave_type; } }
+		public int type { get { return m_type; } set { m_type = value; m_isHave_type = true; } }
+	}
+}

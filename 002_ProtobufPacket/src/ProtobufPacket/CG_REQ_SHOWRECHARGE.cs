@@ -1,0 +1,104 @@
+using System;
+using System.IO;
+using SilentOrbit.ProtocolBuffers;
+
+namespace ProtobufPacket
+{
+	/// <summary>
+	/// Client request; CG_REQ_SHOWRECHARGE_PAK carries it to the server. Fields as used by
+	/// RechargeWindow.
+	/// </summary>
+	[Serializable]
+	public class CG_REQ_SHOWRECHARGE
+	{
+		public static CG_REQ_SHOWRECHARGE Deserialize(Stream stream)
+		{
+			return Read(stream, -1, new CG_REQ_SHOWRECHARGE());
+		}
+
+		public static CG_REQ_SHOWRECHARGE DeserializeLengthDelimited(Stream stream)
+		{
+			return DeserializeLengthDelimited(stream, new CG_REQ_SHOWRECHARGE());
+		}
+
+		public static CG_REQ_SHOWRECHARGE DeserializeLength(Stream stream, int length)
+		{
+			return Read(stream, stream.Position + length, new CG_REQ_SHOWRECHARGE());
+		}
+
+		public static CG_REQ_SHOWRECHARGE Deserialize(byte[] buffer)
+		{
+			return Deserialize(buffer, new CG_REQ_SHOWRECHARGE());
+		}
+
+		public static CG_REQ_SHOWRECHARGE Deserialize(byte[] buffer, CG_REQ_SHOWRECHARGE instance)
+		{
+			using (var ms = new MemoryStream(buffer))
+				return Read(ms, -1, instance);
+		}
+
+		public static CG_REQ_SHOWRECHARGE Deserialize(Stream stream, CG_REQ_SHOWRECHARGE instance)
+		{
+			return Read(stream, -1, instance);
+		}
+
+		public static CG_REQ_SHOWRECHARGE DeserializeLengthDelimited(Stream stream, CG_REQ_SHOWRECHARGE instance)
+		{
+			long length = ProtocolParser.ReadUInt32(stream);
+			return Read(stream, stream.Position + length, instance);
+		}
+
+		public static CG_REQ_SHOWRECHARGE DeserializeLength(Stream stream, int length, CG_REQ_SHOWRECHARGE instance)
+		{
+			return Read(stream, stream.Position + length, instance);
+		}
+
+		/// <summary>
+		/// Reads to the end of the stream when limit is negative, else exactly up to limit. Unknown
+		/// fields are skipped; repeated fields append.
+		/// </summary>
+		private static CG_REQ_SHOWRECHARGE Read(Stream stream, long limit, CG_REQ_SHOWRECHARGE instance)
+		{
+			while (limit < 0 || stream.Position < limit)
+			{
+				int keyByte = stream.ReadByte();
+				if (keyByte == -1)
+				{
+					if (limit < 0)
+						break;
+					throw new EndOfStreamException();
+				}
+				Key key = ProtocolParser.ReadKey((byte)keyByte, stream);
+				switch (key.Field)
+				{
+					case 0:
+						throw new Exception("Invalid field id: 0, something went wrong in the stream");
+				}
+				ProtocolParser.SkipKey(stream, key);
+			}
+			if (limit >= 0 && stream.Position != limit)
+				throw new InvalidOperationException("Read past max limit");
+			return instance;
+		}
+
+		public static void Serialize(Stream stream, CG_REQ_SHOWRECHARGE instance)
+		{
+		}
+
+		public static byte[] SerializeToBytes(CG_REQ_SHOWRECHARGE instance)
+		{
+			using (var ms = new MemoryStream())
+			{
+				Serialize(ms, instance);
+				return ms.ToArray();
+			}
+		}
+
+		public static void SerializeLengthDelimited(Stream stream, CG_REQ_SHOWRECHARGE instance)
+		{
+			byte[] buffer = SerializeToBytes(instance);
+			ProtocolParser.WriteUInt32(stream, (uint)buffer.Length);
+			stream.Write(buffer, 0, buffer.Length);
+		}
+	}
+}

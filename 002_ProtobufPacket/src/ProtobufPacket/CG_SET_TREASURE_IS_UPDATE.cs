@@ -1,0 +1,118 @@
+using System;
+using System.IO;
+using SilentOrbit.ProtocolBuffers;
+
+namespace ProtobufPacket
+{
+	/// <summary>
+	/// Client request; CG_SET_TREASURE_IS_UPDATE_PAK carries it to the server. Fields as used by
+	/// FuLiRootController, MessagePacket.
+	/// </summary>
+	[Serializable]
+	public class CG_SET_TREASURE_IS_UPDATE
+	{
+		private bool m_isHave_isopen;
+		private int m_isopen;
+
+		public static CG_SET_TREASURE_IS_UPDATE Deserialize(Stream stream)
+		{
+			return Read(stream, -1, new CG_SET_TREASURE_IS_UPDATE());
+		}
+
+		public static CG_SET_TREASURE_IS_UPDATE DeserializeLengthDelimited(Stream stream)
+		{
+			return DeserializeLengthDelimited(stream, new CG_SET_TREASURE_IS_UPDATE());
+		}
+
+		public static CG_SET_TREASURE_IS_UPDATE DeserializeLength(Stream stream, int length)
+		{
+			return Read(stream, stream.Position + length, new CG_SET_TREASURE_IS_UPDATE());
+		}
+
+		public static CG_SET_TREASURE_IS_UPDATE Deserialize(byte[] buffer)
+		{
+			return Deserialize(buffer, new CG_SET_TREASURE_IS_UPDATE());
+		}
+
+		public static CG_SET_TREASURE_IS_UPDATE Deserialize(byte[] buffer, CG_SET_TREASURE_IS_UPDATE instance)
+		{
+			using (var ms = new MemoryStream(buffer))
+				return Read(ms, -1, instance);
+		}
+
+		public static CG_SET_TREASURE_IS_UPDATE Deserialize(Stream stream, CG_SET_TREASURE_IS_UPDATE instance)
+		{
+			return Read(stream, -1, instance);
+		}
+
+		public static CG_SET_TREASURE_IS_UPDATE DeserializeLengthDelimited(Stream stream, CG_SET_TREASURE_IS_UPDATE instance)
+		{
+			long length = ProtocolParser.ReadUInt32(stream);
+			return Read(stream, stream.Position + length, instance);
+		}
+
+		public static CG_SET_TREASURE_IS_UPDATE DeserializeLength(Stream stream, int length, CG_SET_TREASURE_IS_UPDATE instance)
+		{
+			return Read(stream, stream.Position + length, instance);
+		}
+
+		/// <summary>
+		/// Reads to the end of the stream when limit is negative, else exactly up to limit. Unknown
+		/// fields are skipped; repeated fields append.
+		/// </summary>
+		private static CG_SET_TREASURE_IS_UPDATE Read(Stream stream, long limit, CG_SET_TREASURE_IS_UPDATE instance)
+		{
+			while (limit < 0 || stream.Position < limit)
+			{
+				int keyByte = stream.ReadByte();
+				if (keyByte == -1)
+				{
+					if (limit < 0)
+						break;
+					throw new EndOfStreamException();
+				}
+				Key key = ProtocolParser.ReadKey((byte)keyByte, stream);
+				switch (key.Field)
+				{
+					case 0:
+						throw new Exception("Invalid field id: 0, something went wrong in the stream");
+					case 1:
+						instance.isopen = (int)ProtocolParser.ReadUInt64(stream);
+						continue;
+				}
+				ProtocolParser.SkipKey(stream, key);
+			}
+			if (limit >= 0 && stream.Position != limit)
+				throw new InvalidOperationException("Read past max limit");
+			return instance;
+		}
+
+		public static void Serialize(Stream stream, CG_SET_TREASURE_IS_UPDATE instance)
+		{
+			if (instance.has_isopen)
+			{
+				stream.WriteByte(8);
+				ProtocolParser.WriteUInt64(stream, (ulong)instance.isopen);
+			}
+		}
+
+		public static byte[] SerializeToBytes(CG_SET_TREASURE_IS_UPDATE instance)
+		{
+			using (var ms = new MemoryStream())
+			{
+				Serialize(ms, instance);
+				return ms.ToArray();
+			}
+		}
+
+		public static void SerializeLengthDelimited(Stream stream, CG_SET_TREASURE_IS_UPDATE instance)
+		{
+			byte[] buffer = SerializeToBytes(instance);
+			ProtocolParser.WriteUInt32(stream, (uint)buffer.Length);
+			stream.Write(buffer, 0, buffer.Length);
+		}
+
+		public bool has_isopen { get { return m_isHave_isopen; } }
+		public int isopen { get { return m_isopen; } set { m_isopen = value; m_isHave_isopen = true; } }
+	}
+}

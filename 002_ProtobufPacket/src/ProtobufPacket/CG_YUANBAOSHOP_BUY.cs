@@ -1,0 +1,142 @@
+using System;
+using System.IO;
+using SilentOrbit.ProtocolBuffers;
+
+namespace ProtobufPacket
+{
+	/// <summary>
+	/// Client request; CG_YUANBAOSHOP_BUY_PAK carries it to the server. Fields as used by GemLevelUp,
+	/// YuanBaoShopWindow.
+	/// </summary>
+	[Serializable]
+	public class CG_YUANBAOSHOP_BUY
+	{
+		private bool m_isHave_GoodsId;
+		private int m_GoodsId;
+		private bool m_isHave_BuyCount;
+		private int m_BuyCount;
+		private bool m_isHave_IsBind;
+		private bool m_IsBind;
+
+		public static CG_YUANBAOSHOP_BUY Deserialize(Stream stream)
+		{
+			return Read(stream, -1, new CG_YUANBAOSHOP_BUY());
+		}
+
+		public static CG_YUANBAOSHOP_BUY DeserializeLengthDelimited(Stream stream)
+		{
+			return DeserializeLengthDelimited(stream, new CG_YUANBAOSHOP_BUY());
+		}
+
+		public static CG_YUANBAOSHOP_BUY DeserializeLength(Stream stream, int length)
+		{
+			return Read(stream, stream.Position + length, new CG_YUANBAOSHOP_BUY());
+		}
+
+		public static CG_YUANBAOSHOP_BUY Deserialize(byte[] buffer)
+		{
+			return Deserialize(buffer, new CG_YUANBAOSHOP_BUY());
+		}
+
+		public static CG_YUANBAOSHOP_BUY Deserialize(byte[] buffer, CG_YUANBAOSHOP_BUY instance)
+		{
+			using (var ms = new MemoryStream(buffer))
+				return Read(ms, -1, instance);
+		}
+
+		public static CG_YUANBAOSHOP_BUY Deserialize(Stream stream, CG_YUANBAOSHOP_BUY instance)
+		{
+			return Read(stream, -1, instance);
+		}
+
+		public static CG_YUANBAOSHOP_BUY DeserializeLengthDelimited(Stream stream, CG_YUANBAOSHOP_BUY instance)
+		{
+			long length = ProtocolParser.ReadUInt32(stream);
+			return Read(stream, stream.Position + length, instance);
+		}
+
+		public static CG_YUANBAOSHOP_BUY DeserializeLength(Stream stream, int length, CG_YUANBAOSHOP_BUY instance)
+		{
+			return Read(stream, stream.Position + length, instance);
+		}
+
+		/// <summary>
+		/// Reads to the end of the stream when limit is negative, else exactly up to limit. Unknown
+		/// fields are skipped; repeated fields append.
+		/// </summary>
+		private static CG_YUANBAOSHOP_BUY Read(Stream stream, long limit, CG_YUANBAOSHOP_BUY instance)
+		{
+			while (limit < 0 || stream.Position < limit)
+			{
+				int keyByte = stream.ReadByte();
+				if (keyByte == -1)
+				{
+					if (limit < 0)
+						break;
+					throw new EndOfStreamException();
+				}
+				Key key = ProtocolParser.ReadKey((byte)keyByte, stream);
+				switch (key.Field)
+				{
+					case 0:
+						throw new Exception("Invalid field id: 0, something went wrong in the stream");
+					case 1:
+						instance.GoodsId = (int)ProtocolParser.ReadUInt64(stream);
+						continue;
+					case 2:
+						instance.BuyCount = (int)ProtocolParser.ReadUInt64(stream);
+						continue;
+					case 3:
+						instance.IsBind = ProtocolParser.ReadBool(stream);
+						continue;
+				}
+				ProtocolParser.SkipKey(stream, key);
+			}
+			if (limit >= 0 && stream.Position != limit)
+				throw new InvalidOperationException("Read past max limit");
+			return instance;
+		}
+
+		public static void Serialize(Stream stream, CG_YUANBAOSHOP_BUY instance)
+		{
+			if (instance.has_GoodsId)
+			{
+				stream.WriteByte(8);
+				ProtocolParser.WriteUInt64(stream, (ulong)instance.GoodsId);
+			}
+			if (instance.has_BuyCount)
+			{
+				stream.WriteByte(16);
+				ProtocolParser.WriteUInt64(stream, (ulong)instance.BuyCount);
+			}
+			if (instance.has_IsBind)
+			{
+				stream.WriteByte(24);
+				ProtocolParser.WriteBool(stream, instance.IsBind);
+			}
+		}
+
+		public static byte[] SerializeToBytes(CG_YUANBAOSHOP_BUY instance)
+		{
+			using (var ms = new MemoryStream())
+			{
+				Serialize(ms, instance);
+				return ms.ToArray();
+			}
+		}
+
+		public static void SerializeLengthDelimited(Stream stream, CG_YUANBAOSHOP_BUY instance)
+		{
+			byte[] buffer = SerializeToBytes(instance);
+			ProtocolParser.WriteUInt32(stream, (uint)buffer.Length);
+			stream.Write(buffer, 0, buffer.Length);
+		}
+
+		public bool has_GoodsId { get { return m_isHave_GoodsId; } }
+		public int GoodsId { get { return m_GoodsId; } set { m_GoodsId = value; m_isHave_GoodsId = true; } }
+		public bool has_BuyCount { get { return m_isHave_BuyCount; } }
+		public int BuyCount { get { return m_BuyCount; } set { m_BuyCount = value; m_isHave_BuyCount = true; } }
+		public bool has_IsBind { get { return m_isHave_IsBind; } }
+		public bool IsBind { get { return m_IsBind; } set { m_IsBind = value; m_isHave_IsBind = true; } }
+	}
+}

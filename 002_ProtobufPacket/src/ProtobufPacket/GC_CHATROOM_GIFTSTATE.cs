@@ -1,0 +1,117 @@
+using System;
+using System.IO;
+using SilentOrbit.ProtocolBuffers;
+
+namespace ProtobufPacket
+{
+	/// <summary>
+	/// Server message, dispatched to GC_CHATROOM_GIFTSTATE_Handler.ReceivePacket.
+	/// </summary>
+	[Serializable]
+	public class GC_CHATROOM_GIFTSTATE
+	{
+		private bool m_isHave_sentGift;
+		private int m_sentGift;
+
+		public static GC_CHATROOM_GIFTSTATE Deserialize(Stream stream)
+		{
+			return Read(stream, -1, new GC_CHATROOM_GIFTSTATE());
+		}
+
+		public static GC_CHATROOM_GIFTSTATE DeserializeLengthDelimited(Stream stream)
+		{
+			return DeserializeLengthDelimited(stream, new GC_CHATROOM_GIFTSTATE());
+		}
+
+		public static GC_CHATROOM_GIFTSTATE DeserializeLength(Stream stream, int length)
+		{
+			return Read(stream, stream.Position + length, new GC_CHATROOM_GIFTSTATE());
+		}
+
+		public static GC_CHATROOM_GIFTSTATE Deserialize(byte[] buffer)
+		{
+			return Deserialize(buffer, new GC_CHATROOM_GIFTSTATE());
+		}
+
+		public static GC_CHATROOM_GIFTSTATE Deserialize(byte[] buffer, GC_CHATROOM_GIFTSTATE instance)
+		{
+			using (var ms = new MemoryStream(buffer))
+				return Read(ms, -1, instance);
+		}
+
+		public static GC_CHATROOM_GIFTSTATE Deserialize(Stream stream, GC_CHATROOM_GIFTSTATE instance)
+		{
+			return Read(stream, -1, instance);
+		}
+
+		public static GC_CHATROOM_GIFTSTATE DeserializeLengthDelimited(Stream stream, GC_CHATROOM_GIFTSTATE instance)
+		{
+			long length = ProtocolParser.ReadUInt32(stream);
+			return Read(stream, stream.Position + length, instance);
+		}
+
+		public static GC_CHATROOM_GIFTSTATE DeserializeLength(Stream stream, int length, GC_CHATROOM_GIFTSTATE instance)
+		{
+			return Read(stream, stream.Position + length, instance);
+		}
+
+		/// <summary>
+		/// Reads to the end of the stream when limit is negative, else exactly up to limit. Unknown
+		/// fields are skipped; repeated fields append.
+		/// </summary>
+		private static GC_CHATROOM_GIFTSTATE Read(Stream stream, long limit, GC_CHATROOM_GIFTSTATE instance)
+		{
+			while (limit < 0 || stream.Position < limit)
+			{
+				int keyByte = stream.ReadByte();
+				if (keyByte == -1)
+				{
+					if (limit < 0)
+						break;
+					throw new EndOfStreamException();
+				}
+				Key key = ProtocolParser.ReadKey((byte)keyByte, stream);
+				switch (key.Field)
+				{
+					case 0:
+						throw new Exception("Invalid field id: 0, something went wrong in the stream");
+					case 1:
+						instance.sentGift = (int)ProtocolParser.ReadUInt64(stream);
+						continue;
+				}
+				ProtocolParser.SkipKey(stream, key);
+			}
+			if (limit >= 0 && stream.Position != limit)
+				throw new InvalidOperationException("Read past max limit");
+			return instance;
+		}
+
+		public static void Serialize(Stream stream, GC_CHATROOM_GIFTSTATE instance)
+		{
+			if (instance.has_sentGift)
+			{
+				stream.WriteByte(8);
+				ProtocolParser.WriteUInt64(stream, (ulong)instance.sentGift);
+			}
+		}
+
+		public static byte[] SerializeToBytes(GC_CHATROOM_GIFTSTATE instance)
+		{
+			using (var ms = new MemoryStream())
+			{
+				Serialize(ms, instance);
+				return ms.ToArray();
+			}
+		}
+
+		public static void SerializeLengthDelimited(Stream stream, GC_CHATROOM_GIFTSTATE instance)
+		{
+			byte[] buffer = SerializeToBytes(instance);
+			ProtocolParser.WriteUInt32(stream, (uint)buffer.Length);
+			stream.Write(buffer, 0, buffer.Length);
+		}
+
+		public bool has_sentGift { get { return m_isHave_sentGift; } }
+		public int sentGift { get { return m_sentGift; } set { m_sentGift = value; m_isHave_sentGift = true; } }
+	}
+}

@@ -1,0 +1,141 @@
+using System;
+using System.IO;
+using SilentOrbit.ProtocolBuffers;
+
+namespace ProtobufPacket
+{
+	/// <summary>
+	/// Server message, dispatched to GC_EQUIP_POLISH_RET_Handler.ReceivePacket.
+	/// </summary>
+	[Serializable]
+	public class GC_EQUIP_POLISH_RET
+	{
+		private bool m_isHave_newlevel;
+		private int m_newlevel;
+		private bool m_isHave_success;
+		private int m_success;
+		private bool m_isHave_isdec;
+		private int m_isdec;
+
+		public static GC_EQUIP_POLISH_RET Deserialize(Stream stream)
+		{
+			return Read(stream, -1, new GC_EQUIP_POLISH_RET());
+		}
+
+		public static GC_EQUIP_POLISH_RET DeserializeLengthDelimited(Stream stream)
+		{
+			return DeserializeLengthDelimited(stream, new GC_EQUIP_POLISH_RET());
+		}
+
+		public static GC_EQUIP_POLISH_RET DeserializeLength(Stream stream, int length)
+		{
+			return Read(stream, stream.Position + length, new GC_EQUIP_POLISH_RET());
+		}
+
+		public static GC_EQUIP_POLISH_RET Deserialize(byte[] buffer)
+		{
+			return Deserialize(buffer, new GC_EQUIP_POLISH_RET());
+		}
+
+		public static GC_EQUIP_POLISH_RET Deserialize(byte[] buffer, GC_EQUIP_POLISH_RET instance)
+		{
+			using (var ms = new MemoryStream(buffer))
+				return Read(ms, -1, instance);
+		}
+
+		public static GC_EQUIP_POLISH_RET Deserialize(Stream stream, GC_EQUIP_POLISH_RET instance)
+		{
+			return Read(stream, -1, instance);
+		}
+
+		public static GC_EQUIP_POLISH_RET DeserializeLengthDelimited(Stream stream, GC_EQUIP_POLISH_RET instance)
+		{
+			long length = ProtocolParser.ReadUInt32(stream);
+			return Read(stream, stream.Position + length, instance);
+		}
+
+		public static GC_EQUIP_POLISH_RET DeserializeLength(Stream stream, int length, GC_EQUIP_POLISH_RET instance)
+		{
+			return Read(stream, stream.Position + length, instance);
+		}
+
+		/// <summary>
+		/// Reads to the end of the stream when limit is negative, else exactly up to limit. Unknown
+		/// fields are skipped; repeated fields append.
+		/// </summary>
+		private static GC_EQUIP_POLISH_RET Read(Stream stream, long limit, GC_EQUIP_POLISH_RET instance)
+		{
+			while (limit < 0 || stream.Position < limit)
+			{
+				int keyByte = stream.ReadByte();
+				if (keyByte == -1)
+				{
+					if (limit < 0)
+						break;
+					throw new EndOfStreamException();
+				}
+				Key key = ProtocolParser.ReadKey((byte)keyByte, stream);
+				switch (key.Field)
+				{
+					case 0:
+						throw new Exception("Invalid field id: 0, something went wrong in the stream");
+					case 1:
+						instance.newlevel = (int)ProtocolParser.ReadUInt64(stream);
+						continue;
+					case 2:
+						instance.success = (int)ProtocolParser.ReadUInt64(stream);
+						continue;
+					case 3:
+						instance.isdec = (int)ProtocolParser.ReadUInt64(stream);
+						continue;
+				}
+				ProtocolParser.SkipKey(stream, key);
+			}
+			if (limit >= 0 && stream.Position != limit)
+				throw new InvalidOperationException("Read past max limit");
+			return instance;
+		}
+
+		public static void Serialize(Stream stream, GC_EQUIP_POLISH_RET instance)
+		{
+			if (instance.has_newlevel)
+			{
+				stream.WriteByte(8);
+				ProtocolParser.WriteUInt64(stream, (ulong)instance.newlevel);
+			}
+			if (instance.has_success)
+			{
+				stream.WriteByte(16);
+				ProtocolParser.WriteUInt64(stream, (ulong)instance.success);
+			}
+			if (instance.has_isdec)
+			{
+				stream.WriteByte(24);
+				ProtocolParser.WriteUInt64(stream, (ulong)instance.isdec);
+			}
+		}
+
+		public static byte[] SerializeToBytes(GC_EQUIP_POLISH_RET instance)
+		{
+			using (var ms = new MemoryStream())
+			{
+				Serialize(ms, instance);
+				return ms.ToArray();
+			}
+		}
+
+		public static void SerializeLengthDelimited(Stream stream, GC_EQUIP_POLISH_RET instance)
+		{
+			byte[] buffer = SerializeToBytes(instance);
+			ProtocolParser.WriteUInt32(stream, (uint)buffer.Length);
+			stream.Write(buffer, 0, buffer.Length);
+		}
+
+		public bool has_newlevel { get { return m_isHave_newlevel; } }
+		public int newlevel { get { return m_newlevel; } set { m_newlevel = value; m_isHave_newlevel = true; } }
+		public bool has_success { get { return m_isHave_success; } }
+		public int success { get { return m_success; } set { m_success = value; m_isHave_success = true; } }
+		public bool has_isdec { get { return m_isHave_isdec; } }
+		public int isdec { get { return m_isdec; } set { m_isdec = value; m_isHave_isdec = true; } }
+	}
+}

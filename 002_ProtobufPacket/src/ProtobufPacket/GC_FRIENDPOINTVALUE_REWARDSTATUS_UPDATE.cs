@@ -1,0 +1,118 @@
+using System;
+using System.IO;
+using SilentOrbit.ProtocolBuffers;
+
+namespace ProtobufPacket
+{
+	/// <summary>
+	/// Server message, dispatched to GC_FRIENDPOINTVALUE_REWARDSTATUS_UPDATE_Handler.ReceivePacket.
+	/// Fields as used by Obj_MainPlayer.4.
+	/// </summary>
+	[Serializable]
+	public class GC_FRIENDPOINTVALUE_REWARDSTATUS_UPDATE
+	{
+		private bool m_isHave_friendGuid;
+		private ulong m_friendGuid;
+
+		public static GC_FRIENDPOINTVALUE_REWARDSTATUS_UPDATE Deserialize(Stream stream)
+		{
+			return Read(stream, -1, new GC_FRIENDPOINTVALUE_REWARDSTATUS_UPDATE());
+		}
+
+		public static GC_FRIENDPOINTVALUE_REWARDSTATUS_UPDATE DeserializeLengthDelimited(Stream stream)
+		{
+			return DeserializeLengthDelimited(stream, new GC_FRIENDPOINTVALUE_REWARDSTATUS_UPDATE());
+		}
+
+		public static GC_FRIENDPOINTVALUE_REWARDSTATUS_UPDATE DeserializeLength(Stream stream, int length)
+		{
+			return Read(stream, stream.Position + length, new GC_FRIENDPOINTVALUE_REWARDSTATUS_UPDATE());
+		}
+
+		public static GC_FRIENDPOINTVALUE_REWARDSTATUS_UPDATE Deserialize(byte[] buffer)
+		{
+			return Deserialize(buffer, new GC_FRIENDPOINTVALUE_REWARDSTATUS_UPDATE());
+		}
+
+		public static GC_FRIENDPOINTVALUE_REWARDSTATUS_UPDATE Deserialize(byte[] buffer, GC_FRIENDPOINTVALUE_REWARDSTATUS_UPDATE instance)
+		{
+			using (var ms = new MemoryStream(buffer))
+				return Read(ms, -1, instance);
+		}
+
+		public static GC_FRIENDPOINTVALUE_REWARDSTATUS_UPDATE Deserialize(Stream stream, GC_FRIENDPOINTVALUE_REWARDSTATUS_UPDATE instance)
+		{
+			return Read(stream, -1, instance);
+		}
+
+		public static GC_FRIENDPOINTVALUE_REWARDSTATUS_UPDATE DeserializeLengthDelimited(Stream stream, GC_FRIENDPOINTVALUE_REWARDSTATUS_UPDATE instance)
+		{
+			long length = ProtocolParser.ReadUInt32(stream);
+			return Read(stream, stream.Position + length, instance);
+		}
+
+		public static GC_FRIENDPOINTVALUE_REWARDSTATUS_UPDATE DeserializeLength(Stream stream, int length, GC_FRIENDPOINTVALUE_REWARDSTATUS_UPDATE instance)
+		{
+			return Read(stream, stream.Position + length, instance);
+		}
+
+		/// <summary>
+		/// Reads to the end of the stream when limit is negative, else exactly up to limit. Unknown
+		/// fields are skipped; repeated fields append.
+		/// </summary>
+		private static GC_FRIENDPOINTVALUE_REWARDSTATUS_UPDATE Read(Stream stream, long limit, GC_FRIENDPOINTVALUE_REWARDSTATUS_UPDATE instance)
+		{
+			while (limit < 0 || stream.Position < limit)
+			{
+				int keyByte = stream.ReadByte();
+				if (keyByte == -1)
+				{
+					if (limit < 0)
+						break;
+					throw new EndOfStreamException();
+				}
+				Key key = ProtocolParser.ReadKey((byte)keyByte, stream);
+				switch (key.Field)
+				{
+					case 0:
+						throw new Exception("Invalid field id: 0, something went wrong in the stream");
+					case 1:
+						instance.friendGuid = ProtocolParser.ReadUInt64(stream);
+						continue;
+				}
+				ProtocolParser.SkipKey(stream, key);
+			}
+			if (limit >= 0 && stream.Position != limit)
+				throw new InvalidOperationException("Read past max limit");
+			return instance;
+		}
+
+		public static void Serialize(Stream stream, GC_FRIENDPOINTVALUE_REWARDSTATUS_UPDATE instance)
+		{
+			if (instance.has_friendGuid)
+			{
+				stream.WriteByte(8);
+				ProtocolParser.WriteUInt64(stream, instance.friendGuid);
+			}
+		}
+
+		public static byte[] SerializeToBytes(GC_FRIENDPOINTVALUE_REWARDSTATUS_UPDATE instance)
+		{
+			using (var ms = new MemoryStream())
+			{
+				Serialize(ms, instance);
+				return ms.ToArray();
+			}
+		}
+
+		public static void SerializeLengthDelimited(Stream stream, GC_FRIENDPOINTVALUE_REWARDSTATUS_UPDATE instance)
+		{
+			byte[] buffer = SerializeToBytes(instance);
+			ProtocolParser.WriteUInt32(stream, (uint)buffer.Length);
+			stream.Write(buffer, 0, buffer.Length);
+		}
+
+		public bool has_friendGuid { get { return m_isHave_friendGuid; } }
+		public ulong friendGuid { get { return m_friendGuid; } set { m_friendGuid = value; m_isHave_friendGuid = true; } }
+	}
+}

@@ -1,0 +1,117 @@
+using System;
+using System.IO;
+using SilentOrbit.ProtocolBuffers;
+
+namespace ProtobufPacket
+{
+	/// <summary>
+	/// Server message, dispatched to GC_GUILDBOX_OPEN_Handler.ReceivePacket.
+	/// </summary>
+	[Serializable]
+	public class GC_GUILDBOX_OPEN
+	{
+		private bool m_isHave_OpenRet;
+		private int m_OpenRet;
+
+		public static GC_GUILDBOX_OPEN Deserialize(Stream stream)
+		{
+			return Read(stream, -1, new GC_GUILDBOX_OPEN());
+		}
+
+		public static GC_GUILDBOX_OPEN DeserializeLengthDelimited(Stream stream)
+		{
+			return DeserializeLengthDelimited(stream, new GC_GUILDBOX_OPEN());
+		}
+
+		public static GC_GUILDBOX_OPEN DeserializeLength(Stream stream, int length)
+		{
+			return Read(stream, stream.Position + length, new GC_GUILDBOX_OPEN());
+		}
+
+		public static GC_GUILDBOX_OPEN Deserialize(byte[] buffer)
+		{
+			return Deserialize(buffer, new GC_GUILDBOX_OPEN());
+		}
+
+		public static GC_GUILDBOX_OPEN Deserialize(byte[] buffer, GC_GUILDBOX_OPEN instance)
+		{
+			using (var ms = new MemoryStream(buffer))
+				return Read(ms, -1, instance);
+		}
+
+		public static GC_GUILDBOX_OPEN Deserialize(Stream stream, GC_GUILDBOX_OPEN instance)
+		{
+			return Read(stream, -1, instance);
+		}
+
+		public static GC_GUILDBOX_OPEN DeserializeLengthDelimited(Stream stream, GC_GUILDBOX_OPEN instance)
+		{
+			long length = ProtocolParser.ReadUInt32(stream);
+			return Read(stream, stream.Position + length, instance);
+		}
+
+		public static GC_GUILDBOX_OPEN DeserializeLength(Stream stream, int length, GC_GUILDBOX_OPEN instance)
+		{
+			return Read(stream, stream.Position + length, instance);
+		}
+
+		/// <summary>
+		/// Reads to the end of the stream when limit is negative, else exactly up to limit. Unknown
+		/// fields are skipped; repeated fields append.
+		/// </summary>
+		private static GC_GUILDBOX_OPEN Read(Stream stream, long limit, GC_GUILDBOX_OPEN instance)
+		{
+			while (limit < 0 || stream.Position < limit)
+			{
+				int keyByte = stream.ReadByte();
+				if (keyByte == -1)
+				{
+					if (limit < 0)
+						break;
+					throw new EndOfStreamException();
+				}
+				Key key = ProtocolParser.ReadKey((byte)keyByte, stream);
+				switch (key.Field)
+				{
+					case 0:
+						throw new Exception("Invalid field id: 0, something went wrong in the stream");
+					case 1:
+						instance.OpenRet = (int)ProtocolParser.ReadUInt64(stream);
+						continue;
+				}
+				ProtocolParser.SkipKey(stream, key);
+			}
+			if (limit >= 0 && stream.Position != limit)
+				throw new InvalidOperationException("Read past max limit");
+			return instance;
+		}
+
+		public static void Serialize(Stream stream, GC_GUILDBOX_OPEN instance)
+		{
+			if (instance.has_OpenRet)
+			{
+				stream.WriteByte(8);
+				ProtocolParser.WriteUInt64(stream, (ulong)instance.OpenRet);
+			}
+		}
+
+		public static byte[] SerializeToBytes(GC_GUILDBOX_OPEN instance)
+		{
+			using (var ms = new MemoryStream())
+			{
+				Serialize(ms, instance);
+				return ms.ToArray();
+			}
+		}
+
+		public static void SerializeLengthDelimited(Stream stream, GC_GUILDBOX_OPEN instance)
+		{
+			byte[] buffer = SerializeToBytes(instance);
+			ProtocolParser.WriteUInt32(stream, (uint)buffer.Length);
+			stream.Write(buffer, 0, buffer.Length);
+		}
+
+		public bool has_OpenRet { get { return m_isHave_OpenRet; } }
+		public int OpenRet { get { return m_OpenRet; } set { m_OpenRet = value; m_isHave_OpenRet = true; } }
+	}
+}

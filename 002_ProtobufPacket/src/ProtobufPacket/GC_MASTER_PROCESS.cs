@@ -1,0 +1,130 @@
+using System;
+using System.IO;
+using System.Text;
+using SilentOrbit.ProtocolBuffers;
+
+namespace ProtobufPacket
+{
+	/// <summary>
+	/// Server message. Fields as used by MasterData.
+	/// </summary>
+	[Serializable]
+	public class GC_MASTER_PROCESS
+	{
+		private bool m_isHave_Content;
+		private string m_Content;
+		private bool m_isHave_Type;
+		private int m_Type;
+
+		public static GC_MASTER_PROCESS Deserialize(Stream stream)
+		{
+			return Read(stream, -1, new GC_MASTER_PROCESS());
+		}
+
+		public static GC_MASTER_PROCESS DeserializeLengthDelimited(Stream stream)
+		{
+			return DeserializeLengthDelimited(stream, new GC_MASTER_PROCESS());
+		}
+
+		public static GC_MASTER_PROCESS DeserializeLength(Stream stream, int length)
+		{
+			return Read(stream, stream.Position + length, new GC_MASTER_PROCESS());
+		}
+
+		public static GC_MASTER_PROCESS Deserialize(byte[] buffer)
+		{
+			return Deserialize(buffer, new GC_MASTER_PROCESS());
+		}
+
+		public static GC_MASTER_PROCESS Deserialize(byte[] buffer, GC_MASTER_PROCESS instance)
+		{
+			using (var ms = new MemoryStream(buffer))
+				return Read(ms, -1, instance);
+		}
+
+		public static GC_MASTER_PROCESS Deserialize(Stream stream, GC_MASTER_PROCESS instance)
+		{
+			return Read(stream, -1, instance);
+		}
+
+		public static GC_MASTER_PROCESS DeserializeLengthDelimited(Stream stream, GC_MASTER_PROCESS instance)
+		{
+			long length = ProtocolParser.ReadUInt32(stream);
+			return Read(stream, stream.Position + length, instance);
+		}
+
+		public static GC_MASTER_PROCESS DeserializeLength(Stream stream, int length, GC_MASTER_PROCESS instance)
+		{
+			return Read(stream, stream.Position + length, instance);
+		}
+
+		/// <summary>
+		/// Reads to the end of the stream when limit is negative, else exactly up to limit. Unknown
+		/// fields are skipped; repeated fields append.
+		/// </summary>
+		private static GC_MASTER_PROCESS Read(Stream stream, long limit, GC_MASTER_PROCESS instance)
+		{
+			while (limit < 0 || stream.Position < limit)
+			{
+				int keyByte = stream.ReadByte();
+				if (keyByte == -1)
+				{
+					if (limit < 0)
+						break;
+					throw new EndOfStreamException();
+				}
+				Key key = ProtocolParser.ReadKey((byte)keyByte, stream);
+				switch (key.Field)
+				{
+					case 0:
+						throw new Exception("Invalid field id: 0, something went wrong in the stream");
+					case 1:
+						instance.Content = ProtocolParser.ReadString(stream);
+						continue;
+					case 2:
+						instance.Type = (int)ProtocolParser.ReadUInt64(stream);
+						continue;
+				}
+				ProtocolParser.SkipKey(stream, key);
+			}
+			if (limit >= 0 && stream.Position != limit)
+				throw new InvalidOperationException("Read past max limit");
+			return instance;
+		}
+
+		public static void Serialize(Stream stream, GC_MASTER_PROCESS instance)
+		{
+			if (instance.Content != null)
+			{
+				stream.WriteByte(10);
+				ProtocolParser.WriteBytes(stream, Encoding.UTF8.GetBytes(instance.Content));
+			}
+			if (instance.has_Type)
+			{
+				stream.WriteByte(16);
+				ProtocolParser.WriteUInt64(stream, (ulong)instance.Type);
+			}
+		}
+
+		public static byte[] SerializeToBytes(GC_MASTER_PROCESS instance)
+		{
+			using (var ms = new MemoryStream())
+			{
+				Serialize(ms, instance);
+				return ms.ToArray();
+			}
+		}
+
+		public static void SerializeLengthDelimited(Stream stream, GC_MASTER_PROCESS instance)
+		{
+			byte[] buffer = SerializeToBytes(instance);
+			ProtocolParser.WriteUInt32(stream, (uint)buffer.Length);
+			stream.Write(buffer, 0, buffer.Length);
+		}
+
+		public bool has_Content { get { return m_isHave_Content; } }
+		public string Content { get { return m_Content; } set { m_Content = value; m_isHave_Content = true; } }
+		public bool has_Type { get { return m_isHave_Type; } }
+		public int Type { get { return m_Type; } set { m_Type = value; m_isHave_Type = true; } }
+	}
+}

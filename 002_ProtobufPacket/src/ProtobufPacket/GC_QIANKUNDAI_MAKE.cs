@@ -1,0 +1,117 @@
+using System;
+using System.IO;
+using SilentOrbit.ProtocolBuffers;
+
+namespace ProtobufPacket
+{
+	/// <summary>
+	/// Server message, dispatched to GC_QIANKUNDAI_MAKE_Handler.ReceivePacket.
+	/// </summary>
+	[Serializable]
+	public class GC_QIANKUNDAI_MAKE
+	{
+		private bool m_isHave_ProductDataID;
+		private int m_ProductDataID;
+
+		public static GC_QIANKUNDAI_MAKE Deserialize(Stream stream)
+		{
+			return Read(stream, -1, new GC_QIANKUNDAI_MAKE());
+		}
+
+		public static GC_QIANKUNDAI_MAKE DeserializeLengthDelimited(Stream stream)
+		{
+			return DeserializeLengthDelimited(stream, new GC_QIANKUNDAI_MAKE());
+		}
+
+		public static GC_QIANKUNDAI_MAKE DeserializeLength(Stream stream, int length)
+		{
+			return Read(stream, stream.Position + length, new GC_QIANKUNDAI_MAKE());
+		}
+
+		public static GC_QIANKUNDAI_MAKE Deserialize(byte[] buffer)
+		{
+			return Deserialize(buffer, new GC_QIANKUNDAI_MAKE());
+		}
+
+		public static GC_QIANKUNDAI_MAKE Deserialize(byte[] buffer, GC_QIANKUNDAI_MAKE instance)
+		{
+			using (var ms = new MemoryStream(buffer))
+				return Read(ms, -1, instance);
+		}
+
+		public static GC_QIANKUNDAI_MAKE Deserialize(Stream stream, GC_QIANKUNDAI_MAKE instance)
+		{
+			return Read(stream, -1, instance);
+		}
+
+		public static GC_QIANKUNDAI_MAKE DeserializeLengthDelimited(Stream stream, GC_QIANKUNDAI_MAKE instance)
+		{
+			long length = ProtocolParser.ReadUInt32(stream);
+			return Read(stream, stream.Position + length, instance);
+		}
+
+		public static GC_QIANKUNDAI_MAKE DeserializeLength(Stream stream, int length, GC_QIANKUNDAI_MAKE instance)
+		{
+			return Read(stream, stream.Position + length, instance);
+		}
+
+		/// <summary>
+		/// Reads to the end of the stream when limit is negative, else exactly up to limit. Unknown
+		/// fields are skipped; repeated fields append.
+		/// </summary>
+		private static GC_QIANKUNDAI_MAKE Read(Stream stream, long limit, GC_QIANKUNDAI_MAKE instance)
+		{
+			while (limit < 0 || stream.Position < limit)
+			{
+				int keyByte = stream.ReadByte();
+				if (keyByte == -1)
+				{
+					if (limit < 0)
+						break;
+					throw new EndOfStreamException();
+				}
+				Key key = ProtocolParser.ReadKey((byte)keyByte, stream);
+				switch (key.Field)
+				{
+					case 0:
+						throw new Exception("Invalid field id: 0, something went wrong in the stream");
+					case 1:
+						instance.ProductDataID = (int)ProtocolParser.ReadUInt64(stream);
+						continue;
+				}
+				ProtocolParser.SkipKey(stream, key);
+			}
+			if (limit >= 0 && stream.Position != limit)
+				throw new InvalidOperationException("Read past max limit");
+			return instance;
+		}
+
+		public static void Serialize(Stream stream, GC_QIANKUNDAI_MAKE instance)
+		{
+			if (instance.has_ProductDataID)
+			{
+				stream.WriteByte(8);
+				ProtocolParser.WriteUInt64(stream, (ulong)instance.ProductDataID);
+			}
+		}
+
+		public static byte[] SerializeToBytes(GC_QIANKUNDAI_MAKE instance)
+		{
+			using (var ms = new MemoryStream())
+			{
+				Serialize(ms, instance);
+				return ms.ToArray();
+			}
+		}
+
+		public static void SerializeLengthDelimited(Stream stream, GC_QIANKUNDAI_MAKE instance)
+		{
+			byte[] buffer = SerializeToBytes(instance);
+			ProtocolParser.WriteUInt32(stream, (uint)buffer.Length);
+			stream.Write(buffer, 0, buffer.Length);
+		}
+
+		public bool has_ProductDataID { get { return m_isHave_ProductDataID; } }
+		public int ProductDataID { get { return m_ProductDataID; } set { m_ProductDataID = value; m_isHave_ProductDataID = true; } }
+	}
+}

@@ -1,0 +1,117 @@
+using System;
+using System.IO;
+using SilentOrbit.ProtocolBuffers;
+
+namespace ProtobufPacket
+{
+	/// <summary>
+	/// Server message, dispatched to GC_SYNC_MENGJINGHEYANGSTATE_Handler.ReceivePacket.
+	/// </summary>
+	[Serializable]
+	public class GC_SYNC_MENGJINGHEYANGSTATE
+	{
+		private bool m_isHave_limitLevel;
+		private int m_limitLevel;
+
+		public static GC_SYNC_MENGJINGHEYANGSTATE Deserialize(Stream stream)
+		{
+			return Read(stream, -1, new GC_SYNC_MENGJINGHEYANGSTATE());
+		}
+
+		public static GC_SYNC_MENGJINGHEYANGSTATE DeserializeLengthDelimited(Stream stream)
+		{
+			return DeserializeLengthDelimited(stream, new GC_SYNC_MENGJINGHEYANGSTATE());
+		}
+
+		public static GC_SYNC_MENGJINGHEYANGSTATE DeserializeLength(Stream stream, int length)
+		{
+			return Read(stream, stream.Position + length, new GC_SYNC_MENGJINGHEYANGSTATE());
+		}
+
+		public static GC_SYNC_MENGJINGHEYANGSTATE Deserialize(byte[] buffer)
+		{
+			return Deserialize(buffer, new GC_SYNC_MENGJINGHEYANGSTATE());
+		}
+
+		public static GC_SYNC_MENGJINGHEYANGSTATE Deserialize(byte[] buffer, GC_SYNC_MENGJINGHEYANGSTATE instance)
+		{
+			using (var ms = new MemoryStream(buffer))
+				return Read(ms, -1, instance);
+		}
+
+		public static GC_SYNC_MENGJINGHEYANGSTATE Deserialize(Stream stream, GC_SYNC_MENGJINGHEYANGSTATE instance)
+		{
+			return Read(stream, -1, instance);
+		}
+
+		public static GC_SYNC_MENGJINGHEYANGSTATE DeserializeLengthDelimited(Stream stream, GC_SYNC_MENGJINGHEYANGSTATE instance)
+		{
+			long length = ProtocolParser.ReadUInt32(stream);
+			return Read(stream, stream.Position + length, instance);
+		}
+
+		public static GC_SYNC_MENGJINGHEYANGSTATE DeserializeLength(Stream stream, int length, GC_SYNC_MENGJINGHEYANGSTATE instance)
+		{
+			return Read(stream, stream.Position + length, instance);
+		}
+
+		/// <summary>
+		/// Reads to the end of the stream when limit is negative, else exactly up to limit. Unknown
+		/// fields are skipped; repeated fields append.
+		/// </summary>
+		private static GC_SYNC_MENGJINGHEYANGSTATE Read(Stream stream, long limit, GC_SYNC_MENGJINGHEYANGSTATE instance)
+		{
+			while (limit < 0 || stream.Position < limit)
+			{
+				int keyByte = stream.ReadByte();
+				if (keyByte == -1)
+				{
+					if (limit < 0)
+						break;
+					throw new EndOfStreamException();
+				}
+				Key key = ProtocolParser.ReadKey((byte)keyByte, stream);
+				switch (key.Field)
+				{
+					case 0:
+						throw new Exception("Invalid field id: 0, something went wrong in the stream");
+					case 1:
+						instance.limitLevel = (int)ProtocolParser.ReadUInt64(stream);
+						continue;
+				}
+				ProtocolParser.SkipKey(stream, key);
+			}
+			if (limit >= 0 && stream.Position != limit)
+				throw new InvalidOperationException("Read past max limit");
+			return instance;
+		}
+
+		public static void Serialize(Stream stream, GC_SYNC_MENGJINGHEYANGSTATE instance)
+		{
+			if (instance.has_limitLevel)
+			{
+				stream.WriteByte(8);
+				ProtocolParser.WriteUInt64(stream, (ulong)instance.limitLevel);
+			}
+		}
+
+		public static byte[] SerializeToBytes(GC_SYNC_MENGJINGHEYANGSTATE instance)
+		{
+			using (var ms = new MemoryStream())
+			{
+				Serialize(ms, instance);
+				return ms.ToArray();
+			}
+		}
+
+		public static void SerializeLengthDelimited(Stream stream, GC_SYNC_MENGJINGHEYANGSTATE instance)
+		{
+			byte[] buffer = SerializeToBytes(instance);
+			ProtocolParser.WriteUInt32(stream, (uint)buffer.Length);
+			stream.Write(buffer, 0, buffer.Length);
+		}
+
+		public bool has_limitLevel { get { return m_isHave_limitLevel; } }
+		public int limitLevel { get { return m_limitLevel; } set { m_limitLevel = value; m_isHave_limitLevel = true; } }
+	}
+}

@@ -1,0 +1,117 @@
+using System;
+using System.IO;
+using SilentOrbit.ProtocolBuffers;
+
+namespace ProtobufPacket
+{
+	/// <summary>
+	/// Server message, dispatched to GC_SYNC_RANK_COMBATVALUE_Handler.ReceivePacket.
+	/// </summary>
+	[Serializable]
+	public class GC_SYNC_RANK_COMBATVALUE
+	{
+		private bool m_isHave_rank_combatvalue;
+		private int m_rank_combatvalue;
+
+		public static GC_SYNC_RANK_COMBATVALUE Deserialize(Stream stream)
+		{
+			return Read(stream, -1, new GC_SYNC_RANK_COMBATVALUE());
+		}
+
+		public static GC_SYNC_RANK_COMBATVALUE DeserializeLengthDelimited(Stream stream)
+		{
+			return DeserializeLengthDelimited(stream, new GC_SYNC_RANK_COMBATVALUE());
+		}
+
+		public static GC_SYNC_RANK_COMBATVALUE DeserializeLength(Stream stream, int length)
+		{
+			return Read(stream, stream.Position + length, new GC_SYNC_RANK_COMBATVALUE());
+		}
+
+		public static GC_SYNC_RANK_COMBATVALUE Deserialize(byte[] buffer)
+		{
+			return Deserialize(buffer, new GC_SYNC_RANK_COMBATVALUE());
+		}
+
+		public static GC_SYNC_RANK_COMBATVALUE Deserialize(byte[] buffer, GC_SYNC_RANK_COMBATVALUE instance)
+		{
+			using (var ms = new MemoryStream(buffer))
+				return Read(ms, -1, instance);
+		}
+
+		public static GC_SYNC_RANK_COMBATVALUE Deserialize(Stream stream, GC_SYNC_RANK_COMBATVALUE instance)
+		{
+			return Read(stream, -1, instance);
+		}
+
+		public static GC_SYNC_RANK_COMBATVALUE DeserializeLengthDelimited(Stream stream, GC_SYNC_RANK_COMBATVALUE instance)
+		{
+			long length = ProtocolParser.ReadUInt32(stream);
+			return Read(stream, stream.Position + length, instance);
+		}
+
+		public static GC_SYNC_RANK_COMBATVALUE DeserializeLength(Stream stream, int length, GC_SYNC_RANK_COMBATVALUE instance)
+		{
+			return Read(stream, stream.Position + length, instance);
+		}
+
+		/// <summary>
+		/// Reads to the end of the stream when limit is negative, else exactly up to limit. Unknown
+		/// fields are skipped; repeated fields append.
+		/// </summary>
+		private static GC_SYNC_RANK_COMBATVALUE Read(Stream stream, long limit, GC_SYNC_RANK_COMBATVALUE instance)
+		{
+			while (limit < 0 || stream.Position < limit)
+			{
+				int keyByte = stream.ReadByte();
+				if (keyByte == -1)
+				{
+					if (limit < 0)
+						break;
+					throw new EndOfStreamException();
+				}
+				Key key = ProtocolParser.ReadKey((byte)keyByte, stream);
+				switch (key.Field)
+				{
+					case 0:
+						throw new Exception("Invalid field id: 0, something went wrong in the stream");
+					case 1:
+						instance.rank_combatvalue = (int)ProtocolParser.ReadUInt64(stream);
+						continue;
+				}
+				ProtocolParser.SkipKey(stream, key);
+			}
+			if (limit >= 0 && stream.Position != limit)
+				throw new InvalidOperationException("Read past max limit");
+			return instance;
+		}
+
+		public static void Serialize(Stream stream, GC_SYNC_RANK_COMBATVALUE instance)
+		{
+			if (instance.has_rank_combatvalue)
+			{
+				stream.WriteByte(8);
+				ProtocolParser.WriteUInt64(stream, (ulong)instance.rank_combatvalue);
+			}
+		}
+
+		public static byte[] SerializeToBytes(GC_SYNC_RANK_COMBATVALUE instance)
+		{
+			using (var ms = new MemoryStream())
+			{
+				Serialize(ms, instance);
+				return ms.ToArray();
+			}
+		}
+
+		public static void SerializeLengthDelimited(Stream stream, GC_SYNC_RANK_COMBATVALUE instance)
+		{
+			byte[] buffer = SerializeToBytes(instance);
+			ProtocolParser.WriteUInt32(stream, (uint)buffer.Length);
+			stream.Write(buffer, 0, buffer.Length);
+		}
+
+		public bool has_rank_combatvalue { get { return m_isHave_rank_combatvalue; } }
+		public int rank_combatvalue { get { return m_rank_combatvalue; } set { m_rank_combatvalue = value; m_isHave_rank_combatvalue = true; } }
+	}
+}

@@ -1,0 +1,118 @@
+using System;
+using System.IO;
+using SilentOrbit.ProtocolBuffers;
+
+namespace ProtobufPacket
+{
+	/// <summary>
+	/// Server message, dispatched to GC_TRANSSTONE_ADD_Handler.ReceivePacket. Fields as used by
+	/// TransStone.
+	/// </summary>
+	[Serializable]
+	public class GC_TRANSSTONE_ADD
+	{
+		private bool m_isHave_TransStone;
+		private _TRANSSTONE m_TransStone;
+
+		public static GC_TRANSSTONE_ADD Deserialize(Stream stream)
+		{
+			return Read(stream, -1, new GC_TRANSSTONE_ADD());
+		}
+
+		public static GC_TRANSSTONE_ADD DeserializeLengthDelimited(Stream stream)
+		{
+			return DeserializeLengthDelimited(stream, new GC_TRANSSTONE_ADD());
+		}
+
+		public static GC_TRANSSTONE_ADD DeserializeLength(Stream stream, int length)
+		{
+			return Read(stream, stream.Position + length, new GC_TRANSSTONE_ADD());
+		}
+
+		public static GC_TRANSSTONE_ADD Deserialize(byte[] buffer)
+		{
+			return Deserialize(buffer, new GC_TRANSSTONE_ADD());
+		}
+
+		public static GC_TRANSSTONE_ADD Deserialize(byte[] buffer, GC_TRANSSTONE_ADD instance)
+		{
+			using (var ms = new MemoryStream(buffer))
+				return Read(ms, -1, instance);
+		}
+
+		public static GC_TRANSSTONE_ADD Deserialize(Stream stream, GC_TRANSSTONE_ADD instance)
+		{
+			return Read(stream, -1, instance);
+		}
+
+		public static GC_TRANSSTONE_ADD DeserializeLengthDelimited(Stream stream, GC_TRANSSTONE_ADD instance)
+		{
+			long length = ProtocolParser.ReadUInt32(stream);
+			return Read(stream, stream.Position + length, instance);
+		}
+
+		public static GC_TRANSSTONE_ADD DeserializeLength(Stream stream, int length, GC_TRANSSTONE_ADD instance)
+		{
+			return Read(stream, stream.Position + length, instance);
+		}
+
+		/// <summary>
+		/// Reads to the end of the stream when limit is negative, else exactly up to limit. Unknown
+		/// fields are skipped; repeated fields append.
+		/// </summary>
+		private static GC_TRANSSTONE_ADD Read(Stream stream, long limit, GC_TRANSSTONE_ADD instance)
+		{
+			while (limit < 0 || stream.Position < limit)
+			{
+				int keyByte = stream.ReadByte();
+				if (keyByte == -1)
+				{
+					if (limit < 0)
+						break;
+					throw new EndOfStreamException();
+				}
+				Key key = ProtocolParser.ReadKey((byte)keyByte, stream);
+				switch (key.Field)
+				{
+					case 0:
+						throw new Exception("Invalid field id: 0, something went wrong in the stream");
+					case 1:
+						instance.TransStone = _TRANSSTONE.DeserializeLengthDelimited(stream);
+						continue;
+				}
+				ProtocolParser.SkipKey(stream, key);
+			}
+			if (limit >= 0 && stream.Position != limit)
+				throw new InvalidOperationException("Read past max limit");
+			return instance;
+		}
+
+		public static void Serialize(Stream stream, GC_TRANSSTONE_ADD instance)
+		{
+			if (instance.TransStone != null)
+			{
+				stream.WriteByte(10);
+				_TRANSSTONE.SerializeLengthDelimited(stream, instance.TransStone);
+			}
+		}
+
+		public static byte[] SerializeToBytes(GC_TRANSSTONE_ADD instance)
+		{
+			using (var ms = new MemoryStream())
+			{
+				Serialize(ms, instance);
+				return ms.ToArray();
+			}
+		}
+
+		public static void SerializeLengthDelimited(Stream stream, GC_TRANSSTONE_ADD instance)
+		{
+			byte[] buffer = SerializeToBytes(instance);
+			ProtocolParser.WriteUInt32(stream, (uint)buffer.Length);
+			stream.Write(buffer, 0, buffer.Length);
+		}
+
+		public bool has_TransStone { get { return m_isHave_TransStone; } }
+		public _TRANSSTONE TransStone { get { return m_TransStone; } set { m_TransStone = value; m_isHave_TransStone = true; } }
+	}
+}

@@ -1,0 +1,134 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using SilentOrbit.ProtocolBuffers;
+
+namespace ProtobufPacket
+{
+	/// <summary>
+	/// Server message, dispatched to GC_TRANSSTONE_SYNC_Handler.ReceivePacket. Fields as used by
+	/// TransStone.
+	/// </summary>
+	[Serializable]
+	public class GC_TRANSSTONE_SYNC
+	{
+		private List<_TRANSSTONE> m_TransStone = new List<_TRANSSTONE>();
+		private bool m_isHave_CurTransStone;
+		private int m_CurTransStone;
+
+		public static GC_TRANSSTONE_SYNC Deserialize(Stream stream)
+		{
+			return Read(stream, -1, new GC_TRANSSTONE_SYNC());
+		}
+
+		public static GC_TRANSSTONE_SYNC DeserializeLengthDelimited(Stream stream)
+		{
+			return DeserializeLengthDelimited(stream, new GC_TRANSSTONE_SYNC());
+		}
+
+		public static GC_TRANSSTONE_SYNC DeserializeLength(Stream stream, int length)
+		{
+			return Read(stream, stream.Position + length, new GC_TRANSSTONE_SYNC());
+		}
+
+		public static GC_TRANSSTONE_SYNC Deserialize(byte[] buffer)
+		{
+			return Deserialize(buffer, new GC_TRANSSTONE_SYNC());
+		}
+
+		public static GC_TRANSSTONE_SYNC Deserialize(byte[] buffer, GC_TRANSSTONE_SYNC instance)
+		{
+			using (var ms = new MemoryStream(buffer))
+				return Read(ms, -1, instance);
+		}
+
+		public static GC_TRANSSTONE_SYNC Deserialize(Stream stream, GC_TRANSSTONE_SYNC instance)
+		{
+			return Read(stream, -1, instance);
+		}
+
+		public static GC_TRANSSTONE_SYNC DeserializeLengthDelimited(Stream stream, GC_TRANSSTONE_SYNC instance)
+		{
+			long length = ProtocolParser.ReadUInt32(stream);
+			return Read(stream, stream.Position + length, instance);
+		}
+
+		public static GC_TRANSSTONE_SYNC DeserializeLength(Stream stream, int length, GC_TRANSSTONE_SYNC instance)
+		{
+			return Read(stream, stream.Position + length, instance);
+		}
+
+		/// <summary>
+		/// Reads to the end of the stream when limit is negative, else exactly up to limit. Unknown
+		/// fields are skipped; repeated fields append.
+		/// </summary>
+		private static GC_TRANSSTONE_SYNC Read(Stream stream, long limit, GC_TRANSSTONE_SYNC instance)
+		{
+			if (instance.TransStone == null)
+				instance.TransStone = new List<_TRANSSTONE>();
+			while (limit < 0 || stream.Position < limit)
+			{
+				int keyByte = stream.ReadByte();
+				if (keyByte == -1)
+				{
+					if (limit < 0)
+						break;
+					throw new EndOfStreamException();
+				}
+				Key key = ProtocolParser.ReadKey((byte)keyByte, stream);
+				switch (key.Field)
+				{
+					case 0:
+						throw new Exception("Invalid field id: 0, something went wrong in the stream");
+					case 1:
+						instance.TransStone.Add(_TRANSSTONE.DeserializeLengthDelimited(stream));
+						continue;
+					case 2:
+						instance.CurTransStone = (int)ProtocolParser.ReadUInt64(stream);
+						continue;
+				}
+				ProtocolParser.SkipKey(stream, key);
+			}
+			if (limit >= 0 && stream.Position != limit)
+				throw new InvalidOperationException("Read past max limit");
+			return instance;
+		}
+
+		public static void Serialize(Stream stream, GC_TRANSSTONE_SYNC instance)
+		{
+			if (instance.TransStone != null)
+			{
+				foreach (_TRANSSTONE v in instance.TransStone)
+				{
+					stream.WriteByte(10);
+					_TRANSSTONE.SerializeLengthDelimited(stream, v);
+				}
+			}
+			if (instance.has_CurTransStone)
+			{
+				stream.WriteByte(16);
+				ProtocolParser.WriteUInt64(stream, (ulong)instance.CurTransStone);
+			}
+		}
+
+		public static byte[] SerializeToBytes(GC_TRANSSTONE_SYNC instance)
+		{
+			using (var ms = new MemoryStream())
+			{
+				Serialize(ms, instance);
+				return ms.ToArray();
+			}
+		}
+
+		public static void SerializeLengthDelimited(Stream stream, GC_TRANSSTONE_SYNC instance)
+		{
+			byte[] buffer = SerializeToBytes(instance);
+			ProtocolParser.WriteUInt32(stream, (uint)buffer.Length);
+			stream.Write(buffer, 0, buffer.Length);
+		}
+
+		public List<_TRANSSTONE> TransStone { get { return m_TransStone; } set { m_TransStone = value; } }
+		public bool has_CurTransStone { get { return m_isHave_CurTransStone; } }
+		public int CurTransStone { get { return m_CurTransStone; } set { m_CurTransStone = value; m_isHave_CurTransStone = true; } }
+	}
+}
