@@ -39,11 +39,11 @@ namespace ProtobufPacket
 		private bool m_isHave_VoiceSignName;
 		private string m_VoiceSignName;
 		private bool m_isHave_Birthday;
-		private int m_Birthday;
+		private string m_Birthday;
 		private bool m_isHave_Sex;
 		private int m_Sex;
 		private bool m_isHave_PersonalLocation;
-		private int m_PersonalLocation;
+		private string m_PersonalLocation;
 		private bool m_isHave_Viplevel;
 		private int m_Viplevel;
 
@@ -149,13 +149,13 @@ namespace ProtobufPacket
 						instance.VoiceSignName = ProtocolParser.ReadString(stream);
 						continue;
 					case 14:
-						instance.Birthday = (int)ProtocolParser.ReadUInt64(stream);
+						instance.Birthday = ProtocolParser.ReadString(stream);
 						continue;
 					case 15:
 						instance.Sex = (int)ProtocolParser.ReadUInt64(stream);
 						continue;
 					case 16:
-						instance.PersonalLocation = (int)ProtocolParser.ReadUInt64(stream);
+						instance.PersonalLocation = ProtocolParser.ReadString(stream);
 						continue;
 					case 17:
 						instance.Viplevel = (int)ProtocolParser.ReadUInt64(stream);
@@ -235,20 +235,20 @@ namespace ProtobufPacket
 				stream.WriteByte(106);
 				ProtocolParser.WriteBytes(stream, Encoding.UTF8.GetBytes(instance.VoiceSignName));
 			}
-			if (instance.has_Birthday)
+			if (instance.Birthday != null)
 			{
-				stream.WriteByte(112);
-				ProtocolParser.WriteUInt64(stream, (ulong)instance.Birthday);
+				stream.WriteByte(114);
+				ProtocolParser.WriteBytes(stream, Encoding.UTF8.GetBytes(instance.Birthday));
 			}
 			if (instance.has_Sex)
 			{
 				stream.WriteByte(120);
 				ProtocolParser.WriteUInt64(stream, (ulong)instance.Sex);
 			}
-			if (instance.has_PersonalLocation)
+			if (instance.PersonalLocation != null)
 			{
-				ProtocolParser.WriteUInt32(stream, 128);
-				ProtocolParser.WriteUInt64(stream, (ulong)instance.PersonalLocation);
+				ProtocolParser.WriteUInt32(stream, 130);
+				ProtocolParser.WriteBytes(stream, Encoding.UTF8.GetBytes(instance.PersonalLocation));
 			}
 			if (instance.has_Viplevel)
 			{
@@ -300,11 +300,11 @@ namespace ProtobufPacket
 		public bool has_VoiceSignName { get { return m_isHave_VoiceSignName; } }
 		public string VoiceSignName { get { return m_VoiceSignName; } set { m_VoiceSignName = value; m_isHave_VoiceSignName = true; } }
 		public bool has_Birthday { get { return m_isHave_Birthday; } }
-		public int Birthday { get { return m_Birthday; } set { m_Birthday = value; m_isHave_Birthday = true; } }
+		public string Birthday { get { return m_Birthday; } set { m_Birthday = value; m_isHave_Birthday = true; } }
 		public bool has_Sex { get { return m_isHave_Sex; } }
 		public int Sex { get { return m_Sex; } set { m_Sex = value; m_isHave_Sex = true; } }
 		public bool has_PersonalLocation { get { return m_isHave_PersonalLocation; } }
-		public int PersonalLocation { get { return m_PersonalLocation; } set { m_PersonalLocation = value; m_isHave_PersonalLocation = true; } }
+		public string PersonalLocation { get { return m_PersonalLocation; } set { m_PersonalLocation = value; m_isHave_PersonalLocation = true; } }
 		public bool has_Viplevel { get { return m_isHave_Viplevel; } }
 		public int Viplevel { get { return m_Viplevel; } set { m_Viplevel = value; m_isHave_Viplevel = true; } }
 	}

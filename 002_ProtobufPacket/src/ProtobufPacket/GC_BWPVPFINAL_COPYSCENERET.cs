@@ -16,7 +16,7 @@ namespace ProtobufPacket
 		private bool m_isHave_myRank;
 		private int m_myRank;
 		private bool m_isHave_nextStartTime;
-		private int m_nextStartTime;
+		private long m_nextStartTime;
 
 		public static GC_BWPVPFINAL_COPYSCENERET Deserialize(Stream stream)
 		{
@@ -87,7 +87,7 @@ namespace ProtobufPacket
 						instance.myRank = (int)ProtocolParser.ReadUInt64(stream);
 						continue;
 					case 3:
-						instance.nextStartTime = (int)ProtocolParser.ReadUInt64(stream);
+						instance.nextStartTime = (long)ProtocolParser.ReadUInt64(stream);
 						continue;
 				}
 				ProtocolParser.SkipKey(stream, key);
@@ -137,6 +137,6 @@ namespace ProtobufPacket
 		public bool has_myRank { get { return m_isHave_myRank; } }
 		public int myRank { get { return m_myRank; } set { m_myRank = value; m_isHave_myRank = true; } }
 		public bool has_nextStartTime { get { return m_isHave_nextStartTime; } }
-		public int nextStartTime { get { return m_nextStartTime; } set { m_nextStartTime = value; m_isHave_nextStartTime = true; } }
+		public long nextStartTime { get { return m_nextStartTime; } set { m_nextStartTime = value; m_isHave_nextStartTime = true; } }
 	}
 }

@@ -15,7 +15,7 @@ namespace ProtobufPacket
 		private bool m_isHave_remainTime;
 		private int m_remainTime;
 		private bool m_isHave_nextStartTime;
-		private int m_nextStartTime;
+		private long m_nextStartTime;
 		private bool m_isHave_MemAIsHelp;
 		private bool m_MemAIsHelp;
 		private bool m_isHave_MemAName;
@@ -107,7 +107,7 @@ namespace ProtobufPacket
 						instance.remainTime = (int)ProtocolParser.ReadUInt64(stream);
 						continue;
 					case 2:
-						instance.nextStartTime = (int)ProtocolParser.ReadUInt64(stream);
+						instance.nextStartTime = (long)ProtocolParser.ReadUInt64(stream);
 						continue;
 					case 3:
 						instance.MemAIsHelp = ProtocolParser.ReadBool(stream);
@@ -246,7 +246,7 @@ namespace ProtobufPacket
 		public bool has_remainTime { get { return m_isHave_remainTime; } }
 		public int remainTime { get { return m_remainTime; } set { m_remainTime = value; m_isHave_remainTime = true; } }
 		public bool has_nextStartTime { get { return m_isHave_nextStartTime; } }
-		public int nextStartTime { get { return m_nextStartTime; } set { m_nextStartTime = value; m_isHave_nextStartTime = true; } }
+		public long nextStartTime { get { return m_nextStartTime; } set { m_nextStartTime = value; m_isHave_nextStartTime = true; } }
 		public bool has_MemAIsHelp { get { return m_isHave_MemAIsHelp; } }
 		public bool MemAIsHelp { get { return m_MemAIsHelp; } set { m_MemAIsHelp = value; m_isHave_MemAIsHelp = true; } }
 		public bool has_MemAName { get { return m_isHave_MemAName; } }

@@ -15,7 +15,7 @@ namespace ProtobufPacket
 		private bool m_isHave_hight;
 		private int m_hight;
 		private bool m_isHave_time;
-		private float m_time;
+		private long m_time;
 
 		public static GC_FLIGHT Deserialize(Stream stream)
 		{
@@ -86,7 +86,7 @@ namespace ProtobufPacket
 						instance.hight = (int)ProtocolParser.ReadUInt64(stream);
 						continue;
 					case 3:
-						instance.time = new BinaryReader(stream).ReadSingle();
+						instance.time = (long)ProtocolParser.ReadUInt64(stream);
 						continue;
 				}
 				ProtocolParser.SkipKey(stream, key);
@@ -110,8 +110,8 @@ namespace ProtobufPacket
 			}
 			if (instance.has_time)
 			{
-				stream.WriteByte(29);
-				new BinaryWriter(stream).Write(instance.time);
+				stream.WriteByte(24);
+				ProtocolParser.WriteUInt64(stream, (ulong)instance.time);
 			}
 		}
 
@@ -136,6 +136,6 @@ namespace ProtobufPacket
 		public bool has_hight { get { return m_isHave_hight; } }
 		public int hight { get { return m_hight; } set { m_hight = value; m_isHave_hight = true; } }
 		public bool has_time { get { return m_isHave_time; } }
-		public float time { get { return m_time; } set { m_time = value; m_isHave_time = true; } }
+		public long time { get { return m_time; } set { m_time = value; m_isHave_time = true; } }
 	}
 }

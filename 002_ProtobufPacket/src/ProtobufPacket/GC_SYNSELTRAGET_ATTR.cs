@@ -16,13 +16,13 @@ namespace ProtobufPacket
 		private bool m_isHave_IsshowImp;
 		private bool m_IsshowImp;
 		private List<int> m_impId = new List<int>();
-		private List<float> m_impReTime = new List<float>();
+		private List<int> m_impReTime = new List<int>();
 		private bool m_isHave_CurHp;
 		private int m_CurHp;
 		private bool m_isHave_MaxHP;
 		private int m_MaxHP;
 		private bool m_isHave_CurMp;
-		private float m_CurMp;
+		private int m_CurMp;
 		private bool m_isHave_MaxMP;
 		private int m_MaxMP;
 		private bool m_isHave_CurLev;
@@ -87,7 +87,7 @@ namespace ProtobufPacket
 			if (instance.impId == null)
 				instance.impId = new List<int>();
 			if (instance.impReTime == null)
-				instance.impReTime = new List<float>();
+				instance.impReTime = new List<int>();
 			while (limit < 0 || stream.Position < limit)
 			{
 				int keyByte = stream.ReadByte();
@@ -109,7 +109,7 @@ namespace ProtobufPacket
 						instance.impId.Add((int)ProtocolParser.ReadUInt64(stream));
 						continue;
 					case 3:
-						instance.impReTime.Add(new BinaryReader(stream).ReadSingle());
+						instance.impReTime.Add((int)ProtocolParser.ReadUInt64(stream));
 						continue;
 					case 4:
 						instance.CurHp = (int)ProtocolParser.ReadUInt64(stream);
@@ -118,7 +118,7 @@ namespace ProtobufPacket
 						instance.MaxHP = (int)ProtocolParser.ReadUInt64(stream);
 						continue;
 					case 6:
-						instance.CurMp = new BinaryReader(stream).ReadSingle();
+						instance.CurMp = (int)ProtocolParser.ReadUInt64(stream);
 						continue;
 					case 7:
 						instance.MaxMP = (int)ProtocolParser.ReadUInt64(stream);
@@ -163,10 +163,10 @@ namespace ProtobufPacket
 			}
 			if (instance.impReTime != null)
 			{
-				foreach (float v in instance.impReTime)
+				foreach (int v in instance.impReTime)
 				{
-					stream.WriteByte(29);
-					new BinaryWriter(stream).Write(v);
+					stream.WriteByte(24);
+					ProtocolParser.WriteUInt64(stream, (ulong)v);
 				}
 			}
 			if (instance.has_CurHp)
@@ -181,8 +181,8 @@ namespace ProtobufPacket
 			}
 			if (instance.has_CurMp)
 			{
-				stream.WriteByte(53);
-				new BinaryWriter(stream).Write(instance.CurMp);
+				stream.WriteByte(48);
+				ProtocolParser.WriteUInt64(stream, (ulong)instance.CurMp);
 			}
 			if (instance.has_MaxMP)
 			{
@@ -235,13 +235,13 @@ namespace ProtobufPacket
 		public bool has_IsshowImp { get { return m_isHave_IsshowImp; } }
 		public bool IsshowImp { get { return m_IsshowImp; } set { m_IsshowImp = value; m_isHave_IsshowImp = true; } }
 		public List<int> impId { get { return m_impId; } set { m_impId = value; } }
-		public List<float> impReTime { get { return m_impReTime; } set { m_impReTime = value; } }
+		public List<int> impReTime { get { return m_impReTime; } set { m_impReTime = value; } }
 		public bool has_CurHp { get { return m_isHave_CurHp; } }
 		public int CurHp { get { return m_CurHp; } set { m_CurHp = value; m_isHave_CurHp = true; } }
 		public bool has_MaxHP { get { return m_isHave_MaxHP; } }
 		public int MaxHP { get { return m_MaxHP; } set { m_MaxHP = value; m_isHave_MaxHP = true; } }
 		public bool has_CurMp { get { return m_isHave_CurMp; } }
-		public float CurMp { get { return m_CurMp; } set { m_CurMp = value; m_isHave_CurMp = true; } }
+		public int CurMp { get { return m_CurMp; } set { m_CurMp = value; m_isHave_CurMp = true; } }
 		public bool has_MaxMP { get { return m_isHave_MaxMP; } }
 		public int MaxMP { get { return m_MaxMP; } set { m_MaxMP = value; m_isHave_MaxMP = true; } }
 		public bool has_CurLev { get { return m_isHave_CurLev; } }

@@ -13,9 +13,9 @@ namespace ProtobufPacket
 		private bool m_isHave_objId;
 		private int m_objId;
 		private bool m_isHave_pos_x;
-		private float m_pos_x;
+		private int m_pos_x;
 		private bool m_isHave_pos_z;
-		private float m_pos_z;
+		private int m_pos_z;
 
 		public static GC_UPDATE_POS Deserialize(Stream stream)
 		{
@@ -83,10 +83,10 @@ namespace ProtobufPacket
 						instance.objId = (int)ProtocolParser.ReadUInt64(stream);
 						continue;
 					case 2:
-						instance.pos_x = new BinaryReader(stream).ReadSingle();
+						instance.pos_x = (int)ProtocolParser.ReadUInt64(stream);
 						continue;
 					case 3:
-						instance.pos_z = new BinaryReader(stream).ReadSingle();
+						instance.pos_z = (int)ProtocolParser.ReadUInt64(stream);
 						continue;
 				}
 				ProtocolParser.SkipKey(stream, key);
@@ -105,13 +105,13 @@ namespace ProtobufPacket
 			}
 			if (instance.has_pos_x)
 			{
-				stream.WriteByte(21);
-				new BinaryWriter(stream).Write(instance.pos_x);
+				stream.WriteByte(16);
+				ProtocolParser.WriteUInt64(stream, (ulong)instance.pos_x);
 			}
 			if (instance.has_pos_z)
 			{
-				stream.WriteByte(29);
-				new BinaryWriter(stream).Write(instance.pos_z);
+				stream.WriteByte(24);
+				ProtocolParser.WriteUInt64(stream, (ulong)instance.pos_z);
 			}
 		}
 
@@ -134,8 +134,8 @@ namespace ProtobufPacket
 		public bool has_objId { get { return m_isHave_objId; } }
 		public int objId { get { return m_objId; } set { m_objId = value; m_isHave_objId = true; } }
 		public bool has_pos_x { get { return m_isHave_pos_x; } }
-		public float pos_x { get { return m_pos_x; } set { m_pos_x = value; m_isHave_pos_x = true; } }
+		public int pos_x { get { return m_pos_x; } set { m_pos_x = value; m_isHave_pos_x = true; } }
 		public bool has_pos_z { get { return m_isHave_pos_z; } }
-		public float pos_z { get { return m_pos_z; } set { m_pos_z = value; m_isHave_pos_z = true; } }
+		public int pos_z { get { return m_pos_z; } set { m_pos_z = value; m_isHave_pos_z = true; } }
 	}
 }

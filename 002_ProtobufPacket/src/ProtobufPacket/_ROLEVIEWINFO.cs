@@ -13,15 +13,15 @@ namespace ProtobufPacket
 	public class _ROLEVIEWINFO
 	{
 		private bool m_isHave_CurHp;
-		private int m_CurHp;
+		private long m_CurHp;
 		private bool m_isHave_MaxHp;
-		private int m_MaxHp;
+		private long m_MaxHp;
 		private bool m_isHave_CurMP;
-		private int m_CurMP;
+		private long m_CurMP;
 		private bool m_isHave_MaxMp;
-		private int m_MaxMp;
+		private long m_MaxMp;
 		private bool m_isHave_attack;
-		private float m_attack;
+		private int m_attack;
 		private bool m_isHave_defense;
 		private int m_defense;
 		private bool m_isHave_hit;
@@ -67,7 +67,7 @@ namespace ProtobufPacket
 		private bool m_isHave_FamilyName;
 		private string m_FamilyName;
 		private bool m_isHave_curExp;
-		private int m_curExp;
+		private long m_curExp;
 		private bool m_isHave_PkKillNum;
 		private int m_PkKillNum;
 		private bool m_isHave_combatValue;
@@ -142,19 +142,19 @@ namespace ProtobufPacket
 					case 0:
 						throw new Exception("Invalid field id: 0, something went wrong in the stream");
 					case 1:
-						instance.CurHp = (int)ProtocolParser.ReadUInt64(stream);
+						instance.CurHp = (long)ProtocolParser.ReadUInt64(stream);
 						continue;
 					case 2:
-						instance.MaxHp = (int)ProtocolParser.ReadUInt64(stream);
+						instance.MaxHp = (long)ProtocolParser.ReadUInt64(stream);
 						continue;
 					case 3:
-						instance.CurMP = (int)ProtocolParser.ReadUInt64(stream);
+						instance.CurMP = (long)ProtocolParser.ReadUInt64(stream);
 						continue;
 					case 4:
-						instance.MaxMp = (int)ProtocolParser.ReadUInt64(stream);
+						instance.MaxMp = (long)ProtocolParser.ReadUInt64(stream);
 						continue;
 					case 5:
-						instance.attack = new BinaryReader(stream).ReadSingle();
+						instance.attack = (int)ProtocolParser.ReadUInt64(stream);
 						continue;
 					case 6:
 						instance.defense = (int)ProtocolParser.ReadUInt64(stream);
@@ -223,7 +223,7 @@ namespace ProtobufPacket
 						instance.FamilyName = ProtocolParser.ReadString(stream);
 						continue;
 					case 28:
-						instance.curExp = (int)ProtocolParser.ReadUInt64(stream);
+						instance.curExp = (long)ProtocolParser.ReadUInt64(stream);
 						continue;
 					case 29:
 						instance.PkKillNum = (int)ProtocolParser.ReadUInt64(stream);
@@ -272,8 +272,8 @@ namespace ProtobufPacket
 			}
 			if (instance.has_attack)
 			{
-				stream.WriteByte(45);
-				new BinaryWriter(stream).Write(instance.attack);
+				stream.WriteByte(40);
+				ProtocolParser.WriteUInt64(stream, (ulong)instance.attack);
 			}
 			if (instance.has_defense)
 			{
@@ -434,15 +434,15 @@ namespace ProtobufPacket
 		}
 
 		public bool has_CurHp { get { return m_isHave_CurHp; } }
-		public int CurHp { get { return m_CurHp; } set { m_CurHp = value; m_isHave_CurHp = true; } }
+		public long CurHp { get { return m_CurHp; } set { m_CurHp = value; m_isHave_CurHp = true; } }
 		public bool has_MaxHp { get { return m_isHave_MaxHp; } }
-		public int MaxHp { get { return m_MaxHp; } set { m_MaxHp = value; m_isHave_MaxHp = true; } }
+		public long MaxHp { get { return m_MaxHp; } set { m_MaxHp = value; m_isHave_MaxHp = true; } }
 		public bool has_CurMP { get { return m_isHave_CurMP; } }
-		public int CurMP { get { return m_CurMP; } set { m_CurMP = value; m_isHave_CurMP = true; } }
+		public long CurMP { get { return m_CurMP; } set { m_CurMP = value; m_isHave_CurMP = true; } }
 		public bool has_MaxMp { get { return m_isHave_MaxMp; } }
-		public int MaxMp { get { return m_MaxMp; } set { m_MaxMp = value; m_isHave_MaxMp = true; } }
+		public long MaxMp { get { return m_MaxMp; } set { m_MaxMp = value; m_isHave_MaxMp = true; } }
 		public bool has_attack { get { return m_isHave_attack; } }
-		public float attack { get { return m_attack; } set { m_attack = value; m_isHave_attack = true; } }
+		public int attack { get { return m_attack; } set { m_attack = value; m_isHave_attack = true; } }
 		public bool has_defense { get { return m_isHave_defense; } }
 		public int defense { get { return m_defense; } set { m_defense = value; m_isHave_defense = true; } }
 		public bool has_hit { get { return m_isHave_hit; } }
@@ -488,7 +488,7 @@ namespace ProtobufPacket
 		public bool has_FamilyName { get { return m_isHave_FamilyName; } }
 		public string FamilyName { get { return m_FamilyName; } set { m_FamilyName = value; m_isHave_FamilyName = true; } }
 		public bool has_curExp { get { return m_isHave_curExp; } }
-		public int curExp { get { return m_curExp; } set { m_curExp = value; m_isHave_curExp = true; } }
+		public long curExp { get { return m_curExp; } set { m_curExp = value; m_isHave_curExp = true; } }
 		public bool has_PkKillNum { get { return m_isHave_PkKillNum; } }
 		public int PkKillNum { get { return m_PkKillNum; } set { m_PkKillNum = value; m_isHave_PkKillNum = true; } }
 		public bool has_combatValue { get { return m_isHave_combatValue; } }
