@@ -1,8 +1,6 @@
 using UnityEngine;
-using GameMessage;
 using ProtobufPacket;
 using Games.Table;
-using Games.MessageBox;
 
 /// <summary>
 /// Support-phase overlay inside scene 704: countdown, the supported player's name, and static
@@ -96,8 +94,8 @@ public class BigWorldPvPFinalHelpViewBaseLogic : UIControllerBase<BigWorldPvPFin
             {
                 m_ReTimeTipsLabel.text = StrDictionary.GetClientDictionaryString("#{7763}");
                 m_ReTimeInfoLabel.text = StrDictionary.GetClientDictionaryString("#{7769}",
-                    Games.GlobeDefine.Utils.GetServerAnsiDateTime(GC_BWPVPFINAL_HELPMEMINFO_Handler.m_HelpInfoRet.nextStartTime).Hour,
-                    Games.GlobeDefine.Utils.GetServerAnsiDateTime(GC_BWPVPFINAL_HELPMEMINFO_Handler.m_HelpInfoRet.nextStartTime).Minute);
+                    Utils.GetServerAnsiDateTime(GC_BWPVPFINAL_HELPMEMINFO_Handler.m_HelpInfoRet.nextStartTime).Hour,
+                    Utils.GetServerAnsiDateTime(GC_BWPVPFINAL_HELPMEMINFO_Handler.m_HelpInfoRet.nextStartTime).Minute);
             }
         }
     }
