@@ -100,6 +100,27 @@ namespace ProtobufPacket
 	
 	        LINK_MOUNT = 13,
 
+	        LINK_AUCTION = 14,
+
+	        LINK_BIGWORLDPVP = 15,
+
+	        LINK_NAVIGATION = 16,
+
+	        LINK_GUILDACTIVITY = 17,
+
+	        LINK_SHIMEN = 18,
+
+	        LINK_JOINFAMILY = 19,
+
+	        LINK_PLAYER = 20,
+
+	    }
+
+	    // Voice banners, numbered after the chat channels: the loudspeaker and the world banner.
+	    public enum CHANNEL
+	    {
+	        CHANNEL_WORLD_MAX = 14,
+	        CHANNEL_WORLDBIG_MAX = 15,
 	    }
 	
 	    public CG_CHAT()

@@ -928,7 +928,14 @@ namespace ProtobufPacket
 		    LINK_GUILDBOX = 10,
 		    LINK_BWPVPHELP = 11,
 		    LINK_FAMILYRECRUIT = 12,
-		    LINK_MOUNT = 13
+		    LINK_MOUNT = 13,
+		    LINK_AUCTION = 14,
+		    LINK_BIGWORLDPVP = 15,
+		    LINK_NAVIGATION = 16,
+		    LINK_GUILDACTIVITY = 17,
+		    LINK_SHIMEN = 18,
+		    LINK_JOINFAMILY = 19,
+		    LINK_PLAYER = 20
 		}
 	}
 }
