@@ -1,4 +1,3 @@
-using ProtoBuf;
 
 /// <summary>
 /// Saved state for the rating prompt. -1 in the day fields means not recorded yet.

@@ -1,7 +1,6 @@
 using UnityEngine;
 using Games.LogicObj;
 using Games.GlobeDefine;
-using GameMessage;
 using Games.Table;
 using Games.MessageBox;
 using ProtobufPacket;

@@ -1,5 +1,4 @@
 using UnityEngine;
-using GameMessage;
 using ProtobufPacket;
 using Games.Table;
 using Games.MessageBox;

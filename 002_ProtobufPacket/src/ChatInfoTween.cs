@@ -6,7 +6,6 @@ using Games.MapTransfer;
 using Games.Chat;
 using ProtobufPacket;
 using Games.WorldBoss;
-using ProtoBuf;
 using Games.FamilyWar;
 using Games.Settings;
 using Games.Family;

@@ -5,9 +5,7 @@ using Games.GlobeDefine;
 using Games.NPCTalkEvent;
 using Games.LogicObj;
 using Games.SkillType;
-using GamePlayer;
 using Network;
-using Network.Packets;
 
 /// <summary>
 /// Pop-up menu for one clan member; the caller fills m_Guid, m_PlayerName, m_Profession and

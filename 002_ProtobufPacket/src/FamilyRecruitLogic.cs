@@ -1,9 +1,7 @@
 using UnityEngine;
-using GamePlayer;
 using System.Collections.Generic;
 using Family;
 using Network;
-using Network.Packets;
 
 /// <summary>
 /// Recruitment settings for the clan: minimum combat power, wanted classes and the open flag,

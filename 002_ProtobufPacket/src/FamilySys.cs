@@ -3,7 +3,6 @@ using Games.GlobeDefine;
 using Games.Item;
 using System;
 using Games.Team;
-using UnityEngine.CrashLog;
 using DataCenter;
 
 /// <summary>

@@ -6,9 +6,7 @@ using Games.NPCTalkEvent;
 using Games.LogicObj;
 using System.Collections.Generic;
 using Games.SkillType;
-using GamePlayer;
 using Network;
-using Network.Packets;
 
 /// <summary>
 /// Alliance view: both clans' members in one grid, the clan history, and a shared member menu.

@@ -1,7 +1,6 @@
 using UnityEngine;
 
 
-using GUIFramework;
 
 using Games.ItemCompensate;
 using Games.GlobeDefine;

@@ -1,5 +1,4 @@
 using Network;
-using UnityEngine.CrashLog;
 using Games.GlobeDefine;
 
 public class GC_CREATE_ROLE_RET_Handler

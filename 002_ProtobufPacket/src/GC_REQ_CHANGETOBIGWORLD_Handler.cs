@@ -1,4 +1,3 @@
-using Games.Table.InterSection;
 
 public class GC_REQ_CHANGETOBIGWORLD_Handler
 {

@@ -1,11 +1,7 @@
-using Fox_Config;
 using Games.GlobeDefine;
 using Games.Table;
 using MessageID;
-using Msg;
-using MyAssets;
 using UnityEngine;
-using ProtoBuf;
 
 /// <summary>
 /// Socket level-up panel: shows current and target level, the attribute gain and the material cost,

@@ -4,7 +4,6 @@ using Games.GlobeDefine;
 using Games.ErrorLog;
 using Games.Chat;
 using Balance;
-using Framework.Utility;
 
 /// <summary>
 /// Host panel for the room stored in PlayerDataPool: shows its name, host, viewer count and gift

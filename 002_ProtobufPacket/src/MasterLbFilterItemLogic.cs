@@ -2,8 +2,6 @@ using UnityEngine;
 using Games.GlobeDefine;
 using Games.UI;
 using Games.LogicObj;
-using JaldeLio;
-using JaldeLio.Table;
 
 /// <summary>
 /// One clickable tag in a filter group, a group's clear item, or a display-only tag when only

@@ -1,5 +1,4 @@
 using UnityEngine;
-using JaldeLio.Table;
 
 /// <summary>
 /// Search result entry for one candidate player.

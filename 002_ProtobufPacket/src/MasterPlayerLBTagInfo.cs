@@ -1,5 +1,4 @@
 using UnityEngine;
-using JaldeLio.Table;
 using Games.Table;
 using Games.LogicObj;
 using Games.GlobeDefine;

@@ -6,8 +6,6 @@ using Games.GlobeDefine;
 using Games.Table;
 using Games.LogicObj;
 using DataCenter;
-using GameLoader.Utils;
-using StateMachine;
 
 /// <summary>
 /// Panel that picks one recommended psychic power target for the player's level and VIP rank and

@@ -6,8 +6,6 @@ using Games.GlobeDefine;
 using Games.Table;
 using Games.LogicObj;
 using DataCenter;
-using GameLoader.Utils;
-using StateMachine;
 
 /// <summary>
 /// Power-up tips for two spirit sub-systems; the static type chooses which one OnEnable shows.

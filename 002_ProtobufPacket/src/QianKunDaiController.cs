@@ -5,9 +5,7 @@ using Games.Table;
 using Games.GlobeDefine;
 using Games.LogicObj;
 using Games.Item;
-using StorySystem;
 
-using SPGame.Define;
 
 // 乾坤袋界面
 public class QianKunDaiController : MonoBehaviour

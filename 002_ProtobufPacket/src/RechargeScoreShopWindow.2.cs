@@ -12,7 +12,6 @@ using Games.Item.Configure;
 using Games.Table;
 using Games.SceneServer.Configure;
 using Games.ScriptSys;
-using GamePhysics;
 
 /// <summary>
 /// Shop window component. Only one instance is reachable through Instance(), and only while it is

@@ -5,7 +5,6 @@ using GCGame;
 using GCGame.Table;
 using System.Runtime.CompilerServices;
 using UnityEngine;
-using UtilityTools;
 
 public class ShoppingMallController : MonoBehaviour
 {

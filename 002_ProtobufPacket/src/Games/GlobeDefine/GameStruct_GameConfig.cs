@@ -8,7 +8,6 @@ using Games.CampaignCenter;
 using Games.Item;
 using Games.SocialCenter;
 using Games.PetBeady;
-using UnityEngine.UI;
 using Games.AdventureCopy;
 using Games.ActiveCenter;
 using Games.HomeLand;
@@ -18,14 +17,12 @@ using LitJson;
 using Games.StarPvP;
 using Games.WorldSearch;
 using Games.SaleCenter;
-using GameFramework;
 using Games.Guild;
 using Games.TipsCenter;
 using Games.RankCenter;
 using Games.CrossServer;
 using Games.MenPaiInherit;
 using Games.RunningMan;
-using UnityEngine.Rendering;
 
 namespace Games.GlobeDefine
 {
