@@ -2,7 +2,6 @@ using UnityEngine;
 using Games.LogicObj;
 using Games.GlobeDefine;
 using Games.Table;
-using Games.MessageBox;
 using ProtobufPacket;
 
 /// <summary>

@@ -1,7 +1,6 @@
 using UnityEngine;
 using ProtobufPacket;
 using Games.Table;
-using Games.MessageBox;
 
 /// <summary>
 /// Support-phase overlay inside scene 704: countdown, the supported player's name, and static

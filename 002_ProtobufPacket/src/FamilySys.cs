@@ -2,8 +2,6 @@ using UnityEngine;
 using Games.GlobeDefine;
 using Games.Item;
 using System;
-using Games.Team;
-using DataCenter;
 
 /// <summary>
 /// Client-side record of one clan member. A new or CleanUp'd instance is invalid until Guid is set;

@@ -2,7 +2,6 @@ using UnityEngine;
 
 
 
-using Games.ItemCompensate;
 using Games.GlobeDefine;
 using Games.LogicObj;
 

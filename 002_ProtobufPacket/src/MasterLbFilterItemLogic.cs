@@ -1,6 +1,5 @@
 using UnityEngine;
 using Games.GlobeDefine;
-using Games.UI;
 using Games.LogicObj;
 
 /// <summary>

@@ -5,10 +5,8 @@ using Games.Mission;
 using Games.GlobeDefine;
 using Games;
 using Games.Scene;
-using Games.Story;
 using Games.Item;
 using Games.Table;
-using Games.UI;
 using System;
 
 /// <summary>

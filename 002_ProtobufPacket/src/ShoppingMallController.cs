@@ -1,8 +1,4 @@
-using DataTable;
-using Games.Activities;
 using Games.Table;
-using GCGame;
-using GCGame.Table;
 using System.Runtime.CompilerServices;
 using UnityEngine;
 

@@ -2,27 +2,7 @@ using UnityEngine;
 using Games.GlobeDefine;
 using Games;
 using Games.LogicObj;
-using AppBox;
-using Games.ChatCenter;
-using Games.CampaignCenter;
 using Games.Item;
-using Games.SocialCenter;
-using Games.PetBeady;
-using Games.AdventureCopy;
-using Games.ActiveCenter;
-using Games.HomeLand;
-using Games.General_Assets;
-using Games.TaskTrackSystem;
-using LitJson;
-using Games.StarPvP;
-using Games.WorldSearch;
-using Games.SaleCenter;
-using Games.Guild;
-using Games.TipsCenter;
-using Games.RankCenter;
-using Games.CrossServer;
-using Games.MenPaiInherit;
-using Games.RunningMan;
 
 namespace Games.GlobeDefine
 {
