@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System;
 using UnityEngine;
-using FriendChatLogic;
 using Games.Chat;
 using Games.LogicObj;
 using Games.GlobeDefine;
