@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Text;
 using SilentOrbit.ProtocolBuffers;
 
 namespace ProtobufPacket
@@ -10,6 +12,10 @@ namespace ProtobufPacket
 	[Serializable]
 	public class FORREFINE_AWARD
 	{
+		private bool m_isHave_itemid;
+		private int m_itemid;
+		private bool m_isHave_count;
+		private int m_count;
 		public static FORREFINE_AWARD Deserialize(Stream stream)
 		{
 			return Read(stream, -1, new FORREFINE_AWARD());
@@ -72,6 +78,12 @@ namespace ProtobufPacket
 				{
 					case 0:
 						throw new Exception("Invalid field id: 0, something went wrong in the stream");
+					case 1:
+						instance.itemid = (int)ProtocolParser.ReadUInt64(stream);
+						continue;
+					case 2:
+						instance.count = (int)ProtocolParser.ReadUInt64(stream);
+						continue;
 				}
 				ProtocolParser.SkipKey(stream, key);
 			}
@@ -82,6 +94,16 @@ namespace ProtobufPacket
 
 		public static void Serialize(Stream stream, FORREFINE_AWARD instance)
 		{
+			if (instance.has_itemid)
+			{
+				stream.WriteByte(8);
+				ProtocolParser.WriteUInt64(stream, (ulong)instance.itemid);
+			}
+			if (instance.has_count)
+			{
+				stream.WriteByte(16);
+				ProtocolParser.WriteUInt64(stream, (ulong)instance.count);
+			}
 		}
 
 		public static byte[] SerializeToBytes(FORREFINE_AWARD instance)
@@ -99,5 +121,9 @@ namespace ProtobufPacket
 			ProtocolParser.WriteUInt32(stream, (uint)buffer.Length);
 			stream.Write(buffer, 0, buffer.Length);
 		}
+		public bool has_itemid { get { return m_isHave_itemid; } }
+		public int itemid { get { return m_itemid; } set { m_itemid = value; m_isHave_itemid = true; } }
+		public bool has_count { get { return m_isHave_count; } }
+		public int count { get { return m_count; } set { m_count = value; m_isHave_count = true; } }
 	}
 }

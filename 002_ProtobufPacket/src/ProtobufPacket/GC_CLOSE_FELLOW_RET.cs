@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Text;
 using SilentOrbit.ProtocolBuffers;
 
 namespace ProtobufPacket
@@ -10,6 +12,10 @@ namespace ProtobufPacket
 	[Serializable]
 	public class GC_CLOSE_FELLOW_RET
 	{
+		private bool m_isHave_guid;
+		private ulong m_guid;
+		private bool m_isHave_addvalue;
+		private int m_addvalue;
 		public static GC_CLOSE_FELLOW_RET Deserialize(Stream stream)
 		{
 			return Read(stream, -1, new GC_CLOSE_FELLOW_RET());
@@ -72,6 +78,12 @@ namespace ProtobufPacket
 				{
 					case 0:
 						throw new Exception("Invalid field id: 0, something went wrong in the stream");
+					case 1:
+						instance.guid = ProtocolParser.ReadUInt64(stream);
+						continue;
+					case 2:
+						instance.addvalue = (int)ProtocolParser.ReadUInt64(stream);
+						continue;
 				}
 				ProtocolParser.SkipKey(stream, key);
 			}
@@ -82,6 +94,16 @@ namespace ProtobufPacket
 
 		public static void Serialize(Stream stream, GC_CLOSE_FELLOW_RET instance)
 		{
+			if (instance.has_guid)
+			{
+				stream.WriteByte(8);
+				ProtocolParser.WriteUInt64(stream, instance.guid);
+			}
+			if (instance.has_addvalue)
+			{
+				stream.WriteByte(16);
+				ProtocolParser.WriteUInt64(stream, (ulong)instance.addvalue);
+			}
 		}
 
 		public static byte[] SerializeToBytes(GC_CLOSE_FELLOW_RET instance)
@@ -99,5 +121,9 @@ namespace ProtobufPacket
 			ProtocolParser.WriteUInt32(stream, (uint)buffer.Length);
 			stream.Write(buffer, 0, buffer.Length);
 		}
+		public bool has_guid { get { return m_isHave_guid; } }
+		public ulong guid { get { return m_guid; } set { m_guid = value; m_isHave_guid = true; } }
+		public bool has_addvalue { get { return m_isHave_addvalue; } }
+		public int addvalue { get { return m_addvalue; } set { m_addvalue = value; m_isHave_addvalue = true; } }
 	}
 }

@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Text;
 using SilentOrbit.ProtocolBuffers;
 
 namespace ProtobufPacket
@@ -10,6 +12,10 @@ namespace ProtobufPacket
 	[Serializable]
 	public class GC_EXAM_ANSWERRESULT
 	{
+		private bool m_isHave_isRight;
+		private bool m_isRight;
+		private bool m_isHave_score;
+		private int m_score;
 		public static GC_EXAM_ANSWERRESULT Deserialize(Stream stream)
 		{
 			return Read(stream, -1, new GC_EXAM_ANSWERRESULT());
@@ -72,6 +78,12 @@ namespace ProtobufPacket
 				{
 					case 0:
 						throw new Exception("Invalid field id: 0, something went wrong in the stream");
+					case 1:
+						instance.isRight = ProtocolParser.ReadBool(stream);
+						continue;
+					case 2:
+						instance.score = (int)ProtocolParser.ReadUInt64(stream);
+						continue;
 				}
 				ProtocolParser.SkipKey(stream, key);
 			}
@@ -82,6 +94,16 @@ namespace ProtobufPacket
 
 		public static void Serialize(Stream stream, GC_EXAM_ANSWERRESULT instance)
 		{
+			if (instance.has_isRight)
+			{
+				stream.WriteByte(8);
+				ProtocolParser.WriteBool(stream, instance.isRight);
+			}
+			if (instance.has_score)
+			{
+				stream.WriteByte(16);
+				ProtocolParser.WriteUInt64(stream, (ulong)instance.score);
+			}
 		}
 
 		public static byte[] SerializeToBytes(GC_EXAM_ANSWERRESULT instance)
@@ -99,5 +121,9 @@ namespace ProtobufPacket
 			ProtocolParser.WriteUInt32(stream, (uint)buffer.Length);
 			stream.Write(buffer, 0, buffer.Length);
 		}
+		public bool has_isRight { get { return m_isHave_isRight; } }
+		public bool isRight { get { return m_isRight; } set { m_isRight = value; m_isHave_isRight = true; } }
+		public bool has_score { get { return m_isHave_score; } }
+		public int score { get { return m_score; } set { m_score = value; m_isHave_score = true; } }
 	}
 }

@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Text;
 using SilentOrbit.ProtocolBuffers;
 
 namespace ProtobufPacket
@@ -10,6 +12,14 @@ namespace ProtobufPacket
 	[Serializable]
 	public class GC_EXAM_UPDATESTATE
 	{
+		private bool m_isHave_state;
+		private int m_state;
+		private bool m_isHave_questionID;
+		private int m_questionID;
+		private bool m_isHave_questionIndex;
+		private int m_questionIndex;
+		private bool m_isHave_endTime;
+		private int m_endTime;
 		public static GC_EXAM_UPDATESTATE Deserialize(Stream stream)
 		{
 			return Read(stream, -1, new GC_EXAM_UPDATESTATE());
@@ -72,6 +82,18 @@ namespace ProtobufPacket
 				{
 					case 0:
 						throw new Exception("Invalid field id: 0, something went wrong in the stream");
+					case 1:
+						instance.state = (int)ProtocolParser.ReadUInt64(stream);
+						continue;
+					case 2:
+						instance.questionID = (int)ProtocolParser.ReadUInt64(stream);
+						continue;
+					case 3:
+						instance.questionIndex = (int)ProtocolParser.ReadUInt64(stream);
+						continue;
+					case 4:
+						instance.endTime = (int)ProtocolParser.ReadUInt64(stream);
+						continue;
 				}
 				ProtocolParser.SkipKey(stream, key);
 			}
@@ -82,6 +104,26 @@ namespace ProtobufPacket
 
 		public static void Serialize(Stream stream, GC_EXAM_UPDATESTATE instance)
 		{
+			if (instance.has_state)
+			{
+				stream.WriteByte(8);
+				ProtocolParser.WriteUInt64(stream, (ulong)instance.state);
+			}
+			if (instance.has_questionID)
+			{
+				stream.WriteByte(16);
+				ProtocolParser.WriteUInt64(stream, (ulong)instance.questionID);
+			}
+			if (instance.has_questionIndex)
+			{
+				stream.WriteByte(24);
+				ProtocolParser.WriteUInt64(stream, (ulong)instance.questionIndex);
+			}
+			if (instance.has_endTime)
+			{
+				stream.WriteByte(32);
+				ProtocolParser.WriteUInt64(stream, (ulong)instance.endTime);
+			}
 		}
 
 		public static byte[] SerializeToBytes(GC_EXAM_UPDATESTATE instance)
@@ -99,5 +141,13 @@ namespace ProtobufPacket
 			ProtocolParser.WriteUInt32(stream, (uint)buffer.Length);
 			stream.Write(buffer, 0, buffer.Length);
 		}
+		public bool has_state { get { return m_isHave_state; } }
+		public int state { get { return m_state; } set { m_state = value; m_isHave_state = true; } }
+		public bool has_questionID { get { return m_isHave_questionID; } }
+		public int questionID { get { return m_questionID; } set { m_questionID = value; m_isHave_questionID = true; } }
+		public bool has_questionIndex { get { return m_isHave_questionIndex; } }
+		public int questionIndex { get { return m_questionIndex; } set { m_questionIndex = value; m_isHave_questionIndex = true; } }
+		public bool has_endTime { get { return m_isHave_endTime; } }
+		public int endTime { get { return m_endTime; } set { m_endTime = value; m_isHave_endTime = true; } }
 	}
 }

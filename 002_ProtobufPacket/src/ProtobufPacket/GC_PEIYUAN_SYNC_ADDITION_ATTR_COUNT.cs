@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Text;
 using SilentOrbit.ProtocolBuffers;
 
 namespace ProtobufPacket
@@ -10,6 +12,7 @@ namespace ProtobufPacket
 	[Serializable]
 	public class GC_PEIYUAN_SYNC_ADDITION_ATTR_COUNT
 	{
+		private List<int> m_attrCount = new List<int>();
 		public static GC_PEIYUAN_SYNC_ADDITION_ATTR_COUNT Deserialize(Stream stream)
 		{
 			return Read(stream, -1, new GC_PEIYUAN_SYNC_ADDITION_ATTR_COUNT());
@@ -58,6 +61,8 @@ namespace ProtobufPacket
 		/// </summary>
 		private static GC_PEIYUAN_SYNC_ADDITION_ATTR_COUNT Read(Stream stream, long limit, GC_PEIYUAN_SYNC_ADDITION_ATTR_COUNT instance)
 		{
+			if (instance.attrCount == null)
+				instance.attrCount = new List<int>();
 			while (limit < 0 || stream.Position < limit)
 			{
 				int keyByte = stream.ReadByte();
@@ -72,6 +77,9 @@ namespace ProtobufPacket
 				{
 					case 0:
 						throw new Exception("Invalid field id: 0, something went wrong in the stream");
+					case 1:
+						instance.attrCount.Add((int)ProtocolParser.ReadUInt64(stream));
+						continue;
 				}
 				ProtocolParser.SkipKey(stream, key);
 			}
@@ -82,6 +90,14 @@ namespace ProtobufPacket
 
 		public static void Serialize(Stream stream, GC_PEIYUAN_SYNC_ADDITION_ATTR_COUNT instance)
 		{
+			if (instance.attrCount != null)
+			{
+				foreach (int v in instance.attrCount)
+				{
+					stream.WriteByte(8);
+					ProtocolParser.WriteUInt64(stream, (ulong)v);
+				}
+			}
 		}
 
 		public static byte[] SerializeToBytes(GC_PEIYUAN_SYNC_ADDITION_ATTR_COUNT instance)
@@ -99,5 +115,6 @@ namespace ProtobufPacket
 			ProtocolParser.WriteUInt32(stream, (uint)buffer.Length);
 			stream.Write(buffer, 0, buffer.Length);
 		}
+		public List<int> attrCount { get { return m_attrCount; } set { m_attrCount = value; } }
 	}
 }

@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Text;
 using SilentOrbit.ProtocolBuffers;
 
 namespace ProtobufPacket
@@ -10,6 +12,9 @@ namespace ProtobufPacket
 	[Serializable]
 	public class GC_POWERUP_LIST
 	{
+		private List<int> m_type = new List<int>();
+		private List<int> m_score = new List<int>();
+		private List<int> m_level = new List<int>();
 		public static GC_POWERUP_LIST Deserialize(Stream stream)
 		{
 			return Read(stream, -1, new GC_POWERUP_LIST());
@@ -58,6 +63,12 @@ namespace ProtobufPacket
 		/// </summary>
 		private static GC_POWERUP_LIST Read(Stream stream, long limit, GC_POWERUP_LIST instance)
 		{
+			if (instance.type == null)
+				instance.type = new List<int>();
+			if (instance.score == null)
+				instance.score = new List<int>();
+			if (instance.level == null)
+				instance.level = new List<int>();
 			while (limit < 0 || stream.Position < limit)
 			{
 				int keyByte = stream.ReadByte();
@@ -72,6 +83,15 @@ namespace ProtobufPacket
 				{
 					case 0:
 						throw new Exception("Invalid field id: 0, something went wrong in the stream");
+					case 1:
+						instance.type.Add((int)ProtocolParser.ReadUInt64(stream));
+						continue;
+					case 2:
+						instance.score.Add((int)ProtocolParser.ReadUInt64(stream));
+						continue;
+					case 3:
+						instance.level.Add((int)ProtocolParser.ReadUInt64(stream));
+						continue;
 				}
 				ProtocolParser.SkipKey(stream, key);
 			}
@@ -82,6 +102,30 @@ namespace ProtobufPacket
 
 		public static void Serialize(Stream stream, GC_POWERUP_LIST instance)
 		{
+			if (instance.type != null)
+			{
+				foreach (int v in instance.type)
+				{
+					stream.WriteByte(8);
+					ProtocolParser.WriteUInt64(stream, (ulong)v);
+				}
+			}
+			if (instance.score != null)
+			{
+				foreach (int v in instance.score)
+				{
+					stream.WriteByte(16);
+					ProtocolParser.WriteUInt64(stream, (ulong)v);
+				}
+			}
+			if (instance.level != null)
+			{
+				foreach (int v in instance.level)
+				{
+					stream.WriteByte(24);
+					ProtocolParser.WriteUInt64(stream, (ulong)v);
+				}
+			}
 		}
 
 		public static byte[] SerializeToBytes(GC_POWERUP_LIST instance)
@@ -99,5 +143,8 @@ namespace ProtobufPacket
 			ProtocolParser.WriteUInt32(stream, (uint)buffer.Length);
 			stream.Write(buffer, 0, buffer.Length);
 		}
+		public List<int> type { get { return m_type; } set { m_type = value; } }
+		public List<int> score { get { return m_score; } set { m_score = value; } }
+		public List<int> level { get { return m_level; } set { m_level = value; } }
 	}
 }

@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Text;
 using SilentOrbit.ProtocolBuffers;
 
 namespace ProtobufPacket
@@ -10,6 +12,12 @@ namespace ProtobufPacket
 	[Serializable]
 	public class GC_REBATE_RANKCONFIG
 	{
+		private bool m_isHave_type;
+		private int m_type;
+		private bool m_isHave_startTime;
+		private int m_startTime;
+		private bool m_isHave_endTime;
+		private int m_endTime;
 		public static GC_REBATE_RANKCONFIG Deserialize(Stream stream)
 		{
 			return Read(stream, -1, new GC_REBATE_RANKCONFIG());
@@ -72,6 +80,15 @@ namespace ProtobufPacket
 				{
 					case 0:
 						throw new Exception("Invalid field id: 0, something went wrong in the stream");
+					case 1:
+						instance.type = (int)ProtocolParser.ReadUInt64(stream);
+						continue;
+					case 2:
+						instance.startTime = (int)ProtocolParser.ReadUInt64(stream);
+						continue;
+					case 3:
+						instance.endTime = (int)ProtocolParser.ReadUInt64(stream);
+						continue;
 				}
 				ProtocolParser.SkipKey(stream, key);
 			}
@@ -82,6 +99,21 @@ namespace ProtobufPacket
 
 		public static void Serialize(Stream stream, GC_REBATE_RANKCONFIG instance)
 		{
+			if (instance.has_type)
+			{
+				stream.WriteByte(8);
+				ProtocolParser.WriteUInt64(stream, (ulong)instance.type);
+			}
+			if (instance.has_startTime)
+			{
+				stream.WriteByte(16);
+				ProtocolParser.WriteUInt64(stream, (ulong)instance.startTime);
+			}
+			if (instance.has_endTime)
+			{
+				stream.WriteByte(24);
+				ProtocolParser.WriteUInt64(stream, (ulong)instance.endTime);
+			}
 		}
 
 		public static byte[] SerializeToBytes(GC_REBATE_RANKCONFIG instance)
@@ -99,5 +131,11 @@ namespace ProtobufPacket
 			ProtocolParser.WriteUInt32(stream, (uint)buffer.Length);
 			stream.Write(buffer, 0, buffer.Length);
 		}
+		public bool has_type { get { return m_isHave_type; } }
+		public int type { get { return m_type; } set { m_type = value; m_isHave_type = true; } }
+		public bool has_startTime { get { return m_isHave_startTime; } }
+		public int startTime { get { return m_startTime; } set { m_startTime = value; m_isHave_startTime = true; } }
+		public bool has_endTime { get { return m_isHave_endTime; } }
+		public int endTime { get { return m_endTime; } set { m_endTime = value; m_isHave_endTime = true; } }
 	}
 }

@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Text;
 using SilentOrbit.ProtocolBuffers;
 
 namespace ProtobufPacket
@@ -10,6 +12,12 @@ namespace ProtobufPacket
 	[Serializable]
 	public class GC_REBATE_RANKDATA
 	{
+		private bool m_isHave_type;
+		private int m_type;
+		private List<string> m_name = new List<string>();
+		private List<int> m_value = new List<int>();
+		private bool m_isHave_myRank;
+		private int m_myRank;
 		public static GC_REBATE_RANKDATA Deserialize(Stream stream)
 		{
 			return Read(stream, -1, new GC_REBATE_RANKDATA());
@@ -58,6 +66,10 @@ namespace ProtobufPacket
 		/// </summary>
 		private static GC_REBATE_RANKDATA Read(Stream stream, long limit, GC_REBATE_RANKDATA instance)
 		{
+			if (instance.name == null)
+				instance.name = new List<string>();
+			if (instance.value == null)
+				instance.value = new List<int>();
 			while (limit < 0 || stream.Position < limit)
 			{
 				int keyByte = stream.ReadByte();
@@ -72,6 +84,18 @@ namespace ProtobufPacket
 				{
 					case 0:
 						throw new Exception("Invalid field id: 0, something went wrong in the stream");
+					case 1:
+						instance.type = (int)ProtocolParser.ReadUInt64(stream);
+						continue;
+					case 2:
+						instance.name.Add(ProtocolParser.ReadString(stream));
+						continue;
+					case 3:
+						instance.value.Add((int)ProtocolParser.ReadUInt64(stream));
+						continue;
+					case 4:
+						instance.myRank = (int)ProtocolParser.ReadUInt64(stream);
+						continue;
 				}
 				ProtocolParser.SkipKey(stream, key);
 			}
@@ -82,6 +106,32 @@ namespace ProtobufPacket
 
 		public static void Serialize(Stream stream, GC_REBATE_RANKDATA instance)
 		{
+			if (instance.has_type)
+			{
+				stream.WriteByte(8);
+				ProtocolParser.WriteUInt64(stream, (ulong)instance.type);
+			}
+			if (instance.name != null)
+			{
+				foreach (string v in instance.name)
+				{
+					stream.WriteByte(18);
+					ProtocolParser.WriteBytes(stream, Encoding.UTF8.GetBytes(v));
+				}
+			}
+			if (instance.value != null)
+			{
+				foreach (int v in instance.value)
+				{
+					stream.WriteByte(24);
+					ProtocolParser.WriteUInt64(stream, (ulong)v);
+				}
+			}
+			if (instance.has_myRank)
+			{
+				stream.WriteByte(32);
+				ProtocolParser.WriteUInt64(stream, (ulong)instance.myRank);
+			}
 		}
 
 		public static byte[] SerializeToBytes(GC_REBATE_RANKDATA instance)
@@ -99,5 +149,11 @@ namespace ProtobufPacket
 			ProtocolParser.WriteUInt32(stream, (uint)buffer.Length);
 			stream.Write(buffer, 0, buffer.Length);
 		}
+		public bool has_type { get { return m_isHave_type; } }
+		public int type { get { return m_type; } set { m_type = value; m_isHave_type = true; } }
+		public List<string> name { get { return m_name; } set { m_name = value; } }
+		public List<int> value { get { return m_value; } set { m_value = value; } }
+		public bool has_myRank { get { return m_isHave_myRank; } }
+		public int myRank { get { return m_myRank; } set { m_myRank = value; m_isHave_myRank = true; } }
 	}
 }

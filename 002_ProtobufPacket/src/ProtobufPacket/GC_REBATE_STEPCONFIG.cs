@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Text;
 using SilentOrbit.ProtocolBuffers;
 
 namespace ProtobufPacket
@@ -10,6 +12,13 @@ namespace ProtobufPacket
 	[Serializable]
 	public class GC_REBATE_STEPCONFIG
 	{
+		private bool m_isHave_type;
+		private int m_type;
+		private bool m_isHave_startTime;
+		private int m_startTime;
+		private bool m_isHave_endTime;
+		private int m_endTime;
+		private List<int> m_stepValue = new List<int>();
 		public static GC_REBATE_STEPCONFIG Deserialize(Stream stream)
 		{
 			return Read(stream, -1, new GC_REBATE_STEPCONFIG());
@@ -58,6 +67,8 @@ namespace ProtobufPacket
 		/// </summary>
 		private static GC_REBATE_STEPCONFIG Read(Stream stream, long limit, GC_REBATE_STEPCONFIG instance)
 		{
+			if (instance.stepValue == null)
+				instance.stepValue = new List<int>();
 			while (limit < 0 || stream.Position < limit)
 			{
 				int keyByte = stream.ReadByte();
@@ -72,6 +83,18 @@ namespace ProtobufPacket
 				{
 					case 0:
 						throw new Exception("Invalid field id: 0, something went wrong in the stream");
+					case 1:
+						instance.type = (int)ProtocolParser.ReadUInt64(stream);
+						continue;
+					case 2:
+						instance.startTime = (int)ProtocolParser.ReadUInt64(stream);
+						continue;
+					case 3:
+						instance.endTime = (int)ProtocolParser.ReadUInt64(stream);
+						continue;
+					case 4:
+						instance.stepValue.Add((int)ProtocolParser.ReadUInt64(stream));
+						continue;
 				}
 				ProtocolParser.SkipKey(stream, key);
 			}
@@ -82,6 +105,29 @@ namespace ProtobufPacket
 
 		public static void Serialize(Stream stream, GC_REBATE_STEPCONFIG instance)
 		{
+			if (instance.has_type)
+			{
+				stream.WriteByte(8);
+				ProtocolParser.WriteUInt64(stream, (ulong)instance.type);
+			}
+			if (instance.has_startTime)
+			{
+				stream.WriteByte(16);
+				ProtocolParser.WriteUInt64(stream, (ulong)instance.startTime);
+			}
+			if (instance.has_endTime)
+			{
+				stream.WriteByte(24);
+				ProtocolParser.WriteUInt64(stream, (ulong)instance.endTime);
+			}
+			if (instance.stepValue != null)
+			{
+				foreach (int v in instance.stepValue)
+				{
+					stream.WriteByte(32);
+					ProtocolParser.WriteUInt64(stream, (ulong)v);
+				}
+			}
 		}
 
 		public static byte[] SerializeToBytes(GC_REBATE_STEPCONFIG instance)
@@ -99,5 +145,12 @@ namespace ProtobufPacket
 			ProtocolParser.WriteUInt32(stream, (uint)buffer.Length);
 			stream.Write(buffer, 0, buffer.Length);
 		}
+		public bool has_type { get { return m_isHave_type; } }
+		public int type { get { return m_type; } set { m_type = value; m_isHave_type = true; } }
+		public bool has_startTime { get { return m_isHave_startTime; } }
+		public int startTime { get { return m_startTime; } set { m_startTime = value; m_isHave_startTime = true; } }
+		public bool has_endTime { get { return m_isHave_endTime; } }
+		public int endTime { get { return m_endTime; } set { m_endTime = value; m_isHave_endTime = true; } }
+		public List<int> stepValue { get { return m_stepValue; } set { m_stepValue = value; } }
 	}
 }

@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Text;
 using SilentOrbit.ProtocolBuffers;
 
 namespace ProtobufPacket
@@ -10,6 +12,11 @@ namespace ProtobufPacket
 	[Serializable]
 	public class GC_REBATE_STEPDATA
 	{
+		private bool m_isHave_type;
+		private int m_type;
+		private bool m_isHave_curValue;
+		private int m_curValue;
+		private List<int> m_takenFlag = new List<int>();
 		public static GC_REBATE_STEPDATA Deserialize(Stream stream)
 		{
 			return Read(stream, -1, new GC_REBATE_STEPDATA());
@@ -58,6 +65,8 @@ namespace ProtobufPacket
 		/// </summary>
 		private static GC_REBATE_STEPDATA Read(Stream stream, long limit, GC_REBATE_STEPDATA instance)
 		{
+			if (instance.takenFlag == null)
+				instance.takenFlag = new List<int>();
 			while (limit < 0 || stream.Position < limit)
 			{
 				int keyByte = stream.ReadByte();
@@ -72,6 +81,15 @@ namespace ProtobufPacket
 				{
 					case 0:
 						throw new Exception("Invalid field id: 0, something went wrong in the stream");
+					case 1:
+						instance.type = (int)ProtocolParser.ReadUInt64(stream);
+						continue;
+					case 2:
+						instance.curValue = (int)ProtocolParser.ReadUInt64(stream);
+						continue;
+					case 3:
+						instance.takenFlag.Add((int)ProtocolParser.ReadUInt64(stream));
+						continue;
 				}
 				ProtocolParser.SkipKey(stream, key);
 			}
@@ -82,6 +100,24 @@ namespace ProtobufPacket
 
 		public static void Serialize(Stream stream, GC_REBATE_STEPDATA instance)
 		{
+			if (instance.has_type)
+			{
+				stream.WriteByte(8);
+				ProtocolParser.WriteUInt64(stream, (ulong)instance.type);
+			}
+			if (instance.has_curValue)
+			{
+				stream.WriteByte(16);
+				ProtocolParser.WriteUInt64(stream, (ulong)instance.curValue);
+			}
+			if (instance.takenFlag != null)
+			{
+				foreach (int v in instance.takenFlag)
+				{
+					stream.WriteByte(24);
+					ProtocolParser.WriteUInt64(stream, (ulong)v);
+				}
+			}
 		}
 
 		public static byte[] SerializeToBytes(GC_REBATE_STEPDATA instance)
@@ -99,5 +135,10 @@ namespace ProtobufPacket
 			ProtocolParser.WriteUInt32(stream, (uint)buffer.Length);
 			stream.Write(buffer, 0, buffer.Length);
 		}
+		public bool has_type { get { return m_isHave_type; } }
+		public int type { get { return m_type; } set { m_type = value; m_isHave_type = true; } }
+		public bool has_curValue { get { return m_isHave_curValue; } }
+		public int curValue { get { return m_curValue; } set { m_curValue = value; m_isHave_curValue = true; } }
+		public List<int> takenFlag { get { return m_takenFlag; } set { m_takenFlag = value; } }
 	}
 }

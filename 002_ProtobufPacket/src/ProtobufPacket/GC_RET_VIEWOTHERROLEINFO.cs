@@ -12,6 +12,10 @@ namespace ProtobufPacket
 	[Serializable]
 	public class GC_RET_VIEWOTHERROLEINFO
 	{
+		private bool m_isHave_psychicCurSlot;
+		private int m_psychicCurSlot;
+		private List<int> m_psychicDataId = new List<int>();
+		private List<int> m_psychicTotalSlot = new List<int>();
 		private bool m_isHave_roleviewinfo;
 		private _ROLEVIEWINFO m_roleviewinfo;
 		private bool m_isHave_pkvalue;
@@ -137,6 +141,10 @@ namespace ProtobufPacket
 				instance.spiritsData = new List<OtherPlayerSpiritsData>();
 			if (instance.matrixAttrLevels == null)
 				instance.matrixAttrLevels = new List<int>();
+			if (instance.psychicDataId == null)
+				instance.psychicDataId = new List<int>();
+			if (instance.psychicTotalSlot == null)
+				instance.psychicTotalSlot = new List<int>();
 			while (limit < 0 || stream.Position < limit)
 			{
 				int keyByte = stream.ReadByte();
@@ -255,6 +263,15 @@ namespace ProtobufPacket
 						continue;
 					case 35:
 						instance.matrixAttrLevels.Add((int)ProtocolParser.ReadUInt64(stream));
+						continue;
+					case 36:
+						instance.psychicCurSlot = (int)ProtocolParser.ReadUInt64(stream);
+						continue;
+					case 37:
+						instance.psychicDataId.Add((int)ProtocolParser.ReadUInt64(stream));
+						continue;
+					case 38:
+						instance.psychicTotalSlot.Add((int)ProtocolParser.ReadUInt64(stream));
 						continue;
 				}
 				ProtocolParser.SkipKey(stream, key);
@@ -459,6 +476,27 @@ namespace ProtobufPacket
 					ProtocolParser.WriteUInt64(stream, (ulong)v);
 				}
 			}
+			if (instance.has_psychicCurSlot)
+			{
+				ProtocolParser.WriteUInt32(stream, 288);
+				ProtocolParser.WriteUInt64(stream, (ulong)instance.psychicCurSlot);
+			}
+			if (instance.psychicDataId != null)
+			{
+				foreach (int v in instance.psychicDataId)
+				{
+					ProtocolParser.WriteUInt32(stream, 296);
+					ProtocolParser.WriteUInt64(stream, (ulong)v);
+				}
+			}
+			if (instance.psychicTotalSlot != null)
+			{
+				foreach (int v in instance.psychicTotalSlot)
+				{
+					ProtocolParser.WriteUInt32(stream, 304);
+					ProtocolParser.WriteUInt64(stream, (ulong)v);
+				}
+			}
 		}
 
 		public static byte[] SerializeToBytes(GC_RET_VIEWOTHERROLEINFO instance)
@@ -541,5 +579,9 @@ namespace ProtobufPacket
 		public List<OtherPlayerSpiritsMatrix> spiritsMatrix { get { return m_spiritsMatrix; } set { m_spiritsMatrix = value; } }
 		public List<OtherPlayerSpiritsData> spiritsData { get { return m_spiritsData; } set { m_spiritsData = value; } }
 		public List<int> matrixAttrLevels { get { return m_matrixAttrLevels; } set { m_matrixAttrLevels = value; } }
+		public bool has_psychicCurSlot { get { return m_isHave_psychicCurSlot; } }
+		public int psychicCurSlot { get { return m_psychicCurSlot; } set { m_psychicCurSlot = value; m_isHave_psychicCurSlot = true; } }
+		public List<int> psychicDataId { get { return m_psychicDataId; } set { m_psychicDataId = value; } }
+		public List<int> psychicTotalSlot { get { return m_psychicTotalSlot; } set { m_psychicTotalSlot = value; } }
 	}
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Text;
 using SilentOrbit.ProtocolBuffers;
 
 namespace ProtobufPacket
@@ -12,6 +13,12 @@ namespace ProtobufPacket
 	[Serializable]
 	public class GC_SYNC_PAYACT_DATA
 	{
+		private bool m_isHave_monthAccrual;
+		private bool m_monthAccrual;
+		private bool m_isHave_monthAccrualLeftDays;
+		private int m_monthAccrualLeftDays;
+		private bool m_isHave_foreverAccrual;
+		private bool m_foreverAccrual;
 		private bool m_isHave_samsaraGrowUp;
 		private bool m_samsaraGrowUp;
 		private bool m_isHave_growUp;
@@ -389,6 +396,15 @@ namespace ProtobufPacket
 					case 62:
 						instance.growUp_150_A = (int)ProtocolParser.ReadUInt64(stream);
 						continue;
+					case 63:
+						instance.monthAccrual = ProtocolParser.ReadBool(stream);
+						continue;
+					case 64:
+						instance.monthAccrualLeftDays = (int)ProtocolParser.ReadUInt64(stream);
+						continue;
+					case 65:
+						instance.foreverAccrual = ProtocolParser.ReadBool(stream);
+						continue;
 				}
 				ProtocolParser.SkipKey(stream, key);
 			}
@@ -721,6 +737,21 @@ namespace ProtobufPacket
 				ProtocolParser.WriteUInt32(stream, 496);
 				ProtocolParser.WriteUInt64(stream, (ulong)instance.growUp_150_A);
 			}
+			if (instance.has_monthAccrual)
+			{
+				ProtocolParser.WriteUInt32(stream, 504);
+				ProtocolParser.WriteBool(stream, instance.monthAccrual);
+			}
+			if (instance.has_monthAccrualLeftDays)
+			{
+				ProtocolParser.WriteUInt32(stream, 512);
+				ProtocolParser.WriteUInt64(stream, (ulong)instance.monthAccrualLeftDays);
+			}
+			if (instance.has_foreverAccrual)
+			{
+				ProtocolParser.WriteUInt32(stream, 520);
+				ProtocolParser.WriteBool(stream, instance.foreverAccrual);
+			}
 		}
 
 		public static byte[] SerializeToBytes(GC_SYNC_PAYACT_DATA instance)
@@ -859,5 +890,11 @@ namespace ProtobufPacket
 		public int growUp_145_A { get { return m_growUp_145_A; } set { m_growUp_145_A = value; m_isHave_growUp_145_A = true; } }
 		public bool has_growUp_150_A { get { return m_isHave_growUp_150_A; } }
 		public int growUp_150_A { get { return m_growUp_150_A; } set { m_growUp_150_A = value; m_isHave_growUp_150_A = true; } }
+		public bool has_monthAccrual { get { return m_isHave_monthAccrual; } }
+		public bool monthAccrual { get { return m_monthAccrual; } set { m_monthAccrual = value; m_isHave_monthAccrual = true; } }
+		public bool has_monthAccrualLeftDays { get { return m_isHave_monthAccrualLeftDays; } }
+		public int monthAccrualLeftDays { get { return m_monthAccrualLeftDays; } set { m_monthAccrualLeftDays = value; m_isHave_monthAccrualLeftDays = true; } }
+		public bool has_foreverAccrual { get { return m_isHave_foreverAccrual; } }
+		public bool foreverAccrual { get { return m_foreverAccrual; } set { m_foreverAccrual = value; m_isHave_foreverAccrual = true; } }
 	}
 }

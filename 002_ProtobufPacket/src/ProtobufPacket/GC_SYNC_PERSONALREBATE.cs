@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Text;
 using SilentOrbit.ProtocolBuffers;
 
 namespace ProtobufPacket
@@ -10,6 +12,8 @@ namespace ProtobufPacket
 	[Serializable]
 	public class GC_SYNC_PERSONALREBATE
 	{
+		private bool m_isHave_overTime;
+		private int m_overTime;
 		public static GC_SYNC_PERSONALREBATE Deserialize(Stream stream)
 		{
 			return Read(stream, -1, new GC_SYNC_PERSONALREBATE());
@@ -72,6 +76,9 @@ namespace ProtobufPacket
 				{
 					case 0:
 						throw new Exception("Invalid field id: 0, something went wrong in the stream");
+					case 1:
+						instance.overTime = (int)ProtocolParser.ReadUInt64(stream);
+						continue;
 				}
 				ProtocolParser.SkipKey(stream, key);
 			}
@@ -82,6 +89,11 @@ namespace ProtobufPacket
 
 		public static void Serialize(Stream stream, GC_SYNC_PERSONALREBATE instance)
 		{
+			if (instance.has_overTime)
+			{
+				stream.WriteByte(8);
+				ProtocolParser.WriteUInt64(stream, (ulong)instance.overTime);
+			}
 		}
 
 		public static byte[] SerializeToBytes(GC_SYNC_PERSONALREBATE instance)
@@ -99,5 +111,7 @@ namespace ProtobufPacket
 			ProtocolParser.WriteUInt32(stream, (uint)buffer.Length);
 			stream.Write(buffer, 0, buffer.Length);
 		}
+		public bool has_overTime { get { return m_isHave_overTime; } }
+		public int overTime { get { return m_overTime; } set { m_overTime = value; m_isHave_overTime = true; } }
 	}
 }

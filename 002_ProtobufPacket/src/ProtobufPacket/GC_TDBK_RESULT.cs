@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Text;
 using SilentOrbit.ProtocolBuffers;
 
 namespace ProtobufPacket
@@ -10,6 +12,10 @@ namespace ProtobufPacket
 	[Serializable]
 	public class GC_TDBK_RESULT
 	{
+		private bool m_isHave_Tier;
+		private int m_Tier;
+		private List<int> m_ItemId = new List<int>();
+		private List<int> m_ItemCount = new List<int>();
 		private bool m_isHave_SceneId;
 		private int m_SceneId;
 
@@ -61,6 +67,10 @@ namespace ProtobufPacket
 		/// </summary>
 		private static GC_TDBK_RESULT Read(Stream stream, long limit, GC_TDBK_RESULT instance)
 		{
+			if (instance.ItemId == null)
+				instance.ItemId = new List<int>();
+			if (instance.ItemCount == null)
+				instance.ItemCount = new List<int>();
 			while (limit < 0 || stream.Position < limit)
 			{
 				int keyByte = stream.ReadByte();
@@ -78,6 +88,15 @@ namespace ProtobufPacket
 					case 1:
 						instance.SceneId = (int)ProtocolParser.ReadUInt64(stream);
 						continue;
+					case 2:
+						instance.Tier = (int)ProtocolParser.ReadUInt64(stream);
+						continue;
+					case 3:
+						instance.ItemId.Add((int)ProtocolParser.ReadUInt64(stream));
+						continue;
+					case 4:
+						instance.ItemCount.Add((int)ProtocolParser.ReadUInt64(stream));
+						continue;
 				}
 				ProtocolParser.SkipKey(stream, key);
 			}
@@ -92,6 +111,27 @@ namespace ProtobufPacket
 			{
 				stream.WriteByte(8);
 				ProtocolParser.WriteUInt64(stream, (ulong)instance.SceneId);
+			}
+			if (instance.has_Tier)
+			{
+				stream.WriteByte(16);
+				ProtocolParser.WriteUInt64(stream, (ulong)instance.Tier);
+			}
+			if (instance.ItemId != null)
+			{
+				foreach (int v in instance.ItemId)
+				{
+					stream.WriteByte(24);
+					ProtocolParser.WriteUInt64(stream, (ulong)v);
+				}
+			}
+			if (instance.ItemCount != null)
+			{
+				foreach (int v in instance.ItemCount)
+				{
+					stream.WriteByte(32);
+					ProtocolParser.WriteUInt64(stream, (ulong)v);
+				}
 			}
 		}
 
@@ -113,5 +153,9 @@ namespace ProtobufPacket
 
 		public bool has_SceneId { get { return m_isHave_SceneId; } }
 		public int SceneId { get { return m_SceneId; } set { m_SceneId = value; m_isHave_SceneId = true; } }
+		public bool has_Tier { get { return m_isHave_Tier; } }
+		public int Tier { get { return m_Tier; } set { m_Tier = value; m_isHave_Tier = true; } }
+		public List<int> ItemId { get { return m_ItemId; } set { m_ItemId = value; } }
+		public List<int> ItemCount { get { return m_ItemCount; } set { m_ItemCount = value; } }
 	}
 }

@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Text;
 using SilentOrbit.ProtocolBuffers;
 
 namespace ProtobufPacket
@@ -10,6 +12,8 @@ namespace ProtobufPacket
 	[Serializable]
 	public class GC_TDBK_SWEEP_RET
 	{
+		private List<int> m_ItemId = new List<int>();
+		private List<int> m_ItemCount = new List<int>();
 		public static GC_TDBK_SWEEP_RET Deserialize(Stream stream)
 		{
 			return Read(stream, -1, new GC_TDBK_SWEEP_RET());
@@ -58,6 +62,10 @@ namespace ProtobufPacket
 		/// </summary>
 		private static GC_TDBK_SWEEP_RET Read(Stream stream, long limit, GC_TDBK_SWEEP_RET instance)
 		{
+			if (instance.ItemId == null)
+				instance.ItemId = new List<int>();
+			if (instance.ItemCount == null)
+				instance.ItemCount = new List<int>();
 			while (limit < 0 || stream.Position < limit)
 			{
 				int keyByte = stream.ReadByte();
@@ -72,6 +80,12 @@ namespace ProtobufPacket
 				{
 					case 0:
 						throw new Exception("Invalid field id: 0, something went wrong in the stream");
+					case 1:
+						instance.ItemId.Add((int)ProtocolParser.ReadUInt64(stream));
+						continue;
+					case 2:
+						instance.ItemCount.Add((int)ProtocolParser.ReadUInt64(stream));
+						continue;
 				}
 				ProtocolParser.SkipKey(stream, key);
 			}
@@ -82,6 +96,22 @@ namespace ProtobufPacket
 
 		public static void Serialize(Stream stream, GC_TDBK_SWEEP_RET instance)
 		{
+			if (instance.ItemId != null)
+			{
+				foreach (int v in instance.ItemId)
+				{
+					stream.WriteByte(8);
+					ProtocolParser.WriteUInt64(stream, (ulong)v);
+				}
+			}
+			if (instance.ItemCount != null)
+			{
+				foreach (int v in instance.ItemCount)
+				{
+					stream.WriteByte(16);
+					ProtocolParser.WriteUInt64(stream, (ulong)v);
+				}
+			}
 		}
 
 		public static byte[] SerializeToBytes(GC_TDBK_SWEEP_RET instance)
@@ -99,5 +129,7 @@ namespace ProtobufPacket
 			ProtocolParser.WriteUInt32(stream, (uint)buffer.Length);
 			stream.Write(buffer, 0, buffer.Length);
 		}
+		public List<int> ItemId { get { return m_ItemId; } set { m_ItemId = value; } }
+		public List<int> ItemCount { get { return m_ItemCount; } set { m_ItemCount = value; } }
 	}
 }
