@@ -137,7 +137,7 @@ public class RelationList
     }
 
     /// <summary>
-    /// Syncs the list with the rows of the packet (parallel lists keyed by guid). Rows for players
+    /// Syncs the list with the rows of the packet (one _GROUP_MEMBER per player). Rows for players
     /// already in the list update the stored entries, new rows are added. The friend list is sent
     /// whole, so its players missing from the packet are dropped; recent contacts
     /// (bRecentContact) keep them.
@@ -149,32 +149,30 @@ public class RelationList
             return;
         }
         HashSet<ulong> received = new HashSet<ulong>();
-        for (int i = 0; i < packet.guid.Count; i++)
+        for (int i = 0; i < packet.members.Count; i++)
         {
-            if (packet.guid[i] == ulong.MaxValue)
+            ProtobufPacket._GROUP_MEMBER row = packet.members[i];
+            if (null == row || row.guid == ulong.MaxValue)
             {
                 continue;
             }
-            Relation relation = GetTargetFriendInfo(packet.guid[i]);
+            Relation relation = GetTargetFriendInfo(row.guid);
             if (null == relation)
             {
                 relation = new Relation();
-                relation.Guid = packet.guid[i];
+                relation.Guid = row.guid;
                 m_RelationDataList.Add(relation.Guid, relation);
             }
             received.Add(relation.Guid);
-            if (packet.Name.Count > i) relation.Name = packet.Name[i];
-            if (packet.Level.Count > i) relation.Level = packet.Level[i];
-            if (packet.Prof.Count > i) relation.Profession = packet.Prof[i];
-            if (packet.Combat.Count > i) relation.CombatNum = packet.Combat[i];
-            if (packet.State.Count > i) relation.State = packet.State[i];
-            if (packet.TimeInfo.Count > i) relation.TimeInfo = packet.TimeInfo[i];
-            if (packet.RelationPoint.Count > i) relation.RelationPoint = (uint)packet.RelationPoint[i];
-            if (packet.TextSign.Count > i) relation.PernalSign = packet.TextSign[i];
-            if (packet.LittleHeadPicName.Count > i) relation.PersonalLHPUrl = packet.LittleHeadPicName[i];
-            if (packet.Viplevel.Count > i) relation.VipLevel = packet.Viplevel[i];
-            if (packet.PlayerSex.Count > i) relation.m_AvatarInfo.PlayerSex = packet.PlayerSex[i];
-            if (packet.DelFriendTime.Count > i) relation.DelfriendTime = packet.DelFriendTime[i];
+            relation.Name = row.name;
+            relation.Profession = row.prof;
+            relation.Level = row.level;
+            relation.State = row.state;
+            relation.Group = row.groupId;
+            relation.CombatNum = row.combat;
+            relation.TimeInfo = row.TimeInfo;
+            relation.VipLevel = row.Viplevel;
+            relation.m_AvatarInfo.PlayerSex = row.Playersex;
         }
         if (bRecentContact)
         {
