@@ -8,12 +8,12 @@ using UnityEngine;
 /// <summary>
 /// 家族结构
 /// </summary>
-public class Family
+public partial class Family
 {
     /// <summary>
     /// 家族记录
     /// </summary>
-    public class FamilyRecord
+    public partial class FamilyRecord
     {
         public int m_Type;
         public ulong m_OwnGuid;

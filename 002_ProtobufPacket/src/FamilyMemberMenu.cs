@@ -1,5 +1,4 @@
 using UnityEngine;
-using Family;
 using Games.ActType;
 using Games.GlobeDefine;
 using Games.NPCTalkEvent;

@@ -1,5 +1,4 @@
 using UnityEngine;
-using Family;
 using Games.Chat;
 
 /// <summary>
@@ -60,28 +59,28 @@ public class FamilyRecordListItemLogic : MonoBehaviour
 		string info = string.Empty;
 		switch( type )
 		{
-		case (int)FamilyRecord.RecordType.RecordType_Create:		// 创建家族
+		case (int)Family.FamilyRecord.RecordType.RecordType_Create:		// 创建家族
 			info = StrDictionary.GetClientDictionaryString("#{8570}", ownName);
 			break;
-		case (int)FamilyRecord.RecordType.RecordType_Join:			// 加入
+		case (int)Family.FamilyRecord.RecordType.RecordType_Join:			// 加入
 			info = StrDictionary.GetClientDictionaryString("#{8571}", ownName);
 			break;
-		case (int)FamilyRecord.RecordType.RecordType_Kick:			// 踢出
+		case (int)Family.FamilyRecord.RecordType.RecordType_Kick:			// 踢出
 			info = StrDictionary.GetClientDictionaryString("#{8572}", ownName, targetName);
 			break;
-		case (int)FamilyRecord.RecordType.RecordType_SetVIce:		// 任命副族长
+		case (int)Family.FamilyRecord.RecordType.RecordType_SetVIce:		// 任命副族长
 			info = StrDictionary.GetClientDictionaryString("#{8573}", ownName, targetName);
 			break;
-		case (int)FamilyRecord.RecordType.RecordType_ReSetVice:		// 取消任命副族长
+		case (int)Family.FamilyRecord.RecordType.RecordType_ReSetVice:		// 取消任命副族长
 			info = StrDictionary.GetClientDictionaryString("#{8574}", ownName, targetName);
 			break;
-		case (int)FamilyRecord.RecordType.RecordType_Leave:			// 离开家族
+		case (int)Family.FamilyRecord.RecordType.RecordType_Leave:			// 离开家族
 			info = StrDictionary.GetClientDictionaryString("#{8575}", ownName);
 			break;
-		case (int)FamilyRecord.RecordType.RecordType_ChiefChange:	// 转让族长
+		case (int)Family.FamilyRecord.RecordType.RecordType_ChiefChange:	// 转让族长
 			info = StrDictionary.GetClientDictionaryString("#{8577}", ownName, targetName);
 			break;
-		case (int)FamilyRecord.RecordType.RecordType_Merge:			// 家族联盟
+		case (int)Family.FamilyRecord.RecordType.RecordType_Merge:			// 家族联盟
 			info = StrDictionary.GetClientDictionaryString("#{8578}", ownName, targetName);
 			break;
 		default:

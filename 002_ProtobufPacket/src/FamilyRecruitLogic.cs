@@ -1,7 +1,6 @@
 using UnityEngine;
 using GamePlayer;
 using System.Collections.Generic;
-using Family;
 using Network;
 using Network.Packets;
 

@@ -1,5 +1,4 @@
 using UnityEngine;
-using Family;
 using Games.ActType;
 using Games.GlobeDefine;
 using Games.NPCTalkEvent;
@@ -106,7 +105,7 @@ public class FamilyUnionLogic : MonoBehaviour
 	/// </summary>
 	public void InitRecord()
 	{
-		List<FamilyRecord> recordList = GameManager.PlayerDataPool.FamilyInfo.FamilyRecordList;
+		List<Family.FamilyRecord> recordList = GameManager.PlayerDataPool.FamilyInfo.FamilyRecordList;
 		for (int i = 0; i < recordList.Count; i++)
 		{
 			GameObject objItem = AssetManager.InstantiateObjToParent(m_RecordListItem.gameObject, m_RecordListGrid.gameObject.transform, (i + 1000).ToString());
