@@ -1,10 +1,6 @@
 using UnityEngine;
-using Games.ActType;
 using Games.GlobeDefine;
-using Games.NPCTalkEvent;
 using Games.LogicObj;
-using Games.SkillType;
-using GamePlayer;
 using Network;
 using Network.Packets;
 

@@ -1,11 +1,7 @@
 using UnityEngine;
-using Games.ActType;
 using Games.GlobeDefine;
-using Games.NPCTalkEvent;
 using Games.LogicObj;
 using System.Collections.Generic;
-using Games.SkillType;
-using GamePlayer;
 using Network;
 using Network.Packets;
 
