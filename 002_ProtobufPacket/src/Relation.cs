@@ -81,7 +81,7 @@ public class Relation
     public RelationData WriteTo()
     {
         RelationData data = new RelationData();
-        data.Guid = Guid;
+        data.Guid = Guid.ToString();
         data.Name = Name;
         data.Level = Level;
         data.Profession = Profession;
@@ -100,7 +100,7 @@ public class Relation
         data.VipLevel = VipLevel;
         data.DelfriendTime = DelfriendTime;
         data.LoverName = LoverName;
-        data.LoverGuid = LoverGuid;
+        data.LoverGuid = LoverGuid.ToString();
         data.MasterMissionCount = MasterMissionCount;
         data.Group = Group;
         data.BodyId = m_AvatarInfo.BodyId;
@@ -122,7 +122,7 @@ public class Relation
         {
             return;
         }
-        Guid = data.Guid;
+        Guid = ParseGuid(data.Guid);
         Name = data.Name ?? string.Empty;
         Level = data.Level;
         Profession = data.Profession;
@@ -141,7 +141,7 @@ public class Relation
         VipLevel = data.VipLevel;
         DelfriendTime = data.DelfriendTime;
         LoverName = data.LoverName ?? string.Empty;
-        LoverGuid = data.LoverGuid;
+        LoverGuid = ParseGuid(data.LoverGuid);
         MasterMissionCount = data.MasterMissionCount;
         Group = data.Group;
         m_AvatarInfo.BodyId = data.BodyId;
@@ -151,6 +151,13 @@ public class Relation
         m_AvatarInfo.TalismanId = data.TalismanId;
         m_AvatarInfo.PlayerSex = data.PlayerSex;
         m_AvatarInfo.WeaponRefineVisual = data.WeaponRefineVisual;
+    }
+
+    // A missing or unreadable guid reads back as "none".
+    static ulong ParseGuid(string value)
+    {
+        ulong guid;
+        return ulong.TryParse(value, out guid) ? guid : ulong.MaxValue;
     }
 
     /// <summary>

@@ -1,10 +1,11 @@
 /// <summary>
 /// Plain copy of a Relation as stored in the recent contact JSON file (see RecentRelationData).
-/// Public fields only, so LitJson can read and write it.
+/// Public fields only, so LitJson can read and write it; guids are kept as decimal strings
+/// because LitJson reads large numbers back as long and cannot store them in a ulong.
 /// </summary>
 public class RelationData
 {
-    public ulong Guid = ulong.MaxValue;
+    public string Guid = ulong.MaxValue.ToString();
     public string Name = string.Empty;
     public int Level;
     public int Profession;
@@ -23,7 +24,7 @@ public class RelationData
     public int VipLevel;
     public int DelfriendTime;
     public string LoverName = string.Empty;
-    public ulong LoverGuid = ulong.MaxValue;
+    public string LoverGuid = ulong.MaxValue.ToString();
     public int MasterMissionCount;
     public int Group;
     public int BodyId = -1;
