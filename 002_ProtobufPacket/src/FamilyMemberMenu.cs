@@ -1,5 +1,4 @@
 using UnityEngine;
-using Family;
 using Games.GlobeDefine;
 using Games.LogicObj;
 using Network;
