@@ -1,9 +1,7 @@
 using UnityEngine;
-using Family;
 using Games.GlobeDefine;
 using Games.LogicObj;
 using Network;
-using Network.Packets;
 
 /// <summary>
 /// Pop-up menu for one clan member; the caller fills m_Guid, m_PlayerName, m_Profession and
