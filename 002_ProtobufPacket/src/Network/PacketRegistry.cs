@@ -1,300 +1,49 @@
+using System;
+using System.Reflection;
+
 // Joins every server message to its handler: the id from MessageID, the message class's
-// Deserialize and the *_Handler.ReceivePacket. Generated from the *_Handler files; one line each.
+// Deserialize and the *_Handler.ReceivePacket.
 namespace Network
 {
 	public static class PacketRegistry
 	{
 		/// <summary>
-		/// Fills NetworkLogic's handler table; called once, before the first connect.
+		/// Fills NetworkLogic's handler table; called once, before the first connect. Every
+		/// X_Handler class of the game with a static ReceivePacket(ProtobufPacket.X) is joined to
+		/// MessageID.GC.X (or MessageID.XX.X) and ProtobufPacket.X.Deserialize(byte[]).
 		/// </summary>
 		public static void RegisterAll()
 		{
-			NetworkLogic.RegisterHandler((short)MessageID.XX.XX_REQUEST_HEARTBEAT, body => XX_REQUEST_HEARTBEAT_Handler.ReceivePacket(ProtobufPacket.XX_REQUEST_HEARTBEAT.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.XX.XX_RESPONSE_HEARTBEAT, body => XX_RESPONSE_HEARTBEAT_Handler.ReceivePacket(ProtobufPacket.XX_RESPONSE_HEARTBEAT.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_ACTIVITYMULTI_SYNC, body => GC_ACTIVITYMULTI_SYNC_Handler.ReceivePacket(ProtobufPacket.GC_ACTIVITYMULTI_SYNC.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_ACTIVITYNOTICE, body => GC_ACTIVITYNOTICE_Handler.ReceivePacket(ProtobufPacket.GC_ACTIVITYNOTICE.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_ADDBLACKLIST, body => GC_ADDBLACKLIST_Handler.ReceivePacket(ProtobufPacket.GC_ADDBLACKLIST.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_ADDFRIEND, body => GC_ADDFRIEND_Handler.ReceivePacket(ProtobufPacket.GC_ADDFRIEND.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_ADDRECENTCONTACTLIST, body => GC_ADDRECENTCONTACTLIST_Handler.ReceivePacket(ProtobufPacket.GC_ADDRECENTCONTACTLIST.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_ADD_LOUDSPEAKER, body => GC_ADD_LOUDSPEAKER_Handler.ReceivePacket(ProtobufPacket.GC_ADD_LOUDSPEAKER.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_AID_PUBLISH_CONFIG, body => GC_AID_PUBLISH_CONFIG_Handler.ReceivePacket(ProtobufPacket.GC_AID_PUBLISH_CONFIG.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_AID_RESOPNSE_CONFIG, body => GC_AID_RESOPNSE_CONFIG_Handler.ReceivePacket(ProtobufPacket.GC_AID_RESOPNSE_CONFIG.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_ANCHOR_ENTERROOM, body => GC_ANCHOR_ENTERROOM_Handler.ReceivePacket(ProtobufPacket.GC_ANCHOR_ENTERROOM.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_ANCHOR_LEAVEROOM, body => GC_ANCHOR_LEAVEROOM_Handler.ReceivePacket(ProtobufPacket.GC_ANCHOR_LEAVEROOM.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_ANCHOR_RANKRET, body => GC_ANCHOR_RANKRET_Handler.ReceivePacket(ProtobufPacket.GC_ANCHOR_RANKRET.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_APIFIXACTIONSTR_FORQCLOUDPIC, body => GC_APIFIXACTIONSTR_FORQCLOUDPIC_Handler.ReceivePacket(ProtobufPacket.GC_APIFIXACTIONSTR_FORQCLOUDPIC.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_APPLY_FELLOW_TRAIN_RET, body => GC_APPLY_FELLOW_TRAIN_RET_Handler.ReceivePacket(ProtobufPacket.GC_APPLY_FELLOW_TRAIN_RET.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_ASK_COMMONFLAG_RET, body => GC_ASK_COMMONFLAG_RET_Handler.ReceivePacket(ProtobufPacket.GC_ASK_COMMONFLAG_RET.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_ASK_FISH_RET, body => GC_ASK_FISH_RET_Handler.ReceivePacket(ProtobufPacket.GC_ASK_FISH_RET.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_ASK_FORREFINE, body => GC_ASK_FORREFINE_Handler.ReceivePacket(ProtobufPacket.GC_ASK_FORREFINE.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_ASK_PAYACT_RET, body => GC_ASK_PAYACT_RET_Handler.ReceivePacket(ProtobufPacket.GC_ASK_PAYACT_RET.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_ATTACKFLY, body => GC_ATTACKFLY_Handler.ReceivePacket(ProtobufPacket.GC_ATTACKFLY.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_BARRAGE_RECV, body => GC_BARRAGE_RECV_Handler.ReceivePacket(ProtobufPacket.GC_BARRAGE_RECV.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_BEGIN_CHANGENAME, body => GC_BEGIN_CHANGENAME_Handler.ReceivePacket(ProtobufPacket.GC_BEGIN_CHANGENAME.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_BIGWORLDPVP_PRE_RET_LIST, body => GC_BIGWORLDPVP_PRE_RET_LIST_Handler.ReceivePacket(ProtobufPacket.GC_BIGWORLDPVP_PRE_RET_LIST.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_BIGWORLD_RET_DRAGON_LIST, body => GC_BIGWORLD_RET_DRAGON_LIST_Handler.ReceivePacket(ProtobufPacket.GC_BIGWORLD_RET_DRAGON_LIST.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_BROADCAST_ATTR, body => GC_BROADCAST_ATTR_Handler.ReceivePacket(ProtobufPacket.GC_BROADCAST_ATTR.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_BROADCAST_CURTITLE, body => GC_BROADCAST_CURTITLE_Handler.ReceivePacket(ProtobufPacket.GC_BROADCAST_CURTITLE.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_BWPPCOMBAT_RESULT, body => GC_BWPPCOMBAT_RESULT_Handler.ReceivePacket(ProtobufPacket.GC_BWPPCOMBAT_RESULT.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_BWPP_CONFIRMMATCH, body => GC_BWPP_CONFIRMMATCH_Handler.ReceivePacket(ProtobufPacket.GC_BWPP_CONFIRMMATCH.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_BWPVPFINAL_COPYSCENERET, body => GC_BWPVPFINAL_COPYSCENERET_Handler.ReceivePacket(ProtobufPacket.GC_BWPVPFINAL_COPYSCENERET.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_BWPVPFINAL_HELPMEMINFO, body => GC_BWPVPFINAL_HELPMEMINFO_Handler.ReceivePacket(ProtobufPacket.GC_BWPVPFINAL_HELPMEMINFO.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_BWPVPFINAL_MEMINFOINCOPYSCENE, body => GC_BWPVPFINAL_MEMINFOINCOPYSCENE_Handler.ReceivePacket(ProtobufPacket.GC_BWPVPFINAL_MEMINFOINCOPYSCENE.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_BWPVPFINAL_MEMINFOINVIEW, body => GC_BWPVPFINAL_MEMINFOINVIEW_Handler.ReceivePacket(ProtobufPacket.GC_BWPVPFINAL_MEMINFOINVIEW.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_BWPVPFINAL_RETGROUPINFO, body => GC_BWPVPFINAL_RETGROUPINFO_Handler.ReceivePacket(ProtobufPacket.GC_BWPVPFINAL_RETGROUPINFO.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_BWPVPFINAL_SHOWICON, body => GC_BWPVPFINAL_SHOWICON_Handler.ReceivePacket(ProtobufPacket.GC_BWPVPFINAL_SHOWICON.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_BWPVPFINAL_UPDATEFINALSTATE, body => GC_BWPVPFINAL_UPDATEFINALSTATE_Handler.ReceivePacket(ProtobufPacket.GC_BWPVPFINAL_UPDATEFINALSTATE.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_CALL_FELLOW_RET, body => GC_CALL_FELLOW_RET_Handler.ReceivePacket(ProtobufPacket.GC_CALL_FELLOW_RET.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_CANCEL_AUTOCOMBAT, body => GC_CANCEL_AUTOCOMBAT_Handler.ReceivePacket(ProtobufPacket.GC_CANCEL_AUTOCOMBAT.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_CANCEL_INTERACT, body => GC_CANCEL_INTERACT_Handler.ReceivePacket(ProtobufPacket.GC_CANCEL_INTERACT.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_CANCEL_MMOUNT, body => GC_CANCEL_MMOUNT_Handler.ReceivePacket(ProtobufPacket.GC_CANCEL_MMOUNT.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_CDTIME_UPDATE, body => GC_CDTIME_UPDATE_Handler.ReceivePacket(ProtobufPacket.GC_CDTIME_UPDATE.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_CHALLENGERANKLIST, body => GC_CHALLENGERANKLIST_Handler.ReceivePacket(ProtobufPacket.GC_CHALLENGERANKLIST.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_CHALLENGE_HISTORY, body => GC_CHALLENGE_HISTORY_Handler.ReceivePacket(ProtobufPacket.GC_CHALLENGE_HISTORY.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_CHALLENGE_MYDATA, body => GC_CHALLENGE_MYDATA_Handler.ReceivePacket(ProtobufPacket.GC_CHALLENGE_MYDATA.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_CHALLENGE_REWARD, body => GC_CHALLENGE_REWARD_Handler.ReceivePacket(ProtobufPacket.GC_CHALLENGE_REWARD.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_CHANGE_PROFESSION_BOX, body => GC_CHANGE_PROFESSION_BOX_Handler.ReceivePacket(ProtobufPacket.GC_CHANGE_PROFESSION_BOX.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_CHANGE_TO_BIGWORLD_QUEUE_INFO, body => GC_CHANGE_TO_BIGWORLD_QUEUE_INFO_Handler.ReceivePacket(ProtobufPacket.GC_CHANGE_TO_BIGWORLD_QUEUE_INFO.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_CHAR_FACEDIR, body => GC_CHAR_FACEDIR_Handler.ReceivePacket(ProtobufPacket.GC_CHAR_FACEDIR.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_CHAT, body => GC_CHAT_Handler.ReceivePacket(ProtobufPacket.GC_CHAT.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_CHATLINK_DOWNLOAD, body => GC_CHATLINK_DOWNLOAD_Handler.ReceivePacket(ProtobufPacket.GC_CHATLINK_DOWNLOAD.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_CHATROOM_GIFT, body => GC_CHATROOM_GIFT_Handler.ReceivePacket(ProtobufPacket.GC_CHATROOM_GIFT.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_CHATROOM_GIFTSTATE, body => GC_CHATROOM_GIFTSTATE_Handler.ReceivePacket(ProtobufPacket.GC_CHATROOM_GIFTSTATE.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_CHATROOM_INFO, body => GC_CHATROOM_INFO_Handler.ReceivePacket(ProtobufPacket.GC_CHATROOM_INFO.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_CHATROOM_INVIT, body => GC_CHATROOM_INVIT_Handler.ReceivePacket(ProtobufPacket.GC_CHATROOM_INVIT.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_CHATROOM_RET_CREATE, body => GC_CHATROOM_RET_CREATE_Handler.ReceivePacket(ProtobufPacket.GC_CHATROOM_RET_CREATE.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_CHATROOM_RET_DESTROY, body => GC_CHATROOM_RET_DESTROY_Handler.ReceivePacket(ProtobufPacket.GC_CHATROOM_RET_DESTROY.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_CHATROOM_RET_LEAVE, body => GC_CHATROOM_RET_LEAVE_Handler.ReceivePacket(ProtobufPacket.GC_CHATROOM_RET_LEAVE.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_CHATROOM_RET_ROOMLIST, body => GC_CHATROOM_RET_ROOMLIST_Handler.ReceivePacket(ProtobufPacket.GC_CHATROOM_RET_ROOMLIST.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_CHAT_PERSONAL, body => GC_CHAT_PERSONAL_Handler.ReceivePacket(ProtobufPacket.GC_CHAT_PERSONAL.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_CHUANGONG_COMMITMISSION_CONFIRM, body => GC_CHUANGONG_COMMITMISSION_CONFIRM_Handler.ReceivePacket(ProtobufPacket.GC_CHUANGONG_COMMITMISSION_CONFIRM.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_CHUANGONG_INFO, body => GC_CHUANGONG_INFO_Handler.ReceivePacket(ProtobufPacket.GC_CHUANGONG_INFO.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_CLEAR_ITEMPACK_NEWLIST, body => GC_CLEAR_ITEMPACK_NEWLIST_Handler.ReceivePacket(ProtobufPacket.GC_CLEAR_ITEMPACK_NEWLIST.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_CLOSE_BLACKMARKET, body => GC_CLOSE_BLACKMARKET_Handler.ReceivePacket(ProtobufPacket.GC_CLOSE_BLACKMARKET.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_CLOSE_FELLOW_RET, body => GC_CLOSE_FELLOW_RET_Handler.ReceivePacket(ProtobufPacket.GC_CLOSE_FELLOW_RET.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_COLLECT_INFO, body => GC_COLLECT_INFO_Handler.ReceivePacket(ProtobufPacket.GC_COLLECT_INFO.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_COMMONCOMMAND, body => GC_COMMONCOMMAND_Handler.ReceivePacket(ProtobufPacket.GC_COMMONCOMMAND.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_CREATE_ROLE_RET, body => GC_CREATE_ROLE_RET_Handler.ReceivePacket(ProtobufPacket.GC_CREATE_ROLE_RET.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_CREATE_SNARE, body => GC_CREATE_SNARE_Handler.ReceivePacket(ProtobufPacket.GC_CREATE_SNARE.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_CREATE_ZOMBIEPLAYER, body => GC_CREATE_ZOMBIEPLAYER_Handler.ReceivePacket(ProtobufPacket.GC_CREATE_ZOMBIEPLAYER.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_CUTSCENE_PLAY, body => GC_CUTSCENE_PLAY_Handler.ReceivePacket(ProtobufPacket.GC_CUTSCENE_PLAY.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_DAMAGEBOARD_INFO, body => GC_DAMAGEBOARD_INFO_Handler.ReceivePacket(ProtobufPacket.GC_DAMAGEBOARD_INFO.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_DEBUGSYNCPOS, body => GC_DEBUGSYNCPOS_Handler.ReceivePacket(ProtobufPacket.GC_DEBUGSYNCPOS.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_DELBLACKLIST, body => GC_DELBLACKLIST_Handler.ReceivePacket(ProtobufPacket.GC_DELBLACKLIST.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_DELETE_CUTSCENE_TRIGGER, body => GC_DELETE_CUTSCENE_TRIGGER_Handler.ReceivePacket(ProtobufPacket.GC_DELETE_CUTSCENE_TRIGGER.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_DELETE_OBJ, body => GC_DELETE_OBJ_Handler.ReceivePacket(ProtobufPacket.GC_DELETE_OBJ.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_DELFRIEND, body => GC_DELFRIEND_Handler.ReceivePacket(ProtobufPacket.GC_DELFRIEND.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_DELRECENTCONTACTLIST, body => GC_DELRECENTCONTACTLIST_Handler.ReceivePacket(ProtobufPacket.GC_DELRECENTCONTACTLIST.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_DOWNLOAD_VOICECHAT, body => GC_DOWNLOAD_VOICECHAT_Handler.ReceivePacket(ProtobufPacket.GC_DOWNLOAD_VOICECHAT.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_DRAW_DAILYDRAWBONUS_TENTIMES_RET, body => GC_DRAW_DAILYDRAWBONUS_TENTIMES_RET_Handler.ReceivePacket(ProtobufPacket.GC_DRAW_DAILYDRAWBONUS_TENTIMES_RET.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_DROPITEM_INFO, body => GC_DROPITEM_INFO_Handler.ReceivePacket(ProtobufPacket.GC_DROPITEM_INFO.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_DUELROOMFIGHTERHP, body => GC_DUELROOMFIGHTERHP_Handler.ReceivePacket(ProtobufPacket.GC_DUELROOMFIGHTERHP.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_ENTERDUELROOMLIVEMODE, body => GC_ENTERDUELROOMLIVEMODE_Handler.ReceivePacket(ProtobufPacket.GC_ENTERDUELROOMLIVEMODE.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_LOGIN_RET, body => GC_LOGIN_RET_Handler.ReceivePacket(ProtobufPacket.GC_LOGIN_RET.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_LOGIN_QUEUE, body => GC_LOGIN_QUEUE_Handler.ReceivePacket(ProtobufPacket.GC_LOGIN_QUEUE.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_SELECT_ROLE_RET, body => GC_SELECT_ROLE_RET_Handler.ReceivePacket(ProtobufPacket.GC_SELECT_ROLE_RET.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_RET_RANDOMNAMES, body => GC_RET_RANDOMNAMES_Handler.ReceivePacket(ProtobufPacket.GC_RET_RANDOMNAMES.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_ENTER_SCENE, body => GC_ENTER_SCENE_Handler.ReceivePacket(ProtobufPacket.GC_ENTER_SCENE.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_EQUIP_PERFUSION_RET, body => GC_EQUIP_PERFUSION_RET_Handler.ReceivePacket(ProtobufPacket.GC_EQUIP_PERFUSION_RET.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_EQUIP_POLISH_RET, body => GC_EQUIP_POLISH_RET_Handler.ReceivePacket(ProtobufPacket.GC_EQUIP_POLISH_RET.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_EQUIP_REFINE_RET, body => GC_EQUIP_REFINE_RET_Handler.ReceivePacket(ProtobufPacket.GC_EQUIP_REFINE_RET.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_EXAM_ANSWERRESULT, body => GC_EXAM_ANSWERRESULT_Handler.ReceivePacket(ProtobufPacket.GC_EXAM_ANSWERRESULT.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_EXAM_UPDATESTATE, body => GC_EXAM_UPDATESTATE_Handler.ReceivePacket(ProtobufPacket.GC_EXAM_UPDATESTATE.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_FACETOLOOKPOINT, body => GC_FACETOLOOKPOINT_Handler.ReceivePacket(ProtobufPacket.GC_FACETOLOOKPOINT.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_FAMILYACTIVITY_RESULT, body => GC_FAMILYACTIVITY_RESULT_Handler.ReceivePacket(ProtobufPacket.GC_FAMILYACTIVITY_RESULT.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_FAMILYUNION_INVITE_CONFIRM, body => GC_FAMILYUNION_INVITE_CONFIRM_Handler.ReceivePacket(ProtobufPacket.GC_FAMILYUNION_INVITE_CONFIRM.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_FAMILYUNION_RET_INFO, body => GC_FAMILYUNION_RET_INFO_Handler.ReceivePacket(ProtobufPacket.GC_FAMILYUNION_RET_INFO.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_FAMILY_CREATE, body => GC_FAMILY_CREATE_Handler.ReceivePacket(ProtobufPacket.GC_FAMILY_CREATE.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_FAMILY_INVITE_CONFIRM, body => GC_FAMILY_INVITE_CONFIRM_Handler.ReceivePacket(ProtobufPacket.GC_FAMILY_INVITE_CONFIRM.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_FAMILY_JOIN, body => GC_FAMILY_JOIN_Handler.ReceivePacket(ProtobufPacket.GC_FAMILY_JOIN.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_FAMILY_LEAVE, body => GC_FAMILY_LEAVE_Handler.ReceivePacket(ProtobufPacket.GC_FAMILY_LEAVE.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_FAMILY_RET_INFO, body => GC_FAMILY_RET_INFO_Handler.ReceivePacket(ProtobufPacket.GC_FAMILY_RET_INFO.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_FAMILY_RET_LIST, body => GC_FAMILY_RET_LIST_Handler.ReceivePacket(ProtobufPacket.GC_FAMILY_RET_LIST.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_FASHION_ADD, body => GC_FASHION_ADD_Handler.ReceivePacket(ProtobufPacket.GC_FASHION_ADD.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_FASHION_CHANGE, body => GC_FASHION_CHANGE_Handler.ReceivePacket(ProtobufPacket.GC_FASHION_CHANGE.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_FASHION_COLOR, body => GC_FASHION_COLOR_Handler.ReceivePacket(ProtobufPacket.GC_FASHION_COLOR.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_FASHION_COLOR_CHANGE, body => GC_FASHION_COLOR_CHANGE_Handler.ReceivePacket(ProtobufPacket.GC_FASHION_COLOR_CHANGE.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_FASHION_DEL, body => GC_FASHION_DEL_Handler.ReceivePacket(ProtobufPacket.GC_FASHION_DEL.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_FASHION_SHOW, body => GC_FASHION_SHOW_Handler.ReceivePacket(ProtobufPacket.GC_FASHION_SHOW.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_FASHION_SYNC, body => GC_FASHION_SYNC_Handler.ReceivePacket(ProtobufPacket.GC_FASHION_SYNC.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_FINDPLAYER, body => GC_FINDPLAYER_Handler.ReceivePacket(ProtobufPacket.GC_FINDPLAYER.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_FINISH_FORREFINE, body => GC_FINISH_FORREFINE_Handler.ReceivePacket(ProtobufPacket.GC_FINISH_FORREFINE.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_FLIGHT, body => GC_FLIGHT_Handler.ReceivePacket(ProtobufPacket.GC_FLIGHT.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_FLY_DATA, body => GC_FLY_DATA_Handler.ReceivePacket(ProtobufPacket.GC_FLY_DATA.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_FORCE_SETPOS, body => GC_FORCE_SETPOS_Handler.ReceivePacket(ProtobufPacket.GC_FORCE_SETPOS.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_FORREFINE_ITEM_SYNC, body => GC_FORREFINE_ITEM_SYNC_Handler.ReceivePacket(ProtobufPacket.GC_FORREFINE_ITEM_SYNC.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_FORREFINE_RESULT, body => GC_FORREFINE_RESULT_Handler.ReceivePacket(ProtobufPacket.GC_FORREFINE_RESULT.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_FORREFINE_SYNC_OPERATE, body => GC_FORREFINE_SYNC_OPERATE_Handler.ReceivePacket(ProtobufPacket.GC_FORREFINE_SYNC_OPERATE.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_FRIENDPOINTVALUE_REWARDSTATUS_UPDATE, body => GC_FRIENDPOINTVALUE_REWARDSTATUS_UPDATE_Handler.ReceivePacket(ProtobufPacket.GC_FRIENDPOINTVALUE_REWARDSTATUS_UPDATE.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_FRIENDSENDFLOWER, body => GC_FRIENDSENDFLOWER_Handler.ReceivePacket(ProtobufPacket.GC_FRIENDSENDFLOWER.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_GEMSLOT_LEVELUP_RET, body => GC_GEMSLOT_LEVELUP_RET_Handler.ReceivePacket(ProtobufPacket.GC_GEMSLOT_LEVELUP_RET.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_GENE_INCEXP, body => GC_GENE_INCEXP_Handler.ReceivePacket(ProtobufPacket.GC_GENE_INCEXP.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_GENE_RESET, body => GC_GENE_RESET_Handler.ReceivePacket(ProtobufPacket.GC_GENE_RESET.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_GENE_SYNC, body => GC_GENE_SYNC_Handler.ReceivePacket(ProtobufPacket.GC_GENE_SYNC.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_GET_GROUP_INFO, body => GC_GET_GROUP_INFO_Handler.ReceivePacket(ProtobufPacket.GC_GET_GROUP_INFO.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_GET_GROUP_RET, body => GC_GET_GROUP_RET_Handler.ReceivePacket(ProtobufPacket.GC_GET_GROUP_RET.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_GET_RECOMMEND_UNLOGINED_FRIENDINFO_RET, body => GC_GET_RECOMMEND_UNLOGINED_FRIENDINFO_RET_Handler.ReceivePacket(ProtobufPacket.GC_GET_RECOMMEND_UNLOGINED_FRIENDINFO_RET.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_GIVESIGN_FORPIC, body => GC_GIVESIGN_FORPIC_Handler.ReceivePacket(ProtobufPacket.GC_GIVESIGN_FORPIC.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_GIVESIGN_FORPICDEL, body => GC_GIVESIGN_FORPICDEL_Handler.ReceivePacket(ProtobufPacket.GC_GIVESIGN_FORPICDEL.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_GIVESIGN_FORPICDETECTION, body => GC_GIVESIGN_FORPICDETECTION_Handler.ReceivePacket(ProtobufPacket.GC_GIVESIGN_FORPICDETECTION.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_GSF_GUILDAWARDITEMINFO, body => GC_GSF_GUILDAWARDITEMINFO_Handler.ReceivePacket(ProtobufPacket.GC_GSF_GUILDAWARDITEMINFO.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_GSF_RETAWARDINFO, body => GC_GSF_RETAWARDINFO_Handler.ReceivePacket(ProtobufPacket.GC_GSF_RETAWARDINFO.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_GSF_RETINFO, body => GC_GSF_RETINFO_Handler.ReceivePacket(ProtobufPacket.GC_GSF_RETINFO.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_GSF_RETRANK, body => GC_GSF_RETRANK_Handler.ReceivePacket(ProtobufPacket.GC_GSF_RETRANK.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_GSF_RETTEAMINFO, body => GC_GSF_RETTEAMINFO_Handler.ReceivePacket(ProtobufPacket.GC_GSF_RETTEAMINFO.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_GSF_SYNCPOINT, body => GC_GSF_SYNCPOINT_Handler.ReceivePacket(ProtobufPacket.GC_GSF_SYNCPOINT.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_GUILDBOX_OPEN, body => GC_GUILDBOX_OPEN_Handler.ReceivePacket(ProtobufPacket.GC_GUILDBOX_OPEN.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_GUILDBOX_OPENCHECK, body => GC_GUILDBOX_OPENCHECK_Handler.ReceivePacket(ProtobufPacket.GC_GUILDBOX_OPENCHECK.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_GUILDBOX_SEND, body => GC_GUILDBOX_SEND_Handler.ReceivePacket(ProtobufPacket.GC_GUILDBOX_SEND.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_GUILDBOX_SYNC, body => GC_GUILDBOX_SYNC_Handler.ReceivePacket(ProtobufPacket.GC_GUILDBOX_SYNC.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_GUILDCHECK_UPDATE, body => GC_GUILDCHECK_UPDATE_Handler.ReceivePacket(ProtobufPacket.GC_GUILDCHECK_UPDATE.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_GUILDLOG_RET, body => GC_GUILDLOG_RET_Handler.ReceivePacket(ProtobufPacket.GC_GUILDLOG_RET.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_GUILDWAR_RESULT, body => GC_GUILDWAR_RESULT_Handler.ReceivePacket(ProtobufPacket.GC_GUILDWAR_RESULT.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_GUILDWAR_RET_INFO, body => GC_GUILDWAR_RET_INFO_Handler.ReceivePacket(ProtobufPacket.GC_GUILDWAR_RET_INFO.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_GUILDWAR_RET_LIST, body => GC_GUILDWAR_RET_LIST_Handler.ReceivePacket(ProtobufPacket.GC_GUILDWAR_RET_LIST.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_GUILDWAR_RET_PRACTICE_INFO, body => GC_GUILDWAR_RET_PRACTICE_INFO_Handler.ReceivePacket(ProtobufPacket.GC_GUILDWAR_RET_PRACTICE_INFO.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_GUILDWAR_SCORE, body => GC_GUILDWAR_SCORE_Handler.ReceivePacket(ProtobufPacket.GC_GUILDWAR_SCORE.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_GUILD_ASK_DIG_UP_THE_HATCHET, body => GC_GUILD_ASK_DIG_UP_THE_HATCHET_Handler.ReceivePacket(ProtobufPacket.GC_GUILD_ASK_DIG_UP_THE_HATCHET.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_GUILD_CREATE, body => GC_GUILD_CREATE_Handler.ReceivePacket(ProtobufPacket.GC_GUILD_CREATE.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_GUILD_INFALL_INVITE, body => GC_GUILD_INFALL_INVITE_Handler.ReceivePacket(ProtobufPacket.GC_GUILD_INFALL_INVITE.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_NPC_PAOPAOCHAT, body => GC_NPC_PAOPAOCHAT_Handler.ReceivePacket(ProtobufPacket.GC_NPC_PAOPAOCHAT.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_OFFLINE_CHAT_PERSONAL, body => GC_OFFLINE_CHAT_PERSONAL_Handler.ReceivePacket(ProtobufPacket.GC_OFFLINE_CHAT_PERSONAL.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_OPEN_CHESSBOARD_CELL_INFO, body => GC_OPEN_CHESSBOARD_CELL_INFO_Handler.ReceivePacket(ProtobufPacket.GC_OPEN_CHESSBOARD_CELL_INFO.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_OPPONENT_LIST, body => GC_OPPONENT_LIST_Handler.ReceivePacket(ProtobufPacket.GC_OPPONENT_LIST.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_OPTUI, body => GC_OPTUI_Handler.ReceivePacket(ProtobufPacket.GC_OPTUI.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_PEIYUAN_SYNC_ADDITION_ATTR_COUNT, body => GC_PEIYUAN_SYNC_ADDITION_ATTR_COUNT_Handler.ReceivePacket(ProtobufPacket.GC_PEIYUAN_SYNC_ADDITION_ATTR_COUNT.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_PLAYCG, body => GC_PLAYCG_Handler.ReceivePacket(ProtobufPacket.GC_PLAYCG.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_PLAYCOUNTDOWNEFFECT, body => GC_PLAYCOUNTDOWNEFFECT_Handler.ReceivePacket(ProtobufPacket.GC_PLAYCOUNTDOWNEFFECT.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_PLAYER_PERSONALSPACEINFO_RET, body => GC_PLAYER_PERSONALSPACEINFO_RET_Handler.ReceivePacket(ProtobufPacket.GC_PLAYER_PERSONALSPACEINFO_RET.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_PLAYSTORY, body => GC_PLAYSTORY_Handler.ReceivePacket(ProtobufPacket.GC_PLAYSTORY.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_PLAY_EFFECT, body => GC_PLAY_EFFECT_Handler.ReceivePacket(ProtobufPacket.GC_PLAY_EFFECT.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_PLAY_LIANTIAOEFFECT, body => GC_PLAY_LIANTIAOEFFECT_Handler.ReceivePacket(ProtobufPacket.GC_PLAY_LIANTIAOEFFECT.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_PLAY_SOUND, body => GC_PLAY_SOUND_Handler.ReceivePacket(ProtobufPacket.GC_PLAY_SOUND.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_PLAY_TIMESCALE, body => GC_PLAY_TIMESCALE_Handler.ReceivePacket(ProtobufPacket.GC_PLAY_TIMESCALE.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_POWERUP_LIST, body => GC_POWERUP_LIST_Handler.ReceivePacket(ProtobufPacket.GC_POWERUP_LIST.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_PRAYEXP_RECEIVE, body => GC_PRAYEXP_RECEIVE_Handler.ReceivePacket(ProtobufPacket.GC_PRAYEXP_RECEIVE.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_PRAYEXP_SYNC, body => GC_PRAYEXP_SYNC_Handler.ReceivePacket(ProtobufPacket.GC_PRAYEXP_SYNC.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_PRESENT_ADD, body => GC_PRESENT_ADD_Handler.ReceivePacket(ProtobufPacket.GC_PRESENT_ADD.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_PRESENT_DEL, body => GC_PRESENT_DEL_Handler.ReceivePacket(ProtobufPacket.GC_PRESENT_DEL.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_PRESENT_NEW, body => GC_PRESENT_NEW_Handler.ReceivePacket(ProtobufPacket.GC_PRESENT_NEW.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_PRESENT_RECEIVE, body => GC_PRESENT_RECEIVE_Handler.ReceivePacket(ProtobufPacket.GC_PRESENT_RECEIVE.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_PRESENT_WAITPAY_SYNC, body => GC_PRESENT_WAITPAY_SYNC_Handler.ReceivePacket(ProtobufPacket.GC_PRESENT_WAITPAY_SYNC.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_PSYCHIC_ADD, body => GC_PSYCHIC_ADD_Handler.ReceivePacket(ProtobufPacket.GC_PSYCHIC_ADD.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_PSYCHIC_EQUIP, body => GC_PSYCHIC_EQUIP_Handler.ReceivePacket(ProtobufPacket.GC_PSYCHIC_EQUIP.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_PSYCHIC_EXCHANGEPIECE, body => GC_PSYCHIC_EXCHANGEPIECE_Handler.ReceivePacket(ProtobufPacket.GC_PSYCHIC_EXCHANGEPIECE.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_PSYCHIC_LEVELUP, body => GC_PSYCHIC_LEVELUP_Handler.ReceivePacket(ProtobufPacket.GC_PSYCHIC_LEVELUP.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_PSYCHIC_PIECE, body => GC_PSYCHIC_PIECE_Handler.ReceivePacket(ProtobufPacket.GC_PSYCHIC_PIECE.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_PSYCHIC_SLOTUNLOCK, body => GC_PSYCHIC_SLOTUNLOCK_Handler.ReceivePacket(ProtobufPacket.GC_PSYCHIC_SLOTUNLOCK.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_PSYCHIC_STAGELEVELUP, body => GC_PSYCHIC_STAGELEVELUP_Handler.ReceivePacket(ProtobufPacket.GC_PSYCHIC_STAGELEVELUP.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_PSYCHIC_SYNC, body => GC_PSYCHIC_SYNC_Handler.ReceivePacket(ProtobufPacket.GC_PSYCHIC_SYNC.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_PSYCHIC_UNEQUIP, body => GC_PSYCHIC_UNEQUIP_Handler.ReceivePacket(ProtobufPacket.GC_PSYCHIC_UNEQUIP.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_PUSH_MASTERQUESTION, body => GC_PUSH_MASTERQUESTION_Handler.ReceivePacket(ProtobufPacket.GC_PUSH_MASTERQUESTION.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_PUSH_RECOMMOND_FRIEND_LIST, body => GC_PUSH_RECOMMOND_FRIEND_LIST_Handler.ReceivePacket(ProtobufPacket.GC_PUSH_RECOMMOND_FRIEND_LIST.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_PUSH_VISIT_RECOMMOND_FRIEND_LIST, body => GC_PUSH_VISIT_RECOMMOND_FRIEND_LIST_Handler.ReceivePacket(ProtobufPacket.GC_PUSH_VISIT_RECOMMOND_FRIEND_LIST.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_PUT_GEM_RET, body => GC_PUT_GEM_RET_Handler.ReceivePacket(ProtobufPacket.GC_PUT_GEM_RET.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_QIANKUNDAI_MAKE, body => GC_QIANKUNDAI_MAKE_Handler.ReceivePacket(ProtobufPacket.GC_QIANKUNDAI_MAKE.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_QUIT_GAME_RET, body => GC_QUIT_GAME_RET_Handler.ReceivePacket(ProtobufPacket.GC_QUIT_GAME_RET.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_REBATE_RANKCONFIG, body => GC_REBATE_RANKCONFIG_Handler.ReceivePacket(ProtobufPacket.GC_REBATE_RANKCONFIG.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_REBATE_RANKDATA, body => GC_REBATE_RANKDATA_Handler.ReceivePacket(ProtobufPacket.GC_REBATE_RANKDATA.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_REBATE_STEPCONFIG, body => GC_REBATE_STEPCONFIG_Handler.ReceivePacket(ProtobufPacket.GC_REBATE_STEPCONFIG.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_REBATE_STEPDATA, body => GC_REBATE_STEPDATA_Handler.ReceivePacket(ProtobufPacket.GC_REBATE_STEPDATA.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_RECHARGESCORESHOP_SYNC, body => GC_RECHARGESCORESHOP_SYNC_Handler.ReceivePacket(ProtobufPacket.GC_RECHARGESCORESHOP_SYNC.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_RECOMMEND_FRIENDRET, body => GC_RECOMMEND_FRIENDRET_Handler.ReceivePacket(ProtobufPacket.GC_RECOMMEND_FRIENDRET.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_RELATION_OPTIONPANELINFO_RET, body => GC_RELATION_OPTIONPANELINFO_RET_Handler.ReceivePacket(ProtobufPacket.GC_RELATION_OPTIONPANELINFO_RET.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_REMIND_SET_OR_INPUT_SECPASSWORD, body => GC_REMIND_SET_OR_INPUT_SECPASSWORD_Handler.ReceivePacket(ProtobufPacket.GC_REMIND_SET_OR_INPUT_SECPASSWORD.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_REMOVEEFFECT, body => GC_REMOVEEFFECT_Handler.ReceivePacket(ProtobufPacket.GC_REMOVEEFFECT.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_REQUEST_INTERACT, body => GC_REQUEST_INTERACT_Handler.ReceivePacket(ProtobufPacket.GC_REQUEST_INTERACT.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_REQUEST_MMOUNT, body => GC_REQUEST_MMOUNT_Handler.ReceivePacket(ProtobufPacket.GC_REQUEST_MMOUNT.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_REQ_CHANGETOBIGWORLD, body => GC_REQ_CHANGETOBIGWORLD_Handler.ReceivePacket(ProtobufPacket.GC_REQ_CHANGETOBIGWORLD.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_REQ_CHESSBOARD_CELL_INFO, body => GC_REQ_CHESSBOARD_CELL_INFO_Handler.ReceivePacket(ProtobufPacket.GC_REQ_CHESSBOARD_CELL_INFO.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_REQ_CHESSBOARD_INFO, body => GC_REQ_CHESSBOARD_INFO_Handler.ReceivePacket(ProtobufPacket.GC_REQ_CHESSBOARD_INFO.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_REQ_CHUANGONG_COMMITMISSION, body => GC_REQ_CHUANGONG_COMMITMISSION_Handler.ReceivePacket(ProtobufPacket.GC_REQ_CHUANGONG_COMMITMISSION.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_REQ_CHUANGONG_MISSIONRATE, body => GC_REQ_CHUANGONG_MISSIONRATE_Handler.ReceivePacket(ProtobufPacket.GC_REQ_CHUANGONG_MISSIONRATE.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_SYNC_GAMECONFIG, body => GC_SYNC_GAMECONFIG_Handler.ReceivePacket(ProtobufPacket.GC_SYNC_GAMECONFIG.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_SYNC_JXGZAWARDTABLE, body => GC_SYNC_JXGZAWARDTABLE_Handler.ReceivePacket(ProtobufPacket.GC_SYNC_JXGZAWARDTABLE.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_SYNC_KXJFAWARDTABLE, body => GC_SYNC_KXJFAWARDTABLE_Handler.ReceivePacket(ProtobufPacket.GC_SYNC_KXJFAWARDTABLE.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_SYNC_LANTERN_EXAM_RANK, body => GC_SYNC_LANTERN_EXAM_RANK_Handler.ReceivePacket(ProtobufPacket.GC_SYNC_LANTERN_EXAM_RANK.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_SYNC_LANTERN_EXAM_RESULT, body => GC_SYNC_LANTERN_EXAM_RESULT_Handler.ReceivePacket(ProtobufPacket.GC_SYNC_LANTERN_EXAM_RESULT.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_SYNC_LEVELREWARDINFO, body => GC_SYNC_LEVELREWARDINFO_Handler.ReceivePacket(ProtobufPacket.GC_SYNC_LEVELREWARDINFO.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_SYNC_LIVESKILL_INFO, body => GC_SYNC_LIVESKILL_INFO_Handler.ReceivePacket(ProtobufPacket.GC_SYNC_LIVESKILL_INFO.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_SYNC_MASK_WORD, body => GC_SYNC_MASK_WORD_Handler.ReceivePacket(ProtobufPacket.GC_SYNC_MASK_WORD.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_SYNC_MENGJINGHEYANGSTATE, body => GC_SYNC_MENGJINGHEYANGSTATE_Handler.ReceivePacket(ProtobufPacket.GC_SYNC_MENGJINGHEYANGSTATE.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_SYNC_MONEYTREE_INFO, body => GC_SYNC_MONEYTREE_INFO_Handler.ReceivePacket(ProtobufPacket.GC_SYNC_MONEYTREE_INFO.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_SYNC_PAYACT_DATA, body => GC_SYNC_PAYACT_DATA_Handler.ReceivePacket(ProtobufPacket.GC_SYNC_PAYACT_DATA.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_SYNC_PERSONALREBATE, body => GC_SYNC_PERSONALREBATE_Handler.ReceivePacket(ProtobufPacket.GC_SYNC_PERSONALREBATE.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_SYNC_PLAYER_PERSONALSPACEINFO, body => GC_SYNC_PLAYER_PERSONALSPACEINFO_Handler.ReceivePacket(ProtobufPacket.GC_SYNC_PLAYER_PERSONALSPACEINFO.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_SYNC_RANK_COMBATVALUE, body => GC_SYNC_RANK_COMBATVALUE_Handler.ReceivePacket(ProtobufPacket.GC_SYNC_RANK_COMBATVALUE.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_SYNC_REACHEDSCENE, body => GC_SYNC_REACHEDSCENE_Handler.ReceivePacket(ProtobufPacket.GC_SYNC_REACHEDSCENE.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_SYNC_RECHARGEDOUBLE, body => GC_SYNC_RECHARGEDOUBLE_Handler.ReceivePacket(ProtobufPacket.GC_SYNC_RECHARGEDOUBLE.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_SYNC_SKILLBARINFO, body => GC_SYNC_SKILLBARINFO_Handler.ReceivePacket(ProtobufPacket.GC_SYNC_SKILLBARINFO.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_SYNC_SPIRITSDATA, body => GC_SYNC_SPIRITSDATA_Handler.ReceivePacket(ProtobufPacket.GC_SYNC_SPIRITSDATA.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_SYNC_SURVEY_INFO, body => GC_SYNC_SURVEY_INFO_Handler.ReceivePacket(ProtobufPacket.GC_SYNC_SURVEY_INFO.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_SYNC_TALENTIDINFO, body => GC_SYNC_TALENTIDINFO_Handler.ReceivePacket(ProtobufPacket.GC_SYNC_TALENTIDINFO.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_SYNC_TALISMANCASTVIGOUR_LIST, body => GC_SYNC_TALISMANCASTVIGOUR_LIST_Handler.ReceivePacket(ProtobufPacket.GC_SYNC_TALISMANCASTVIGOUR_LIST.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_SYNC_TALISMAN_FIVEELEMENTLIST, body => GC_SYNC_TALISMAN_FIVEELEMENTLIST_Handler.ReceivePacket(ProtobufPacket.GC_SYNC_TALISMAN_FIVEELEMENTLIST.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_SYNC_TDBKINFO, body => GC_SYNC_TDBKINFO_Handler.ReceivePacket(ProtobufPacket.GC_SYNC_TDBKINFO.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_SYNC_TGCFAWARDTABLE, body => GC_SYNC_TGCFAWARDTABLE_Handler.ReceivePacket(ProtobufPacket.GC_SYNC_TGCFAWARDTABLE.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_SYNC_TITLEINFO, body => GC_SYNC_TITLEINFO_Handler.ReceivePacket(ProtobufPacket.GC_SYNC_TITLEINFO.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_SYNC_VIP_INFO, body => GC_SYNC_VIP_INFO_Handler.ReceivePacket(ProtobufPacket.GC_SYNC_VIP_INFO.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_SYNC_XCTJAWARDTABLE, body => GC_SYNC_XCTJAWARDTABLE_Handler.ReceivePacket(ProtobufPacket.GC_SYNC_XCTJAWARDTABLE.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_SYNSELTRAGET_ATTR, body => GC_SYNSELTRAGET_ATTR_Handler.ReceivePacket(ProtobufPacket.GC_SYNSELTRAGET_ATTR.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_SYN_ATTR, body => GC_SYN_ATTR_Handler.ReceivePacket(ProtobufPacket.GC_SYN_ATTR.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_SYN_JUSTICEOREVIL_INFO, body => GC_SYN_JUSTICEOREVIL_INFO_Handler.ReceivePacket(ProtobufPacket.GC_SYN_JUSTICEOREVIL_INFO.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_SYN_SKILLINFO, body => GC_SYN_SKILLINFO_Handler.ReceivePacket(ProtobufPacket.GC_SYN_SKILLINFO.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_TAKE_GEM_RET, body => GC_TAKE_GEM_RET_Handler.ReceivePacket(ProtobufPacket.GC_TAKE_GEM_RET.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_TALISMANBLOODREFINE_ATTR, body => GC_TALISMANBLOODREFINE_ATTR_Handler.ReceivePacket(ProtobufPacket.GC_TALISMANBLOODREFINE_ATTR.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_TALISMANBLOODWASH_ATTR, body => GC_TALISMANBLOODWASH_ATTR_Handler.ReceivePacket(ProtobufPacket.GC_TALISMANBLOODWASH_ATTR.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_TALISMAN_GUANMO_RET, body => GC_TALISMAN_GUANMO_RET_Handler.ReceivePacket(ProtobufPacket.GC_TALISMAN_GUANMO_RET.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_TALISMAN_INHERIT_RET, body => GC_TALISMAN_INHERIT_RET_Handler.ReceivePacket(ProtobufPacket.GC_TALISMAN_INHERIT_RET.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_TALISMAN_JUQI_RET, body => GC_TALISMAN_JUQI_RET_Handler.ReceivePacket(ProtobufPacket.GC_TALISMAN_JUQI_RET.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_TARGET_ALREADYHASTEAM, body => GC_TARGET_ALREADYHASTEAM_Handler.ReceivePacket(ProtobufPacket.GC_TARGET_ALREADYHASTEAM.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_TDBK_RESULT, body => GC_TDBK_RESULT_Handler.ReceivePacket(ProtobufPacket.GC_TDBK_RESULT.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_TDBK_SWEEP_RET, body => GC_TDBK_SWEEP_RET_Handler.ReceivePacket(ProtobufPacket.GC_TDBK_SWEEP_RET.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_TEAM_CALLMEMBER, body => GC_TEAM_CALLMEMBER_Handler.ReceivePacket(ProtobufPacket.GC_TEAM_CALLMEMBER.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_TEAM_LEAVE, body => GC_TEAM_LEAVE_Handler.ReceivePacket(ProtobufPacket.GC_TEAM_LEAVE.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_TEAM_SYNC_APPLICANTINFO, body => GC_TEAM_SYNC_APPLICANTINFO_Handler.ReceivePacket(ProtobufPacket.GC_TEAM_SYNC_APPLICANTINFO.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_TEAM_SYNC_MEMBERINFO, body => GC_TEAM_SYNC_MEMBERINFO_Handler.ReceivePacket(ProtobufPacket.GC_TEAM_SYNC_MEMBERINFO.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_TEAM_SYNC_TEAMINFO, body => GC_TEAM_SYNC_TEAMINFO_Handler.ReceivePacket(ProtobufPacket.GC_TEAM_SYNC_TEAMINFO.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_TEAM_TARGET, body => GC_TEAM_TARGET_Handler.ReceivePacket(ProtobufPacket.GC_TEAM_TARGET.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_TELEMOVE, body => GC_TELEMOVE_Handler.ReceivePacket(ProtobufPacket.GC_TELEMOVE.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_TGCFAWARD_DATA, body => GC_TGCFAWARD_DATA_Handler.ReceivePacket(ProtobufPacket.GC_TGCFAWARD_DATA.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_TIANQI_USE, body => GC_TIANQI_USE_Handler.ReceivePacket(ProtobufPacket.GC_TIANQI_USE.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_TODAY_FIRST_LOGIN, body => GC_TODAY_FIRST_LOGIN_Handler.ReceivePacket(ProtobufPacket.GC_TODAY_FIRST_LOGIN.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_TRAIN_FELLOW_RET, body => GC_TRAIN_FELLOW_RET_Handler.ReceivePacket(ProtobufPacket.GC_TRAIN_FELLOW_RET.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_TRANSSTONE_ADD, body => GC_TRANSSTONE_ADD_Handler.ReceivePacket(ProtobufPacket.GC_TRANSSTONE_ADD.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_TRANSSTONE_DEL, body => GC_TRANSSTONE_DEL_Handler.ReceivePacket(ProtobufPacket.GC_TRANSSTONE_DEL.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_TRANSSTONE_SYNC, body => GC_TRANSSTONE_SYNC_Handler.ReceivePacket(ProtobufPacket.GC_TRANSSTONE_SYNC.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_TRANSSTONE_UNUSE, body => GC_TRANSSTONE_UNUSE_Handler.ReceivePacket(ProtobufPacket.GC_TRANSSTONE_UNUSE.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_TRANSSTONE_USE, body => GC_TRANSSTONE_USE_Handler.ReceivePacket(ProtobufPacket.GC_TRANSSTONE_USE.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_TREASURE_DATA, body => GC_TREASURE_DATA_Handler.ReceivePacket(ProtobufPacket.GC_TREASURE_DATA.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_UI_NEWGUIDE, body => GC_UI_NEWGUIDE_Handler.ReceivePacket(ProtobufPacket.GC_UI_NEWGUIDE.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_UNCALL_FELLOW_RET, body => GC_UNCALL_FELLOW_RET_Handler.ReceivePacket(ProtobufPacket.GC_UNCALL_FELLOW_RET.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_UPDATEACTIVITY_POINT, body => GC_UPDATEACTIVITY_POINT_Handler.ReceivePacket(ProtobufPacket.GC_UPDATEACTIVITY_POINT.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_UPDATEFRIEND_POINTVALUE, body => GC_UPDATEFRIEND_POINTVALUE_Handler.ReceivePacket(ProtobufPacket.GC_UPDATEFRIEND_POINTVALUE.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_UPDATEITEM, body => GC_UPDATEITEM_Handler.ReceivePacket(ProtobufPacket.GC_UPDATEITEM.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_UPDATE_ANIMATION_STATE, body => GC_UPDATE_ANIMATION_STATE_Handler.ReceivePacket(ProtobufPacket.GC_UPDATE_ANIMATION_STATE.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_UPDATE_CIRCLEDATA, body => GC_UPDATE_CIRCLEDATA_Handler.ReceivePacket(ProtobufPacket.GC_UPDATE_CIRCLEDATA.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_UPDATE_DAILYDRAWDATA, body => GC_UPDATE_DAILYDRAWDATA_Handler.ReceivePacket(ProtobufPacket.GC_UPDATE_DAILYDRAWDATA.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_UPDATE_FELLOW, body => GC_UPDATE_FELLOW_Handler.ReceivePacket(ProtobufPacket.GC_UPDATE_FELLOW.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_UPDATE_FOLLOWSTATE, body => GC_UPDATE_FOLLOWSTATE_Handler.ReceivePacket(ProtobufPacket.GC_UPDATE_FOLLOWSTATE.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_UPDATE_FRIEND_OR_RECENTCONTACT_LIST, body => GC_UPDATE_FRIEND_OR_RECENTCONTACT_LIST_Handler.ReceivePacket(ProtobufPacket.GC_UPDATE_FRIEND_OR_RECENTCONTACT_LIST.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_UPDATE_GEM_INFO, body => GC_UPDATE_GEM_INFO_Handler.ReceivePacket(ProtobufPacket.GC_UPDATE_GEM_INFO.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_UPDATE_NEEDIMPACTINFO, body => GC_UPDATE_NEEDIMPACTINFO_Handler.ReceivePacket(ProtobufPacket.GC_UPDATE_NEEDIMPACTINFO.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_UPDATE_POS, body => GC_UPDATE_POS_Handler.ReceivePacket(ProtobufPacket.GC_UPDATE_POS.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_UPDATE_SOULBODY, body => GC_UPDATE_SOULBODY_Handler.ReceivePacket(ProtobufPacket.GC_UPDATE_SOULBODY.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_UPDATE_STAMINA_TIME, body => GC_UPDATE_STAMINA_TIME_Handler.ReceivePacket(ProtobufPacket.GC_UPDATE_STAMINA_TIME.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_UPDATE_TALISMAN_FIVEELEMENTITEM, body => GC_UPDATE_TALISMAN_FIVEELEMENTITEM_Handler.ReceivePacket(ProtobufPacket.GC_UPDATE_TALISMAN_FIVEELEMENTITEM.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_UPDATE_TITLE, body => GC_UPDATE_TITLE_Handler.ReceivePacket(ProtobufPacket.GC_UPDATE_TITLE.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_VERIFYCODE_SYNC, body => GC_VERIFYCODE_SYNC_Handler.ReceivePacket(ProtobufPacket.GC_VERIFYCODE_SYNC.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_WAITPAY_ADD, body => GC_WAITPAY_ADD_Handler.ReceivePacket(ProtobufPacket.GC_WAITPAY_ADD.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_WAITPAY_DEL, body => GC_WAITPAY_DEL_Handler.ReceivePacket(ProtobufPacket.GC_WAITPAY_DEL.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_WAITPAY_NEW, body => GC_WAITPAY_NEW_Handler.ReceivePacket(ProtobufPacket.GC_WAITPAY_NEW.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_WAITPAY_PAY, body => GC_WAITPAY_PAY_Handler.ReceivePacket(ProtobufPacket.GC_WAITPAY_PAY.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_WAITPAY_REFUSE, body => GC_WAITPAY_REFUSE_Handler.ReceivePacket(ProtobufPacket.GC_WAITPAY_REFUSE.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_WEDDING_RETINFO, body => GC_WEDDING_RETINFO_Handler.ReceivePacket(ProtobufPacket.GC_WEDDING_RETINFO.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_WEDDING_SYC_CONFIG, body => GC_WEDDING_SYC_CONFIG_Handler.ReceivePacket(ProtobufPacket.GC_WEDDING_SYC_CONFIG.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_XCTJAWARD_DATA, body => GC_XCTJAWARD_DATA_Handler.ReceivePacket(ProtobufPacket.GC_XCTJAWARD_DATA.Deserialize(body)));
-			NetworkLogic.RegisterHandler((short)MessageID.GC.GC_YUANBAOSHOP_BUY_EXTRA_RET, body => GC_YUANBAOSHOP_BUY_EXTRA_RET_Handler.ReceivePacket(ProtobufPacket.GC_YUANBAOSHOP_BUY_EXTRA_RET.Deserialize(body)));
+			foreach (Type handler in typeof(PacketRegistry).Assembly.GetTypes())
+			{
+				if (!handler.Name.EndsWith("_Handler"))
+				{
+					continue;
+				}
+				string name = handler.Name.Substring(0, handler.Name.Length - "_Handler".Length);
+				Type message = typeof(PacketRegistry).Assembly.GetType("ProtobufPacket." + name);
+				if (null == message)
+				{
+					continue;
+				}
+				MethodInfo receive = handler.GetMethod("ReceivePacket", BindingFlags.Public | BindingFlags.Static, null, new[] { message }, null);
+				MethodInfo deserialize = message.GetMethod("Deserialize", BindingFlags.Public | BindingFlags.Static, null, new[] { typeof(byte[]) }, null);
+				object id = Enum.IsDefined(typeof(MessageID.GC), name) ? Enum.Parse(typeof(MessageID.GC), name)
+					: Enum.IsDefined(typeof(MessageID.XX), name) ? Enum.Parse(typeof(MessageID.XX), name) : null;
+				if (null == receive || null == deserialize || null == id)
+				{
+					continue;
+				}
+				typeof(PacketRegistry).GetMethod("Register", BindingFlags.NonPublic | BindingFlags.Static).MakeGenericMethod(message).Invoke(null, new object[] {
+					(short)(int)id,
+					Delegate.CreateDelegate(typeof(Func<,>).MakeGenericType(typeof(byte[]), message), deserialize),
+					Delegate.CreateDelegate(typeof(Action<>).MakeGenericType(message), receive) });
+			}
+		}
+
+		private static void Register<T>(short messageID, Func<byte[], T> deserialize, Action<T> receive)
+		{
+			NetworkLogic.RegisterHandler(messageID, body => receive(deserialize(body)));
 		}
 	}
 }
