@@ -172,7 +172,7 @@ public class VipLogic : MonoBehaviour
         Games.Table.Tab_VipLevel TabVipLevel = Games.Table.TableManager.GetVipLevelByID(m_ChooseVipLevel, 0);
         if (TabVipLevel != null)
         {
-            Games.LogicObj.Player mainPlayer = ObjManager.MainPlayer;
+            Games.LogicObj.Obj_Player mainPlayer = ObjManager.MainPlayer;
             
             if (mainPlayer != null)
                 {
