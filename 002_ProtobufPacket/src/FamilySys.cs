@@ -2,7 +2,6 @@ using UnityEngine;
 using Games.GlobeDefine;
 using Games.Item;
 using System;
-using UnityEngine.CrashLog;
 
 /// <summary>
 /// Client-side record of one clan member. A new or CleanUp'd instance is invalid until Guid is set;
