@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Games;
 using Games.GlobeDefine;
 using Games.LogicObj;
-using Games.Network;
 using Games.Scene;
 using Games.Table;
 using ProtobufPacket;

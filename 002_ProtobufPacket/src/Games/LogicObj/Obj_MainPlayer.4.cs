@@ -80,7 +80,7 @@ namespace Games.LogicObj
         {
             // Rejects the INVALID and MAX bounds and anything outside them, so only real barrage
             // types reach the server.
-            if (type <= BARRAGE_TYPE.BARRAGE_TYPE_INVALID || type >= BARRAGE_TYPE.BARRAGE_TYPE_MAX)
+            if (type <= BARRAGE_TYPE.INVALID || type >= BARRAGE_TYPE.MAX)
             {
                 return;
             }

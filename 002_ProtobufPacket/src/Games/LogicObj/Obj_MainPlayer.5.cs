@@ -7,7 +7,6 @@ using System.Collections.Generic;
 
 using Games.GlobeDefine;
 using Games.Table;
-using Games.Network;
 using Games.Item;
 
 namespace Games.LogicObj
