@@ -8,7 +8,7 @@ namespace UnityEngine
 
 		public static Quaternion identity { get { return new Quaternion(0f, 0f, 0f, 1f); } }
 
-		static Quaternion AngleAxis(float angle, Vector3 axis)
+		public static Quaternion AngleAxis(float angle, Vector3 axis)
 		{
 			axis = axis.normalized;
 			float h = angle * Mathf.Deg2Rad * 0.5f, s = Mathf.Sin(h);

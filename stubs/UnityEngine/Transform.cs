@@ -121,5 +121,12 @@ namespace UnityEngine
 		}
 
 		public void Rotate(Vector3 euler) { localRotation = localRotation * Quaternion.Euler(euler); }
+		// Turns the transform by angle degrees around an axis through a point (its position and its rotation).
+		public void RotateAround(Vector3 point, Vector3 axis, float angle)
+		{
+			Quaternion q = Quaternion.AngleAxis(angle, axis);
+			position = point + q * (position - point);
+			rotation = q * rotation;
+		}
 	}
 }
