@@ -150,4 +150,7 @@ public class UIInfo
     public static UIPathData HelpTips = new UIPathData("Prefab/UI/HelpTips", UIPathData.UIType.TYPE_TIP);
     public static UIPathData NumericKeyboard = new UIPathData("Prefab/UI/NumericKeyboard", UIPathData.UIType.TYPE_TIP);
     public static UIPathData CountDown = new UIPathData("Prefab/UI/CountDown", UIPathData.UIType.TYPE_TIP);
+    public static UIPathData MisQA = new UIPathData("Prefab/UI/MisQA", UIPathData.UIType.TYPE_STORY);
+    public static UIPathData NoticWindow = new UIPathData("Prefab/UI/NoticWindow", UIPathData.UIType.TYPE_POP);
+    public static UIPathData PickItemProgress = new UIPathData("Prefab/UI/PickItemProgress", UIPathData.UIType.TYPE_BASE);
 }
