@@ -154,4 +154,5 @@ public class UIInfo
     public static UIPathData NoticWindow = new UIPathData("Prefab/UI/NoticWindow", UIPathData.UIType.TYPE_POP);
     public static UIPathData PickItemProgress = new UIPathData("Prefab/UI/PickItemProgress", UIPathData.UIType.TYPE_BASE);
     public static UIPathData PowerUp = new UIPathData("Prefab/UI/PowerUp", UIPathData.UIType.TYPE_TIP);
+    public static UIPathData RankRoot = new UIPathData("Prefab/UI/RankRoot", UIPathData.UIType.TYPE_POP);
 }
