@@ -1,6 +1,6 @@
 using UnityEngine;
 using Games.LogicObj;
-using Games.Table;
+using System.Collections.Generic;
 
 /// <summary>
 /// Main player's frame on the game screen: name, level, VIP, the head model (a fake object copying
@@ -62,33 +62,34 @@ public class PlayerFrameController : MonoBehaviour
     }
 
     /// <summary>
-    /// One icon per impact, in list order; icons beyond the list are hidden, impacts beyond the
-    /// icons are not shown.
+    /// One icon per impact that has one, ordered by icon priority; icons beyond the list are hidden,
+    /// impacts beyond the icons are not shown.
     /// </summary>
     public void UpdateImpactIconShow()
     {
-        m_ImpactIds = new int[m_ImpactIcons.Length];
-        int nIcon = 0;
+        List<MainPlayerImpactInfo> shown = new List<MainPlayerImpactInfo>();
         if (null != GameManager.PlayerDataPool)
         {
-            for (int i = 0; i < GameManager.PlayerDataPool.ImpactInfoList.Count && nIcon < m_ImpactIcons.Length; i++)
+            foreach (MainPlayerImpactInfo info in GameManager.PlayerDataPool.ImpactInfoList)
             {
-                int nImpactId = GameManager.PlayerDataPool.ImpactInfoList[i].ImpactId;
-                Tab_Impact tabImpact = TableManager.GetImpactByID(nImpactId, 0);
-                if (null == tabImpact || string.IsNullOrEmpty(tabImpact.ImpactIcon))
+                // "-1" marks an impact without an icon.
+                if (null != info && !string.IsNullOrEmpty(info.ImpactIcon) && info.ImpactIcon != "-1")
                 {
-                    continue;
+                    shown.Add(info);
                 }
-                m_ImpactIds[nIcon] = nImpactId;
-                m_ImpactIcons[nIcon].spriteName = tabImpact.ImpactIcon;
-                m_ImpactIcons[nIcon].gameObject.SetActive(true);
-                nIcon++;
             }
         }
-        for (int i = nIcon; i < m_ImpactIcons.Length; i++)
+        shown.Sort();
+        m_ImpactIds = new int[m_ImpactIcons.Length];
+        for (int i = 0; i < m_ImpactIcons.Length; i++)
         {
-            m_ImpactIds[i] = -1;
-            m_ImpactIcons[i].gameObject.SetActive(false);
+            bool bShow = i < shown.Count;
+            m_ImpactIds[i] = bShow ? shown[i].ImpactId : -1;
+            if (bShow)
+            {
+                m_ImpactIcons[i].spriteName = shown[i].ImpactIcon;
+            }
+            m_ImpactIcons[i].gameObject.SetActive(bShow);
         }
     }
 
