@@ -156,4 +156,5 @@ public class UIInfo
     public static UIPathData PowerUp = new UIPathData("Prefab/UI/PowerUp", UIPathData.UIType.TYPE_TIP);
     public static UIPathData RankRoot = new UIPathData("Prefab/UI/RankRoot", UIPathData.UIType.TYPE_POP);
     public static UIPathData StoryPlayer = new UIPathData("Prefab/UI/StoryPlayer", UIPathData.UIType.TYPE_STORY);
+    public static UIPathData TitleTips = new UIPathData("Prefab/UI/TitleTips", UIPathData.UIType.TYPE_TIP);
 }
