@@ -3,7 +3,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using Games;
-using Games.Events;
+using GlobeDefine = Games.GlobeDefine;
 using Games.Anchor;
 using Network;
 
