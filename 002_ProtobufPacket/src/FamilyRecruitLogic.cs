@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using Family;
 using Network;
 using Network.Packets;
 

@@ -1,5 +1,4 @@
 using UnityEngine;
-using Family;
 using Games.GlobeDefine;
 using Games.LogicObj;
 using System.Collections.Generic;
@@ -102,7 +101,7 @@ public class FamilyUnionLogic : MonoBehaviour
 	/// </summary>
 	public void InitRecord()
 	{
-		List<FamilyRecord> recordList = GameManager.PlayerDataPool.FamilyInfo.FamilyRecordList;
+		List<Family.FamilyRecord> recordList = GameManager.PlayerDataPool.FamilyInfo.FamilyRecordList;
 		for (int i = 0; i < recordList.Count; i++)
 		{
 			GameObject objItem = AssetManager.InstantiateObjToParent(m_RecordListItem.gameObject, m_RecordListGrid.gameObject.transform, (i + 1000).ToString());
