@@ -20,8 +20,6 @@ public class TalismanFVElementsLogic : MonoBehaviour
     public UILabel m_SwitchCostLabel;
     public UILabel m_YongyouCountLabel;
 
-    private int m_nTalismanId = -1;
-
     void Awake()
     {
         m_Instance = this;
@@ -37,8 +35,7 @@ public class TalismanFVElementsLogic : MonoBehaviour
     /// </summary>
     public void InitPanelInfo(int nTalismanId)
     {
-        m_nTalismanId = nTalismanId;
-        Tab_CommonItem tabItem = TableManager.GetCommonItemByID(m_nTalismanId, 0);
+        Tab_CommonItem tabItem = TableManager.GetCommonItemByID(nTalismanId, 0);
         m_TalismanNameLabel.text = null != tabItem ? tabItem.Name : string.Empty;
         m_SwitchCostLabel.text = GlobeVar._GameConfig.m_TalismanFVElementSwithCost.ToString();
         UpdateYongyouItemCount();
