@@ -3,7 +3,6 @@ using Games.GlobeDefine;
 using Games.LogicObj;
 using System.Collections.Generic;
 using Network;
-using Network.Packets;
 
 /// <summary>
 /// Alliance view: both clans' members in one grid, the clan history, and a shared member menu.
