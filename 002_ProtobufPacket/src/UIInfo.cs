@@ -3,10 +3,12 @@
 /// </summary>
 public class UIInfo
 {
+    public static UIPathData Achievement = new UIPathData("Prefab/UI/Achievement", UIPathData.UIType.TYPE_TIP);
     public static UIPathData AddFrdMsgEidtPanel = new UIPathData("Prefab/UI/AddFrdMsgEidtPanel", UIPathData.UIType.TYPE_POP);
     public static UIPathData AppGiveScore = new UIPathData("Prefab/UI/AppGiveScore", UIPathData.UIType.TYPE_POP);
     public static UIPathData AutoCombatFlag = new UIPathData("Prefab/UI/AutoCombatFlag", UIPathData.UIType.TYPE_BASE);
     public static UIPathData BWDragonRoot = new UIPathData("Prefab/UI/BWDragonRoot", UIPathData.UIType.TYPE_POP);
+    public static UIPathData BWPPReward = new UIPathData("Prefab/UI/BWPPReward", UIPathData.UIType.TYPE_POP);
     public static UIPathData BWPPRoot = new UIPathData("Prefab/UI/BWPPRoot", UIPathData.UIType.TYPE_POP);
     public static UIPathData BWPvPCopyMemInfoRoot = new UIPathData("Prefab/UI/BWPvPCopyMemInfoRoot", UIPathData.UIType.TYPE_POP);
     public static UIPathData BWPvPFinalInfoRoot = new UIPathData("Prefab/UI/BWPvPFinalInfoRoot", UIPathData.UIType.TYPE_POP);
