@@ -31,6 +31,7 @@ public class UIInfo
     public static UIPathData ChongZhiTip = new UIPathData("Prefab/UI/ChongZhiTip", UIPathData.UIType.TYPE_TIP);
     public static UIPathData ChooseOPtionType = new UIPathData("Prefab/UI/ChooseOPtionType", UIPathData.UIType.TYPE_STORY);
     public static UIPathData ChuanGongOrderCommentRoot = new UIPathData("Prefab/UI/ChuanGongOrderCommentRoot", UIPathData.UIType.TYPE_POP);
+    public static UIPathData ChuanGongRoot = new UIPathData("Prefab/UI/ChuanGongRoot", UIPathData.UIType.TYPE_POP);
     public static UIPathData CopySceneProgress = new UIPathData("Prefab/UI/CopySceneProgress", UIPathData.UIType.TYPE_BASE);
     public static UIPathData CopySceneRoot = new UIPathData("Prefab/UI/CopySceneRoot", UIPathData.UIType.TYPE_POP);
     public static UIPathData CoupleBPSuccessInfo = new UIPathData("Prefab/UI/CoupleBPSuccessInfo", UIPathData.UIType.TYPE_POP);
