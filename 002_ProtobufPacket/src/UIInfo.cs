@@ -42,6 +42,7 @@ public class UIInfo
     public static UIPathData EquipIntensity = new UIPathData("Prefab/UI/EquipIntensity", UIPathData.UIType.TYPE_POP);
     public static UIPathData EquipTips = new UIPathData("Prefab/UI/EquipTips", UIPathData.UIType.TYPE_TIP);
     public static UIPathData ExpBar = new UIPathData("Prefab/UI/ExpBar", UIPathData.UIType.TYPE_BASE);
+    public static UIPathData FamilyActivityResult = new UIPathData("Prefab/UI/FamilyActivityResult", UIPathData.UIType.TYPE_POP);
     public static UIPathData FamilyRoot = new UIPathData("Prefab/UI/FamilyRoot", UIPathData.UIType.TYPE_POP);
     public static UIPathData FastTeam = new UIPathData("Prefab/UI/FastTeam", UIPathData.UIType.TYPE_POP);
     public static UIPathData FestivalRoot = new UIPathData("Prefab/UI/FestivalRoot", UIPathData.UIType.TYPE_POP);
