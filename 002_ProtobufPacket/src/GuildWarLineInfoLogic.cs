@@ -9,7 +9,6 @@ public class GuildWarLineInfoLogic : MonoBehaviour
     public GameObject m_OpenMark;
 
     private GuildWarSceneInfo m_SceneInfo = null;
-    private int m_nIndex = -1;
 
     public GuildWarSceneInfo SceneInfo
     {
@@ -19,7 +18,6 @@ public class GuildWarLineInfoLogic : MonoBehaviour
     public void InitGuildWarLineInfoLogic(GuildWarSceneInfo sceneInfo, int nIndex)
     {
         m_SceneInfo = sceneInfo;
-        m_nIndex = nIndex;
         m_LineLabel.text = (nIndex + 1).ToString();
         m_OpenMark.SetActive(null != sceneInfo && sceneInfo.sceneOpen);
     }

@@ -69,6 +69,7 @@ public class UIInfo
     public static UIPathData ImpactTips = new UIPathData("Prefab/UI/ImpactTips", UIPathData.UIType.TYPE_TIP);
     public static UIPathData Interact = new UIPathData("Prefab/UI/Interact", UIPathData.UIType.TYPE_POP);
     public static UIPathData InviteChatRoomMessage = new UIPathData("Prefab/UI/InviteChatRoomMessage", UIPathData.UIType.TYPE_MESSAGE);
+    public static UIPathData ItemPrompt = new UIPathData("Prefab/UI/ItemPrompt", UIPathData.UIType.TYPE_POP);
     public static UIPathData ItemTips = new UIPathData("Prefab/UI/ItemTips", UIPathData.UIType.TYPE_TIP);
     public static UIPathData JoyStick = new UIPathData("Prefab/UI/JoyStick", UIPathData.UIType.TYPE_BASE);
     public static UIPathData Knapsack = new UIPathData("Prefab/UI/Knapsack", UIPathData.UIType.TYPE_POP);
