@@ -1,4 +1,3 @@
-using ActivityLogic;
 using Network;
 using ProtobufPacket;
 using UnityEngine;

@@ -21,6 +21,7 @@ public class UIInfo
     public static UIPathData BlackMarketRoot = new UIPathData("Prefab/UI/BlackMarketRoot", UIPathData.UIType.TYPE_POP);
     public static UIPathData CentreNotice = new UIPathData("Prefab/UI/CentreNotice", UIPathData.UIType.TYPE_BASE);
     public static UIPathData ChallengeReward = new UIPathData("Prefab/UI/ChallengeReward", UIPathData.UIType.TYPE_POP);
+    public static UIPathData ChangeName = new UIPathData("Prefab/UI/ChangeName", UIPathData.UIType.TYPE_POP);
     public static UIPathData ChangeProfessionRoot = new UIPathData("Prefab/UI/ChangeProfessionRoot", UIPathData.UIType.TYPE_POP);
     public static UIPathData ChangeSexRoot = new UIPathData("Prefab/UI/ChangeSexRoot", UIPathData.UIType.TYPE_POP);
     public static UIPathData Charge = new UIPathData("Prefab/UI/Charge", UIPathData.UIType.TYPE_POP);
