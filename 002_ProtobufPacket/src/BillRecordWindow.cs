@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using UnityEngine;
-using Games.Present;
 
 /// <summary>
 /// Bill records of the shop, inside the yuanbao shop window: the bills waiting for a friend to pay

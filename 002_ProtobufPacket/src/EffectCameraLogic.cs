@@ -40,7 +40,7 @@ public class EffectCameraLogic : MonoBehaviour
         GameObject effectObj;
         if (!m_SceneEffects.TryGetValue(nEffectID, out effectObj) || null == effectObj)
         {
-            effectObj = AssetManager.LoadObjAndBindToParent(BundleTask.GetTypePath(BundleType.EFFECT) + nEffectID, null != parent ? parent : transform, nEffectID.ToString());
+            effectObj = AssetManager.LoadObjAndBindToParent(BundleTask.GetTypePath(BundleTask.BundleType.EFFECT) + nEffectID, null != parent ? parent : transform, nEffectID.ToString());
             if (null != effectObj)
             {
                 m_SceneEffects[nEffectID] = effectObj;
