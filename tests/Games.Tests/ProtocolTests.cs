@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.IO;
 using ProtobufPacket;
 using Xunit;
@@ -60,6 +62,18 @@ namespace Games.Tests
 
 			Assert.Throws<EndOfStreamException>(() => GC_GSF_RETRANK.Deserialize(new MemoryStream(data, 0, data.Length - 2)));
 			Assert.Throws<EndOfStreamException>(() => GC_GSF_RETRANK.Deserialize(new byte[] { 8, 0x80 }));
+		}
+
+		[Fact]
+		public void MessageIdsAreDistinctAndClearOfTheLiteralOnes()
+		{
+			// The server tells messages apart by id alone; 938-1034 are MessagePacket.cs's own.
+			int[] ids = Enum.GetValues(typeof(MessageID.CG)).Cast<int>()
+				.Concat(Enum.GetValues(typeof(MessageID.GC)).Cast<int>())
+				.Concat(Enum.GetValues(typeof(MessageID.XX)).Cast<int>()).ToArray();
+
+			Assert.Equal(ids.Length, ids.Distinct().Count());
+			Assert.DoesNotContain(ids, id => id > short.MaxValue || (id >= 938 && id <= 1034));
 		}
 	}
 }

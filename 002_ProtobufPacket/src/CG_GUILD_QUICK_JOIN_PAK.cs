@@ -1,0 +1,24 @@
+public class CG_GUILD_QUICK_JOIN_PAK : ProtoPacket
+{
+
+	private ProtobufPacket.CG_GUILD_QUICK_JOIN m_packet = new ProtobufPacket.CG_GUILD_QUICK_JOIN();
+	public CG_GUILD_QUICK_JOIN_PAK()
+	{
+	}
+
+	public ProtobufPacket.CG_GUILD_QUICK_JOIN data
+	{
+		get{ return m_packet;}
+	}
+
+	public override short GetMessageID()
+	{
+		return (short)MessageID.CG.CG_GUILD_QUICK_JOIN;
+	}
+
+	public override byte[] GetPacketArray()
+	{
+		return ProtobufPacket.CG_GUILD_QUICK_JOIN.SerializeToBytes(m_packet);
+	}
+
+}
