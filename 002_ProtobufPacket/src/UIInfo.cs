@@ -150,4 +150,11 @@ public class UIInfo
     public static UIPathData HelpTips = new UIPathData("Prefab/UI/HelpTips", UIPathData.UIType.TYPE_TIP);
     public static UIPathData NumericKeyboard = new UIPathData("Prefab/UI/NumericKeyboard", UIPathData.UIType.TYPE_TIP);
     public static UIPathData CountDown = new UIPathData("Prefab/UI/CountDown", UIPathData.UIType.TYPE_TIP);
+    public static UIPathData MisQA = new UIPathData("Prefab/UI/MisQA", UIPathData.UIType.TYPE_STORY);
+    public static UIPathData NoticWindow = new UIPathData("Prefab/UI/NoticWindow", UIPathData.UIType.TYPE_POP);
+    public static UIPathData PickItemProgress = new UIPathData("Prefab/UI/PickItemProgress", UIPathData.UIType.TYPE_BASE);
+    public static UIPathData PowerUp = new UIPathData("Prefab/UI/PowerUp", UIPathData.UIType.TYPE_TIP);
+    public static UIPathData RankRoot = new UIPathData("Prefab/UI/RankRoot", UIPathData.UIType.TYPE_POP);
+    public static UIPathData StoryPlayer = new UIPathData("Prefab/UI/StoryPlayer", UIPathData.UIType.TYPE_STORY);
+    public static UIPathData TitleTips = new UIPathData("Prefab/UI/TitleTips", UIPathData.UIType.TYPE_TIP);
 }
