@@ -5,9 +5,9 @@ namespace Games.GlobeDefine
 	/// </summary>
 	public enum COLLECT_TYPE
 	{
-		COLLECT_TYPE_BOX = 0,
+		COLLECT_TYPE_HERBS = 0,
 		COLLECT_TYPE_MINE = 1,
-		COLLECT_TYPE_HERBS = 2,
-		COLLECT_TYPE_FISH = 3,
+		COLLECT_TYPE_FISH = 2,
+		COLLECT_TYPE_BOX = 3,
 	}
 }

@@ -5,6 +5,6 @@ namespace Games.GlobeDefine
 	/// </summary>
 	public enum EM_PLAYER_PROF
 	{
-		PROF_NUM_MAX = 4,
+		PROF_NUM_MAX = 5,
 	}
 }

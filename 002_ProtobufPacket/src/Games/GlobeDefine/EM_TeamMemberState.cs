@@ -5,7 +5,7 @@ namespace Games.GlobeDefine
 	/// </summary>
 	public enum EM_TeamMemberState
 	{
-		_TEAM_IN_FOLLOW = 0,
-		_TEAM_OFFLINE = 1,
+		_TEAM_IN_FOLLOW = 1,
+		_TEAM_OFFLINE = 2,
 	}
 }

@@ -5,6 +5,6 @@ namespace Games.GlobeDefine
 	/// </summary>
 	public enum EM_TeamMemberType
 	{
-		_TEAM_MEM_TEMP = 0,
+		_TEAM_MEM_TEMP = 1,
 	}
 }

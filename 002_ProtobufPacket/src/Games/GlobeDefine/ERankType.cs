@@ -5,7 +5,7 @@ namespace Games.GlobeDefine
 	/// </summary>
 	public enum ERankType
 	{
-		ALLSWORDTEAM,
+		ALLSWORDTEAM = 64,
 		RACEREGION1,
 		RACEREGION2,
 		RACEREGION3,

@@ -5,7 +5,7 @@ namespace Games.GlobeDefine
 	/// </summary>
 	public enum EquipHoleType
 	{
-		EQUIP_HOLE_HEAD = 0,
+		EQUIP_HOLE_HEAD = 2,
 		EQUIP_HOLE_BODY = 1,
 	}
 }

@@ -5,6 +5,6 @@ namespace Games.GlobeDefine
 	/// </summary>
 	public enum GUILD_TISHI_TYPE
 	{
-		GUILD_LEVEL_UP = 0,
+		GUILD_LEVEL_UP = 1,
 	}
 }

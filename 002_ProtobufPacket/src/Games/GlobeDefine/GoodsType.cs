@@ -5,7 +5,7 @@ namespace Games.GlobeDefine
 	/// </summary>
 	public enum GoodsType
 	{
-		PreviewFashion = 0,
-		PreviewMount = 1,
+		PreviewFashion = 7,
+		PreviewMount = 8,
 	}
 }

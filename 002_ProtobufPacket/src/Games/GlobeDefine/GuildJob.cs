@@ -5,9 +5,9 @@ namespace Games.GlobeDefine
 	/// </summary>
 	public enum GuildJob
 	{
-		GUILD_SUPERADMIN_JOB = 0,
-		GUILD_ADMIN_JOB = 1,
-		GUILD_RESERVE_JOB = 2,
-		MaxJob = 3,
+		GUILD_ADMIN_JOB = 0,
+		GUILD_SUPERADMIN_JOB = 1,
+		GUILD_RESERVE_JOB = 5,
+		MaxJob = 6,
 	}
 }

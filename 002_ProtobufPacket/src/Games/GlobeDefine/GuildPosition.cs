@@ -5,9 +5,9 @@ namespace Games.GlobeDefine
 	/// </summary>
 	public enum GuildPosition
 	{
-		GuildPosition_Member = 0,
-		GuildPosition_TangZhu = 1,
-		GuildPosition_ViceMaster = 2,
+		GuildPosition_ViceMaster = 1,
+		GuildPosition_TangZhu = 2,
 		GuildPosition_Challenger = 3,
+		GuildPosition_Member = 4,
 	}
 }

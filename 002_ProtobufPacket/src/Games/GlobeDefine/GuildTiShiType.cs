@@ -5,6 +5,6 @@ namespace Games.GlobeDefine
 	/// </summary>
 	public enum GuildTiShiType
 	{
-		GUILD_TISHI_MAX = 1,
+		GUILD_TISHI_MAX = 4,
 	}
 }

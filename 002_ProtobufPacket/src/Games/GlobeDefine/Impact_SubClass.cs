@@ -5,6 +5,6 @@ namespace Games.GlobeDefine
 	/// </summary>
 	public enum Impact_SubClass
 	{
-		Impact_SubClass_NoRelive = 0,
+		Impact_SubClass_NoRelive = 1,
 	}
 }

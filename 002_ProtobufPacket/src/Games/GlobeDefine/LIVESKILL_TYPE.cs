@@ -6,7 +6,7 @@ namespace Games.GlobeDefine
 	public enum LIVESKILL_TYPE
 	{
 		LIVESKILL_COLLECT = 0,
-		LIVESKILL_FISHING = 1,
-		LIVESKILL_HUNT = 2,
+		LIVESKILL_HUNT = 1,
+		LIVESKILL_FISHING = 2,
 	}
 }

@@ -5,6 +5,6 @@ namespace Games.GlobeDefine
 	/// </summary>
 	public enum MEMBERSTATE
 	{
-		MEMBER_STATE_LINE = 0,
+		MEMBER_STATE_LINE = 1,
 	}
 }

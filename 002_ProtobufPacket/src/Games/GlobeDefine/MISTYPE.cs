@@ -6,8 +6,8 @@ namespace Games.GlobeDefine
 	public enum MISTYPE
 	{
 		MISTYPE_NONE = -1,
-		MISTYPE_MAIN = 0,
-		MISTYPE_BRANCH = 1,
+		MISTYPE_MAIN = 1,
+		MISTYPE_BRANCH = 0,
 		MISTYPE_CIRCLE = 2,
 		MISTYPE_ACTIVITY = 3,
 		MISTYPE_GUILD = 4,

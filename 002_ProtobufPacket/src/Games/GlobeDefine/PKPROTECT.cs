@@ -5,10 +5,10 @@ namespace Games.GlobeDefine
 	/// </summary>
 	public enum PKPROTECT
 	{
-		PKPROTECT_PEACE = 0,
+		PKPROTECT_PEACE = 8,
 		PKPROTECT_WORLD = 1,
 		PKPROTECT_GUILD = 2,
-		PKPROTECT_FAMILY = 3,
+		PKPROTECT_FAMILY = 16,
 		PKPROTECT_ALL = 4,
 	}
 }

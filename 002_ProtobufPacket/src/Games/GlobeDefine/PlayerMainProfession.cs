@@ -6,6 +6,6 @@ namespace Games.GlobeDefine
 	public enum PlayerMainProfession
 	{
 		PROFESSION_NONE = -1,
-		PROFESSION_MAX = 4,
+		PROFESSION_MAX = 5,
 	}
 }

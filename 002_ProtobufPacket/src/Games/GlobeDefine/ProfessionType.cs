@@ -5,6 +5,6 @@ namespace Games.GlobeDefine
 	/// </summary>
 	public enum ProfessionType
 	{
-		PROFESSION_WIZZARD = 0,
+		PROFESSION_WIZZARD = 3,
 	}
 }

@@ -5,7 +5,7 @@ namespace Games.GlobeDefine
 	/// </summary>
 	public enum RoleType
 	{
-		RoleType_jiuxian = 0,
-		RoleType_Max = 1,
+		RoleType_jiuxian = 4,
+		RoleType_Max = 5,
 	}
 }

@@ -5,7 +5,7 @@ namespace Games.GlobeDefine
 	/// </summary>
 	public enum Skill_SubClass
 	{
-		Skill_SubClass_Normal = 0,
+		Skill_SubClass_Normal = 64,
 		Skill_SubClass_Single = 1,
 		Skill_SubClass_AutoNormalSkill = 2,
 		Skill_SubClass_NoPublicCD = 4,

@@ -5,7 +5,7 @@ namespace Games.GlobeDefine
 	/// </summary>
 	public enum WinLostType
 	{
-		WinType_MemberA = 0,
-		WinType_MemberB = 1,
+		WinType_MemberA = 1,
+		WinType_MemberB = 2,
 	}
 }

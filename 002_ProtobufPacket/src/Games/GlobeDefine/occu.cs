@@ -5,6 +5,6 @@ namespace Games.GlobeDefine
 	/// </summary>
 	public enum occu
 	{
-		OCC_TYPE_COUNT = 4,
+		OCC_TYPE_COUNT = 5,
 	}
 }
