@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using SilentOrbit.ProtocolBuffers;
 
@@ -13,6 +14,7 @@ namespace ProtobufPacket
 	{
 		private bool m_isHave_friendGuid;
 		private ulong m_friendGuid;
+		private List<int> m_rewardstatus = new List<int>();
 
 		public static GC_FRIENDPOINTVALUE_REWARDSTATUS_UPDATE Deserialize(Stream stream)
 		{
@@ -62,6 +64,8 @@ namespace ProtobufPacket
 		/// </summary>
 		private static GC_FRIENDPOINTVALUE_REWARDSTATUS_UPDATE Read(Stream stream, long limit, GC_FRIENDPOINTVALUE_REWARDSTATUS_UPDATE instance)
 		{
+			if (instance.rewardstatus == null)
+				instance.rewardstatus = new List<int>();
 			while (limit < 0 || stream.Position < limit)
 			{
 				int keyByte = stream.ReadByte();
@@ -79,6 +83,9 @@ namespace ProtobufPacket
 					case 1:
 						instance.friendGuid = ProtocolParser.ReadUInt64(stream);
 						continue;
+					case 2:
+						instance.rewardstatus.Add((int)ProtocolParser.ReadUInt64(stream));
+						continue;
 				}
 				ProtocolParser.SkipKey(stream, key);
 			}
@@ -93,6 +100,14 @@ namespace ProtobufPacket
 			{
 				stream.WriteByte(8);
 				ProtocolParser.WriteUInt64(stream, instance.friendGuid);
+			}
+			if (instance.rewardstatus != null)
+			{
+				foreach (int v in instance.rewardstatus)
+				{
+					stream.WriteByte(16);
+					ProtocolParser.WriteUInt64(stream, (ulong)v);
+				}
 			}
 		}
 
@@ -114,5 +129,6 @@ namespace ProtobufPacket
 
 		public bool has_friendGuid { get { return m_isHave_friendGuid; } }
 		public ulong friendGuid { get { return m_friendGuid; } set { m_friendGuid = value; m_isHave_friendGuid = true; } }
+		public List<int> rewardstatus { get { return m_rewardstatus; } set { m_rewardstatus = value; } }
 	}
 }

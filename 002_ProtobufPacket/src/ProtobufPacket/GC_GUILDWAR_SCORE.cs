@@ -10,6 +10,11 @@ namespace ProtobufPacket
 	[Serializable]
 	public class GC_GUILDWAR_SCORE
 	{
+		private bool m_isHave_redscore;
+		private int m_redscore;
+		private bool m_isHave_bluescore;
+		private int m_bluescore;
+
 		public static GC_GUILDWAR_SCORE Deserialize(Stream stream)
 		{
 			return Read(stream, -1, new GC_GUILDWAR_SCORE());
@@ -72,6 +77,12 @@ namespace ProtobufPacket
 				{
 					case 0:
 						throw new Exception("Invalid field id: 0, something went wrong in the stream");
+					case 1:
+						instance.redscore = (int)ProtocolParser.ReadUInt64(stream);
+						continue;
+					case 2:
+						instance.bluescore = (int)ProtocolParser.ReadUInt64(stream);
+						continue;
 				}
 				ProtocolParser.SkipKey(stream, key);
 			}
@@ -82,6 +93,16 @@ namespace ProtobufPacket
 
 		public static void Serialize(Stream stream, GC_GUILDWAR_SCORE instance)
 		{
+			if (instance.has_redscore)
+			{
+				stream.WriteByte(8);
+				ProtocolParser.WriteUInt64(stream, (ulong)instance.redscore);
+			}
+			if (instance.has_bluescore)
+			{
+				stream.WriteByte(16);
+				ProtocolParser.WriteUInt64(stream, (ulong)instance.bluescore);
+			}
 		}
 
 		public static byte[] SerializeToBytes(GC_GUILDWAR_SCORE instance)
@@ -99,5 +120,10 @@ namespace ProtobufPacket
 			ProtocolParser.WriteUInt32(stream, (uint)buffer.Length);
 			stream.Write(buffer, 0, buffer.Length);
 		}
+
+		public bool has_redscore { get { return m_isHave_redscore; } }
+		public int redscore { get { return m_redscore; } set { m_redscore = value; m_isHave_redscore = true; } }
+		public bool has_bluescore { get { return m_isHave_bluescore; } }
+		public int bluescore { get { return m_bluescore; } set { m_bluescore = value; m_isHave_bluescore = true; } }
 	}
 }

@@ -12,6 +12,12 @@ namespace ProtobufPacket
 	{
 		private bool m_isHave_teamID;
 		private int m_teamID;
+		private bool m_isHave_targetId;
+		private int m_targetId;
+		private bool m_isHave_minLevel;
+		private int m_minLevel;
+		private bool m_isHave_maxLevel;
+		private int m_maxLevel;
 
 		public static GC_TEAM_TARGET Deserialize(Stream stream)
 		{
@@ -78,6 +84,15 @@ namespace ProtobufPacket
 					case 1:
 						instance.teamID = (int)ProtocolParser.ReadUInt64(stream);
 						continue;
+					case 2:
+						instance.targetId = (int)ProtocolParser.ReadUInt64(stream);
+						continue;
+					case 3:
+						instance.minLevel = (int)ProtocolParser.ReadUInt64(stream);
+						continue;
+					case 4:
+						instance.maxLevel = (int)ProtocolParser.ReadUInt64(stream);
+						continue;
 				}
 				ProtocolParser.SkipKey(stream, key);
 			}
@@ -92,6 +107,21 @@ namespace ProtobufPacket
 			{
 				stream.WriteByte(8);
 				ProtocolParser.WriteUInt64(stream, (ulong)instance.teamID);
+			}
+			if (instance.has_targetId)
+			{
+				stream.WriteByte(16);
+				ProtocolParser.WriteUInt64(stream, (ulong)instance.targetId);
+			}
+			if (instance.has_minLevel)
+			{
+				stream.WriteByte(24);
+				ProtocolParser.WriteUInt64(stream, (ulong)instance.minLevel);
+			}
+			if (instance.has_maxLevel)
+			{
+				stream.WriteByte(32);
+				ProtocolParser.WriteUInt64(stream, (ulong)instance.maxLevel);
 			}
 		}
 
@@ -113,5 +143,11 @@ namespace ProtobufPacket
 
 		public bool has_teamID { get { return m_isHave_teamID; } }
 		public int teamID { get { return m_teamID; } set { m_teamID = value; m_isHave_teamID = true; } }
+		public bool has_targetId { get { return m_isHave_targetId; } }
+		public int targetId { get { return m_targetId; } set { m_targetId = value; m_isHave_targetId = true; } }
+		public bool has_minLevel { get { return m_isHave_minLevel; } }
+		public int minLevel { get { return m_minLevel; } set { m_minLevel = value; m_isHave_minLevel = true; } }
+		public bool has_maxLevel { get { return m_isHave_maxLevel; } }
+		public int maxLevel { get { return m_maxLevel; } set { m_maxLevel = value; m_isHave_maxLevel = true; } }
 	}
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using SilentOrbit.ProtocolBuffers;
 
@@ -13,6 +14,7 @@ namespace ProtobufPacket
 	{
 		private bool m_isHave_updatesocialtype;
 		private int m_updatesocialtype;
+		private List<_GROUP_MEMBER> m_members = new List<_GROUP_MEMBER>();
 
 		public static GC_UPDATE_FRIEND_OR_RECENTCONTACT_LIST Deserialize(Stream stream)
 		{
@@ -62,6 +64,8 @@ namespace ProtobufPacket
 		/// </summary>
 		private static GC_UPDATE_FRIEND_OR_RECENTCONTACT_LIST Read(Stream stream, long limit, GC_UPDATE_FRIEND_OR_RECENTCONTACT_LIST instance)
 		{
+			if (instance.members == null)
+				instance.members = new List<_GROUP_MEMBER>();
 			while (limit < 0 || stream.Position < limit)
 			{
 				int keyByte = stream.ReadByte();
@@ -79,6 +83,9 @@ namespace ProtobufPacket
 					case 1:
 						instance.updatesocialtype = (int)ProtocolParser.ReadUInt64(stream);
 						continue;
+					case 2:
+						instance.members.Add(_GROUP_MEMBER.DeserializeLengthDelimited(stream));
+						continue;
 				}
 				ProtocolParser.SkipKey(stream, key);
 			}
@@ -93,6 +100,14 @@ namespace ProtobufPacket
 			{
 				stream.WriteByte(8);
 				ProtocolParser.WriteUInt64(stream, (ulong)instance.updatesocialtype);
+			}
+			if (instance.members != null)
+			{
+				foreach (_GROUP_MEMBER v in instance.members)
+				{
+					stream.WriteByte(18);
+					_GROUP_MEMBER.SerializeLengthDelimited(stream, v);
+				}
 			}
 		}
 
@@ -114,5 +129,6 @@ namespace ProtobufPacket
 
 		public bool has_updatesocialtype { get { return m_isHave_updatesocialtype; } }
 		public int updatesocialtype { get { return m_updatesocialtype; } set { m_updatesocialtype = value; m_isHave_updatesocialtype = true; } }
+		public List<_GROUP_MEMBER> members { get { return m_members; } set { m_members = value; } }
 	}
 }
