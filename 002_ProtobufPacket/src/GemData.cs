@@ -21,6 +21,29 @@ public struct GemData
         DEFENSE
     }
 
+    /// <summary>
+    /// The four jewellery slots in the power-up tips panel, in the order of Protocol.EquipPackType
+    /// Equip_Jewelry1..4; GEM_COUNT is their number.
+    /// </summary>
+    public enum BottomIndex
+    {
+        Gem_Necklace = 0,
+        Gem_Ring = 1,
+        Gem_Amulet = 2,
+        Gem_Jade = 3,
+        GEM_COUNT = 4,
+    }
+
+    /// <summary>
+    /// Sockets of one equipment slot (4, as CONSTVALUE.SIZE counts them).
+    /// </summary>
+    public enum GemIndex
+    {
+        Gem_Index_0 = 0,
+        Gem_Index_4 = 4,
+        Gem_Count = 4,
+    }
+
     private enum CONSTVALUE
     {
         /// <summary>

@@ -551,7 +551,8 @@ public class PlatformHelper {
         FORMATERROR,
         NOPAYINFO,
         LOSTPARAM,
-        UNDEFINE
+        UNDEFINE,
+        OK = SUCCESS
     }
     private static int _makePay(string paramInfo)
     {

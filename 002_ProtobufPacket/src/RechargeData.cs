@@ -124,6 +124,16 @@ public class RechargeData
         SAMSARAFOUND = 5,
     }
 
+    /// <summary>
+    /// The product kinds the recharge list items tell apart, as ProductType values.
+    /// </summary>
+    public enum PRODUCT_TYPE
+    {
+        RPT_NORMAL = (int)ProductType.NORMAL,
+        RPT_TIMES_LEAD = (int)ProductType.GROTHFOUND,
+        RPT_ANYNUM_SELECT = (int)ProductType.ANYNUM,
+    }
+
     public static string GetOrderID( int goodType )
     {
         Obj_MainPlayer mainPlayer = ObjManager.MainPlayer;

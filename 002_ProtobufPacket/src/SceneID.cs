@@ -7,6 +7,8 @@ public class SceneID
     /// </summary>
     public Int32 m_SceneClassID = -1;
     public Int32 m_SceneInstID = -1;
+    /// <summary>Scene class of the guild stuff fight battle field.</summary>
+    public const int LHJN_SCENE_ID = 95;
     private SceneID()
     {
     }

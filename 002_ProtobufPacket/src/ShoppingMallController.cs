@@ -364,6 +364,14 @@ public class ShoppingMallController : MonoBehaviour
         Tab_Num = 6,
     }
 
+    /// <summary>
+    /// Pages other windows open the mall on; buying yuanbao is the recharge tab.
+    /// </summary>
+    public enum Page
+    {
+        YUANBAO = (int)ShoppingMallTabType.Tab_Charge,
+    }
+
     public enum FromType
     {
         NONE,

@@ -13,6 +13,12 @@ public class TitleItem : MonoBehaviour
         TypeItem,       //称谓分类item，主要是附加其他界面后，只会显示改称谓
     }
 
+    /// <summary>The item types under the names TitleWindow uses.</summary>
+    public static class eTitleItemType
+    {
+        public const ItemType TYPE_TITLE = ItemType.TitleItem;
+    }
+
     public UILabel m_NameLabel;
 
     public GameObject m_Background;

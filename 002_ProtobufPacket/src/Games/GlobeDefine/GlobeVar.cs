@@ -1589,6 +1589,12 @@ namespace Games.GlobeDefine
 		/// </summary>
 		public static InternationType TYPE_INTERNATION = InternationType.URGF;
 
+		/// <summary>The editions under the names OtherRoleSpirits uses.</summary>
+		public static class INTERNATION_TYPE
+		{
+			public const InternationType INTER_CN = InternationType.CN;
+		}
+
 		public static bool IsOverseasType()
 		{
 			return TYPE_INTERNATION != InternationType.CN;
