@@ -61,5 +61,25 @@ namespace Games.Tests
 			Assert.Throws<EndOfStreamException>(() => GC_GSF_RETRANK.Deserialize(new MemoryStream(data, 0, data.Length - 2)));
 			Assert.Throws<EndOfStreamException>(() => GC_GSF_RETRANK.Deserialize(new byte[] { 8, 0x80 }));
 		}
+
+		[Fact]
+		public void GuildWarInfoKeepsSidesLinesAndScores()
+		{
+			var sent = new GC_GUILDWAR_RET_INFO { redguildguid = 7, blueguildguid = ulong.MaxValue, redguildname = "红", bluescore = 30 };
+			sent.sceneclass = new List<int> { 26, 26 };
+			sent.sceneopen = new List<int> { 1, 0 };
+
+			var got = GC_GUILDWAR_RET_INFO.Deserialize(GC_GUILDWAR_RET_INFO.SerializeToBytes(sent));
+
+			Assert.Equal(7UL, got.redguildguid);
+			Assert.Equal(ulong.MaxValue, got.blueguildguid);
+			Assert.Equal("红", got.redguildname);
+			Assert.False(got.has_blueguildname);
+			Assert.Equal(new[] { 26, 26 }, got.sceneclass);
+			Assert.Empty(got.sceneinst);
+			Assert.Equal(new[] { 1, 0 }, got.sceneopen);
+			Assert.False(got.has_redscore);
+			Assert.Equal(30, got.bluescore);
+		}
 	}
 }
