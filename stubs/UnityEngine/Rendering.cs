@@ -13,6 +13,8 @@ namespace UnityEngine
 	public class Camera : Behaviour
 	{
 		public float orthographicSize = 5f;
+		// What the camera draws into instead of the screen (a render texture in Unity); null for the screen.
+		public Texture targetTexture;
 
 		// The first enabled camera, on an active object tagged "MainCamera".
 		public static Camera main
