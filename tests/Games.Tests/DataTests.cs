@@ -41,5 +41,20 @@ namespace Games.Tests
 			Assert.Equal(2, pack.GetItemCountByDataId(801));
 			Assert.Null(pack.GetItem(2));
 		}
+
+		[Fact]
+		public void SortedListOrdersByDataIdKeepsSlotOrderAndSkipsEmptySlots()
+		{
+			ItemPack pack = new ItemPack(5);
+			Put(pack, 0, 900, 1);
+			Put(pack, 2, 801, 1);
+			Put(pack, 3, 900, 2);
+			Put(pack, 4, 801, 5);
+
+			var sorted = pack.GetSortedList();
+
+			Assert.Equal(new ulong[] { 102, 104, 100, 103 }, sorted.ConvertAll(i => i.Guid).ToArray());
+			Assert.Equal(1, pack.GetEmptySize());
+		}
 	}
 }

@@ -25,5 +25,17 @@ namespace Games.Item
             int left = CanTradeTime - GameManager.ServerAnsiTime;
             return left > 0 ? left : 0;
         }
+
+        /// <summary>Time left before a time-limited item disappears, in words.</summary>
+        public string GetLeftTimeStr()
+        {
+            return ItemTool.GetItemLeftNoTradeTimeStr(GetLeftTime());
+        }
+
+        /// <summary>Time left before the item can be traded again, in words.</summary>
+        public string GetLeftNoTradeTimeStr()
+        {
+            return ItemTool.GetItemLeftNoTradeTimeStr(GetLeftNoTradeTime());
+        }
     }
 }

@@ -29,6 +29,13 @@ namespace Games.Item
         public string MakerName { get; set; }
         public PerfusionAttr[] PFAttr { get; set; }
         public ItemRandAttr[] RandAttr { get; set; }
+        /// <summary>Highest refine level the item ever had (a moon box can bring it back).</summary>
+        public int HistoryMaxRefineLevel { get; set; }
+        public int PolishLevel { get; set; }
+        public ItemTalismanAttr TalismanAttr { get; set; }
+        /// <summary>Marks shown on an item offered at a stall.</summary>
+        public bool IsTreasureInStall { get; set; }
+        public bool IsValuableInStall { get; set; }
 
         /// <summary>
         /// Empties the slot: no data id, no guid, nothing stacked.
@@ -47,6 +54,11 @@ namespace Games.Item
             ClearPerfusionAttr();
             RandAttr = new ItemRandAttr[RAND_ATTR_COUNT];
             ClearRandAttr();
+            HistoryMaxRefineLevel = 0;
+            PolishLevel = 0;
+            TalismanAttr = new ItemTalismanAttr();
+            IsTreasureInStall = false;
+            IsValuableInStall = false;
         }
 
         public void ClearPerfusionAttr()
@@ -97,6 +109,12 @@ namespace Games.Item
                 RandAttr[i].AttrId = item.RandAttr[i].AttrId;
                 RandAttr[i].AttrVal = item.RandAttr[i].AttrVal;
             }
+            HistoryMaxRefineLevel = item.HistoryMaxRefineLevel;
+            PolishLevel = item.PolishLevel;
+            TalismanAttr = new ItemTalismanAttr();
+            TalismanAttr.CopyFrom(item.TalismanAttr);
+            IsTreasureInStall = item.IsTreasureInStall;
+            IsValuableInStall = item.IsValuableInStall;
         }
 
         public bool IsValid()

@@ -71,6 +71,152 @@ namespace Games.Item
         }
 
         /// <summary>
+        /// Count of the stacks of one data id that are bound (bBind) or not.
+        /// </summary>
+        private int GetItemCountByDataId(int nDataId, bool bBind)
+        {
+            int nCount = 0;
+            for (int i = 0; i < m_Items.Count; i++)
+            {
+                if (m_Items[i].IsValid() && m_Items[i].DataID == nDataId && m_Items[i].Bind == bBind)
+                {
+                    nCount += m_Items[i].StackCount;
+                }
+            }
+            return nCount;
+        }
+
+        public int GetBindItemCountByDataId(int nDataId)
+        {
+            return GetItemCountByDataId(nDataId, true);
+        }
+
+        public int GetNoneBindItemCountByDataId(int nDataId)
+        {
+            return GetItemCountByDataId(nDataId, false);
+        }
+
+        /// <summary>
+        /// First item (in slot order) of one data id; bBind null takes bound and unbound alike.
+        /// </summary>
+        private Item FindItemByDataId(int nDataId, bool? bBind)
+        {
+            for (int i = 0; i < m_Items.Count; i++)
+            {
+                Item item = m_Items[i];
+                if (item.IsValid() && item.DataID == nDataId && (bBind == null || item.Bind == bBind.Value))
+                {
+                    return item;
+                }
+            }
+            return null;
+        }
+
+        public Item GetItemBindByDataId(int nDataId)
+        {
+            return FindItemByDataId(nDataId, true);
+        }
+
+        public Item GetItemUnBindByDataId(int nDataId)
+        {
+            return FindItemByDataId(nDataId, false);
+        }
+
+        /// <summary>Guid of the first item of a data id; ulong.MaxValue when there is none.</summary>
+        public ulong GetItemGuidByDataID(int nDataId)
+        {
+            Item item = FindItemByDataId(nDataId, null);
+            return null != item ? item.Guid : ulong.MaxValue;
+        }
+
+        public ulong GetBindItemGuidByDataID(int nDataId)
+        {
+            Item item = FindItemByDataId(nDataId, true);
+            return null != item ? item.Guid : ulong.MaxValue;
+        }
+
+        public ulong GetNoneBindItemGuidByDataID(int nDataId)
+        {
+            Item item = FindItemByDataId(nDataId, false);
+            return null != item ? item.Guid : ulong.MaxValue;
+        }
+
+        /// <summary>The item with this guid, or null when the pack holds none.</summary>
+        public Item GetItemByGuid(ulong guid)
+        {
+            for (int i = 0; i < m_Items.Count; i++)
+            {
+                if (m_Items[i].IsValid() && m_Items[i].Guid == guid)
+                {
+                    return m_Items[i];
+                }
+            }
+            return null;
+        }
+
+        /// <summary>Number of slots holding no item.</summary>
+        public int GetEmptySize()
+        {
+            int nEmpty = 0;
+            for (int i = 0; i < m_Items.Count; i++)
+            {
+                if (!m_Items[i].IsValid())
+                {
+                    nEmpty++;
+                }
+            }
+            return nEmpty;
+        }
+
+        /// <summary>
+        /// The items of the pack without the empty slots, by data id; stacks of one data id keep
+        /// their slot order.
+        /// </summary>
+        public List<Item> GetSortedList()
+        {
+            List<Item> items = new List<Item>();
+            for (int i = 0; i < m_Items.Count; i++)
+            {
+                if (m_Items[i].IsValid())
+                {
+                    items.Add(m_Items[i]);
+                }
+            }
+            // List.Sort is not stable, so ties are broken by the slot index.
+            items.Sort(delegate(Item a, Item b)
+            {
+                int nResult = a.DataID.CompareTo(b.DataID);
+                return 0 != nResult ? nResult : m_Items.IndexOf(a).CompareTo(m_Items.IndexOf(b));
+            });
+            return items;
+        }
+
+        /// <summary>
+        /// True when two stacks of one data id and bind state differ only in the time they can be
+        /// traded again (stall time), so tidying the pack could merge them.
+        /// </summary>
+        public bool HasStallTimeToOverlap()
+        {
+            for (int i = 0; i < m_Items.Count; i++)
+            {
+                Item a = m_Items[i];
+                if (!a.IsValid())
+                {
+                    continue;
+                }
+                for (int j = i + 1; j < m_Items.Count; j++)
+                {
+                    Item b = m_Items[j];
+                    if (b.IsValid() && b.DataID == a.DataID && b.Bind == a.Bind && b.CanTradeTime != a.CanTradeTime)
+                    {
+                        return true;
+                    }
+                }
+            }
+            return false;
+        }
+
+        /// <summary>
         /// Empties every slot and forgets the new items.
         /// </summary>
         public void CleanUp()
