@@ -28,7 +28,7 @@ public class BigWorldPvPFinalHelpViewBaseLogic : UIControllerBase<BigWorldPvPFin
     public static void Show()
     {
         // The overlay exists only in scene 704; anywhere else Show does nothing.
-        if (Games.GlobeDefine.GameManager.RunningScene != 704)
+        if (GameManager.RunningScene != 704)
         {
             return;
         }
@@ -38,7 +38,7 @@ public class BigWorldPvPFinalHelpViewBaseLogic : UIControllerBase<BigWorldPvPFin
         }
         // The packet's remainTime counts from the moment of receipt. Stamping the server time here
         // lets the countdown subtract elapsed seconds without another packet.
-        m_ShowTime = Games.GlobeDefine.GameManager.ServerAnsiTime;
+        m_ShowTime = GameManager.ServerAnsiTime;
        
 
         // If the overlay is already showing, it refreshes in place instead of opening a second
@@ -57,7 +57,7 @@ public class BigWorldPvPFinalHelpViewBaseLogic : UIControllerBase<BigWorldPvPFin
     void FixedUpdate()
     {
         // Leaving scene 704 closes the overlay from its own update.
-        if (Games.GlobeDefine.GameManager.RunningScene != 704)
+        if (GameManager.RunningScene != 704)
         {
             UIManager.CloseUI(UIInfo.BWPvPHelpBaseInfo);
             return;
@@ -74,7 +74,7 @@ public class BigWorldPvPFinalHelpViewBaseLogic : UIControllerBase<BigWorldPvPFin
 
         // Example: remainTime 300, opened at server time 1000, now 1125: 125 seconds have passed
         // and 175 remain, shown as 2 and 55.
-        int pasttime = Games.GlobeDefine.GameManager.ServerAnsiTime - m_ShowTime;
+        int pasttime = GameManager.ServerAnsiTime - m_ShowTime;
         int totaltime = GC_BWPVPFINAL_HELPMEMINFO_Handler.m_HelpInfoRet.remainTime - pasttime;
         // At zero or below the countdown stops. A packet with nextStartTime shows the hour and
         // minute of the next start; one without shows the ended text.
@@ -102,7 +102,7 @@ public class BigWorldPvPFinalHelpViewBaseLogic : UIControllerBase<BigWorldPvPFin
 
     void OnEnable()
     {
-        if (Games.GlobeDefine.GameManager.RunningScene != 704)
+        if (GameManager.RunningScene != 704)
         {
             return;
         }

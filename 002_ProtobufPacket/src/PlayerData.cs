@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using Games.Item;
 using Games.Table;
+using Games.GlobeDefine;
 
 /// <summary>
 /// The main player's data as the server last sent it (GameManager.PlayerDataPool): the item packs,
@@ -346,6 +347,24 @@ public partial class PlayerData
     public List<string> RollNoticeList3 { get { return m_RollNoticeList3; } }
     public List<string> RollNoticeList4 { get { return m_RollNoticeList4; } }
 
+    private List<ExchangeCount> m_ExchangeCountList = new List<ExchangeCount>();
+
+    /// <summary>How many times the limited exchange goods were bought, -1 when none was recorded.</summary>
+    public int GetExchangeCount(int nExcDataId)
+    {
+        for (int i = 0; i < m_ExchangeCountList.Count; i++)
+        {
+            if (m_ExchangeCountList[i].m_excdataid == nExcDataId)
+            {
+                return m_ExchangeCountList[i].m_count;
+            }
+        }
+        return -1;
+    }
+
+    /// <summary>The player already sent the chat room host a gift.</summary>
+    public bool m_ChatRoomSentGift = false;
+
     private MainPlayerCreateCache m_CreateMainPlayerCache = new MainPlayerCreateCache();
     public MainPlayerCreateCache CreateMainPlayerCache { get { return m_CreateMainPlayerCache; } }
 
@@ -453,8 +472,10 @@ public partial class PlayerData
         }
     }
 
-    // Each data part empties its own objects here.
-    partial void CleanUpData();
+    // Each data part (PlayerData.*.cs) empties its own objects in one of these.
+    partial void CleanUpGame();
+    partial void CleanUpSocial();
+    partial void CleanUpSystems();
 
     /// <summary>
     /// Forgets everything of the last role, as on going back to the login scene.
@@ -608,6 +629,11 @@ public partial class PlayerData
         TargetMinLv = 0;
         TargetMaxLv = 0;
 
-        CleanUpData();
+        m_ExchangeCountList.Clear();
+        m_ChatRoomSentGift = false;
+
+        CleanUpGame();
+        CleanUpSocial();
+        CleanUpSystems();
     }
 }

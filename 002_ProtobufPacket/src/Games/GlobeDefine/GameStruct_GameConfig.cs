@@ -3,9 +3,7 @@ using Games.GlobeDefine;
 using Games;
 using Games.LogicObj;
 using Games.Item;
-using UnityEngine.UI;
 using LitJson;
-using UnityEngine.Rendering;
 
 namespace Games.GlobeDefine
 {
