@@ -1,8 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
-using Family;
 using Network;
-using Network.Packets;
 
 /// <summary>
 /// Recruitment settings for the clan: minimum combat power, wanted classes and the open flag,

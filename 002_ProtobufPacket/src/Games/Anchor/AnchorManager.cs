@@ -1,7 +1,6 @@
 using Games.GlobeDefine;
 using Games.Table;
 using ProtobufPacket;
-using ProtobufPacket.CSCmd;
 using System;
 using System.Collections.Generic;
 using UnityEngine;

@@ -3,7 +3,6 @@ using Games.GlobeDefine;
 using Games;
 using Games.LogicObj;
 using Games.Item;
-using LitJson;
 
 namespace Games.GlobeDefine
 {
