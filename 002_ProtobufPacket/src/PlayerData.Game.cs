@@ -108,6 +108,11 @@ public partial class PlayerData
     {
         PlayerPreferenceData.GeneTipDay = Today;
     }
+
+    public bool IsShowGeneRed()
+    {
+        return PlayerPreferenceData.GeneTipDay != Today;
+    }
     #endregion
 
     #region 安全

@@ -464,6 +464,19 @@ public partial class PlayerData
         }
     }
 
+    public void OnNewTransStoneListChange()
+    {
+        if (null != delegateNewTransStoneListChange)
+        {
+            delegateNewTransStoneListChange();
+        }
+    }
+
+    public bool IsShowPsychicRed()
+    {
+        return ShowPsychicRed;
+    }
+
     public void HandleUpdateNewChatRed()
     {
         if (null != delegateOnUpdateNewChatRed)
