@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using SilentOrbit.ProtocolBuffers;
 
@@ -10,6 +11,8 @@ namespace ProtobufPacket
 	[Serializable]
 	public class GC_SYNC_REACHEDSCENE
 	{
+		private List<int> m_sceneclassid = new List<int>();
+
 		public static GC_SYNC_REACHEDSCENE Deserialize(Stream stream)
 		{
 			return Read(stream, -1, new GC_SYNC_REACHEDSCENE());
@@ -58,6 +61,8 @@ namespace ProtobufPacket
 		/// </summary>
 		private static GC_SYNC_REACHEDSCENE Read(Stream stream, long limit, GC_SYNC_REACHEDSCENE instance)
 		{
+			if (instance.sceneclassid == null)
+				instance.sceneclassid = new List<int>();
 			while (limit < 0 || stream.Position < limit)
 			{
 				int keyByte = stream.ReadByte();
@@ -72,6 +77,9 @@ namespace ProtobufPacket
 				{
 					case 0:
 						throw new Exception("Invalid field id: 0, something went wrong in the stream");
+					case 1:
+						instance.sceneclassid.Add((int)ProtocolParser.ReadUInt64(stream));
+						continue;
 				}
 				ProtocolParser.SkipKey(stream, key);
 			}
@@ -82,6 +90,14 @@ namespace ProtobufPacket
 
 		public static void Serialize(Stream stream, GC_SYNC_REACHEDSCENE instance)
 		{
+			if (instance.sceneclassid != null)
+			{
+				foreach (int v in instance.sceneclassid)
+				{
+					stream.WriteByte(8);
+					ProtocolParser.WriteUInt64(stream, (ulong)v);
+				}
+			}
 		}
 
 		public static byte[] SerializeToBytes(GC_SYNC_REACHEDSCENE instance)
@@ -99,5 +115,10 @@ namespace ProtobufPacket
 			ProtocolParser.WriteUInt32(stream, (uint)buffer.Length);
 			stream.Write(buffer, 0, buffer.Length);
 		}
+
+		/// <summary>
+		/// The scene classes the player has reached.
+		/// </summary>
+		public List<int> sceneclassid { get { return m_sceneclassid; } set { m_sceneclassid = value; } }
 	}
 }
