@@ -5,7 +5,6 @@ using Games.Chat;
 using ProtobufPacket;
 using Games.LogicObj;
 using Games;
-using Games.OperationActivityLogic;
 
 /// <summary>
 /// One clickable link in a chat line. It stores the link type, channel and integer payload from

@@ -1,6 +1,5 @@
 using UnityEngine;
 using Games.GlobeDefine;
-using Games.OtherLogic;
 using Games.LogicObj;
 using Games.Item;
 using Games.Table;

@@ -1,5 +1,4 @@
 using UnityEngine;
-using NativeObj = Games.Item.NativeObj;
 
 public class GC_CHAT_Handler
 {

@@ -1,7 +1,6 @@
 using Games.GlobeDefine;
 using UnityEngine;
 using Games.LogicObj;
-using Games.LoginLogic;
 
 //下发-选择目标展现属性
 public class GC_SYNSELTRAGET_ATTR_Handler

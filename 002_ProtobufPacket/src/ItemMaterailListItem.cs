@@ -1,6 +1,5 @@
 using Games.Item;
 using GameTable = Games.Table;
-using GuildData = Games.GuildSystem.Data;
 using Games;
 using UnityEngine;
 

@@ -2,7 +2,6 @@ using UnityEngine;
 using Games.GlobeDefine;
 using Games.Chat;
 using Games.Table;
-using Games.Logic;
 
 /// <summary>
 /// One slot in the mentor's list of promoted apprentices, bound to a slot index into

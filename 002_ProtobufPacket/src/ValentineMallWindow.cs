@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using Games;
 using Games.Table;
 using Games.Item;
-using Games.GameLogic;
 using Games.LogicObj;
 using Games.GlobeDefine;
 

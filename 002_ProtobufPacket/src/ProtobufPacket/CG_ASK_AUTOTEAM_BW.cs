@@ -6,11 +6,22 @@ namespace ProtobufPacket
 {
 	/// <summary>
 	/// Client request; CG_ASK_AUTOTEAM_BW_PAK carries it to the server. Fields as used by
-	/// MessagePacket.
+	/// AutoTeamData (the same fields as CG_MERCENARY_LIST_REQ).
 	/// </summary>
 	[Serializable]
 	public class CG_ASK_AUTOTEAM_BW
 	{
+		private bool m_isHave_sceneclass;
+		private int m_sceneclass;
+		private bool m_isHave_diffcult;
+		private int m_diffcult;
+		private bool m_isHave_targetId;
+		private int m_targetId;
+		private bool m_isHave_minLv;
+		private int m_minLv;
+		private bool m_isHave_maxLv;
+		private int m_maxLv;
+
 		public static CG_ASK_AUTOTEAM_BW Deserialize(Stream stream)
 		{
 			return Read(stream, -1, new CG_ASK_AUTOTEAM_BW());
@@ -73,6 +84,21 @@ namespace ProtobufPacket
 				{
 					case 0:
 						throw new Exception("Invalid field id: 0, something went wrong in the stream");
+					case 1:
+						instance.sceneclass = (int)ProtocolParser.ReadUInt64(stream);
+						continue;
+					case 2:
+						instance.diffcult = (int)ProtocolParser.ReadUInt64(stream);
+						continue;
+					case 3:
+						instance.targetId = (int)ProtocolParser.ReadUInt64(stream);
+						continue;
+					case 4:
+						instance.minLv = (int)ProtocolParser.ReadUInt64(stream);
+						continue;
+					case 5:
+						instance.maxLv = (int)ProtocolParser.ReadUInt64(stream);
+						continue;
 				}
 				ProtocolParser.SkipKey(stream, key);
 			}
@@ -83,6 +109,31 @@ namespace ProtobufPacket
 
 		public static void Serialize(Stream stream, CG_ASK_AUTOTEAM_BW instance)
 		{
+			if (instance.has_sceneclass)
+			{
+				stream.WriteByte(8);
+				ProtocolParser.WriteUInt64(stream, (ulong)instance.sceneclass);
+			}
+			if (instance.has_diffcult)
+			{
+				stream.WriteByte(16);
+				ProtocolParser.WriteUInt64(stream, (ulong)instance.diffcult);
+			}
+			if (instance.has_targetId)
+			{
+				stream.WriteByte(24);
+				ProtocolParser.WriteUInt64(stream, (ulong)instance.targetId);
+			}
+			if (instance.has_minLv)
+			{
+				stream.WriteByte(32);
+				ProtocolParser.WriteUInt64(stream, (ulong)instance.minLv);
+			}
+			if (instance.has_maxLv)
+			{
+				stream.WriteByte(40);
+				ProtocolParser.WriteUInt64(stream, (ulong)instance.maxLv);
+			}
 		}
 
 		public static byte[] SerializeToBytes(CG_ASK_AUTOTEAM_BW instance)
@@ -100,5 +151,16 @@ namespace ProtobufPacket
 			ProtocolParser.WriteUInt32(stream, (uint)buffer.Length);
 			stream.Write(buffer, 0, buffer.Length);
 		}
+
+		public bool has_sceneclass { get { return m_isHave_sceneclass; } }
+		public int sceneclass { get { return m_sceneclass; } set { m_sceneclass = value; m_isHave_sceneclass = true; } }
+		public bool has_diffcult { get { return m_isHave_diffcult; } }
+		public int diffcult { get { return m_diffcult; } set { m_diffcult = value; m_isHave_diffcult = true; } }
+		public bool has_targetId { get { return m_isHave_targetId; } }
+		public int targetId { get { return m_targetId; } set { m_targetId = value; m_isHave_targetId = true; } }
+		public bool has_minLv { get { return m_isHave_minLv; } }
+		public int minLv { get { return m_minLv; } set { m_minLv = value; m_isHave_minLv = true; } }
+		public bool has_maxLv { get { return m_isHave_maxLv; } }
+		public int maxLv { get { return m_maxLv; } set { m_maxLv = value; m_isHave_maxLv = true; } }
 	}
 }
