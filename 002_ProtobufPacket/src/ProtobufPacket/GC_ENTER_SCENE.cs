@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using SilentOrbit.ProtocolBuffers;
 
@@ -22,6 +23,9 @@ namespace ProtobufPacket
 		private int m_shenwutier;
 		private bool m_isHave_createroletime;
 		private long m_createroletime;
+		private bool m_isHave_sceneinst;
+		private int m_sceneinst;
+		private List<int> m_sceneactiveinst = new List<int>();
 
 		public static GC_ENTER_SCENE Deserialize(Stream stream)
 		{
@@ -71,6 +75,8 @@ namespace ProtobufPacket
 		/// </summary>
 		private static GC_ENTER_SCENE Read(Stream stream, long limit, GC_ENTER_SCENE instance)
 		{
+			if (instance.sceneactiveinst == null)
+				instance.sceneactiveinst = new List<int>();
 			while (limit < 0 || stream.Position < limit)
 			{
 				int keyByte = stream.ReadByte();
@@ -102,6 +108,12 @@ namespace ProtobufPacket
 						continue;
 					case 6:
 						instance.createroletime = (long)ProtocolParser.ReadUInt64(stream);
+						continue;
+					case 7:
+						instance.sceneinst = (int)ProtocolParser.ReadUInt64(stream);
+						continue;
+					case 8:
+						instance.sceneactiveinst.Add((int)ProtocolParser.ReadUInt64(stream));
 						continue;
 				}
 				ProtocolParser.SkipKey(stream, key);
@@ -143,6 +155,19 @@ namespace ProtobufPacket
 				stream.WriteByte(48);
 				ProtocolParser.WriteUInt64(stream, (ulong)instance.createroletime);
 			}
+			if (instance.has_sceneinst)
+			{
+				stream.WriteByte(56);
+				ProtocolParser.WriteUInt64(stream, (ulong)instance.sceneinst);
+			}
+			if (instance.sceneactiveinst != null)
+			{
+				foreach (int v in instance.sceneactiveinst)
+				{
+					stream.WriteByte(64);
+					ProtocolParser.WriteUInt64(stream, (ulong)v);
+				}
+			}
 		}
 
 		public static byte[] SerializeToBytes(GC_ENTER_SCENE instance)
@@ -173,5 +198,11 @@ namespace ProtobufPacket
 		public int shenwutier { get { return m_shenwutier; } set { m_shenwutier = value; m_isHave_shenwutier = true; } }
 		public bool has_createroletime { get { return m_isHave_createroletime; } }
 		public long createroletime { get { return m_createroletime; } set { m_createroletime = value; m_isHave_createroletime = true; } }
+		/// <summary>
+		/// The line (instance) of the scene the main player enters, and the lines of it that are open.
+		/// </summary>
+		public bool has_sceneinst { get { return m_isHave_sceneinst; } }
+		public int sceneinst { get { return m_sceneinst; } set { m_sceneinst = value; m_isHave_sceneinst = true; } }
+		public List<int> sceneactiveinst { get { return m_sceneactiveinst; } set { m_sceneactiveinst = value; } }
 	}
 }
