@@ -143,7 +143,7 @@ public class FamilyRecruitLogic : MonoBehaviour
 		{
 			return;
 		}
-		Family.Family family = GameManager.PlayerDataPool.FamilyInfo;
+		Family family = GameManager.PlayerDataPool.FamilyInfo;
 		if (family == null)
 		{
 			return;
@@ -170,7 +170,7 @@ public class FamilyRecruitLogic : MonoBehaviour
 		{
 			return;
 		}
-		Family.Family family = GameManager.PlayerDataPool.FamilyInfo;
+		Family family = GameManager.PlayerDataPool.FamilyInfo;
 		if (family == null)
 		{
 			return;
@@ -202,7 +202,7 @@ public class FamilyRecruitLogic : MonoBehaviour
 		{
 			return;
 		}
-		Family.Family family = GameManager.PlayerDataPool.FamilyInfo;
+		Family family = GameManager.PlayerDataPool.FamilyInfo;
 		if (family == null)
 		{
 			return;
@@ -232,7 +232,7 @@ public class FamilyRecruitLogic : MonoBehaviour
 		{
 			return;
 		}
-		Family.Family family = GameManager.PlayerDataPool.FamilyInfo;
+		Family family = GameManager.PlayerDataPool.FamilyInfo;
 		if (family == null)
 		{
 			return;
@@ -292,7 +292,7 @@ public class FamilyRecruitLogic : MonoBehaviour
 		{
 			return;
 		}
-		Family.Family family = GameManager.PlayerDataPool.FamilyInfo;
+		Family family = GameManager.PlayerDataPool.FamilyInfo;
 		if (family == null)
 		{
 			return;

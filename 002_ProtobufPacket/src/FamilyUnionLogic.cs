@@ -123,7 +123,7 @@ public class FamilyUnionLogic : MonoBehaviour
 			return;
 		}
 
-		Family.Family family = GameManager.PlayerDataPool.FamilyInfo;
+		Family family = GameManager.PlayerDataPool.FamilyInfo;
 		if (family == null)
 		{
 			return;
