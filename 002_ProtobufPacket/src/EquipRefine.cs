@@ -1559,11 +1559,11 @@ public class EquipRefine : MonoBehaviour
          // as equipped.
          if (mSelectedEquip.CurItem.mIsEquiped)
          {
-             pak.data.packtype = (int)ItemDefine.INDEX_APPEND.EQUIPPACK;
+             pak.data.packtype = (int)Games.Table.ItemDefine.INDEX_APPEND.EQUIPPACK;
          }
          else
          {
-             pak.data.packtype = (int)ItemDefine.INDEX_APPEND.BACKPACK;
+             pak.data.packtype = (int)Games.Table.ItemDefine.INDEX_APPEND.BACKPACK;
          }
          pak.data.equipguid = mSelectedEquip.CurItem.mItem.Guid;
          pak.data.refinetool = mCurToolGuid;

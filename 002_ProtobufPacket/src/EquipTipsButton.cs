@@ -200,7 +200,7 @@ public class EquipTipsButton : MonoBehaviour
 
                 // Gem inlay needs both the gem level check for index 6 and the config switch;
                 // otherwise the button stays hidden.
-                if (GemData.IsGemIndexLevelOpen(6) && Games.GlobeDefine.GlobeVar._GameConfig.m_bOpenGem)
+                if (GemData.IsGemIndexLevelOpen(6, 0) && Games.GlobeDefine.GlobeVar._GameConfig.m_bOpenGem)
                 {
                     m_PutGemButton.gameObject.SetActive(item.CanPutGem());      //镶嵌宝石按钮
                 }

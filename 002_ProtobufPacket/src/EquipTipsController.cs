@@ -64,7 +64,7 @@ public class EquipTipsController : MonoBehaviour
     /// The item and type are kept in statics because the window loads asynchronously. A null
     /// callback keeps any callback already set.
     /// </summary>
-    public static void ShowEquipTooltip(Games.Item.Item equip ,ShowType type, AfterClose afterFund = null)
+    public static void ShowEquipTooltip(Games.Item.Item equip ,ShowType type = ShowType.Info, AfterClose afterFund = null)
     {
         m_curItem = equip;
         m_curType = type;

@@ -945,7 +945,7 @@ public class FriendChatLogic : MonoBehaviour
 			packet.data.VoiceChat = voice;
             // The duration is rounded up and is at least 1 second. For example, 2.3 seconds is
             // stored as 3 and 0.4 seconds as 1.
-            packet.data.VoiceDuration = Mathf.Max(1, Mathf.CeilToInt(PlatformHelper.SougouSpeechGetSpeexDuration(voice.Length)));
+            packet.data.VoiceDuration = Mathf.Max(1, Mathf.CeilToInt((float)PlatformHelper.SougouSpeechGetSpeexDuration(voice.Length)));
         }
 
         if (null != linkinfo)

@@ -1,55 +1,93 @@
+using System.Collections;
 using System.Collections.Generic;
-using UnityEngine;
-using Games.Table;
+using ProtobufPacket;
+using Games.Charge;
+
+/// <summary>所需数据</summary>
+public struct LimitShopGoods
+{
+    /// <summary>索引</summary>
+    public int m_GoodsIndex;
+
+    /// <summary>物品Id</summary>
+    public int m_ItemId;
+
+    /// <summary>物品堆叠数</summary>
+    public int m_Stack;
+
+    /// <summary>花费的货币类型(策划配的是INT)</summary>
+    public Games.GlobeDefine.CURRENCY_TYPE m_MoneyType;
+
+    /// <summary>出售价格</summary>
+    public int m_Price;
+
+    /// <summary>折扣(策划表配的是100)</summary>
+    public int m_Discount;
+
+    /// <summary>玩家剩余</summary>
+    public int m_PlayerRemain;
+
+    /// <summary>全服剩余</summary>
+    public int m_ServerRemain;
+
+    /// <summary>排序</summary>
+    public int m_ShowSort;
+
+    /// <summary>剩余时间按秒</summary>
+    public long m_RemainTime;
+
+    /// <summary>限购类型</summary>
+    public int m_LimitType;
+
+
+    public LimitShopGoods(int goodsindex, int itemid, int stack, int moneytype, int price, int discount, int playerremain, int serverremain, int showsort,long remaintime,int limittype)
+    {
+        m_GoodsIndex = goodsindex;
+        m_ItemId = itemid;
+        m_Stack = stack;
+        m_MoneyType = (Games.GlobeDefine.CURRENCY_TYPE)moneytype;
+        m_Price = price;
+        m_Discount = discount;
+        m_PlayerRemain = playerremain;
+        m_ServerRemain = serverremain;
+        m_ShowSort = showsort;
+        m_RemainTime = remaintime;
+        m_LimitType = limittype;
+    }
+
+}
+
 
 /// <summary>
-/// Limited-time shop page of the shopping mall: the goods of GameManager.PlayerDataPool.LimitShopInfo
-/// in a SystemShopPage of type LimitShop; a click shows the chosen goods on the right.
+/// limit比较器
 /// </summary>
-public class LimitShopWindow : UIControllerBase<LimitShopWindow>
+public class LimitShopCompare : IComparer<LimitShopGoods>
 {
-    public UILabel m_NameLabel;
-    public UILabel m_PriceLabel;
-    public UILabel m_StackLabel;
-
-
-    void Awake()
-    {
-        SetInstance(this);
-    }
-
-    void OnDestroy()
-    {
-        SetInstance(null);
-    }
-
-    void OnEnable()
-    {
-        HandleGoodsClick(-1);
-    }
-
     /// <summary>
-    /// nShopIndex is the index in LimitShopInfo; one out of range clears the choice.
+    /// Orders by ShowSort ascending with -1 placed last. Ties are broken by GoodsIndex; equal
+    /// indexes return 1, so the same item is never reported equal to itself.
     /// </summary>
-    public void HandleGoodsClick(int nShopIndex)
+    public int Compare(LimitShopGoods left, LimitShopGoods right)
     {
-        List<LimitShopGoods> shopInfo = GameManager.PlayerDataPool.LimitShopInfo;
-        Tab_CommonItem tabItem = null;
-        if (nShopIndex >= 0 && nShopIndex < shopInfo.Count)
+
+        if (left.m_ShowSort == right.m_ShowSort)
         {
-            tabItem = TableManager.GetCommonItemByID(shopInfo[nShopIndex].m_ItemId, 0);
+            // Goods index decides order only when both ShowSort values match, including when both
+            // are -1.
+            return (left.m_GoodsIndex < right.m_GoodsIndex) ? -1 : 1;
         }
-        if (null == tabItem)
+
+        if (left.m_ShowSort == -1)
         {
-            m_NameLabel.text = string.Empty;
-            m_PriceLabel.text = string.Empty;
-            m_StackLabel.text = string.Empty;
-            return;
+            return 1;
         }
-        LimitShopGoods goods = shopInfo[nShopIndex];
-        m_NameLabel.text = tabItem.Name;
-        // A positive discount is the price paid.
-        m_PriceLabel.text = (goods.m_Discount > 0 ? goods.m_Discount : goods.m_Price).ToString();
-        m_StackLabel.text = goods.m_Stack.ToString();
+
+        if (right.m_ShowSort == -1)
+        {
+            return -1;
+        }
+
+        return (left.m_ShowSort < right.m_ShowSort) ? -1 : 1;
     }
+
 }

@@ -41,7 +41,7 @@ public class PowerUpTips_GemLogic : UIControllerBase<PowerUpTips_GemLogic>
     /// Never assigned in this class; CreatTarGemData and IsSoltEnough need it set through
     /// TarGemData before the panel is enabled.
     /// </summary>
-    private GemData m_TarGemData = null;
+    private GemData m_TarGemData;
     public GemData TarGemData
     {
         get { return m_TarGemData; }

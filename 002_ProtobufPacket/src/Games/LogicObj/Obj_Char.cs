@@ -708,17 +708,69 @@ namespace Games.LogicObj
 			}
 		}
 
+		public delegate void OnLoadEffect(GameObject effectObj, object param);
+
+		// Effect objects loaded by the PlayEffect overload with a callback, by effect id.
+		protected Dictionary<int, GameObject> m_EffectObjs = new Dictionary<int, GameObject>();
+
 		/// <summary>
-		/// Stops an effect; bStopAll also stops every other effect on the character.
+		/// Plays the effect and shows its object under parent (this character when null), started
+		/// again from its beginning when already loaded; delLoad gets the object and param, or a
+		/// null object when the effect has no prefab.
+		/// </summary>
+		public void PlayEffect(int nEffectId, OnLoadEffect delLoad, Transform parent = null, object param = null)
+		{
+			if (nEffectId < 0)
+			{
+				return;
+			}
+			PlayEffect(nEffectId);
+			GameObject effectObj;
+			if (!m_EffectObjs.TryGetValue(nEffectId, out effectObj) || null == effectObj)
+			{
+				effectObj = AssetManager.LoadObjAndBindToParent(BundleTask.GetTypePath(BundleTask.BundleType.EFFECT) + nEffectId, null != parent ? parent : transform, nEffectId.ToString());
+				m_EffectObjs[nEffectId] = effectObj;
+			}
+			if (null != effectObj)
+			{
+				effectObj.SetActive(false);
+				effectObj.SetActive(true);
+			}
+			if (null != delLoad)
+			{
+				delLoad(effectObj, param);
+			}
+		}
+
+		/// <summary>
+		/// Stops an effect; bStopAll also stops every other effect on the character. A loaded
+		/// effect object is destroyed.
 		/// </summary>
 		public void StopEffect(int nEffectId, bool bStopAll)
 		{
 			if (bStopAll)
 			{
 				m_PlayingEffects.Clear();
+				foreach (GameObject effectObj in m_EffectObjs.Values)
+				{
+					if (null != effectObj)
+					{
+						Destroy(effectObj);
+					}
+				}
+				m_EffectObjs.Clear();
 				return;
 			}
 			m_PlayingEffects.Remove(nEffectId);
+			GameObject obj;
+			if (m_EffectObjs.TryGetValue(nEffectId, out obj))
+			{
+				if (null != obj)
+				{
+					Destroy(obj);
+				}
+				m_EffectObjs.Remove(nEffectId);
+			}
 		}
 
 		// Attribute changes waiting to be shown one by one over the character.
