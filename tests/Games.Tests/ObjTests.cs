@@ -54,5 +54,30 @@ namespace Games.Tests
 			Assert.Equal(1, arrived);
 			Assert.Equal(new Vector3(1f, 0f, 0f), npc.Position);
 		}
+
+		[Fact]
+		public void ChainLightningHangsUnderTheCasterAndPointsAtItsTarget()
+		{
+			EngineLoop.Reset();
+			ObjManager.CleanPools();
+			GameObject prefab = new GameObject("chain");
+			prefab.AddComponent<LightingChain>();
+			Resources.Register("Prefab/Effect/9001", prefab);
+			Obj_Char caster = ObjManager.NewCharacterObj(OBJ_TYPE.OBJ_NPC, Data(1, 0f, 0f));
+			ObjManager.NewCharacterObj(OBJ_TYPE.OBJ_NPC, Data(2, 0f, 4f));
+			ProtobufPacket.GC_PLAY_LIANTIAOEFFECT packet = new ProtobufPacket.GC_PLAY_LIANTIAOEFFECT();
+			packet.ObjID = 1;
+			packet.tarObjID = 2;
+			packet.EffectID = 9001;
+
+			GC_PLAY_LIANTIAOEFFECT_Handler.ReceivePacket(packet);
+
+			Transform effect = caster.transform.Find("9001");
+			Assert.NotNull(effect.GetComponent<LightingChain>());
+			Assert.NotEqual(Vector3.zero, effect.localScale);
+			caster.StopEffect(9001, true);
+			EngineLoop.RunFrame();
+			Assert.Null(caster.transform.Find("9001"));
+		}
 	}
 }
