@@ -212,6 +212,19 @@ public partial class PlayerData
         }
     }
 
+    /// <summary>The money part of an attribute sync: only the amounts the packet carries change.</summary>
+    public void UpdateSyncMoney(ProtobufPacket.GC_SYN_ATTR packet)
+    {
+        if (null == packet)
+        {
+            return;
+        }
+        SetMoney(packet.has_CurSilverCoin ? packet.CurSilverCoin : -1,
+                 packet.has_CurGoldCoin ? packet.CurGoldCoin : -1,
+                 packet.has_CurYuanBao ? packet.CurYuanBao : -1,
+                 packet.has_CurBDYuanBao ? packet.CurBDYuanBao : -1);
+    }
+
     private static void SetMoneyValue(ref long money, long value, ref bool bChanged)
     {
         if (value >= 0 && value != money)
@@ -369,7 +382,43 @@ public partial class PlayerData
     public MainPlayerCreateCache CreateMainPlayerCache { get { return m_CreateMainPlayerCache; } }
 
     private List<MainPlayerImpactInfo> m_ImpactInfoList = new List<MainPlayerImpactInfo>();
+    /// <summary>The impacts (buffs and debuffs) on the main player the screens show, by icon priority.</summary>
     public List<MainPlayerImpactInfo> ImpactInfoList { get { return m_ImpactInfoList; } }
+
+    /// <summary>
+    /// Adds an impact the server reports on the main player, or renews it when it is already
+    /// there; what it is comes from the impact table, how long it lasts from the packet. The list stays sorted by icon priority.
+    /// </summary>
+    public void UpdateMainPlayerImpactInfo(ProtobufPacket.GC_UPDATE_NEEDIMPACTINFO packet)
+    {
+        Tab_Impact tab = null != packet ? TableManager.GetImpactByID(packet.impactId, 0) : null;
+        if (null == tab)
+        {
+            return;
+        }
+        MainPlayerImpactInfo info = m_ImpactInfoList.Find(delegate(MainPlayerImpactInfo i) { return i.ImpactId == packet.impactId; });
+        if (null == info)
+        {
+            info = new MainPlayerImpactInfo();
+            m_ImpactInfoList.Add(info);
+        }
+        info.ImpactId = tab.Id;
+        info.ImpactLogicId = tab.LogicID;
+        info.IsForever = tab.IsForever == 1;
+        info.ImpactClass = tab.ImpactClass;
+        info.ImpactSubClass = tab.ImpactSubClass;
+        info.ImpactIcon = tab.ImpactIcon;
+        info.IsIconAlwaysShow = tab.IsIconAwaysShow == 1;
+        info.IconProi = tab.SelfIconProi;
+        // Times come in milliseconds; the remaining time counts down from AddTime.
+        info.AddTime = System.DateTime.Now;
+        info.RemainTime = packet.remainTime / 1000.0f;
+        info.ContinueTime = packet.continueTime / 1000.0f;
+        m_ImpactInfoList.Sort();
+    }
+
+    /// <summary>The last pay activity sync (grow-up funds, accruals...), null before the first one.</summary>
+    public ProtobufPacket.GC_SYNC_PAYACT_DATA mPayActData = null;
     #endregion
 
     #region 生活技能
@@ -606,6 +655,7 @@ public partial class PlayerData
         m_RollNoticeList4.Clear();
         m_CreateMainPlayerCache = new MainPlayerCreateCache();
         m_ImpactInfoList.Clear();
+        mPayActData = null;
 
         for (int i = 0; i < m_CollectSkills.Length; i++)
         {

@@ -14,6 +14,10 @@ namespace ProtobufPacket
 		private bool m_isClean;
 		private bool m_isHave_impactId;
 		private int m_impactId;
+		private bool m_isHave_remainTime;
+		private int m_remainTime;
+		private bool m_isHave_continueTime;
+		private int m_continueTime;
 
 		public static GC_UPDATE_NEEDIMPACTINFO Deserialize(Stream stream)
 		{
@@ -83,6 +87,12 @@ namespace ProtobufPacket
 					case 2:
 						instance.impactId = (int)ProtocolParser.ReadUInt64(stream);
 						continue;
+					case 3:
+						instance.remainTime = (int)ProtocolParser.ReadUInt64(stream);
+						continue;
+					case 4:
+						instance.continueTime = (int)ProtocolParser.ReadUInt64(stream);
+						continue;
 				}
 				ProtocolParser.SkipKey(stream, key);
 			}
@@ -102,6 +112,16 @@ namespace ProtobufPacket
 			{
 				stream.WriteByte(16);
 				ProtocolParser.WriteUInt64(stream, (ulong)instance.impactId);
+			}
+			if (instance.has_remainTime)
+			{
+				stream.WriteByte(24);
+				ProtocolParser.WriteUInt64(stream, (ulong)instance.remainTime);
+			}
+			if (instance.has_continueTime)
+			{
+				stream.WriteByte(32);
+				ProtocolParser.WriteUInt64(stream, (ulong)instance.continueTime);
 			}
 		}
 
@@ -125,5 +145,10 @@ namespace ProtobufPacket
 		public bool isClean { get { return m_isClean; } set { m_isClean = value; m_isHave_isClean = true; } }
 		public bool has_impactId { get { return m_isHave_impactId; } }
 		public int impactId { get { return m_impactId; } set { m_impactId = value; m_isHave_impactId = true; } }
+
+		public bool has_remainTime { get { return m_isHave_remainTime; } }
+		public int remainTime { get { return m_remainTime; } set { m_remainTime = value; m_isHave_remainTime = true; } }
+		public bool has_continueTime { get { return m_isHave_continueTime; } }
+		public int continueTime { get { return m_continueTime; } set { m_continueTime = value; m_isHave_continueTime = true; } }
 	}
 }
