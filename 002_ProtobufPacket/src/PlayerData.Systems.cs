@@ -17,6 +17,7 @@ public partial class PlayerData
     private Games.Title.GameTitle m_TitleInfo = new Games.Title.GameTitle();
     private Games.TransStone.TransStoneInfo m_PlayerTransStone = new Games.TransStone.TransStoneInfo();
     private PeiYuanData m_PlayerPeiYuan = new PeiYuanData();
+    private Games.Fashion.FashionInfo m_FashionInfo = new Games.Fashion.FashionInfo();
 
     public FellowPack FellowPack { get { return m_FellowPack; } }
     public MountParam m_objMountParam { get { return m_MountParam; } }
@@ -27,6 +28,7 @@ public partial class PlayerData
     public Games.Title.GameTitle TitleInfo { get { return m_TitleInfo; } }
     public Games.TransStone.TransStoneInfo PlayerTransStone { get { return m_PlayerTransStone; } }
     public PeiYuanData PlayerPeiYuan { get { return m_PlayerPeiYuan; } }
+    public Games.Fashion.FashionInfo FashionInfo { get { return m_FashionInfo; } }
     /// <summary>The exp waiting to be taken after being offline, as the last pray exp sync gave it.</summary>
     public PrayExpShowInfo PrayExpShowInfo { get; set; }
 
@@ -166,6 +168,7 @@ public partial class PlayerData
         m_TitleInfo = new Games.Title.GameTitle();
         m_PlayerTransStone.CleanUp();
         m_PlayerPeiYuan.CleanUp();
+        m_FashionInfo.CleanUp();
         PrayExpShowInfo = null;
     }
 }

@@ -10,6 +10,15 @@ namespace ProtobufPacket
 	[Serializable]
 	public class GC_FASHION_ADD
 	{
+		private bool m_isHave_FashionId;
+		private int m_FashionId;
+		private bool m_isHave_Deadline;
+		private int m_Deadline;
+		private bool m_isHave_CurColor;
+		private int m_CurColor;
+		private bool m_isHave_ColorCollect;
+		private int m_ColorCollect;
+
 		public static GC_FASHION_ADD Deserialize(Stream stream)
 		{
 			return Read(stream, -1, new GC_FASHION_ADD());
@@ -72,6 +81,18 @@ namespace ProtobufPacket
 				{
 					case 0:
 						throw new Exception("Invalid field id: 0, something went wrong in the stream");
+					case 1:
+						instance.FashionId = (int)ProtocolParser.ReadUInt64(stream);
+						continue;
+					case 2:
+						instance.Deadline = (int)ProtocolParser.ReadUInt64(stream);
+						continue;
+					case 3:
+						instance.CurColor = (int)ProtocolParser.ReadUInt64(stream);
+						continue;
+					case 4:
+						instance.ColorCollect = (int)ProtocolParser.ReadUInt64(stream);
+						continue;
 				}
 				ProtocolParser.SkipKey(stream, key);
 			}
@@ -82,6 +103,26 @@ namespace ProtobufPacket
 
 		public static void Serialize(Stream stream, GC_FASHION_ADD instance)
 		{
+			if (instance.has_FashionId)
+			{
+				stream.WriteByte(8);
+				ProtocolParser.WriteUInt64(stream, (ulong)instance.FashionId);
+			}
+			if (instance.has_Deadline)
+			{
+				stream.WriteByte(16);
+				ProtocolParser.WriteUInt64(stream, (ulong)instance.Deadline);
+			}
+			if (instance.has_CurColor)
+			{
+				stream.WriteByte(24);
+				ProtocolParser.WriteUInt64(stream, (ulong)instance.CurColor);
+			}
+			if (instance.has_ColorCollect)
+			{
+				stream.WriteByte(32);
+				ProtocolParser.WriteUInt64(stream, (ulong)instance.ColorCollect);
+			}
 		}
 
 		public static byte[] SerializeToBytes(GC_FASHION_ADD instance)
@@ -99,5 +140,14 @@ namespace ProtobufPacket
 			ProtocolParser.WriteUInt32(stream, (uint)buffer.Length);
 			stream.Write(buffer, 0, buffer.Length);
 		}
+
+		public bool has_FashionId { get { return m_isHave_FashionId; } }
+		public int FashionId { get { return m_FashionId; } set { m_FashionId = value; m_isHave_FashionId = true; } }
+		public bool has_Deadline { get { return m_isHave_Deadline; } }
+		public int Deadline { get { return m_Deadline; } set { m_Deadline = value; m_isHave_Deadline = true; } }
+		public bool has_CurColor { get { return m_isHave_CurColor; } }
+		public int CurColor { get { return m_CurColor; } set { m_CurColor = value; m_isHave_CurColor = true; } }
+		public bool has_ColorCollect { get { return m_isHave_ColorCollect; } }
+		public int ColorCollect { get { return m_ColorCollect; } set { m_ColorCollect = value; m_isHave_ColorCollect = true; } }
 	}
 }

@@ -10,6 +10,11 @@ namespace ProtobufPacket
 	[Serializable]
 	public class GC_FASHION_CHANGE
 	{
+		private bool m_isHave_FashionPart;
+		private int m_FashionPart;
+		private bool m_isHave_FashionId;
+		private int m_FashionId;
+
 		public static GC_FASHION_CHANGE Deserialize(Stream stream)
 		{
 			return Read(stream, -1, new GC_FASHION_CHANGE());
@@ -72,6 +77,12 @@ namespace ProtobufPacket
 				{
 					case 0:
 						throw new Exception("Invalid field id: 0, something went wrong in the stream");
+					case 1:
+						instance.FashionPart = (int)ProtocolParser.ReadUInt64(stream);
+						continue;
+					case 2:
+						instance.FashionId = (int)ProtocolParser.ReadUInt64(stream);
+						continue;
 				}
 				ProtocolParser.SkipKey(stream, key);
 			}
@@ -82,6 +93,16 @@ namespace ProtobufPacket
 
 		public static void Serialize(Stream stream, GC_FASHION_CHANGE instance)
 		{
+			if (instance.has_FashionPart)
+			{
+				stream.WriteByte(8);
+				ProtocolParser.WriteUInt64(stream, (ulong)instance.FashionPart);
+			}
+			if (instance.has_FashionId)
+			{
+				stream.WriteByte(16);
+				ProtocolParser.WriteUInt64(stream, (ulong)instance.FashionId);
+			}
 		}
 
 		public static byte[] SerializeToBytes(GC_FASHION_CHANGE instance)
@@ -99,5 +120,10 @@ namespace ProtobufPacket
 			ProtocolParser.WriteUInt32(stream, (uint)buffer.Length);
 			stream.Write(buffer, 0, buffer.Length);
 		}
+
+		public bool has_FashionPart { get { return m_isHave_FashionPart; } }
+		public int FashionPart { get { return m_FashionPart; } set { m_FashionPart = value; m_isHave_FashionPart = true; } }
+		public bool has_FashionId { get { return m_isHave_FashionId; } }
+		public int FashionId { get { return m_FashionId; } set { m_FashionId = value; m_isHave_FashionId = true; } }
 	}
 }

@@ -10,6 +10,13 @@ namespace ProtobufPacket
 	[Serializable]
 	public class GC_FASHION_COLOR
 	{
+		private bool m_isHave_FashionId;
+		private int m_FashionId;
+		private bool m_isHave_ColorIndex;
+		private int m_ColorIndex;
+		private bool m_isHave_EffectVisual;
+		private int m_EffectVisual;
+
 		public static GC_FASHION_COLOR Deserialize(Stream stream)
 		{
 			return Read(stream, -1, new GC_FASHION_COLOR());
@@ -72,6 +79,15 @@ namespace ProtobufPacket
 				{
 					case 0:
 						throw new Exception("Invalid field id: 0, something went wrong in the stream");
+					case 1:
+						instance.FashionId = (int)ProtocolParser.ReadUInt64(stream);
+						continue;
+					case 2:
+						instance.ColorIndex = (int)ProtocolParser.ReadUInt64(stream);
+						continue;
+					case 3:
+						instance.EffectVisual = (int)ProtocolParser.ReadUInt64(stream);
+						continue;
 				}
 				ProtocolParser.SkipKey(stream, key);
 			}
@@ -82,6 +98,21 @@ namespace ProtobufPacket
 
 		public static void Serialize(Stream stream, GC_FASHION_COLOR instance)
 		{
+			if (instance.has_FashionId)
+			{
+				stream.WriteByte(8);
+				ProtocolParser.WriteUInt64(stream, (ulong)instance.FashionId);
+			}
+			if (instance.has_ColorIndex)
+			{
+				stream.WriteByte(16);
+				ProtocolParser.WriteUInt64(stream, (ulong)instance.ColorIndex);
+			}
+			if (instance.has_EffectVisual)
+			{
+				stream.WriteByte(24);
+				ProtocolParser.WriteUInt64(stream, (ulong)instance.EffectVisual);
+			}
 		}
 
 		public static byte[] SerializeToBytes(GC_FASHION_COLOR instance)
@@ -99,5 +130,12 @@ namespace ProtobufPacket
 			ProtocolParser.WriteUInt32(stream, (uint)buffer.Length);
 			stream.Write(buffer, 0, buffer.Length);
 		}
+
+		public bool has_FashionId { get { return m_isHave_FashionId; } }
+		public int FashionId { get { return m_FashionId; } set { m_FashionId = value; m_isHave_FashionId = true; } }
+		public bool has_ColorIndex { get { return m_isHave_ColorIndex; } }
+		public int ColorIndex { get { return m_ColorIndex; } set { m_ColorIndex = value; m_isHave_ColorIndex = true; } }
+		public bool has_EffectVisual { get { return m_isHave_EffectVisual; } }
+		public int EffectVisual { get { return m_EffectVisual; } set { m_EffectVisual = value; m_isHave_EffectVisual = true; } }
 	}
 }

@@ -10,6 +10,9 @@ namespace ProtobufPacket
 	[Serializable]
 	public class GC_FASHION_DEL
 	{
+		private bool m_isHave_FashionId;
+		private int m_FashionId;
+
 		public static GC_FASHION_DEL Deserialize(Stream stream)
 		{
 			return Read(stream, -1, new GC_FASHION_DEL());
@@ -72,6 +75,9 @@ namespace ProtobufPacket
 				{
 					case 0:
 						throw new Exception("Invalid field id: 0, something went wrong in the stream");
+					case 1:
+						instance.FashionId = (int)ProtocolParser.ReadUInt64(stream);
+						continue;
 				}
 				ProtocolParser.SkipKey(stream, key);
 			}
@@ -82,6 +88,11 @@ namespace ProtobufPacket
 
 		public static void Serialize(Stream stream, GC_FASHION_DEL instance)
 		{
+			if (instance.has_FashionId)
+			{
+				stream.WriteByte(8);
+				ProtocolParser.WriteUInt64(stream, (ulong)instance.FashionId);
+			}
 		}
 
 		public static byte[] SerializeToBytes(GC_FASHION_DEL instance)
@@ -99,5 +110,8 @@ namespace ProtobufPacket
 			ProtocolParser.WriteUInt32(stream, (uint)buffer.Length);
 			stream.Write(buffer, 0, buffer.Length);
 		}
+
+		public bool has_FashionId { get { return m_isHave_FashionId; } }
+		public int FashionId { get { return m_FashionId; } set { m_FashionId = value; m_isHave_FashionId = true; } }
 	}
 }

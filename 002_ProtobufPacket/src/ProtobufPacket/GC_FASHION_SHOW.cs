@@ -10,6 +10,11 @@ namespace ProtobufPacket
 	[Serializable]
 	public class GC_FASHION_SHOW
 	{
+		private bool m_isHave_FashionPart;
+		private int m_FashionPart;
+		private bool m_isHave_IsShow;
+		private bool m_IsShow;
+
 		public static GC_FASHION_SHOW Deserialize(Stream stream)
 		{
 			return Read(stream, -1, new GC_FASHION_SHOW());
@@ -72,6 +77,12 @@ namespace ProtobufPacket
 				{
 					case 0:
 						throw new Exception("Invalid field id: 0, something went wrong in the stream");
+					case 1:
+						instance.FashionPart = (int)ProtocolParser.ReadUInt64(stream);
+						continue;
+					case 2:
+						instance.IsShow = ProtocolParser.ReadBool(stream);
+						continue;
 				}
 				ProtocolParser.SkipKey(stream, key);
 			}
@@ -82,6 +93,16 @@ namespace ProtobufPacket
 
 		public static void Serialize(Stream stream, GC_FASHION_SHOW instance)
 		{
+			if (instance.has_FashionPart)
+			{
+				stream.WriteByte(8);
+				ProtocolParser.WriteUInt64(stream, (ulong)instance.FashionPart);
+			}
+			if (instance.has_IsShow)
+			{
+				stream.WriteByte(16);
+				ProtocolParser.WriteBool(stream, instance.IsShow);
+			}
 		}
 
 		public static byte[] SerializeToBytes(GC_FASHION_SHOW instance)
@@ -99,5 +120,10 @@ namespace ProtobufPacket
 			ProtocolParser.WriteUInt32(stream, (uint)buffer.Length);
 			stream.Write(buffer, 0, buffer.Length);
 		}
+
+		public bool has_FashionPart { get { return m_isHave_FashionPart; } }
+		public int FashionPart { get { return m_FashionPart; } set { m_FashionPart = value; m_isHave_FashionPart = true; } }
+		public bool has_IsShow { get { return m_isHave_IsShow; } }
+		public bool IsShow { get { return m_IsShow; } set { m_IsShow = value; m_isHave_IsShow = true; } }
 	}
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using SilentOrbit.ProtocolBuffers;
 
@@ -10,6 +11,13 @@ namespace ProtobufPacket
 	[Serializable]
 	public class GC_FASHION_SYNC
 	{
+		private List<int> m_FashionId = new List<int>();
+		private List<int> m_Deadline = new List<int>();
+		private List<int> m_CurColor = new List<int>();
+		private List<int> m_ColorCollect = new List<int>();
+		private List<int> m_CurFashion = new List<int>();
+		private List<bool> m_ShowFashion = new List<bool>();
+
 		public static GC_FASHION_SYNC Deserialize(Stream stream)
 		{
 			return Read(stream, -1, new GC_FASHION_SYNC());
@@ -58,6 +66,18 @@ namespace ProtobufPacket
 		/// </summary>
 		private static GC_FASHION_SYNC Read(Stream stream, long limit, GC_FASHION_SYNC instance)
 		{
+			if (instance.FashionId == null)
+				instance.FashionId = new List<int>();
+			if (instance.Deadline == null)
+				instance.Deadline = new List<int>();
+			if (instance.CurColor == null)
+				instance.CurColor = new List<int>();
+			if (instance.ColorCollect == null)
+				instance.ColorCollect = new List<int>();
+			if (instance.CurFashion == null)
+				instance.CurFashion = new List<int>();
+			if (instance.ShowFashion == null)
+				instance.ShowFashion = new List<bool>();
 			while (limit < 0 || stream.Position < limit)
 			{
 				int keyByte = stream.ReadByte();
@@ -72,6 +92,24 @@ namespace ProtobufPacket
 				{
 					case 0:
 						throw new Exception("Invalid field id: 0, something went wrong in the stream");
+					case 1:
+						instance.FashionId.Add((int)ProtocolParser.ReadUInt64(stream));
+						continue;
+					case 2:
+						instance.Deadline.Add((int)ProtocolParser.ReadUInt64(stream));
+						continue;
+					case 3:
+						instance.CurColor.Add((int)ProtocolParser.ReadUInt64(stream));
+						continue;
+					case 4:
+						instance.ColorCollect.Add((int)ProtocolParser.ReadUInt64(stream));
+						continue;
+					case 5:
+						instance.CurFashion.Add((int)ProtocolParser.ReadUInt64(stream));
+						continue;
+					case 6:
+						instance.ShowFashion.Add(ProtocolParser.ReadBool(stream));
+						continue;
 				}
 				ProtocolParser.SkipKey(stream, key);
 			}
@@ -82,6 +120,54 @@ namespace ProtobufPacket
 
 		public static void Serialize(Stream stream, GC_FASHION_SYNC instance)
 		{
+			if (instance.FashionId != null)
+			{
+				foreach (int v in instance.FashionId)
+				{
+					stream.WriteByte(8);
+					ProtocolParser.WriteUInt64(stream, (ulong)v);
+				}
+			}
+			if (instance.Deadline != null)
+			{
+				foreach (int v in instance.Deadline)
+				{
+					stream.WriteByte(16);
+					ProtocolParser.WriteUInt64(stream, (ulong)v);
+				}
+			}
+			if (instance.CurColor != null)
+			{
+				foreach (int v in instance.CurColor)
+				{
+					stream.WriteByte(24);
+					ProtocolParser.WriteUInt64(stream, (ulong)v);
+				}
+			}
+			if (instance.ColorCollect != null)
+			{
+				foreach (int v in instance.ColorCollect)
+				{
+					stream.WriteByte(32);
+					ProtocolParser.WriteUInt64(stream, (ulong)v);
+				}
+			}
+			if (instance.CurFashion != null)
+			{
+				foreach (int v in instance.CurFashion)
+				{
+					stream.WriteByte(40);
+					ProtocolParser.WriteUInt64(stream, (ulong)v);
+				}
+			}
+			if (instance.ShowFashion != null)
+			{
+				foreach (bool v in instance.ShowFashion)
+				{
+					stream.WriteByte(48);
+					ProtocolParser.WriteBool(stream, v);
+				}
+			}
 		}
 
 		public static byte[] SerializeToBytes(GC_FASHION_SYNC instance)
@@ -99,5 +185,12 @@ namespace ProtobufPacket
 			ProtocolParser.WriteUInt32(stream, (uint)buffer.Length);
 			stream.Write(buffer, 0, buffer.Length);
 		}
+
+		public List<int> FashionId { get { return m_FashionId; } set { m_FashionId = value; } }
+		public List<int> Deadline { get { return m_Deadline; } set { m_Deadline = value; } }
+		public List<int> CurColor { get { return m_CurColor; } set { m_CurColor = value; } }
+		public List<int> ColorCollect { get { return m_ColorCollect; } set { m_ColorCollect = value; } }
+		public List<int> CurFashion { get { return m_CurFashion; } set { m_CurFashion = value; } }
+		public List<bool> ShowFashion { get { return m_ShowFashion; } set { m_ShowFashion = value; } }
 	}
 }
