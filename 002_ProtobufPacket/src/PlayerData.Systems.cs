@@ -18,6 +18,7 @@ public partial class PlayerData
     private Games.TransStone.TransStoneInfo m_PlayerTransStone = new Games.TransStone.TransStoneInfo();
     private PeiYuanData m_PlayerPeiYuan = new PeiYuanData();
     private Games.Fashion.FashionInfo m_FashionInfo = new Games.Fashion.FashionInfo();
+    private Games.Gene.GeneInfo m_GeneInfo = new Games.Gene.GeneInfo();
 
     public FellowPack FellowPack { get { return m_FellowPack; } }
     public MountParam m_objMountParam { get { return m_MountParam; } }
@@ -29,6 +30,7 @@ public partial class PlayerData
     public Games.TransStone.TransStoneInfo PlayerTransStone { get { return m_PlayerTransStone; } }
     public PeiYuanData PlayerPeiYuan { get { return m_PlayerPeiYuan; } }
     public Games.Fashion.FashionInfo FashionInfo { get { return m_FashionInfo; } }
+    public Games.Gene.GeneInfo GeneInfo { get { return m_GeneInfo; } }
     /// <summary>The exp waiting to be taken after being offline, as the last pray exp sync gave it.</summary>
     public PrayExpShowInfo PrayExpShowInfo { get; set; }
 
@@ -169,6 +171,7 @@ public partial class PlayerData
         m_PlayerTransStone.CleanUp();
         m_PlayerPeiYuan.CleanUp();
         m_FashionInfo.CleanUp();
+        m_GeneInfo.CleanUp();
         PrayExpShowInfo = null;
     }
 }

@@ -378,6 +378,9 @@ public partial class PlayerData
     /// <summary>The player already sent the chat room host a gift.</summary>
     public bool m_ChatRoomSentGift = false;
 
+    private ChuanGongInfo m_ChuangongInfo = new ChuanGongInfo();
+    public ChuanGongInfo ChuangongInfo { get { return m_ChuangongInfo; } }
+
     private MainPlayerCreateCache m_CreateMainPlayerCache = new MainPlayerCreateCache();
     public MainPlayerCreateCache CreateMainPlayerCache { get { return m_CreateMainPlayerCache; } }
 
@@ -656,6 +659,7 @@ public partial class PlayerData
         m_CreateMainPlayerCache = new MainPlayerCreateCache();
         m_ImpactInfoList.Clear();
         mPayActData = null;
+        m_ChuangongInfo.CleanUp();
 
         for (int i = 0; i < m_CollectSkills.Length; i++)
         {

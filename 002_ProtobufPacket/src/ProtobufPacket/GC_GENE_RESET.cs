@@ -10,6 +10,11 @@ namespace ProtobufPacket
 	[Serializable]
 	public class GC_GENE_RESET
 	{
+		private bool m_isHave_CurGene;
+		private int m_CurGene;
+		private bool m_isHave_CurExp;
+		private int m_CurExp;
+
 		public static GC_GENE_RESET Deserialize(Stream stream)
 		{
 			return Read(stream, -1, new GC_GENE_RESET());
@@ -72,6 +77,12 @@ namespace ProtobufPacket
 				{
 					case 0:
 						throw new Exception("Invalid field id: 0, something went wrong in the stream");
+					case 1:
+						instance.CurGene = (int)ProtocolParser.ReadUInt64(stream);
+						continue;
+					case 2:
+						instance.CurExp = (int)ProtocolParser.ReadUInt64(stream);
+						continue;
 				}
 				ProtocolParser.SkipKey(stream, key);
 			}
@@ -82,6 +93,16 @@ namespace ProtobufPacket
 
 		public static void Serialize(Stream stream, GC_GENE_RESET instance)
 		{
+			if (instance.has_CurGene)
+			{
+				stream.WriteByte(8);
+				ProtocolParser.WriteUInt64(stream, (ulong)instance.CurGene);
+			}
+			if (instance.has_CurExp)
+			{
+				stream.WriteByte(16);
+				ProtocolParser.WriteUInt64(stream, (ulong)instance.CurExp);
+			}
 		}
 
 		public static byte[] SerializeToBytes(GC_GENE_RESET instance)
@@ -99,5 +120,10 @@ namespace ProtobufPacket
 			ProtocolParser.WriteUInt32(stream, (uint)buffer.Length);
 			stream.Write(buffer, 0, buffer.Length);
 		}
+
+		public bool has_CurGene { get { return m_isHave_CurGene; } }
+		public int CurGene { get { return m_CurGene; } set { m_CurGene = value; m_isHave_CurGene = true; } }
+		public bool has_CurExp { get { return m_isHave_CurExp; } }
+		public int CurExp { get { return m_CurExp; } set { m_CurExp = value; m_isHave_CurExp = true; } }
 	}
 }
