@@ -19,6 +19,7 @@ public partial class PlayerData
     private PeiYuanData m_PlayerPeiYuan = new PeiYuanData();
     private Games.Fashion.FashionInfo m_FashionInfo = new Games.Fashion.FashionInfo();
     private Games.Gene.GeneInfo m_GeneInfo = new Games.Gene.GeneInfo();
+    private Games.Psychic.PsychicData m_PlayerPsychic = new Games.Psychic.PsychicData();
 
     public FellowPack FellowPack { get { return m_FellowPack; } }
     public MountParam m_objMountParam { get { return m_MountParam; } }
@@ -31,6 +32,7 @@ public partial class PlayerData
     public PeiYuanData PlayerPeiYuan { get { return m_PlayerPeiYuan; } }
     public Games.Fashion.FashionInfo FashionInfo { get { return m_FashionInfo; } }
     public Games.Gene.GeneInfo GeneInfo { get { return m_GeneInfo; } }
+    public Games.Psychic.PsychicData PlayerPsychic { get { return m_PlayerPsychic; } }
     /// <summary>The exp waiting to be taken after being offline, as the last pray exp sync gave it.</summary>
     public PrayExpShowInfo PrayExpShowInfo { get; set; }
 
@@ -172,6 +174,7 @@ public partial class PlayerData
         m_PlayerPeiYuan.CleanUp();
         m_FashionInfo.CleanUp();
         m_GeneInfo.CleanUp();
+        m_PlayerPsychic.CleanUp();
         PrayExpShowInfo = null;
     }
 }

@@ -10,6 +10,11 @@ namespace ProtobufPacket
 	[Serializable]
 	public class GC_PSYCHIC_EQUIP
 	{
+		private bool m_isHave_Guid;
+		private ulong m_Guid;
+		private bool m_isHave_TotalSlot;
+		private int m_TotalSlot;
+
 		public static GC_PSYCHIC_EQUIP Deserialize(Stream stream)
 		{
 			return Read(stream, -1, new GC_PSYCHIC_EQUIP());
@@ -72,6 +77,12 @@ namespace ProtobufPacket
 				{
 					case 0:
 						throw new Exception("Invalid field id: 0, something went wrong in the stream");
+					case 1:
+						instance.Guid = ProtocolParser.ReadUInt64(stream);
+						continue;
+					case 2:
+						instance.TotalSlot = (int)ProtocolParser.ReadUInt64(stream);
+						continue;
 				}
 				ProtocolParser.SkipKey(stream, key);
 			}
@@ -82,6 +93,16 @@ namespace ProtobufPacket
 
 		public static void Serialize(Stream stream, GC_PSYCHIC_EQUIP instance)
 		{
+			if (instance.has_Guid)
+			{
+				stream.WriteByte(8);
+				ProtocolParser.WriteUInt64(stream, instance.Guid);
+			}
+			if (instance.has_TotalSlot)
+			{
+				stream.WriteByte(16);
+				ProtocolParser.WriteUInt64(stream, (ulong)instance.TotalSlot);
+			}
 		}
 
 		public static byte[] SerializeToBytes(GC_PSYCHIC_EQUIP instance)
@@ -99,5 +120,10 @@ namespace ProtobufPacket
 			ProtocolParser.WriteUInt32(stream, (uint)buffer.Length);
 			stream.Write(buffer, 0, buffer.Length);
 		}
+
+		public bool has_Guid { get { return m_isHave_Guid; } }
+		public ulong Guid { get { return m_Guid; } set { m_Guid = value; m_isHave_Guid = true; } }
+		public bool has_TotalSlot { get { return m_isHave_TotalSlot; } }
+		public int TotalSlot { get { return m_TotalSlot; } set { m_TotalSlot = value; m_isHave_TotalSlot = true; } }
 	}
 }

@@ -10,6 +10,13 @@ namespace ProtobufPacket
 	[Serializable]
 	public class GC_PSYCHIC_PIECE
 	{
+		private bool m_isHave_Guid;
+		private ulong m_Guid;
+		private bool m_isHave_DataId;
+		private int m_DataId;
+		private bool m_isHave_Exp;
+		private int m_Exp;
+
 		public static GC_PSYCHIC_PIECE Deserialize(Stream stream)
 		{
 			return Read(stream, -1, new GC_PSYCHIC_PIECE());
@@ -72,6 +79,15 @@ namespace ProtobufPacket
 				{
 					case 0:
 						throw new Exception("Invalid field id: 0, something went wrong in the stream");
+					case 1:
+						instance.Guid = ProtocolParser.ReadUInt64(stream);
+						continue;
+					case 2:
+						instance.DataId = (int)ProtocolParser.ReadUInt64(stream);
+						continue;
+					case 3:
+						instance.Exp = (int)ProtocolParser.ReadUInt64(stream);
+						continue;
 				}
 				ProtocolParser.SkipKey(stream, key);
 			}
@@ -82,6 +98,21 @@ namespace ProtobufPacket
 
 		public static void Serialize(Stream stream, GC_PSYCHIC_PIECE instance)
 		{
+			if (instance.has_Guid)
+			{
+				stream.WriteByte(8);
+				ProtocolParser.WriteUInt64(stream, instance.Guid);
+			}
+			if (instance.has_DataId)
+			{
+				stream.WriteByte(16);
+				ProtocolParser.WriteUInt64(stream, (ulong)instance.DataId);
+			}
+			if (instance.has_Exp)
+			{
+				stream.WriteByte(24);
+				ProtocolParser.WriteUInt64(stream, (ulong)instance.Exp);
+			}
 		}
 
 		public static byte[] SerializeToBytes(GC_PSYCHIC_PIECE instance)
@@ -99,5 +130,12 @@ namespace ProtobufPacket
 			ProtocolParser.WriteUInt32(stream, (uint)buffer.Length);
 			stream.Write(buffer, 0, buffer.Length);
 		}
+
+		public bool has_Guid { get { return m_isHave_Guid; } }
+		public ulong Guid { get { return m_Guid; } set { m_Guid = value; m_isHave_Guid = true; } }
+		public bool has_DataId { get { return m_isHave_DataId; } }
+		public int DataId { get { return m_DataId; } set { m_DataId = value; m_isHave_DataId = true; } }
+		public bool has_Exp { get { return m_isHave_Exp; } }
+		public int Exp { get { return m_Exp; } set { m_Exp = value; m_isHave_Exp = true; } }
 	}
 }

@@ -10,6 +10,9 @@ namespace ProtobufPacket
 	[Serializable]
 	public class GC_PSYCHIC_SLOTUNLOCK
 	{
+		private bool m_isHave_CurSlot;
+		private int m_CurSlot;
+
 		public static GC_PSYCHIC_SLOTUNLOCK Deserialize(Stream stream)
 		{
 			return Read(stream, -1, new GC_PSYCHIC_SLOTUNLOCK());
@@ -72,6 +75,9 @@ namespace ProtobufPacket
 				{
 					case 0:
 						throw new Exception("Invalid field id: 0, something went wrong in the stream");
+					case 1:
+						instance.CurSlot = (int)ProtocolParser.ReadUInt64(stream);
+						continue;
 				}
 				ProtocolParser.SkipKey(stream, key);
 			}
@@ -82,6 +88,11 @@ namespace ProtobufPacket
 
 		public static void Serialize(Stream stream, GC_PSYCHIC_SLOTUNLOCK instance)
 		{
+			if (instance.has_CurSlot)
+			{
+				stream.WriteByte(8);
+				ProtocolParser.WriteUInt64(stream, (ulong)instance.CurSlot);
+			}
 		}
 
 		public static byte[] SerializeToBytes(GC_PSYCHIC_SLOTUNLOCK instance)
@@ -99,5 +110,8 @@ namespace ProtobufPacket
 			ProtocolParser.WriteUInt32(stream, (uint)buffer.Length);
 			stream.Write(buffer, 0, buffer.Length);
 		}
+
+		public bool has_CurSlot { get { return m_isHave_CurSlot; } }
+		public int CurSlot { get { return m_CurSlot; } set { m_CurSlot = value; m_isHave_CurSlot = true; } }
 	}
 }
