@@ -3,10 +3,12 @@
 /// </summary>
 public class UIInfo
 {
+    public static UIPathData Achievement = new UIPathData("Prefab/UI/Achievement", UIPathData.UIType.TYPE_TIP);
     public static UIPathData AddFrdMsgEidtPanel = new UIPathData("Prefab/UI/AddFrdMsgEidtPanel", UIPathData.UIType.TYPE_POP);
     public static UIPathData AppGiveScore = new UIPathData("Prefab/UI/AppGiveScore", UIPathData.UIType.TYPE_POP);
     public static UIPathData AutoCombatFlag = new UIPathData("Prefab/UI/AutoCombatFlag", UIPathData.UIType.TYPE_BASE);
     public static UIPathData BWDragonRoot = new UIPathData("Prefab/UI/BWDragonRoot", UIPathData.UIType.TYPE_POP);
+    public static UIPathData BWPPReward = new UIPathData("Prefab/UI/BWPPReward", UIPathData.UIType.TYPE_POP);
     public static UIPathData BWPPRoot = new UIPathData("Prefab/UI/BWPPRoot", UIPathData.UIType.TYPE_POP);
     public static UIPathData BWPvPCopyMemInfoRoot = new UIPathData("Prefab/UI/BWPvPCopyMemInfoRoot", UIPathData.UIType.TYPE_POP);
     public static UIPathData BWPvPFinalInfoRoot = new UIPathData("Prefab/UI/BWPvPFinalInfoRoot", UIPathData.UIType.TYPE_POP);
@@ -19,6 +21,7 @@ public class UIInfo
     public static UIPathData BlackMarketRoot = new UIPathData("Prefab/UI/BlackMarketRoot", UIPathData.UIType.TYPE_POP);
     public static UIPathData CentreNotice = new UIPathData("Prefab/UI/CentreNotice", UIPathData.UIType.TYPE_BASE);
     public static UIPathData ChallengeReward = new UIPathData("Prefab/UI/ChallengeReward", UIPathData.UIType.TYPE_POP);
+    public static UIPathData ChangeName = new UIPathData("Prefab/UI/ChangeName", UIPathData.UIType.TYPE_POP);
     public static UIPathData ChangeProfessionRoot = new UIPathData("Prefab/UI/ChangeProfessionRoot", UIPathData.UIType.TYPE_POP);
     public static UIPathData ChangeSexRoot = new UIPathData("Prefab/UI/ChangeSexRoot", UIPathData.UIType.TYPE_POP);
     public static UIPathData Charge = new UIPathData("Prefab/UI/Charge", UIPathData.UIType.TYPE_POP);
@@ -29,6 +32,7 @@ public class UIInfo
     public static UIPathData ChongZhiTip = new UIPathData("Prefab/UI/ChongZhiTip", UIPathData.UIType.TYPE_TIP);
     public static UIPathData ChooseOPtionType = new UIPathData("Prefab/UI/ChooseOPtionType", UIPathData.UIType.TYPE_STORY);
     public static UIPathData ChuanGongOrderCommentRoot = new UIPathData("Prefab/UI/ChuanGongOrderCommentRoot", UIPathData.UIType.TYPE_POP);
+    public static UIPathData ChuanGongRoot = new UIPathData("Prefab/UI/ChuanGongRoot", UIPathData.UIType.TYPE_POP);
     public static UIPathData CopySceneProgress = new UIPathData("Prefab/UI/CopySceneProgress", UIPathData.UIType.TYPE_BASE);
     public static UIPathData CopySceneRoot = new UIPathData("Prefab/UI/CopySceneRoot", UIPathData.UIType.TYPE_POP);
     public static UIPathData CoupleBPSuccessInfo = new UIPathData("Prefab/UI/CoupleBPSuccessInfo", UIPathData.UIType.TYPE_POP);
@@ -39,6 +43,7 @@ public class UIInfo
     public static UIPathData EquipIntensity = new UIPathData("Prefab/UI/EquipIntensity", UIPathData.UIType.TYPE_POP);
     public static UIPathData EquipTips = new UIPathData("Prefab/UI/EquipTips", UIPathData.UIType.TYPE_TIP);
     public static UIPathData ExpBar = new UIPathData("Prefab/UI/ExpBar", UIPathData.UIType.TYPE_BASE);
+    public static UIPathData FamilyActivityResult = new UIPathData("Prefab/UI/FamilyActivityResult", UIPathData.UIType.TYPE_POP);
     public static UIPathData FamilyRoot = new UIPathData("Prefab/UI/FamilyRoot", UIPathData.UIType.TYPE_POP);
     public static UIPathData FastTeam = new UIPathData("Prefab/UI/FastTeam", UIPathData.UIType.TYPE_POP);
     public static UIPathData FestivalRoot = new UIPathData("Prefab/UI/FestivalRoot", UIPathData.UIType.TYPE_POP);
@@ -65,6 +70,7 @@ public class UIInfo
     public static UIPathData ImpactTips = new UIPathData("Prefab/UI/ImpactTips", UIPathData.UIType.TYPE_TIP);
     public static UIPathData Interact = new UIPathData("Prefab/UI/Interact", UIPathData.UIType.TYPE_POP);
     public static UIPathData InviteChatRoomMessage = new UIPathData("Prefab/UI/InviteChatRoomMessage", UIPathData.UIType.TYPE_MESSAGE);
+    public static UIPathData ItemPrompt = new UIPathData("Prefab/UI/ItemPrompt", UIPathData.UIType.TYPE_POP);
     public static UIPathData ItemTips = new UIPathData("Prefab/UI/ItemTips", UIPathData.UIType.TYPE_TIP);
     public static UIPathData JoyStick = new UIPathData("Prefab/UI/JoyStick", UIPathData.UIType.TYPE_BASE);
     public static UIPathData Knapsack = new UIPathData("Prefab/UI/Knapsack", UIPathData.UIType.TYPE_POP);
@@ -150,4 +156,11 @@ public class UIInfo
     public static UIPathData HelpTips = new UIPathData("Prefab/UI/HelpTips", UIPathData.UIType.TYPE_TIP);
     public static UIPathData NumericKeyboard = new UIPathData("Prefab/UI/NumericKeyboard", UIPathData.UIType.TYPE_TIP);
     public static UIPathData CountDown = new UIPathData("Prefab/UI/CountDown", UIPathData.UIType.TYPE_TIP);
+    public static UIPathData MisQA = new UIPathData("Prefab/UI/MisQA", UIPathData.UIType.TYPE_STORY);
+    public static UIPathData NoticWindow = new UIPathData("Prefab/UI/NoticWindow", UIPathData.UIType.TYPE_POP);
+    public static UIPathData PickItemProgress = new UIPathData("Prefab/UI/PickItemProgress", UIPathData.UIType.TYPE_BASE);
+    public static UIPathData PowerUp = new UIPathData("Prefab/UI/PowerUp", UIPathData.UIType.TYPE_TIP);
+    public static UIPathData RankRoot = new UIPathData("Prefab/UI/RankRoot", UIPathData.UIType.TYPE_POP);
+    public static UIPathData StoryPlayer = new UIPathData("Prefab/UI/StoryPlayer", UIPathData.UIType.TYPE_STORY);
+    public static UIPathData TitleTips = new UIPathData("Prefab/UI/TitleTips", UIPathData.UIType.TYPE_TIP);
 }
