@@ -537,10 +537,30 @@ public partial class PlayerData
         }
     }
 
+    /// <summary>
+    /// A new day began while the player is in the game (the server tells on the first login of
+    /// the day): the daily counts and the daily reminders start again.
+    /// </summary>
+    public void OnTodayFirstLogin()
+    {
+        BuyStaminaTimes = 0;
+        RechargeNumToday = 0;
+        GetDayCardAward = false;
+        GetDayCard2Award = false;
+        GetDayCard3Award = false;
+        ClickDayCard = false;
+        ClickFirstCharge = false;
+        ActivenessValue = 0;
+        ActivenessBoundFlag = 0;
+        m_ActivenessAddTimesList.Clear();
+        SkillWashFreeTimes = 0;
+    }
+
     // Each data part (PlayerData.*.cs) empties its own objects in one of these.
     partial void CleanUpGame();
     partial void CleanUpSocial();
     partial void CleanUpSystems();
+    partial void CleanUpShop();
 
     /// <summary>
     /// Forgets everything of the last role, as on going back to the login scene.
@@ -702,5 +722,6 @@ public partial class PlayerData
         CleanUpGame();
         CleanUpSocial();
         CleanUpSystems();
+        CleanUpShop();
     }
 }

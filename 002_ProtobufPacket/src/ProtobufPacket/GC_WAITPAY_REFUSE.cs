@@ -10,6 +10,9 @@ namespace ProtobufPacket
 	[Serializable]
 	public class GC_WAITPAY_REFUSE
 	{
+		private bool m_isHave_Guid;
+		private ulong m_Guid;
+
 		public static GC_WAITPAY_REFUSE Deserialize(Stream stream)
 		{
 			return Read(stream, -1, new GC_WAITPAY_REFUSE());
@@ -72,6 +75,9 @@ namespace ProtobufPacket
 				{
 					case 0:
 						throw new Exception("Invalid field id: 0, something went wrong in the stream");
+					case 1:
+						instance.Guid = ProtocolParser.ReadUInt64(stream);
+						continue;
 				}
 				ProtocolParser.SkipKey(stream, key);
 			}
@@ -82,6 +88,11 @@ namespace ProtobufPacket
 
 		public static void Serialize(Stream stream, GC_WAITPAY_REFUSE instance)
 		{
+			if (instance.has_Guid)
+			{
+				stream.WriteByte(8);
+				ProtocolParser.WriteUInt64(stream, instance.Guid);
+			}
 		}
 
 		public static byte[] SerializeToBytes(GC_WAITPAY_REFUSE instance)
@@ -99,5 +110,8 @@ namespace ProtobufPacket
 			ProtocolParser.WriteUInt32(stream, (uint)buffer.Length);
 			stream.Write(buffer, 0, buffer.Length);
 		}
+
+		public bool has_Guid { get { return m_isHave_Guid; } }
+		public ulong Guid { get { return m_Guid; } set { m_Guid = value; m_isHave_Guid = true; } }
 	}
 }
