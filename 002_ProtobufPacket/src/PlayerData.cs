@@ -561,6 +561,7 @@ public partial class PlayerData
     partial void CleanUpSocial();
     partial void CleanUpSystems();
     partial void CleanUpShop();
+    partial void CleanUpWelfare();
 
     /// <summary>
     /// Forgets everything of the last role, as on going back to the login scene.
@@ -723,5 +724,6 @@ public partial class PlayerData
         CleanUpSocial();
         CleanUpSystems();
         CleanUpShop();
+        CleanUpWelfare();
     }
 }

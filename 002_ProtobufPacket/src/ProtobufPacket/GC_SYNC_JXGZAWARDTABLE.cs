@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using SilentOrbit.ProtocolBuffers;
 
@@ -10,6 +11,10 @@ namespace ProtobufPacket
 	[Serializable]
 	public class GC_SYNC_JXGZAWARDTABLE
 	{
+		private bool m_isHave_IsOpen;
+		private bool m_IsOpen;
+		private List<int> m_AwardState = new List<int>();
+
 		public static GC_SYNC_JXGZAWARDTABLE Deserialize(Stream stream)
 		{
 			return Read(stream, -1, new GC_SYNC_JXGZAWARDTABLE());
@@ -58,6 +63,8 @@ namespace ProtobufPacket
 		/// </summary>
 		private static GC_SYNC_JXGZAWARDTABLE Read(Stream stream, long limit, GC_SYNC_JXGZAWARDTABLE instance)
 		{
+			if (instance.AwardState == null)
+				instance.AwardState = new List<int>();
 			while (limit < 0 || stream.Position < limit)
 			{
 				int keyByte = stream.ReadByte();
@@ -72,6 +79,12 @@ namespace ProtobufPacket
 				{
 					case 0:
 						throw new Exception("Invalid field id: 0, something went wrong in the stream");
+					case 1:
+						instance.IsOpen = ProtocolParser.ReadBool(stream);
+						continue;
+					case 2:
+						instance.AwardState.Add((int)ProtocolParser.ReadUInt64(stream));
+						continue;
 				}
 				ProtocolParser.SkipKey(stream, key);
 			}
@@ -82,6 +95,19 @@ namespace ProtobufPacket
 
 		public static void Serialize(Stream stream, GC_SYNC_JXGZAWARDTABLE instance)
 		{
+			if (instance.has_IsOpen)
+			{
+				stream.WriteByte(8);
+				ProtocolParser.WriteBool(stream, instance.IsOpen);
+			}
+			if (instance.AwardState != null)
+			{
+				foreach (int v in instance.AwardState)
+				{
+					stream.WriteByte(16);
+					ProtocolParser.WriteUInt64(stream, (ulong)v);
+				}
+			}
 		}
 
 		public static byte[] SerializeToBytes(GC_SYNC_JXGZAWARDTABLE instance)
@@ -99,5 +125,9 @@ namespace ProtobufPacket
 			ProtocolParser.WriteUInt32(stream, (uint)buffer.Length);
 			stream.Write(buffer, 0, buffer.Length);
 		}
+
+		public bool has_IsOpen { get { return m_isHave_IsOpen; } }
+		public bool IsOpen { get { return m_IsOpen; } set { m_IsOpen = value; m_isHave_IsOpen = true; } }
+		public List<int> AwardState { get { return m_AwardState; } set { m_AwardState = value; } }
 	}
 }

@@ -10,6 +10,9 @@ namespace ProtobufPacket
 	[Serializable]
 	public class GC_SYNC_MONEYTREE_INFO
 	{
+		private bool m_isHave_CanShakeTime;
+		private int m_CanShakeTime;
+
 		public static GC_SYNC_MONEYTREE_INFO Deserialize(Stream stream)
 		{
 			return Read(stream, -1, new GC_SYNC_MONEYTREE_INFO());
@@ -72,6 +75,9 @@ namespace ProtobufPacket
 				{
 					case 0:
 						throw new Exception("Invalid field id: 0, something went wrong in the stream");
+					case 1:
+						instance.CanShakeTime = (int)ProtocolParser.ReadUInt64(stream);
+						continue;
 				}
 				ProtocolParser.SkipKey(stream, key);
 			}
@@ -82,6 +88,11 @@ namespace ProtobufPacket
 
 		public static void Serialize(Stream stream, GC_SYNC_MONEYTREE_INFO instance)
 		{
+			if (instance.has_CanShakeTime)
+			{
+				stream.WriteByte(8);
+				ProtocolParser.WriteUInt64(stream, (ulong)instance.CanShakeTime);
+			}
 		}
 
 		public static byte[] SerializeToBytes(GC_SYNC_MONEYTREE_INFO instance)
@@ -99,5 +110,8 @@ namespace ProtobufPacket
 			ProtocolParser.WriteUInt32(stream, (uint)buffer.Length);
 			stream.Write(buffer, 0, buffer.Length);
 		}
+
+		public bool has_CanShakeTime { get { return m_isHave_CanShakeTime; } }
+		public int CanShakeTime { get { return m_CanShakeTime; } set { m_CanShakeTime = value; m_isHave_CanShakeTime = true; } }
 	}
 }

@@ -10,6 +10,9 @@ namespace ProtobufPacket
 	[Serializable]
 	public class GC_SYN_JUSTICEOREVIL_INFO
 	{
+		private bool m_isHave_HaveAward;
+		private bool m_HaveAward;
+
 		public static GC_SYN_JUSTICEOREVIL_INFO Deserialize(Stream stream)
 		{
 			return Read(stream, -1, new GC_SYN_JUSTICEOREVIL_INFO());
@@ -72,6 +75,9 @@ namespace ProtobufPacket
 				{
 					case 0:
 						throw new Exception("Invalid field id: 0, something went wrong in the stream");
+					case 1:
+						instance.HaveAward = ProtocolParser.ReadBool(stream);
+						continue;
 				}
 				ProtocolParser.SkipKey(stream, key);
 			}
@@ -82,6 +88,11 @@ namespace ProtobufPacket
 
 		public static void Serialize(Stream stream, GC_SYN_JUSTICEOREVIL_INFO instance)
 		{
+			if (instance.has_HaveAward)
+			{
+				stream.WriteByte(8);
+				ProtocolParser.WriteBool(stream, instance.HaveAward);
+			}
 		}
 
 		public static byte[] SerializeToBytes(GC_SYN_JUSTICEOREVIL_INFO instance)
@@ -99,5 +110,8 @@ namespace ProtobufPacket
 			ProtocolParser.WriteUInt32(stream, (uint)buffer.Length);
 			stream.Write(buffer, 0, buffer.Length);
 		}
+
+		public bool has_HaveAward { get { return m_isHave_HaveAward; } }
+		public bool HaveAward { get { return m_HaveAward; } set { m_HaveAward = value; m_isHave_HaveAward = true; } }
 	}
 }

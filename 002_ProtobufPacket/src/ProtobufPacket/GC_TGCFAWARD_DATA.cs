@@ -10,6 +10,11 @@ namespace ProtobufPacket
 	[Serializable]
 	public class GC_TGCFAWARD_DATA
 	{
+		private bool m_isHave_Index;
+		private int m_Index;
+		private bool m_isHave_State;
+		private int m_State;
+
 		public static GC_TGCFAWARD_DATA Deserialize(Stream stream)
 		{
 			return Read(stream, -1, new GC_TGCFAWARD_DATA());
@@ -72,6 +77,12 @@ namespace ProtobufPacket
 				{
 					case 0:
 						throw new Exception("Invalid field id: 0, something went wrong in the stream");
+					case 1:
+						instance.Index = (int)ProtocolParser.ReadUInt64(stream);
+						continue;
+					case 2:
+						instance.State = (int)ProtocolParser.ReadUInt64(stream);
+						continue;
 				}
 				ProtocolParser.SkipKey(stream, key);
 			}
@@ -82,6 +93,16 @@ namespace ProtobufPacket
 
 		public static void Serialize(Stream stream, GC_TGCFAWARD_DATA instance)
 		{
+			if (instance.has_Index)
+			{
+				stream.WriteByte(8);
+				ProtocolParser.WriteUInt64(stream, (ulong)instance.Index);
+			}
+			if (instance.has_State)
+			{
+				stream.WriteByte(16);
+				ProtocolParser.WriteUInt64(stream, (ulong)instance.State);
+			}
 		}
 
 		public static byte[] SerializeToBytes(GC_TGCFAWARD_DATA instance)
@@ -99,5 +120,10 @@ namespace ProtobufPacket
 			ProtocolParser.WriteUInt32(stream, (uint)buffer.Length);
 			stream.Write(buffer, 0, buffer.Length);
 		}
+
+		public bool has_Index { get { return m_isHave_Index; } }
+		public int Index { get { return m_Index; } set { m_Index = value; m_isHave_Index = true; } }
+		public bool has_State { get { return m_isHave_State; } }
+		public int State { get { return m_State; } set { m_State = value; m_isHave_State = true; } }
 	}
 }
