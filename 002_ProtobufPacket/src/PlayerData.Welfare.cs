@@ -9,6 +9,8 @@ public partial class PlayerData
     private OnLineAwardData m_OnLineAwardData = new OnLineAwardData();
     private MoneyTreeInfo m_MoneyTreeInfo = new MoneyTreeInfo();
     private JusticeOrEvilInfo m_JusticeOrEvilInfo = new JusticeOrEvilInfo();
+    /// <summary>The daily draw wheel.</summary>
+    public DailyDrawData m_DailyDrawData = new DailyDrawData();
 
     public OnLineAwardData OnLineAwardData { get { return m_OnLineAwardData; } }
     public MoneyTreeInfo MoneyTreeInfo { get { return m_MoneyTreeInfo; } }
@@ -79,5 +81,6 @@ public partial class PlayerData
         m_OnLineAwardData.CleanUp();
         m_MoneyTreeInfo.CleanUp();
         m_JusticeOrEvilInfo.CleanUp();
+        m_DailyDrawData.CleanUp();
     }
 }
