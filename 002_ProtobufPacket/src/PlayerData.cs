@@ -378,6 +378,9 @@ public partial class PlayerData
     /// <summary>The player already sent the chat room host a gift.</summary>
     public bool m_ChatRoomSentGift = false;
 
+    private LevelRewardData m_LevelReward = new LevelRewardData();
+    public LevelRewardData LevelReward { get { return m_LevelReward; } }
+
     private ChuanGongInfo m_ChuangongInfo = new ChuanGongInfo();
     public ChuanGongInfo ChuangongInfo { get { return m_ChuangongInfo; } }
 
@@ -681,6 +684,7 @@ public partial class PlayerData
         m_ImpactInfoList.Clear();
         mPayActData = null;
         m_ChuangongInfo.CleanUp();
+        m_LevelReward.CleanUp();
 
         for (int i = 0; i < m_CollectSkills.Length; i++)
         {

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using SilentOrbit.ProtocolBuffers;
 
@@ -10,6 +11,8 @@ namespace ProtobufPacket
 	[Serializable]
 	public class GC_SYNC_LEVELREWARDINFO
 	{
+		private List<int> m_ReceivedId = new List<int>();
+
 		public static GC_SYNC_LEVELREWARDINFO Deserialize(Stream stream)
 		{
 			return Read(stream, -1, new GC_SYNC_LEVELREWARDINFO());
@@ -58,6 +61,8 @@ namespace ProtobufPacket
 		/// </summary>
 		private static GC_SYNC_LEVELREWARDINFO Read(Stream stream, long limit, GC_SYNC_LEVELREWARDINFO instance)
 		{
+			if (instance.ReceivedId == null)
+				instance.ReceivedId = new List<int>();
 			while (limit < 0 || stream.Position < limit)
 			{
 				int keyByte = stream.ReadByte();
@@ -72,6 +77,9 @@ namespace ProtobufPacket
 				{
 					case 0:
 						throw new Exception("Invalid field id: 0, something went wrong in the stream");
+					case 1:
+						instance.ReceivedId.Add((int)ProtocolParser.ReadUInt64(stream));
+						continue;
 				}
 				ProtocolParser.SkipKey(stream, key);
 			}
@@ -82,6 +90,14 @@ namespace ProtobufPacket
 
 		public static void Serialize(Stream stream, GC_SYNC_LEVELREWARDINFO instance)
 		{
+			if (instance.ReceivedId != null)
+			{
+				foreach (int v in instance.ReceivedId)
+				{
+					stream.WriteByte(8);
+					ProtocolParser.WriteUInt64(stream, (ulong)v);
+				}
+			}
 		}
 
 		public static byte[] SerializeToBytes(GC_SYNC_LEVELREWARDINFO instance)
@@ -99,5 +115,7 @@ namespace ProtobufPacket
 			ProtocolParser.WriteUInt32(stream, (uint)buffer.Length);
 			stream.Write(buffer, 0, buffer.Length);
 		}
+
+		public List<int> ReceivedId { get { return m_ReceivedId; } set { m_ReceivedId = value; } }
 	}
 }
