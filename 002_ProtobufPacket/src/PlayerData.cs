@@ -378,6 +378,12 @@ public partial class PlayerData
     /// <summary>The player already sent the chat room host a gift.</summary>
     public bool m_ChatRoomSentGift = false;
 
+    private TalismanFVElement m_TalismanFVElement = new TalismanFVElement();
+    public TalismanFVElement TalismanFVElement { get { return m_TalismanFVElement; } }
+
+    private TalismanVigourList m_TalismanVigourList = new TalismanVigourList();
+    public TalismanVigourList TalismanVigourList { get { return m_TalismanVigourList; } }
+
     private LevelRewardData m_LevelReward = new LevelRewardData();
     public LevelRewardData LevelReward { get { return m_LevelReward; } }
 
@@ -685,6 +691,8 @@ public partial class PlayerData
         mPayActData = null;
         m_ChuangongInfo.CleanUp();
         m_LevelReward.CleanUp();
+        m_TalismanVigourList.CleanUp();
+        m_TalismanFVElement.CleanUp();
 
         for (int i = 0; i < m_CollectSkills.Length; i++)
         {

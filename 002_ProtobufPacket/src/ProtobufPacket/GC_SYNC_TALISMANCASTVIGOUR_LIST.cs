@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using SilentOrbit.ProtocolBuffers;
 
@@ -10,6 +11,11 @@ namespace ProtobufPacket
 	[Serializable]
 	public class GC_SYNC_TALISMANCASTVIGOUR_LIST
 	{
+		private List<int> m_TalismanId = new List<int>();
+		private List<int> m_CastingExp = new List<int>();
+		private List<int> m_CastingLevel = new List<int>();
+		private List<bool> m_IsActive = new List<bool>();
+
 		public static GC_SYNC_TALISMANCASTVIGOUR_LIST Deserialize(Stream stream)
 		{
 			return Read(stream, -1, new GC_SYNC_TALISMANCASTVIGOUR_LIST());
@@ -58,6 +64,14 @@ namespace ProtobufPacket
 		/// </summary>
 		private static GC_SYNC_TALISMANCASTVIGOUR_LIST Read(Stream stream, long limit, GC_SYNC_TALISMANCASTVIGOUR_LIST instance)
 		{
+			if (instance.TalismanId == null)
+				instance.TalismanId = new List<int>();
+			if (instance.CastingExp == null)
+				instance.CastingExp = new List<int>();
+			if (instance.CastingLevel == null)
+				instance.CastingLevel = new List<int>();
+			if (instance.IsActive == null)
+				instance.IsActive = new List<bool>();
 			while (limit < 0 || stream.Position < limit)
 			{
 				int keyByte = stream.ReadByte();
@@ -72,6 +86,18 @@ namespace ProtobufPacket
 				{
 					case 0:
 						throw new Exception("Invalid field id: 0, something went wrong in the stream");
+					case 1:
+						instance.TalismanId.Add((int)ProtocolParser.ReadUInt64(stream));
+						continue;
+					case 2:
+						instance.CastingExp.Add((int)ProtocolParser.ReadUInt64(stream));
+						continue;
+					case 3:
+						instance.CastingLevel.Add((int)ProtocolParser.ReadUInt64(stream));
+						continue;
+					case 4:
+						instance.IsActive.Add(ProtocolParser.ReadBool(stream));
+						continue;
 				}
 				ProtocolParser.SkipKey(stream, key);
 			}
@@ -82,6 +108,38 @@ namespace ProtobufPacket
 
 		public static void Serialize(Stream stream, GC_SYNC_TALISMANCASTVIGOUR_LIST instance)
 		{
+			if (instance.TalismanId != null)
+			{
+				foreach (int v in instance.TalismanId)
+				{
+					stream.WriteByte(8);
+					ProtocolParser.WriteUInt64(stream, (ulong)v);
+				}
+			}
+			if (instance.CastingExp != null)
+			{
+				foreach (int v in instance.CastingExp)
+				{
+					stream.WriteByte(16);
+					ProtocolParser.WriteUInt64(stream, (ulong)v);
+				}
+			}
+			if (instance.CastingLevel != null)
+			{
+				foreach (int v in instance.CastingLevel)
+				{
+					stream.WriteByte(24);
+					ProtocolParser.WriteUInt64(stream, (ulong)v);
+				}
+			}
+			if (instance.IsActive != null)
+			{
+				foreach (bool v in instance.IsActive)
+				{
+					stream.WriteByte(32);
+					ProtocolParser.WriteBool(stream, v);
+				}
+			}
 		}
 
 		public static byte[] SerializeToBytes(GC_SYNC_TALISMANCASTVIGOUR_LIST instance)
@@ -99,5 +157,10 @@ namespace ProtobufPacket
 			ProtocolParser.WriteUInt32(stream, (uint)buffer.Length);
 			stream.Write(buffer, 0, buffer.Length);
 		}
+
+		public List<int> TalismanId { get { return m_TalismanId; } set { m_TalismanId = value; } }
+		public List<int> CastingExp { get { return m_CastingExp; } set { m_CastingExp = value; } }
+		public List<int> CastingLevel { get { return m_CastingLevel; } set { m_CastingLevel = value; } }
+		public List<bool> IsActive { get { return m_IsActive; } set { m_IsActive = value; } }
 	}
 }

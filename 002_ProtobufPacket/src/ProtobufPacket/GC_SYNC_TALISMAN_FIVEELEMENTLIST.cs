@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using SilentOrbit.ProtocolBuffers;
 
@@ -10,6 +11,9 @@ namespace ProtobufPacket
 	[Serializable]
 	public class GC_SYNC_TALISMAN_FIVEELEMENTLIST
 	{
+		private List<int> m_TalismanId = new List<int>();
+		private List<int> m_FVElement = new List<int>();
+
 		public static GC_SYNC_TALISMAN_FIVEELEMENTLIST Deserialize(Stream stream)
 		{
 			return Read(stream, -1, new GC_SYNC_TALISMAN_FIVEELEMENTLIST());
@@ -58,6 +62,10 @@ namespace ProtobufPacket
 		/// </summary>
 		private static GC_SYNC_TALISMAN_FIVEELEMENTLIST Read(Stream stream, long limit, GC_SYNC_TALISMAN_FIVEELEMENTLIST instance)
 		{
+			if (instance.TalismanId == null)
+				instance.TalismanId = new List<int>();
+			if (instance.FVElement == null)
+				instance.FVElement = new List<int>();
 			while (limit < 0 || stream.Position < limit)
 			{
 				int keyByte = stream.ReadByte();
@@ -72,6 +80,12 @@ namespace ProtobufPacket
 				{
 					case 0:
 						throw new Exception("Invalid field id: 0, something went wrong in the stream");
+					case 1:
+						instance.TalismanId.Add((int)ProtocolParser.ReadUInt64(stream));
+						continue;
+					case 2:
+						instance.FVElement.Add((int)ProtocolParser.ReadUInt64(stream));
+						continue;
 				}
 				ProtocolParser.SkipKey(stream, key);
 			}
@@ -82,6 +96,22 @@ namespace ProtobufPacket
 
 		public static void Serialize(Stream stream, GC_SYNC_TALISMAN_FIVEELEMENTLIST instance)
 		{
+			if (instance.TalismanId != null)
+			{
+				foreach (int v in instance.TalismanId)
+				{
+					stream.WriteByte(8);
+					ProtocolParser.WriteUInt64(stream, (ulong)v);
+				}
+			}
+			if (instance.FVElement != null)
+			{
+				foreach (int v in instance.FVElement)
+				{
+					stream.WriteByte(16);
+					ProtocolParser.WriteUInt64(stream, (ulong)v);
+				}
+			}
 		}
 
 		public static byte[] SerializeToBytes(GC_SYNC_TALISMAN_FIVEELEMENTLIST instance)
@@ -99,5 +129,8 @@ namespace ProtobufPacket
 			ProtocolParser.WriteUInt32(stream, (uint)buffer.Length);
 			stream.Write(buffer, 0, buffer.Length);
 		}
+
+		public List<int> TalismanId { get { return m_TalismanId; } set { m_TalismanId = value; } }
+		public List<int> FVElement { get { return m_FVElement; } set { m_FVElement = value; } }
 	}
 }

@@ -12,6 +12,8 @@ namespace ProtobufPacket
 	{
 		private bool m_isHave_talismanid;
 		private int m_talismanid;
+		private bool m_isHave_FVElement;
+		private int m_FVElement;
 
 		public static GC_UPDATE_TALISMAN_FIVEELEMENTITEM Deserialize(Stream stream)
 		{
@@ -78,6 +80,9 @@ namespace ProtobufPacket
 					case 1:
 						instance.talismanid = (int)ProtocolParser.ReadUInt64(stream);
 						continue;
+					case 2:
+						instance.FVElement = (int)ProtocolParser.ReadUInt64(stream);
+						continue;
 				}
 				ProtocolParser.SkipKey(stream, key);
 			}
@@ -92,6 +97,11 @@ namespace ProtobufPacket
 			{
 				stream.WriteByte(8);
 				ProtocolParser.WriteUInt64(stream, (ulong)instance.talismanid);
+			}
+			if (instance.has_FVElement)
+			{
+				stream.WriteByte(16);
+				ProtocolParser.WriteUInt64(stream, (ulong)instance.FVElement);
 			}
 		}
 
@@ -113,5 +123,8 @@ namespace ProtobufPacket
 
 		public bool has_talismanid { get { return m_isHave_talismanid; } }
 		public int talismanid { get { return m_talismanid; } set { m_talismanid = value; m_isHave_talismanid = true; } }
+
+		public bool has_FVElement { get { return m_isHave_FVElement; } }
+		public int FVElement { get { return m_FVElement; } set { m_FVElement = value; m_isHave_FVElement = true; } }
 	}
 }
