@@ -378,6 +378,9 @@ public partial class PlayerData
     /// <summary>The player already sent the chat room host a gift.</summary>
     public bool m_ChatRoomSentGift = false;
 
+    private TotalActivityMulti m_TotalActivityMulti = new TotalActivityMulti();
+    public TotalActivityMulti TotalActivityMulti { get { return m_TotalActivityMulti; } }
+
     private TalismanFVElement m_TalismanFVElement = new TalismanFVElement();
     public TalismanFVElement TalismanFVElement { get { return m_TalismanFVElement; } }
 
@@ -693,6 +696,7 @@ public partial class PlayerData
         m_LevelReward.CleanUp();
         m_TalismanVigourList.CleanUp();
         m_TalismanFVElement.CleanUp();
+        m_TotalActivityMulti.CleanUp();
 
         for (int i = 0; i < m_CollectSkills.Length; i++)
         {

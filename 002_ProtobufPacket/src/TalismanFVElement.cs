@@ -9,12 +9,6 @@ public class TalismanFVElement
 {
     private Dictionary<int, int> m_FVElement = new Dictionary<int, int>();
 
-    public int GetFVElement(int nTalismanId)
-    {
-        int nElement;
-        return m_FVElement.TryGetValue(nTalismanId, out nElement) ? nElement : -1;
-    }
-
     public void HandleFVElementListPacket(GC_SYNC_TALISMAN_FIVEELEMENTLIST packet)
     {
         m_FVElement.Clear();

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using SilentOrbit.ProtocolBuffers;
 
@@ -10,6 +11,9 @@ namespace ProtobufPacket
 	[Serializable]
 	public class GC_ACTIVITYMULTI_SYNC
 	{
+		private List<int> m_ActivityId = new List<int>();
+		private List<int> m_Multi = new List<int>();
+
 		public static GC_ACTIVITYMULTI_SYNC Deserialize(Stream stream)
 		{
 			return Read(stream, -1, new GC_ACTIVITYMULTI_SYNC());
@@ -58,6 +62,10 @@ namespace ProtobufPacket
 		/// </summary>
 		private static GC_ACTIVITYMULTI_SYNC Read(Stream stream, long limit, GC_ACTIVITYMULTI_SYNC instance)
 		{
+			if (instance.ActivityId == null)
+				instance.ActivityId = new List<int>();
+			if (instance.Multi == null)
+				instance.Multi = new List<int>();
 			while (limit < 0 || stream.Position < limit)
 			{
 				int keyByte = stream.ReadByte();
@@ -72,6 +80,12 @@ namespace ProtobufPacket
 				{
 					case 0:
 						throw new Exception("Invalid field id: 0, something went wrong in the stream");
+					case 1:
+						instance.ActivityId.Add((int)ProtocolParser.ReadUInt64(stream));
+						continue;
+					case 2:
+						instance.Multi.Add((int)ProtocolParser.ReadUInt64(stream));
+						continue;
 				}
 				ProtocolParser.SkipKey(stream, key);
 			}
@@ -82,6 +96,22 @@ namespace ProtobufPacket
 
 		public static void Serialize(Stream stream, GC_ACTIVITYMULTI_SYNC instance)
 		{
+			if (instance.ActivityId != null)
+			{
+				foreach (int v in instance.ActivityId)
+				{
+					stream.WriteByte(8);
+					ProtocolParser.WriteUInt64(stream, (ulong)v);
+				}
+			}
+			if (instance.Multi != null)
+			{
+				foreach (int v in instance.Multi)
+				{
+					stream.WriteByte(16);
+					ProtocolParser.WriteUInt64(stream, (ulong)v);
+				}
+			}
 		}
 
 		public static byte[] SerializeToBytes(GC_ACTIVITYMULTI_SYNC instance)
@@ -99,5 +129,8 @@ namespace ProtobufPacket
 			ProtocolParser.WriteUInt32(stream, (uint)buffer.Length);
 			stream.Write(buffer, 0, buffer.Length);
 		}
+
+		public List<int> ActivityId { get { return m_ActivityId; } set { m_ActivityId = value; } }
+		public List<int> Multi { get { return m_Multi; } set { m_Multi = value; } }
 	}
 }
