@@ -212,6 +212,19 @@ public partial class PlayerData
         }
     }
 
+    /// <summary>The money part of an attribute sync: only the amounts the packet carries change.</summary>
+    public void UpdateSyncMoney(ProtobufPacket.GC_SYN_ATTR packet)
+    {
+        if (null == packet)
+        {
+            return;
+        }
+        SetMoney(packet.has_CurSilverCoin ? packet.CurSilverCoin : -1,
+                 packet.has_CurGoldCoin ? packet.CurGoldCoin : -1,
+                 packet.has_CurYuanBao ? packet.CurYuanBao : -1,
+                 packet.has_CurBDYuanBao ? packet.CurBDYuanBao : -1);
+    }
+
     private static void SetMoneyValue(ref long money, long value, ref bool bChanged)
     {
         if (value >= 0 && value != money)
@@ -365,11 +378,62 @@ public partial class PlayerData
     /// <summary>The player already sent the chat room host a gift.</summary>
     public bool m_ChatRoomSentGift = false;
 
+    private TotalActivityMulti m_TotalActivityMulti = new TotalActivityMulti();
+    public TotalActivityMulti TotalActivityMulti { get { return m_TotalActivityMulti; } }
+
+    private TalismanFVElement m_TalismanFVElement = new TalismanFVElement();
+    public TalismanFVElement TalismanFVElement { get { return m_TalismanFVElement; } }
+
+    private TalismanVigourList m_TalismanVigourList = new TalismanVigourList();
+    public TalismanVigourList TalismanVigourList { get { return m_TalismanVigourList; } }
+
+    private LevelRewardData m_LevelReward = new LevelRewardData();
+    public LevelRewardData LevelReward { get { return m_LevelReward; } }
+
+    private ChuanGongInfo m_ChuangongInfo = new ChuanGongInfo();
+    public ChuanGongInfo ChuangongInfo { get { return m_ChuangongInfo; } }
+
     private MainPlayerCreateCache m_CreateMainPlayerCache = new MainPlayerCreateCache();
     public MainPlayerCreateCache CreateMainPlayerCache { get { return m_CreateMainPlayerCache; } }
 
     private List<MainPlayerImpactInfo> m_ImpactInfoList = new List<MainPlayerImpactInfo>();
+    /// <summary>The impacts (buffs and debuffs) on the main player the screens show, by icon priority.</summary>
     public List<MainPlayerImpactInfo> ImpactInfoList { get { return m_ImpactInfoList; } }
+
+    /// <summary>
+    /// Adds an impact the server reports on the main player, or renews it when it is already
+    /// there; what it is comes from the impact table, how long it lasts from the packet. The list stays sorted by icon priority.
+    /// </summary>
+    public void UpdateMainPlayerImpactInfo(ProtobufPacket.GC_UPDATE_NEEDIMPACTINFO packet)
+    {
+        Tab_Impact tab = null != packet ? TableManager.GetImpactByID(packet.impactId, 0) : null;
+        if (null == tab)
+        {
+            return;
+        }
+        MainPlayerImpactInfo info = m_ImpactInfoList.Find(delegate(MainPlayerImpactInfo i) { return i.ImpactId == packet.impactId; });
+        if (null == info)
+        {
+            info = new MainPlayerImpactInfo();
+            m_ImpactInfoList.Add(info);
+        }
+        info.ImpactId = tab.Id;
+        info.ImpactLogicId = tab.LogicID;
+        info.IsForever = tab.IsForever == 1;
+        info.ImpactClass = tab.ImpactClass;
+        info.ImpactSubClass = tab.ImpactSubClass;
+        info.ImpactIcon = tab.ImpactIcon;
+        info.IsIconAlwaysShow = tab.IsIconAwaysShow == 1;
+        info.IconProi = tab.SelfIconProi;
+        // Times come in milliseconds; the remaining time counts down from AddTime.
+        info.AddTime = System.DateTime.Now;
+        info.RemainTime = packet.remainTime / 1000.0f;
+        info.ContinueTime = packet.continueTime / 1000.0f;
+        m_ImpactInfoList.Sort();
+    }
+
+    /// <summary>The last pay activity sync (grow-up funds, accruals...), null before the first one.</summary>
+    public ProtobufPacket.GC_SYNC_PAYACT_DATA mPayActData = null;
     #endregion
 
     #region 生活技能
@@ -485,10 +549,31 @@ public partial class PlayerData
         }
     }
 
+    /// <summary>
+    /// A new day began while the player is in the game (the server tells on the first login of
+    /// the day): the daily counts and the daily reminders start again.
+    /// </summary>
+    public void OnTodayFirstLogin()
+    {
+        BuyStaminaTimes = 0;
+        RechargeNumToday = 0;
+        GetDayCardAward = false;
+        GetDayCard2Award = false;
+        GetDayCard3Award = false;
+        ClickDayCard = false;
+        ClickFirstCharge = false;
+        ActivenessValue = 0;
+        ActivenessBoundFlag = 0;
+        m_ActivenessAddTimesList.Clear();
+        SkillWashFreeTimes = 0;
+    }
+
     // Each data part (PlayerData.*.cs) empties its own objects in one of these.
     partial void CleanUpGame();
     partial void CleanUpSocial();
     partial void CleanUpSystems();
+    partial void CleanUpShop();
+    partial void CleanUpWelfare();
 
     /// <summary>
     /// Forgets everything of the last role, as on going back to the login scene.
@@ -606,6 +691,12 @@ public partial class PlayerData
         m_RollNoticeList4.Clear();
         m_CreateMainPlayerCache = new MainPlayerCreateCache();
         m_ImpactInfoList.Clear();
+        mPayActData = null;
+        m_ChuangongInfo.CleanUp();
+        m_LevelReward.CleanUp();
+        m_TalismanVigourList.CleanUp();
+        m_TalismanFVElement.CleanUp();
+        m_TotalActivityMulti.CleanUp();
 
         for (int i = 0; i < m_CollectSkills.Length; i++)
         {
@@ -648,5 +739,7 @@ public partial class PlayerData
         CleanUpGame();
         CleanUpSocial();
         CleanUpSystems();
+        CleanUpShop();
+        CleanUpWelfare();
     }
 }
