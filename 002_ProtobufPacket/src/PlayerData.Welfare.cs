@@ -9,6 +9,14 @@ public partial class PlayerData
     private OnLineAwardData m_OnLineAwardData = new OnLineAwardData();
     private MoneyTreeInfo m_MoneyTreeInfo = new MoneyTreeInfo();
     private JusticeOrEvilInfo m_JusticeOrEvilInfo = new JusticeOrEvilInfo();
+    private SignInfo m_DailySignInfo = new SignInfo(Games.GlobeDefine.COMMONFLAG.CF_DAYSIGN_CYCLEDAILY);
+    private SignInfo m_MonthCardInfo = new SignInfo(Games.GlobeDefine.COMMONFLAG.CF_DAYSIGN_MONTHCARD);
+    private SoaringPreheatData m_PlayerSoaringPreheatData = new SoaringPreheatData();
+
+    public SignInfo DailySignInfo { get { return m_DailySignInfo; } }
+    public SignInfo MonthCardInfo { get { return m_MonthCardInfo; } }
+    public SoaringPreheatData PlayerSoaringPreheatData { get { return m_PlayerSoaringPreheatData; } }
+
     /// <summary>The daily draw wheel.</summary>
     public DailyDrawData m_DailyDrawData = new DailyDrawData();
 
@@ -82,5 +90,7 @@ public partial class PlayerData
         m_MoneyTreeInfo.CleanUp();
         m_JusticeOrEvilInfo.CleanUp();
         m_DailyDrawData.CleanUp();
+        m_DailySignInfo.CleanUp();
+        m_MonthCardInfo.CleanUp();
     }
 }
