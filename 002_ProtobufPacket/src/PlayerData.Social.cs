@@ -92,10 +92,13 @@ public partial class PlayerData
 
     public ChatHistory ChatHistory { get { return m_ChatHistory; } }
     public ChatSendHistory ChatSendHistory { get { return m_ChatSendHistory; } }
+    private VoiceChatHistory m_VoiceChatHistory = new VoiceChatHistory();
+    public VoiceChatHistory VoiceChatHistory { get { return m_VoiceChatHistory; } }
 
     // 聊天室
-    private List<ChatRoomInfo> m_ChatRoomList = new List<ChatRoomInfo>();
-    public List<ChatRoomInfo> ChatRoomList { get { return m_ChatRoomList; } }
+    private List<ChatRoom> m_ChatRoomList = new List<ChatRoom>();
+    /// <summary>The chat rooms of the last room list the server sent.</summary>
+    public List<ChatRoom> ChatRoomList { get { return m_ChatRoomList; } }
     /// <summary>The chat room the player is in, null outside one.</summary>
     public ChatRoomInfo m_ChatRoomInfo = null;
 
@@ -136,6 +139,7 @@ public partial class PlayerData
         m_SelfRelationData = new Relation();
         m_ChatHistory = new ChatHistory();
         m_ChatSendHistory.CleanUp();
+        m_VoiceChatHistory.CleanUp();
         m_ChatRoomList.Clear();
         m_ChatRoomInfo = null;
         m_LiveShowRoomList.Clear();
