@@ -393,6 +393,9 @@ public partial class PlayerData
     private ChuanGongInfo m_ChuangongInfo = new ChuanGongInfo();
     public ChuanGongInfo ChuangongInfo { get { return m_ChuangongInfo; } }
 
+    private PlayerCopyInfo m_PlayerCopyInfo = new PlayerCopyInfo();
+    public PlayerCopyInfo PlayerCopyInfo { get { return m_PlayerCopyInfo; } }
+
     private MainPlayerCreateCache m_CreateMainPlayerCache = new MainPlayerCreateCache();
     public MainPlayerCreateCache CreateMainPlayerCache { get { return m_CreateMainPlayerCache; } }
 

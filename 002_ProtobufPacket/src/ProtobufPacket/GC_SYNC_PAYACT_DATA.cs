@@ -19,6 +19,8 @@ namespace ProtobufPacket
 		private int m_monthAccrualLeftDays;
 		private bool m_isHave_foreverAccrual;
 		private bool m_foreverAccrual;
+		private bool m_isHave_growUpFullLevel;
+		private int m_growUpFullLevel;
 		private bool m_isHave_samsaraGrowUp;
 		private bool m_samsaraGrowUp;
 		private bool m_isHave_growUp;
@@ -405,6 +407,9 @@ namespace ProtobufPacket
 					case 65:
 						instance.foreverAccrual = ProtocolParser.ReadBool(stream);
 						continue;
+					case 66:
+						instance.growUpFullLevel = (int)ProtocolParser.ReadUInt64(stream);
+						continue;
 				}
 				ProtocolParser.SkipKey(stream, key);
 			}
@@ -752,6 +757,11 @@ namespace ProtobufPacket
 				ProtocolParser.WriteUInt32(stream, 520);
 				ProtocolParser.WriteBool(stream, instance.foreverAccrual);
 			}
+			if (instance.has_growUpFullLevel)
+			{
+				ProtocolParser.WriteUInt32(stream, 528);
+				ProtocolParser.WriteUInt64(stream, (ulong)instance.growUpFullLevel);
+			}
 		}
 
 		public static byte[] SerializeToBytes(GC_SYNC_PAYACT_DATA instance)
@@ -896,5 +906,7 @@ namespace ProtobufPacket
 		public int monthAccrualLeftDays { get { return m_monthAccrualLeftDays; } set { m_monthAccrualLeftDays = value; m_isHave_monthAccrualLeftDays = true; } }
 		public bool has_foreverAccrual { get { return m_isHave_foreverAccrual; } }
 		public bool foreverAccrual { get { return m_foreverAccrual; } set { m_foreverAccrual = value; m_isHave_foreverAccrual = true; } }
+		public bool has_growUpFullLevel { get { return m_isHave_growUpFullLevel; } }
+		public int growUpFullLevel { get { return m_growUpFullLevel; } set { m_growUpFullLevel = value; m_isHave_growUpFullLevel = true; } }
 	}
 }
