@@ -14,6 +14,8 @@ namespace Games.Tests
 		static LoginController Launch(int port)
 		{
 			EngineLoop.Reset();
+			// A fresh start opens on the server page (a test before may have left the role page asked for).
+			LoginController.m_LoginSelect = 0;
 			AndroidHelper.Settings["getServerListPath"] = Program.WriteServerList(port);
 			Scenes.Register();
 			SceneManager.LoadScene(0);
@@ -48,9 +50,9 @@ namespace Games.Tests
 				LoginController login = Launch(server.Port);
 				Assert.Equal("Local", login.serverChooseWindow.labelSelServerName.text);
 
-				// No role yet: the login leads to role creation.
+				// No role yet: the login leads to role creation, which opens on its intro clip.
 				Click(login.serverChooseWindow.btnEnterGame);
-				RunUntil(() => login.roleCreateWindow.gameObject.activeSelf || login.objKaiChangeTV.activeSelf);
+				RunUntil(() => login.objKaiChangeTV.activeSelf);
 				login.objChuchangnan.GetComponent<RoleCreateWindowTV>().OnFenxiangTVPlayOver();
 				RunUntil(() => login.roleCreateWindow.gameObject.activeSelf);
 				EngineLoop.RunFrames(2);
