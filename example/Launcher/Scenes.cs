@@ -20,6 +20,8 @@ public static class Scenes
         SceneManager.Register(CityScene, "City", () => new GameObject("City"));
 
         Resources.Register("Prefab/Logic/AndroidHelper", Asset<AndroidHelper>("AndroidHelper"));
+        // The gesture kit's root object; the kit's own manager is outside (stubs/FingerGestures has the recognizers).
+        Resources.Register("Prefab/Logic/FingerGestures", new GameObject("FingerGestures"));
         Resources.Register(UIInfo.MessageBox.path, BuildMessageBox());
     }
 
