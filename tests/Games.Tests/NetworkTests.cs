@@ -1,35 +1,31 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Threading;
 using GameServer;
 using Network;
+using UnityEngine;
 using Xunit;
 
 public class NetworkTests : IDisposable
 {
-	// A client packet with fixed bytes (the *_PAK wrappers wait for their payload classes).
-	private class RawPacket : ProtoPacket
-	{
-		private readonly short m_ID;
-		private readonly byte[] m_Body;
-		public RawPacket(short id, byte[] body) { m_ID = id; m_Body = body; }
-		public override short GetMessageID() { return m_ID; }
-		public override byte[] GetPacketArray() { return m_Body; }
-	}
-
 	private readonly StandInServer m_Server = new StandInServer(0);
+	// NetManager.Awake registers every handler and hands connection loss to GameManager.OnConnectLost.
+	private readonly GameObject m_NetObject = new GameObject("NetManager");
 
 	public NetworkTests()
 	{
+		m_NetObject.AddComponent<NetManager>();
 		m_Server.Start();
 	}
 
 	public void Dispose()
 	{
-		NetworkLogic.Disconnect();
+		UnityEngine.Object.DestroyImmediate(m_NetObject);
 		NetworkLogic.OnConnectLost = null;
 		m_Server.Stop();
 	}
@@ -50,33 +46,68 @@ public class NetworkTests : IDisposable
 		return false;
 	}
 
-	private void Connect()
+	private void Connect(StandInServer server)
 	{
 		bool? result = null;
-		NetworkLogic.Connect("127.0.0.1", m_Server.Port, ok => result = ok);
+		NetManager.Instance().ConnectToServer("127.0.0.1", server.Port, true, ok => result = ok);
 		Assert.True(RunFrames(() => result.HasValue));
 		Assert.True(result.Value);
 	}
 
-	[Fact]
-	public void SentPacketReachesServerAndPushedPacketReachesHandler()
+	private static byte[] Survey(int versionID)
 	{
-		short cgID = (short)MessageID.CG.CG_CHAT;
-		short gcID = (short)MessageID.GC.GC_CHAT;
-		byte[] atServer = null;
-		m_Server.Handle(cgID, body => atServer = body);
-		byte[] atHandler = null;
-		NetworkLogic.RegisterHandler(gcID, body => atHandler = body);
-		Connect();
+		ProtobufPacket.GC_SYNC_SURVEY_INFO packet = new ProtobufPacket.GC_SYNC_SURVEY_INFO();
+		packet.versionID = versionID;
+		packet.url = "survey";
+		packet.startTime = 1;
+		packet.endTime = 2;
+		return ProtobufPacket.GC_SYNC_SURVEY_INFO.SerializeToBytes(packet);
+	}
 
-		new RawPacket(cgID, new byte[] { 8, 1 }).SendPacket();
+	[Fact]
+	public void EveryHandlerIsJoinedToOneMessageID()
+	{
+		int handlers = typeof(NetManager).Assembly.GetTypes().Count(t => t.Name.EndsWith("_Handler"));
+		int ids = Enum.GetNames(typeof(MessageID.GC)).Length + Enum.GetNames(typeof(MessageID.XX)).Length;
+		IDictionary<short, Action<byte[]>> registered = (IDictionary<short, Action<byte[]>>)typeof(NetworkLogic)
+			.GetField("m_Handlers", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+		Assert.Equal(handlers, registered.Count);
+		Assert.Equal(ids, registered.Count);
+	}
+
+	[Fact]
+	public void SentPacketReachesServerAndPushedPacketReachesItsHandler()
+	{
+		ProtobufPacket.CG_CHAT atServer = null;
+		m_Server.Handle((short)MessageID.CG.CG_CHAT, body => atServer = ProtobufPacket.CG_CHAT.Deserialize(body));
+		Connect(m_Server);
+
+		CG_CHAT_PAK chat = new CG_CHAT_PAK();
+		chat.data.Content = "hello";
+		chat.data.Channel = 2;
+		chat.SendPacket();
 		Assert.True(RunFrames(() => atServer != null));
-		Assert.Equal(new byte[] { 8, 1 }, atServer);
+		Assert.Equal("hello", atServer.Content);
+		Assert.Equal(2, atServer.Channel);
 
 		// Push waits until the server has taken the connection in.
-		Assert.True(RunFrames(() => m_Server.Push(gcID, new byte[] { 16, 2, 24, 3 })));
-		Assert.True(RunFrames(() => atHandler != null));
-		Assert.Equal(new byte[] { 16, 2, 24, 3 }, atHandler);
+		Assert.True(RunFrames(() => m_Server.Push((short)MessageID.GC.GC_SYNC_SURVEY_INFO, Survey(7))));
+		Assert.True(RunFrames(() => GameManager.PlayerDataPool.SurveyId == 7));
+		Assert.Equal("survey", GameManager.PlayerDataPool.SurveyUrl);
+	}
+
+	[Fact]
+	public void HeartbeatSetsServerTimeAndIsAnswered()
+	{
+		bool answered = false;
+		m_Server.Handle((short)MessageID.XX.XX_RESPONSE_HEARTBEAT, body => answered = true);
+		Connect(m_Server);
+		ProtobufPacket.XX_REQUEST_HEARTBEAT beat = new ProtobufPacket.XX_REQUEST_HEARTBEAT();
+		beat.ansi_time = 123456;
+
+		Assert.True(RunFrames(() => m_Server.Push((short)MessageID.XX.XX_REQUEST_HEARTBEAT, ProtobufPacket.XX_REQUEST_HEARTBEAT.SerializeToBytes(beat))));
+		Assert.True(RunFrames(() => answered));
+		Assert.Equal(123456, GameManager.ServerAnsiTime);
 	}
 
 	[Fact]
@@ -97,42 +128,39 @@ public class NetworkTests : IDisposable
 	[Fact]
 	public void StoppedReceivingHoldsPacketsThenHandlesThemInOrder()
 	{
-		short gcID = (short)MessageID.GC.GC_ENTER_SCENE;
-		List<byte> handled = new List<byte>();
-		NetworkLogic.RegisterHandler(gcID, body => handled.Add(body[0]));
-		Connect();
+		Connect(m_Server);
+		GameManager.PlayerDataPool.SurveyId = 0;
 
 		NetworkLogic.StopReceivePacket();
-		Assert.True(RunFrames(() => m_Server.Push(gcID, new byte[] { 1 })));
-		Assert.True(m_Server.Push(gcID, new byte[] { 2 }));
+		Assert.True(RunFrames(() => m_Server.Push((short)MessageID.GC.GC_SYNC_SURVEY_INFO, Survey(1))));
+		Assert.True(m_Server.Push((short)MessageID.GC.GC_SYNC_SURVEY_INFO, Survey(2)));
 		Thread.Sleep(200);
 		NetworkLogic.Update();
-		Assert.Empty(handled);
+		Assert.Equal(0, GameManager.PlayerDataPool.SurveyId);
 
 		NetworkLogic.StartReceivePacket();
-		Assert.True(RunFrames(() => handled.Count == 2));
-		Assert.Equal(new List<byte> { 1, 2 }, handled);
+		NetworkLogic.Update();
+		Assert.Equal(2, GameManager.PlayerDataPool.SurveyId);
 	}
 
 	[Fact]
-	public void ServerClosingReportsConnectLostButDisconnectDoesNot()
+	public void ServerClosingRunsOnConnectLostButDisconnectDoesNot()
 	{
-		int lost = 0;
-		NetworkLogic.OnConnectLost = () => lost++;
-		Connect();
+		Connect(m_Server);
+		GameManager.PlayerDataPool.SurveyId = 7;
 		m_Server.Stop();
-		Assert.True(RunFrames(() => lost == 1));
+		// GameManager.OnConnectLost clears the survey with the rest of the session's data.
+		Assert.True(RunFrames(() => GameManager.PlayerDataPool.SurveyId == -1));
 		Assert.False(NetworkLogic.IsConnected);
 
 		StandInServer second = new StandInServer(0);
 		second.Start();
-		bool? result = null;
-		NetworkLogic.Connect("127.0.0.1", second.Port, ok => result = ok);
-		Assert.True(RunFrames(() => result == true));
+		Connect(second);
+		GameManager.PlayerDataPool.SurveyId = 7;
 		NetworkLogic.Disconnect();
 		second.Stop();
 		Thread.Sleep(200);
 		NetworkLogic.Update();
-		Assert.Equal(1, lost);
+		Assert.Equal(7, GameManager.PlayerDataPool.SurveyId);
 	}
 }
