@@ -27,53 +27,9 @@ public static class Program
         while (Time.time < seconds && !Application.isQuitting)
         {
             EngineLoop.RunFrame();
-            PlayTheLogin();
             Thread.Sleep((int)(EngineLoop.FrameTime * 1000));
         }
         server.Stop();
-    }
-
-    static bool s_bEntered;
-    static bool s_bCreated;
-    static bool s_bInScene;
-
-    /// <summary>
-    /// The player's hands on the login screen: enter the server, let the intro clip end (its
-    /// animation event), go on to the looks, name the role and create it.
-    /// </summary>
-    static void PlayTheLogin()
-    {
-        if (!s_bInScene && GameManager.RunningScene == Scenes.CityScene && !GameManager.LoadingScene)
-        {
-            s_bInScene = true;
-            Console.WriteLine("[Launcher] scene " + GameManager.RunningScene + " entered at frame " + Time.frameCount);
-        }
-        LoginController login = LoginController.Instance();
-        if (null == login)
-        {
-            return;
-        }
-        if (!s_bEntered && login.serverChooseWindow.gameObject.activeInHierarchy && login.serverChooseWindow.btnEnterGame.isEnabled)
-        {
-            // Until the server list is shown the click does nothing; it has gone through once the button turns off.
-            UICamera.Notify(login.serverChooseWindow.btnEnterGame.gameObject, "OnClick", null);
-            s_bEntered = !login.serverChooseWindow.btnEnterGame.isEnabled;
-        }
-        else if (login.objChuchangnan.activeInHierarchy || login.objChuchangnv.activeInHierarchy)
-        {
-            GameObject clip = login.objChuchangnan.activeInHierarchy ? login.objChuchangnan : login.objChuchangnv;
-            clip.GetComponent<RoleCreateWindowTV>().OnFenxiangTVPlayOver();
-        }
-        else if (login.roleCreateWindow.gameObject.activeInHierarchy)
-        {
-            login.roleCreateWindow.OnClickNext();
-        }
-        else if (!s_bCreated && login.appearanceCreateWindow.gameObject.activeInHierarchy)
-        {
-            s_bCreated = true;
-            login.appearanceCreateWindow.inputName.value = "Player";
-            login.appearanceCreateWindow.OnClickCreateRole();
-        }
     }
 
     /// <summary>
