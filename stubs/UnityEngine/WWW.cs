@@ -1,5 +1,5 @@
-// Stand-in for the Unity engine: WWW, a download (http(s) or file) run in the background; a coroutine
-// that yields it resumes once it is done.
+// Stand-in for the Unity engine: WWW, a download (a file, or http(s) on this machine only: no other
+// host is reached) run in the background; a coroutine that yields it resumes once it is done.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -25,6 +25,7 @@ namespace UnityEngine
 		{
 			Uri uri = new Uri(url, UriKind.RelativeOrAbsolute);
 			if (!uri.IsAbsoluteUri || uri.IsFile) return await File.ReadAllBytesAsync(uri.IsAbsoluteUri ? uri.LocalPath : url);
+			if (!uri.IsLoopback) throw new HttpRequestException("no network here: " + uri.Host);
 			HttpRequestMessage request = new HttpRequestMessage(postData != null ? HttpMethod.Post : HttpMethod.Get, uri);
 			if (postData != null) request.Content = new ByteArrayContent(postData);
 			if (headers != null)
