@@ -62,5 +62,30 @@ namespace Games.Tests
 			Assert.False(tabs.ChangeTab("tab2"));
 			Assert.Equal("tab1", tabs.GetHighlightTab().name);
 		}
+
+		[Fact]
+		public void DictionaryReferencesResolveFromTheTable()
+		{
+			Assert.Equal("Waiting to enter the server: number 3 in the queue.", StrDictionary.GetClientDictionaryString("#{1747}", 3));
+			Assert.Equal("The server refused the login (error 42).", StrDictionary.GetServerDictionaryFormatString("#{1758}*42"));
+			Assert.Equal("plain", StrDictionary.GetServerDictionaryFormatString("plain"));
+		}
+
+		[Fact]
+		public void MessageBoxOKRunsTheDelegateAndClosesTheBox()
+		{
+			EngineLoop.Reset();
+			RegisterWindow<MessageBoxController>(UIInfo.MessageBox);
+			int nOK = 0, nCancel = 0;
+
+			MessageBoxController.OpenOKCancelBox(1599, -1, () => nOK++, () => nCancel++);
+			MessageBoxController box = MessageBoxController.Instance();
+			Assert.True(box.gameObject.activeInHierarchy);
+
+			box.OnClickOK();
+			Assert.Equal(1, nOK);
+			Assert.Equal(0, nCancel);
+			Assert.False(box.gameObject.activeSelf);
+		}
 	}
 }
