@@ -3,86 +3,34 @@ using GameServer;
 using Games.GlobeDefine;
 using Network;
 using UnityEngine;
-using UnityEngine.SceneManagement;
 using Xunit;
 
 namespace Games.Tests
 {
-	public partial class StartTests
+	// The launch, login, role creation and entering the scene are LoggedInTest's own start.
+	public class StartTests : LoggedInTest
 	{
-		// The launch scene, as the example starts it, up to the login screen.
-		static LoginController Launch(int port)
-		{
-			EngineLoop.Reset();
-			// A fresh start opens on the server page (a test before may have left the role page asked for).
-			LoginController.m_LoginSelect = 0;
-			AndroidHelper.Settings["getServerListPath"] = Program.WriteServerList(port);
-			Scenes.Register();
-			SceneManager.LoadScene(0);
-			RunUntil(() => null != LoginController.Instance() && LoginController.Instance().isActiveAndEnabled);
-			EngineLoop.RunFrames(2);
-			return LoginController.Instance();
-		}
-
-		static void RunUntil(Func<bool> done)
-		{
-			for (int i = 0; i < 300 && !done(); i++)
-			{
-				EngineLoop.RunFrame();
-				System.Threading.Thread.Sleep(5);
-			}
-			Assert.True(done());
-		}
-
-		static void Click(Component target)
-		{
-			UICamera.Notify(target.gameObject, "OnClick", null);
-		}
-
 		[Fact]
 		public void TheLaunchLogsInCreatesAndChoosesARoleAndEntersTheScene()
 		{
-			StandInServer server = new StandInServer(0);
-			new LoginService(server);
-			server.Start();
-			try
-			{
-				LoginController login = Launch(server.Port);
-				Assert.Equal("Local", login.serverChooseWindow.labelSelServerName.text);
+			// The new role entered the server's first scene.
+			LoginData.RoleData role = LoginData.listRoleData.Find(r => r.name == "Tester");
+			Assert.NotNull(role);
+			Assert.Equal(role.guid, PlayerPreferenceData.LastRoleGUID);
 
-				// No role yet: the login leads to role creation, which opens on its intro clip.
-				Click(login.serverChooseWindow.btnEnterGame);
-				RunUntil(() => login.objKaiChangeTV.activeSelf);
-				login.objChuchangnan.GetComponent<RoleCreateWindowTV>().OnFenxiangTVPlayOver();
-				RunUntil(() => login.roleCreateWindow.gameObject.activeSelf);
-				EngineLoop.RunFrames(2);
-				login.roleCreateWindow.OnClickNext();
-				RunUntil(() => login.appearanceCreateWindow.gameObject.activeSelf);
-				login.appearanceCreateWindow.inputName.value = "Tester";
-				login.appearanceCreateWindow.OnClickCreateRole();
-
-				// The new role enters the server's first scene.
-				RunUntil(() => GameManager.RunningScene == 3 && !GameManager.LoadingScene);
-				LoginData.RoleData role = LoginData.listRoleData.Find(r => r.name == "Tester");
-				Assert.NotNull(role);
-				Assert.Equal(role.guid, PlayerPreferenceData.LastRoleGUID);
-
-				// Back at the role list, the role is there to choose; choosing it enters the scene again.
-				LoginController.m_LoginSelect = 2;
-				GameManager.EnterLoginScene();
-				RunUntil(() => null != LoginController.Instance() && LoginController.Instance().roleChooseWindow.gameObject.activeSelf);
-				login = LoginController.Instance();
-				Assert.Equal("Tester", login.roleChooseWindow.roleSelectItems[0].labelName.text);
-				login.roleChooseWindow.OnEnterGameClick();
-				RunUntil(() => GameManager.RunningScene == 3 && !GameManager.LoadingScene);
-			}
-			finally
-			{
-				NetworkLogic.Disconnect();
-				server.Stop();
-			}
+			// Back at the role list, the role is there to choose; choosing it enters the scene again.
+			LoginController.m_LoginSelect = 2;
+			GameManager.EnterLoginScene();
+			RunUntil(() => null != LoginController.Instance() && LoginController.Instance().roleChooseWindow.gameObject.activeSelf);
+			LoginController login = LoginController.Instance();
+			Assert.Equal("Tester", login.roleChooseWindow.roleSelectItems[0].labelName.text);
+			login.roleChooseWindow.OnEnterGameClick();
+			RunUntil(() => GameManager.RunningScene == 3 && !GameManager.LoadingScene);
 		}
+	}
 
+	public class ConnectLostTests
+	{
 		[Fact]
 		public void AServerThatDropsTheLoginEndsInConnectLostAndItsMessageBox()
 		{
@@ -91,8 +39,8 @@ namespace Games.Tests
 			server.Start();
 			try
 			{
-				LoginController login = Launch(server.Port);
-				Click(login.serverChooseWindow.btnEnterGame);
+				LoginController login = LoggedInTest.Launch(server.Port);
+				LoggedInTest.Click(login.serverChooseWindow.btnEnterGame);
 				Assert.False(login.serverChooseWindow.btnEnterGame.isEnabled);
 
 				// Nothing answers: the wait box gives up after 30 seconds.
