@@ -1,0 +1,64 @@
+using System.Collections.Generic;
+using Games.Chat;
+using ProtobufPacket;
+using UnityEngine;
+using Xunit;
+
+namespace Games.Tests
+{
+	public class ChatTests : LoggedInTest
+	{
+		static GC_CHAT World(string text)
+		{
+			return new GC_CHAT { Channel = (int)GC_CHAT.CHANNELTYPE.CHANNEL_WORLD, SenderGuid = 201, SenderName = "Alice", Content = text };
+		}
+
+		static int Rows(ChatInfoController window, string text)
+		{
+			int n = 0;
+			foreach (Transform row in window.m_NormalItemTable.transform)
+			{
+				if (row.GetComponent<ChatInfoItem>().m_ContentLabel.text == text) n++;
+			}
+			return n;
+		}
+
+		[Fact]
+		public void MessagesLandInTheirChannelsAndTheWindowSendsOnTheWorldChannel()
+		{
+			Push(World("hello one"));
+			Push(World("hello two"));
+			Push(new GC_CHAT { Channel = (int)GC_CHAT.CHANNELTYPE.CHANNEL_TEAM, SenderGuid = 202, SenderName = "Bob", Content = "team msg" });
+			Dictionary<string, List<ChatItem>> history = GameManager.PlayerDataPool.ChatHistory.HistoryInfo;
+			Assert.Equal(new[] { "hello one", "hello two" }, history["World"].ConvertAll(c => c.Content));
+			Assert.Equal("team msg", Assert.Single(history["Team"]).Content);
+
+			// TEMPORARY placeholder until the launcher builds it: the chat window's tabs and row template.
+			ChatInfoController prefab = Placeholders.Window<ChatInfoController>(UIInfo.ChatInfo.path);
+			foreach (string tab in new[] { "tabchannel02-World", "tabchannel05-Team" })
+			{
+				Placeholders.Child<TabButton>(prefab.m_ChannelTabCtrl.gameObject, tab);
+			}
+			Object.DestroyImmediate(prefab.m_ChatItem);
+			prefab.m_ChatItem = Placeholders.Child<ChatInfoItem>(prefab.gameObject, "ChatItem").gameObject;
+			prefab.m_ChatItem.SetActive(false);
+
+			UIManager.ShowUI(UIInfo.ChatInfo);
+			RunUntil(() => null != ChatInfoController.Instance());
+			ChatInfoController window = ChatInfoController.Instance();
+			Push(World("hello three"));
+			Assert.Equal(1, Rows(window, "hello three"));
+
+			List<CG_CHAT> sent = Catch<CG_CHAT>();
+			window.m_ChatInput.value = "";
+			window.OnSendBtnClick();
+			window.m_ChatInput.value = "hi all";
+			window.OnSendBtnClick();
+			Caught(sent);
+			Frames();
+			CG_CHAT chat = Assert.Single(sent);
+			Assert.Equal("hi all", chat.Content);
+			Assert.Equal((int)GC_CHAT.CHANNELTYPE.CHANNEL_WORLD, chat.Channel);
+		}
+	}
+}

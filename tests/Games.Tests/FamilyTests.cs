@@ -1,0 +1,46 @@
+using System.Collections.Generic;
+using Games.GlobeDefine;
+using ProtobufPacket;
+using Xunit;
+
+namespace Games.Tests
+{
+	public class FamilyTests : LoggedInTest
+	{
+		[Fact]
+		public void CreatingNeedsItsLevelAndTheFamilyInfoSplitsMembersFromApplicants()
+		{
+			Placeholders.MainPlayer();
+			ulong me = ObjManager.MainPlayer.GUID;
+			Push(new GC_TEAM_SYNC_TEAMINFO { teamID = 5, memberGuid = new List<ulong> { me, 201 } });
+			// TEMPORARY placeholder until the launcher builds it: the family page on the family window.
+			FamilyController prefab = Placeholders.Window<FamilyController>(UIInfo.FamilyRoot.path);
+			Placeholders.Fill(prefab.m_MyFamily.AddComponent<FamilyViewLogic>(), prefab.m_MyFamily, 1);
+			GlobeVar._GameConfig.m_bOpenFamily = true;
+			UIManager.ShowUI(UIInfo.FamilyRoot);
+			RunUntil(() => null != FamilyViewLogic.Instance());
+			FamilyViewLogic view = FamilyViewLogic.Instance();
+
+			// Below level 50 the create is refused; at 50 it asks the server.
+			List<CG_FAMILY_CREATE> creates = Catch<CG_FAMILY_CREATE>();
+			view.m_FamilyNameInput.value = "Clan";
+			view.OnClickCreateFamily();
+			ObjManager.MainPlayer.Level = 50;
+			view.m_FamilyNameInput.value = "Clan";
+			view.OnClickCreateFamily();
+			Caught(creates);
+			Frames();
+			GlobeVar._GameConfig.m_bOpenFamily = false;
+			Assert.Equal("Clan", Assert.Single(creates).familyName);
+
+			GC_FAMILY_RET_INFO info = new GC_FAMILY_RET_INFO { familyGuid = 500, familyName = "Clan", familyChiefGuid = me, familyNotice = "", familyColor = "" };
+			info.memberGuid.AddRange(new ulong[] { me, 1001, 1002 });
+			info.memberName.AddRange(new[] { "Tester", "Bob", "Carl" });
+			info.memberJob.AddRange(new[] { 0, 1, 5 });
+			Push(info);
+			Family family = GameManager.PlayerDataPool.FamilyInfo;
+			Assert.Equal(new ulong[] { me, 1001 }, family.FamilyMemberList.Keys);
+			Assert.Equal(1002ul, Assert.Single(family.FamilyReserveMemberList).Key);
+		}
+	}
+}
