@@ -44,8 +44,10 @@ namespace Games.Tests
 		public static LoginController Launch(int port)
 		{
 			EngineLoop.Reset();
-			// A fresh start opens on the server page (a test before may have left the role page asked for).
+			// A fresh start opens on the server page and plays the role-creation clip (a test before may
+			// have left the role page asked for, and the clip plays once a process).
 			LoginController.m_LoginSelect = 0;
+			LoginData.m_bPlayCreateFenXiangnanProTV = true;
 			AndroidHelper.Settings["getServerListPath"] = Program.WriteServerList(port);
 			Scenes.Register();
 			SceneManager.LoadScene(0);
@@ -83,7 +85,8 @@ namespace Games.Tests
 		{
 			short id = (short)(int)Enum.Parse(typeof(MessageID.GC), typeof(T).Name);
 			byte[] body = (byte[])typeof(T).GetMethod("SerializeToBytes", new[] { typeof(T) }).Invoke(null, new object[] { packet });
-			Assert.True(Server.Push(id, body));
+			bool sent = false;
+			RunUntil(() => sent || (sent = Server.Push(id, body)));
 			Frames();
 		}
 

@@ -12,11 +12,18 @@ namespace Games.Tests
 	{
 		public static T Window<T>(string path) where T : Component
 		{
-			GameObject root = new GameObject(System.IO.Path.GetFileName(path));
+			T view = Build<T>(System.IO.Path.GetFileName(path));
+			Resources.Register(path, view.gameObject);
+			return view;
+		}
+
+		// An inactive window or page object, no asset: a part of the scene.
+		public static T Build<T>(string name) where T : Component
+		{
+			GameObject root = new GameObject(name);
 			root.SetActive(false);
 			T view = root.AddComponent<T>();
 			Fill(view, root, 3);
-			Resources.Register(path, root);
 			return view;
 		}
 
@@ -74,7 +81,6 @@ namespace Games.Tests
 		// TEMPORARY until the main player is made at scene load.
 		public static void MainPlayer(int level = 10)
 		{
-			if (null != ObjManager.MainPlayer) return;
 			Obj_Init_Data data = new Obj_Init_Data();
 			data.m_ServerID = 7;
 			data.m_Guid = 1000;

@@ -1,0 +1,35 @@
+using System.Collections.Generic;
+using ProtobufPacket;
+using Xunit;
+
+namespace Games.Tests
+{
+	public class MailTests : LoggedInTest
+	{
+		[Fact]
+		public void TheWritePageSendsTheTextToTheChosenFriendAndRefusesAnEmptyOne()
+		{
+			Placeholders.MainPlayer();
+			Push(new GC_ADDFRIEND { guid = 201, Name = "Alice", Level = 20 });
+			// TEMPORARY placeholder: the write page of the mail window (no UIInfo path opens it).
+			WriteMailLogic page = Placeholders.Build<WriteMailLogic>("WriteMail");
+			page.m_StandardTargetItem.gameObject.SetActive(false);
+			page.gameObject.SetActive(true);
+			MailTargetItem alice = page.m_PlayersGrid.transform.GetChild(0).GetComponent<MailTargetItem>();
+			alice.OnSelect();
+			Assert.Equal("Alice", page.m_ReaderName.text);
+
+			List<CG_MAIL_SEND> sent = Catch<CG_MAIL_SEND>();
+			page.OnClickSendMail();
+			Frames(3);
+			Assert.True(MessageBoxController.Instance().m_BoxObj.activeSelf);
+			page.m_MailContent.value = "see you at noon";
+			page.OnClickSendMail();
+			Caught(sent);
+			Frames();
+			CG_MAIL_SEND mail = Assert.Single(sent);
+			Assert.Equal(201ul, mail.ReaderGuid);
+			Assert.Equal("see you at noon", mail.Content);
+		}
+	}
+}
