@@ -1,0 +1,49 @@
+using System.Collections.Generic;
+using Games.Table;
+using ProtobufPacket;
+using Xunit;
+
+namespace Games.Tests
+{
+	public class TransStoneTests : LoggedInTest
+	{
+		[Fact]
+		public void TheStoneListFollowsTheServerAStoneIsUsedAndAnotherScenesTeleportIsRefused()
+		{
+			Placeholders.MainPlayer();
+			TableRows.Add(TableManager.GetTransStoneData(), Tab_TransStoneData.SerializableTable,
+				"1\td\t0\t0\t-1\tFox\t\t\tget fox\t1\t0\t\t0",
+				"2\td\t0\t0\t-1\tCrane\t\t\tget crane\t2\t0\t\t0");
+			TableRows.Add(TableManager.GetTeleportInScene(), Tab_TeleportInScene.SerializableTable,
+				"5\td\t10\t10\t40\t40\t3",
+				"6\td\t10\t10\t40\t40\t4");
+
+			GC_TRANSSTONE_SYNC sync = new GC_TRANSSTONE_SYNC { CurTransStone = 1 };
+			sync.TransStone.Add(new _TRANSSTONE { DataId = 1, Deadline = -1 });
+			sync.TransStone.Add(new _TRANSSTONE { DataId = 2, Deadline = -1 });
+			Push(sync);
+			Push(new GC_TRANSSTONE_ADD { TransStone = new _TRANSSTONE { DataId = 3, Deadline = -1 } });
+			Games.TransStone.TransStoneInfo stones = GameManager.PlayerDataPool.PlayerTransStone;
+			Assert.True(stones.IsHaveTransStone(3));
+			Push(new GC_TRANSSTONE_DEL { TransStoneId = 3, CurTransStone = 1 });
+			Assert.Equal(new[] { 1, 2 }, stones.TransStoneList.ConvertAll(s => s.DataId));
+
+			// TEMPORARY placeholder: the stone window (no UIInfo path opens it); its item click, then use.
+			TransStoneWindow window = Placeholders.Build<TransStoneWindow>("TransStoneWindow");
+			window.gameObject.SetActive(true);
+			List<CG_TRANSSTONE_USE> used = Catch<CG_TRANSSTONE_USE>();
+			window.HandleTransStoneItemClick(2);
+			window.OnUseClick();
+			Caught(used);
+			Assert.Equal(2, used[0].TransStoneId);
+
+			// Teleport 6 stands in scene 4, not this scene 3.
+			List<CG_TELEPORT_INSCENE> teleports = Catch<CG_TELEPORT_INSCENE>();
+			ObjManager.MainPlayer.ReqTeleportInScene(6);
+			ObjManager.MainPlayer.ReqTeleportInScene(5);
+			Caught(teleports);
+			Frames();
+			Assert.Equal(5, Assert.Single(teleports).teleportId);
+		}
+	}
+}
