@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using System.IO;
 using Games.Table;
 
 namespace Games.Tests
@@ -19,6 +21,20 @@ namespace Games.Tests
 			{
 				table[pair.Key] = pair.Value.ConvertAll(o => (T)o);
 			}
+		}
+
+		// A row of the table's columns by name ("SKILLBASEID=100"); the others are 0.
+		public static string Row(string table, params string[] columns)
+		{
+			string[] names = File.ReadAllLines(Path.Combine(AppContext.BaseDirectory, "Table", table + ".txt"))[0].TrimStart('#').Split('\t');
+			string[] values = new string[names.Length];
+			for (int i = 0; i < values.Length; i++) values[i] = "0";
+			foreach (string column in columns)
+			{
+				string[] pair = column.Split('=');
+				values[Array.IndexOf(names, pair[0])] = pair[1];
+			}
+			return string.Join("\t", values);
 		}
 	}
 }
