@@ -1,26 +1,49 @@
 // Stands in for the NGUI widget kit: its events (EventDelegate, UIEventListener, UICamera) and
 // NGUITools. The host "touches" the UI through UICamera.Notify, as NGUI's camera would.
 using System.Collections.Generic;
+using System.Reflection;
 using UnityEngine;
 
+// As NGUI saves it: the script and the name of its method, so a copy of the object calls the copy.
+// A callback on anything but a script (a lambda's closure) is kept as the delegate only.
+[System.Serializable]
 public class EventDelegate
 {
 	public delegate void Callback();
 
-	readonly Callback mCallback;
+	MonoBehaviour mTarget;
+	string mMethodName;
+	[System.NonSerialized] Callback mCallback;
 	public bool oneShot;
+
+	public EventDelegate() { }
 
 	public EventDelegate(Callback call)
 	{
 		mCallback = call;
+		mTarget = call != null ? call.Target as MonoBehaviour : null;
+		mMethodName = mTarget != null ? call.Method.Name : null;
 	}
 
 	public void Execute()
 	{
+		for (System.Type t = mTarget != null ? mTarget.GetType() : null; mCallback == null && t != null; t = t.BaseType)
+		{
+			MethodInfo method = t.GetMethod(mMethodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly, null, System.Type.EmptyTypes, null);
+			if (method != null)
+			{
+				mCallback = (Callback)System.Delegate.CreateDelegate(typeof(Callback), mTarget, method);
+			}
+		}
 		if (mCallback != null)
 		{
 			mCallback();
 		}
+	}
+
+	bool Is(Callback call)
+	{
+		return mCallback == call || (mTarget != null && call != null && ReferenceEquals(mTarget, call.Target) && mMethodName == call.Method.Name);
 	}
 
 	// Runs every delegate of the list; one-shot ones are removed after running.
@@ -44,7 +67,7 @@ public class EventDelegate
 	{
 		foreach (EventDelegate del in list)
 		{
-			if (del.mCallback == call)
+			if (del.Is(call))
 			{
 				return del;
 			}
@@ -62,7 +85,7 @@ public class EventDelegate
 
 	public static bool Remove(List<EventDelegate> list, Callback call)
 	{
-		return list.RemoveAll(del => del.mCallback == call) > 0;
+		return list.RemoveAll(del => del.Is(call)) > 0;
 	}
 }
 

@@ -68,7 +68,8 @@ namespace UnityEngine
 			return go;
 		}
 
-		// Copies the fields the engine would save: values, strings, engine objects, and arrays/lists of them.
+		// Copies the fields the engine would save: values, strings, engine objects, [Serializable] classes
+		// (by value), and arrays/lists of them.
 		static void CopyFields(Component src, Component dst, Dictionary<Object, Object> map)
 		{
 			Behaviour b = src as Behaviour;
@@ -77,7 +78,7 @@ namespace UnityEngine
 				if (t != typeof(MonoBehaviour) && t != typeof(Behaviour)) CopyDeclared(t, src, dst, map);
 		}
 
-		static void CopyDeclared(Type t, Component src, Component dst, Dictionary<Object, Object> map)
+		static void CopyDeclared(Type t, object src, object dst, Dictionary<Object, Object> map)
 		{
 			foreach (FieldInfo f in t.GetFields(Flags))
 			{
@@ -100,6 +101,12 @@ namespace UnityEngine
 				return true;
 			}
 			if (v == null) return false;
+			if (Serial(type))
+			{
+				result = Activator.CreateInstance(type, true);
+				for (Type t = type; t != typeof(object); t = t.BaseType) CopyDeclared(t, v, result, map);
+				return true;
+			}
 			if (type.IsArray && Plain(type.GetElementType()))
 			{
 				Array src = (Array)v;
@@ -128,7 +135,14 @@ namespace UnityEngine
 			return false;
 		}
 
-		static bool Plain(Type t) { return t.IsValueType || t == typeof(string) || typeof(Object).IsAssignableFrom(t); }
+		static bool Plain(Type t) { return t.IsValueType || t == typeof(string) || typeof(Object).IsAssignableFrom(t) || Serial(t); }
+
+		// A class of the game's own marked [Serializable], as the engine saves it (not the system's collections or delegates).
+		static bool Serial(Type t)
+		{
+			return t.IsClass && !t.IsAbstract && !t.IsGenericType && (t.Attributes & TypeAttributes.Serializable) != 0
+				&& !typeof(Delegate).IsAssignableFrom(t) && t.Assembly != typeof(object).Assembly;
+		}
 
 		static void WakeTree(Transform t)
 		{

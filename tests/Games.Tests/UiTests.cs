@@ -72,19 +72,19 @@ namespace Games.Tests
 		}
 
 		[Fact]
-		public void MessageBoxOKRunsTheDelegateAndClosesTheBox()
+		public void MessageBoxFromThePrefabRunsTheDelegateOnAClickOfOK()
 		{
 			EngineLoop.Reset();
-			RegisterWindow<MessageBoxController>(UIInfo.MessageBox);
-			int nOK = 0, nCancel = 0;
+			Scenes.Register();
+			int nOK = 0;
 
-			MessageBoxController.OpenOKCancelBox(1599, -1, () => nOK++, () => nCancel++);
+			MessageBoxController.OpenOKBox("Really?", "Ask", () => nOK++);
 			MessageBoxController box = MessageBoxController.Instance();
 			Assert.True(box.gameObject.activeInHierarchy);
+			Assert.Equal("Really?", box.m_LabelText.text);
 
-			box.OnClickOK();
+			UICamera.Notify(box.m_ButtonOK.gameObject, "OnClick", null);
 			Assert.Equal(1, nOK);
-			Assert.Equal(0, nCancel);
 			Assert.False(box.gameObject.activeSelf);
 		}
 	}
