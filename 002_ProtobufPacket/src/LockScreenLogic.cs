@@ -77,6 +77,8 @@ public class LockScreenLogic : MonoBehaviour
     {
         m_CurLockMode = SCREENLOCK_MODE.UNLOCKED;
 
+        Display.LeavePowerSafeMode();
+
         CancelInvoke( "BackToLockedScreed" );
 
         OnCloseUI();
