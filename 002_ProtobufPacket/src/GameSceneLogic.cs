@@ -181,6 +181,33 @@ public class GameSceneLogic : MonoBehaviour
             SceneInteract.GetInstance().ChangeSceneForClear();
         }
 
+        // The main player is created where the server's scene entry put it, with the chosen role's
+        // own data; an object left under the same server id is replaced.
+        PlayerData.MainPlayerCreateCache cache = GameManager.PlayerDataPool.CreateMainPlayerCache;
+        Obj_Init_Data initData = new Obj_Init_Data();
+        initData.m_ServerID = cache.m_ServerID;
+        initData.m_fX = cache.m_fX;
+        initData.m_fZ = cache.m_fZ;
+        initData.m_SceneID = cache.m_SceneID;
+        LoginData.RoleData role = LoginData.GetLastRoleData();
+        if (null != role)
+        {
+            initData.m_Guid = role.guid;
+            initData.m_StrName = role.name;
+            initData.m_nLevel = role.level;
+            initData.m_nProfession = role.profession;
+            initData.m_nSexType = role.sexType;
+            initData.m_BodyVisualId = role.bodyvisual;
+            initData.m_FaceVisualId = role.facevisual;
+            initData.m_HairVisualId = role.hairvisual;
+            initData.m_WeaponVisualId = role.weaponvisual;
+            initData.m_TalismanVisualId = role.talismanvisual;
+            initData.m_WeaponRefineVisual = role.weaponrefinevisual;
+            initData.m_WeaponPolishVisual = role.weaponpolishvisual;
+            initData.m_BodyColorEffectVisual = role.bodycoloreffectvisual;
+        }
+        ObjManager.NewCharacterObj(Games.GlobeDefine.OBJ_TYPE.OBJ_MAIN_PLAYER, initData);
+
         PickItemsDrawer.InitPickItems(GameManager.RunningScene);
 
         PVEData.CheckAutoShowChallengeUI();

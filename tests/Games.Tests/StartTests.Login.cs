@@ -18,6 +18,15 @@ namespace Games.Tests
 			Assert.NotNull(role);
 			Assert.Equal(role.guid, PlayerPreferenceData.LastRoleGUID);
 
+			// The main player stands in the scene where the stand-in server put it (EnterPosX, EnterPosZ).
+			Games.LogicObj.Obj_MainPlayer player = ObjManager.MainPlayer;
+			Assert.NotNull(player);
+			Assert.Equal(3, player.SceneID);
+			Assert.Equal(20.5f, player.Position.x);
+			Assert.Equal(30.5f, player.Position.z);
+			Assert.Equal(role.guid, player.GUID);
+			Assert.Equal("Tester", player.RoleName);
+
 			// Back at the role list, the role is there to choose; choosing it enters the scene again.
 			LoginController.m_LoginSelect = 2;
 			GameManager.EnterLoginScene();
