@@ -1,4 +1,9 @@
 using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using Games.Scene;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 
@@ -14,15 +19,210 @@ public static class Scenes
 
     public static void Register()
     {
-        SceneManager.Register(0, "Launch", () => new GameObject("GameLaunch").AddComponent<GameLaunch>());
+        SceneManager.Register(0, "Launch", BuildLaunch);
         SceneManager.Register(1, "Login", BuildLogin);
         SceneManager.Register(2, "LoadingScene", BuildLoading);
-        SceneManager.Register(CityScene, "City", () => new GameObject("City"));
+        SceneManager.Register(CityScene, "City", BuildCity);
 
         Resources.Register("Prefab/Logic/AndroidHelper", Asset<AndroidHelper>("AndroidHelper"));
         // The gesture kit's root object; the kit's own manager is outside (stubs/FingerGestures has the recognizers).
         Resources.Register("Prefab/Logic/FingerGestures", new GameObject("FingerGestures"));
         Resources.Register(UIInfo.MessageBox.path, BuildMessageBox());
+        RegisterPrefabs();
+    }
+
+    // The launch scene: the launch component, and the object the platform SDK answers to.
+    static void BuildLaunch()
+    {
+        new GameObject("AndroidCallback").AddComponent<AndroidCallback>();
+        new GameObject("GameLaunch").AddComponent<GameLaunch>();
+    }
+
+    // A game scene: its scene script with the cameras and markers it holds, and the main camera.
+    static void BuildCity()
+    {
+        GameObject root = new GameObject("City");
+        root.SetActive(false);
+        ActiveSceneLogic scene = root.AddComponent<ActiveSceneLogic>();
+        scene.UICamera = Add<Camera>(root, "UICamera").gameObject;
+        scene.FakeCamera = Add<Camera>(root, "FakeCamera").transform;
+        scene.FakeObjModelRoot = Node(root, "FakeObjModelRoot").transform;
+        scene.m_SelectCircle = Node(root, "SelectCircle", false);
+        scene.m_MovingCircle = Node(root, "MovingCircle", false);
+        scene.m_WaterEffect = Node(root, "WaterEffect");
+        scene.m_FastBloom = Node(root, "FastBloom");
+        Camera main = Add<Camera>(root, "Main Camera");
+        main.tag = "MainCamera";
+        main.gameObject.AddComponent<CameraController>();
+        root.SetActive(true);
+    }
+
+    // The prefabs the game loads, one line each naming its controller; where the code needs them,
+    // the lengths of its arrays and the children it finds by name. Each is built on its first load.
+    static void RegisterPrefabs()
+    {
+        Window<FunctionButtonController>(UIInfo.FunctionButton);
+        Window<PlayerFrameController>(UIInfo.PlayerFrame);
+        Window<LeftInfoController>(UIInfo.LeftInfo);
+        Window<JoyStickController>(UIInfo.JoyStick);
+        Window<TargetFrameController>(UIInfo.TargetFrame);
+        Window<ChatFrameController>(UIInfo.ChatFrame);
+        Window<ExpBarController>(UIInfo.ExpBar);
+        Window<SkillBarController>(UIInfo.SkillBar);
+        Window<DebuffSignController>(UIInfo.DebuffSign);
+        Prefab(UIInfo.HitSign.path, null);
+        Window<AutoCombatFlagController>(UIInfo.AutoCombatFlag);
+        Window<CentreNoticeController>(UIInfo.CentreNotice, Size("m_Notice", 2), Size("m_NoticeLabel", 2)); // NoticeCount
+        Window<RollNotice>(UIInfo.RollNotice);
+        Prefab(UIInfo.FloatRoot.path, null);
+        Prefab(UIInfo.SceneNotice.path, null);
+        Prefab("Prefab/Logic/DamageBoard", typeof(UILabel));
+        Prefab(Games.LogicObj.Obj_Player.HeadInfoPath, typeof(PlayerHeadInfoLogic));
+        Prefab("Prefab/Pool/FakeObjRoot", null);
+    }
+
+    // What a placeholder holds beyond its filled fields: an array field's length, or a child found by name.
+    struct Part
+    {
+        public string Field;
+        public int Length;
+        public string Child;
+    }
+
+    static Part Size(string field, int length)
+    {
+        return new Part { Field = field, Length = length };
+    }
+
+    static Part Child(string path)
+    {
+        return new Part { Child = path };
+    }
+
+    // An array or list field the code does not index by a fixed count gets this many.
+    const int DefaultLength = 3;
+    // How deep controllers inside a window get their own fields filled.
+    const int FillDepth = 2;
+
+    static void Window<T>(UIPathData window, params Part[] parts) where T : Component
+    {
+        Prefab(window.path, typeof(T), parts);
+    }
+
+    // A blank placeholder prefab, as the editor would have saved it: an inactive object with its
+    // controller (if any), each public or [SerializeField] widget field holding a child of its type.
+    static void Prefab(string path, Type controller, params Part[] parts)
+    {
+        Resources.Register(path, () =>
+        {
+            GameObject root = new GameObject(Path.GetFileName(path));
+            root.SetActive(false);
+            if (null != controller)
+            {
+                Fill(root.AddComponent(controller), FillDepth, parts);
+            }
+            foreach (Part part in parts)
+            {
+                if (null != part.Child)
+                {
+                    ChildAt(root, part.Child);
+                }
+            }
+            return root;
+        });
+    }
+
+    static void Fill(Component target, int depth, Part[] parts)
+    {
+        for (Type type = target.GetType(); type.Assembly != typeof(Component).Assembly; type = type.BaseType)
+        {
+            foreach (FieldInfo field in type.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+            {
+                if ((!field.IsPublic && null == field.GetCustomAttribute<SerializeField>()) || field.IsNotSerialized)
+                {
+                    continue;
+                }
+                Type fieldType = field.FieldType;
+                object value = field.GetValue(target);
+                if (fieldType.IsArray && IsWidget(fieldType.GetElementType()))
+                {
+                    Array array = value as Array;
+                    if (null == array || 0 == array.Length)
+                    {
+                        array = Array.CreateInstance(fieldType.GetElementType(), LengthOf(field.Name, parts));
+                    }
+                    for (int i = 0; i < array.Length; i++)
+                    {
+                        if (null == array.GetValue(i) as UnityEngine.Object)
+                        {
+                            array.SetValue(Make(fieldType.GetElementType(), target.gameObject, field.Name + i, depth, parts), i);
+                        }
+                    }
+                    field.SetValue(target, array);
+                }
+                else if (fieldType.IsGenericType && fieldType.GetGenericTypeDefinition() == typeof(List<>) && IsWidget(fieldType.GetGenericArguments()[0]))
+                {
+                    IList list = (value as IList) ?? (IList)Activator.CreateInstance(fieldType);
+                    for (int i = list.Count, count = LengthOf(field.Name, parts); i < count; i++)
+                    {
+                        list.Add(Make(fieldType.GetGenericArguments()[0], target.gameObject, field.Name + i, depth, parts));
+                    }
+                    field.SetValue(target, list);
+                }
+                else if (IsWidget(fieldType) && null == value as UnityEngine.Object)
+                {
+                    field.SetValue(target, Make(fieldType, target.gameObject, field.Name, depth, parts));
+                }
+            }
+        }
+    }
+
+    static bool IsWidget(Type type)
+    {
+        return type == typeof(GameObject) || (typeof(Component).IsAssignableFrom(type) && !type.IsAbstract);
+    }
+
+    static int LengthOf(string field, Part[] parts)
+    {
+        foreach (Part part in parts)
+        {
+            if (part.Field == field)
+            {
+                return part.Length;
+            }
+        }
+        return DefaultLength;
+    }
+
+    static object Make(Type type, GameObject parent, string name, int depth, Part[] parts)
+    {
+        GameObject go = Node(parent, name);
+        if (type == typeof(GameObject))
+        {
+            return go;
+        }
+        if (type == typeof(Transform))
+        {
+            return go.transform;
+        }
+        Component component = go.AddComponent(type);
+        if (depth > 0 && type.Assembly != typeof(Component).Assembly)
+        {
+            Fill(component, depth - 1, parts);
+        }
+        return component;
+    }
+
+    // The child at path ("A/B") under root, made where missing.
+    static GameObject ChildAt(GameObject root, string path)
+    {
+        GameObject go = root;
+        foreach (string name in path.Split('/'))
+        {
+            Transform child = go.transform.Find(name);
+            go = null != child ? child.gameObject : Node(go, name);
+        }
+        return go;
     }
 
     // A prefab: an object that is no part of any scene.

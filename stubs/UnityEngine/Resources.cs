@@ -9,6 +9,7 @@ namespace UnityEngine
 	public static class Resources
 	{
 		static readonly Dictionary<string, Object> s_Assets = new Dictionary<string, Object>();
+		static readonly Dictionary<string, Func<Object>> s_Builders = new Dictionary<string, Func<Object>>();
 
 		// Folder holding text resources: "<folder>/<path>.txt" (or .bytes, .xml, .json) loads as a TextAsset.
 		public static string Folder = Path.Combine(AppContext.BaseDirectory, "Resources");
@@ -22,6 +23,13 @@ namespace UnityEngine
 			if (go != null) EngineLoop.SetAsset(go.transform, true);
 		}
 
+		// Same, built on the path's first Load (a new registration builds it afresh).
+		public static void Register(string path, Func<Object> build)
+		{
+			s_Assets.Remove(path);
+			s_Builders[path] = build;
+		}
+
 		internal static void Forget(Object obj)
 		{
 			foreach (KeyValuePair<string, Object> p in new List<KeyValuePair<string, Object>>(s_Assets))
@@ -33,6 +41,8 @@ namespace UnityEngine
 		public static Object Load(string path, Type systemTypeInstance)
 		{
 			Object asset;
+			Func<Object> build;
+			if (!s_Assets.ContainsKey(path) && s_Builders.TryGetValue(path, out build)) Register(path, build());
 			if (s_Assets.TryGetValue(path, out asset) && systemTypeInstance.IsInstanceOfType(asset)) return asset;
 			if (!systemTypeInstance.IsAssignableFrom(typeof(TextAsset))) return null;
 			foreach (string ext in new[] { ".txt", ".bytes", ".xml", ".json", ".csv" })

@@ -18,6 +18,19 @@ namespace Games.Tests
 			Assert.NotNull(role);
 			Assert.Equal(role.guid, PlayerPreferenceData.LastRoleGUID);
 
+			// The scene holds its scene script and main camera; the launch scene left the SDK's answer object.
+			Assert.NotNull(GameManager.CurActiveScene);
+			Assert.NotNull(Camera.main.GetComponent<CameraController>());
+			Assert.NotNull(AndroidCallback.Instance());
+			// The base windows opened from their prefabs, and the damage numbers are there to show.
+			foreach (UIPathData window in new[] { UIInfo.FunctionButton, UIInfo.PlayerFrame, UIInfo.LeftInfo, UIInfo.JoyStick,
+				UIInfo.TargetFrame, UIInfo.ChatFrame, UIInfo.ExpBar, UIInfo.SkillBar, UIInfo.DebuffSign, UIInfo.HitSign,
+				UIInfo.AutoCombatFlag, UIInfo.CentreNotice, UIInfo.RollNotice, UIInfo.FloatRoot, UIInfo.SceneNotice })
+			{
+				Assert.True(UIManager.IsWindowOpen(window), window.path);
+			}
+			Assert.NotNull(DamageBoardManager.GetDamageBoard().GetComponentInChildren<UILabel>());
+
 			// Back at the role list, the role is there to choose; choosing it enters the scene again.
 			LoginController.m_LoginSelect = 2;
 			GameManager.EnterLoginScene();
