@@ -56,7 +56,9 @@ namespace Games.Tests
 
 		public static void RunUntil(Func<bool> done)
 		{
-			for (int i = 0; i < 300 && !done(); i++)
+			// Up to 10 s of real time: the stand-in server answers on its own thread.
+			System.Diagnostics.Stopwatch watch = System.Diagnostics.Stopwatch.StartNew();
+			while (watch.ElapsedMilliseconds < 10000 && !done())
 			{
 				EngineLoop.RunFrame();
 				System.Threading.Thread.Sleep(5);
