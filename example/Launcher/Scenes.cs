@@ -79,6 +79,7 @@ public static class Scenes
         Prefab("Prefab/Logic/DamageBoard", typeof(UILabel));
         Prefab(Games.LogicObj.Obj_Player.HeadInfoPath, typeof(PlayerHeadInfoLogic));
         Prefab("Prefab/Pool/FakeObjRoot", null);
+        Window<LockScreenLogic>(UIInfo.LockScreenRoot);
     }
 
     // What a placeholder holds beyond its filled fields: an array field's length, or a child found by name.

@@ -92,20 +92,12 @@ namespace Games.Tests
 		public void LockScreenRunsSlowlyUntilDraggedPastTheEnd()
 		{
 			EngineLoop.Reset();
-			// The lock screen's placeholder prefab (the launcher registers none): the slider panel and its end marker.
-			GameObject prefab = new GameObject(UIInfo.LockScreenRoot.name);
-			prefab.SetActive(false);
-			LockScreenLogic logic = prefab.AddComponent<LockScreenLogic>();
-			logic.m_ScrollView = new GameObject("Slider").AddComponent<UIScrollView>();
-			logic.m_ScrollView.transform.parent = prefab.transform;
-			logic.m_sliderEndSp = new GameObject("End");
-			logic.m_sliderEndSp.transform.parent = prefab.transform;
-			logic.m_sliderEndSp.transform.localPosition = new Vector3(100f, 0f, 0f);
-			Resources.Register(UIInfo.LockScreenRoot.path, prefab);
+			Scenes.Register();
 			int nFrameRate = Application.targetFrameRate;
 
 			UIManager.ShowUI(UIInfo.LockScreenRoot);
 			LockScreenLogic lockScreen = LockScreenLogic.Instance();
+			lockScreen.m_sliderEndSp.transform.localPosition = new Vector3(100f, 0f, 0f);
 			Assert.Equal(10, Application.targetFrameRate);
 
 			lockScreen.m_ScrollView.transform.localPosition = new Vector3(50f, 0f, 0f);
