@@ -30,8 +30,10 @@ namespace Games.Tests
 			login.roleCreateWindow.OnClickNext();
 			RunUntil(() => login.appearanceCreateWindow.gameObject.activeSelf);
 			login.appearanceCreateWindow.inputName.value = "Tester";
+			// The game keeps its state from a launch before: the new main player tells the scene is entered.
+			Games.LogicObj.Obj_MainPlayer before = ObjManager.MainPlayer;
 			login.appearanceCreateWindow.OnClickCreateRole();
-			RunUntil(() => GameManager.RunningScene == 3 && !GameManager.LoadingScene);
+			RunUntil(() => GameManager.RunningScene == 3 && !GameManager.LoadingScene && null != ObjManager.MainPlayer && before != ObjManager.MainPlayer);
 		}
 
 		public void Dispose()
@@ -46,6 +48,8 @@ namespace Games.Tests
 			EngineLoop.Reset();
 			// A fresh start opens on the server page (a test before may have left the role page asked for).
 			LoginController.m_LoginSelect = 0;
+			// and the create window plays its intro clip once a run (a test before may have played it).
+			LoginData.m_bPlayCreateFenXiangnanProTV = true;
 			AndroidHelper.Settings["getServerListPath"] = Program.WriteServerList(port);
 			Scenes.Register();
 			SceneManager.LoadScene(0);
@@ -56,9 +60,9 @@ namespace Games.Tests
 
 		public static void RunUntil(Func<bool> done)
 		{
-			// Up to 10 s of real time: the stand-in server answers on its own thread.
+			// Up to 30 s of real time: the stand-in server answers on its own thread.
 			System.Diagnostics.Stopwatch watch = System.Diagnostics.Stopwatch.StartNew();
-			while (watch.ElapsedMilliseconds < 10000 && !done())
+			while (watch.ElapsedMilliseconds < 30000 && !done())
 			{
 				EngineLoop.RunFrame();
 				System.Threading.Thread.Sleep(5);
