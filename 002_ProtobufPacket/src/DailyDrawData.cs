@@ -62,6 +62,10 @@ public class DailyDrawData
             {
                 m_BonusID[i] = i < packet.bonusid.Count ? packet.bonusid[i] : -1;
             }
+            if (null != DailyDrawWindow.Instance())
+            {
+                DailyDrawWindow.Instance().UpdateBonusPool();
+            }
         }
         if (packet.has_lotterybonusid)
         {

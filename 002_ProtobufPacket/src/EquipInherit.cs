@@ -20,6 +20,12 @@ public class EquipInherit : MonoBehaviour
 	private List<int> m_SelMainAttrs = new List<int>();
 	private List<int> m_SelStufAttrs = new List<int>();
 
+	// The page opens on the pair left in PlayerDataPool (mEIEquip, mEIStuf) by the one who opened it.
+	void OnEnable()
+	{
+		SetItems(GameManager.PlayerDataPool.mEIEquip, GameManager.PlayerDataPool.mEIStuf);
+	}
+
 	public void SetItems(Item mainItem, Item stufItem)
 	{
 		m_MainItem = mainItem;

@@ -9,7 +9,8 @@ public class FellowPack
 	public const int MAX_SIZE = 20;
 
 	private Fellow[] m_Fellows = new Fellow[MAX_SIZE];
-	private int m_nContainerSize = 0;
+	// No message carries the unlocked count, so every slot the server can fill is looked at.
+	private int m_nContainerSize = MAX_SIZE;
 
 	public FellowPack()
 	{
@@ -111,6 +112,6 @@ public class FellowPack
 		{
 			m_Fellows[i].CleanUp();
 		}
-		m_nContainerSize = 0;
+		m_nContainerSize = MAX_SIZE;
 	}
 }

@@ -55,12 +55,13 @@ namespace Games.Fashion
                     return m_FashionList[i];
                 }
             }
-            return null;
+            // A fashion not owned comes back with no colour collected, for the windows that list every fashion.
+            return null != TableManager.GetFashionDataByID(nFashionId, 0) ? BuildFashion(nFashionId, -1, 0) : null;
         }
 
         public bool IsHaveFashion(int nFashionId)
         {
-            return null != GetFashion(nFashionId);
+            return m_Deadline.ContainsKey(nFashionId);
         }
 
         public bool IsHaveFashionColor(int nFashionId, int nColorIndex)
@@ -206,8 +207,7 @@ namespace Games.Fashion
         /// <summary>A fashion gained (flagged new), or one already owned renewed.</summary>
         public void HandlePacket(GC_FASHION_ADD packet)
         {
-            Fashion fashion = GetFashion(packet.FashionId);
-            if (null == fashion)
+            if (!IsHaveFashion(packet.FashionId))
             {
                 m_FashionList.Add(BuildFashion(packet.FashionId, packet.has_CurColor ? packet.CurColor : -1, packet.ColorCollect));
                 if (!m_NewFashionList.Contains(packet.FashionId))
@@ -254,7 +254,7 @@ namespace Games.Fashion
         public void HandlePacket(GC_FASHION_DEL packet)
         {
             Fashion fashion = GetFashion(packet.FashionId);
-            if (null == fashion)
+            if (!IsHaveFashion(packet.FashionId))
             {
                 return;
             }
@@ -284,7 +284,7 @@ namespace Games.Fashion
         public void HandlePacket(GC_FASHION_COLOR packet)
         {
             Fashion fashion = GetFashion(packet.FashionId);
-            if (null == fashion || packet.ColorIndex < 0 || packet.ColorIndex >= fashion.ColorCollect.Count)
+            if (!IsHaveFashion(packet.FashionId) || packet.ColorIndex < 0 || packet.ColorIndex >= fashion.ColorCollect.Count)
             {
                 return;
             }
@@ -308,7 +308,7 @@ namespace Games.Fashion
         public void HandlePacket(GC_FASHION_COLOR_CHANGE packet)
         {
             Fashion fashion = GetFashion(packet.FashionId);
-            if (null == fashion)
+            if (!IsHaveFashion(packet.FashionId))
             {
                 return;
             }

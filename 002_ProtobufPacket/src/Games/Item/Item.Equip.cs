@@ -287,7 +287,7 @@ namespace Games.Item
                     {
                         if (formula.GetStuffGroupbyIndex(i) == DataID)
                         {
-                            return formula.Id;
+                            return formula.GetStuffGroupbyIndex(i);
                         }
                     }
                 }

@@ -698,14 +698,7 @@ namespace Games.LogicObj
 
 		public void PlayEffect(int nEffectId)
 		{
-			if (nEffectId < 0)
-			{
-				return;
-			}
-			if (!m_PlayingEffects.Contains(nEffectId))
-			{
-				m_PlayingEffects.Add(nEffectId);
-			}
+			PlayEffect(nEffectId, null);
 		}
 
 		public delegate void OnLoadEffect(GameObject effectObj, object param);
@@ -724,7 +717,10 @@ namespace Games.LogicObj
 			{
 				return;
 			}
-			PlayEffect(nEffectId);
+			if (!m_PlayingEffects.Contains(nEffectId))
+			{
+				m_PlayingEffects.Add(nEffectId);
+			}
 			GameObject effectObj;
 			if (!m_EffectObjs.TryGetValue(nEffectId, out effectObj) || null == effectObj)
 			{
