@@ -46,6 +46,8 @@ namespace Games.Tests
 			EngineLoop.Reset();
 			// A fresh start opens on the server page (a test before may have left the role page asked for).
 			LoginController.m_LoginSelect = 0;
+			// and the create window plays its intro clip once a run (a test before may have played it).
+			LoginData.m_bPlayCreateFenXiangnanProTV = true;
 			AndroidHelper.Settings["getServerListPath"] = Program.WriteServerList(port);
 			Scenes.Register();
 			SceneManager.LoadScene(0);

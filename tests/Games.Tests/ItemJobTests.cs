@@ -1,0 +1,89 @@
+using System.Collections.Generic;
+using Games.Item;
+using ProtobufPacket;
+using UnityEngine;
+using Xunit;
+
+namespace Games.Tests
+{
+	// Items: crafting in the qian kun dai, inheriting between equipments.
+	public class ItemJobTests : JobTest
+	{
+		void PushItem(int index, ulong guid, int dataId, int count, params int[] dynamic)
+		{
+			_ITEM item = new _ITEM();
+			item.guid = guid;
+			item.dataid = dataId;
+			item.stackcount = count;
+			item.createtime = 1;
+			item.dynamicdata.AddRange(dynamic);
+			GC_UPDATEITEM packet = new GC_UPDATEITEM();
+			packet.packtype = (int)ItemPack.Type.TYPE_BACKPACK;
+			packet.packindex = index;
+			packet.item = item;
+			Push(packet);
+		}
+
+		[Fact]
+		public void CombineSendsTheStuffOfTheMatchingFormula()
+		{
+			Rows("CommonItem", "QianKunDaiFormula");
+			MainPlayer(60);
+			Prefab<QianKunDaiController>(UIInfo.QianKunDai.path);
+			PushItem(8, 401, 4001, 2);
+			PushItem(9, 402, 4002, 1);
+			List<CG_QIANKUNDAI_MAKE> make = Catch<CG_QIANKUNDAI_MAKE>();
+			QianKunDaiController.OpenUI();
+			Frames();
+			QianKunDaiController bag = QianKunDaiController.Instance();
+
+			bag.OnCombineClick();
+			bag.PutQianKunDai(GameManager.PlayerDataPool.BackPack.GetItem(8));
+			bag.PutQianKunDai(GameManager.PlayerDataPool.BackPack.GetItem(9));
+			bag.OnCombineClick();
+
+			Caught(make);
+			Assert.Single(make);
+			Assert.Equal(new ulong[] { 401, 402 }, make[0].StuffGuid);
+			Assert.Equal(new[] { 2, 1 }, make[0].StuffCount);
+			Assert.Equal(1, make[0].MakeCount);
+		}
+
+		[Fact]
+		public void InheritPageFromTheTipsListsTheEquipmentAttributes()
+		{
+			Rows("CommonItem", "EquipAttr");
+			MainPlayer(60);
+			Prefab<EquipTipsController>(UIInfo.EquipTips.path).m_CompareEquipTooltips.SetActive(false);
+			EquipIntensityController window = Prefab<EquipIntensityController>(UIInfo.EquipIntensity.path);
+			GameObject page = new GameObject("InheritPage");
+			page.transform.parent = window.transform;
+			page.SetActive(false);
+			Fill(page.AddComponent<EquipInherit>(), page, 1, 3);
+			foreach (string name in new[] { "tabRefine", "tabInherit" })
+			{
+				TabButton tab = new GameObject(name).AddComponent<TabButton>();
+				tab.transform.parent = window.m_tabBtnController.transform;
+				tab.targetObject = name == "tabInherit" ? page : null;
+			}
+			int[] dynamic = new int[Item.Item.DYNAMIC_RANDATTR + 2];
+			for (int i = Item.Item.DYNAMIC_PERFUSION; i < Item.Item.DYNAMIC_RANDATTR; i += 2)
+			{
+				dynamic[i] = -1;
+			}
+			dynamic[Item.Item.DYNAMIC_RANDATTR] = 3;
+			dynamic[Item.Item.DYNAMIC_RANDATTR + 1] = 25;
+			PushItem(4, 202, 2002, 1, dynamic);
+
+			EquipTipsController.ShowEquipTooltip(GameManager.PlayerDataPool.BackPack.GetItem(4), EquipTipsController.ShowType.UnEquiped);
+			Frames(2);
+			EquipTipsController.Instance().m_EquipButton.OnClickInherit();
+			Frames(2);
+
+			EquipInherit inherit = EquipIntensityController.Instance().GetComponentInChildren<EquipInherit>();
+			Assert.True(inherit.gameObject.activeInHierarchy);
+			Assert.Equal(3, inherit.m_MainAttrs[0].AttrId);
+			Assert.EndsWith("+25", inherit.m_MainAttrs[0].m_AttrDesc.text);
+		}
+	}
+}
