@@ -4,18 +4,16 @@ using Xunit;
 
 namespace Games.Tests
 {
-	public class ChangeProfessionTests : LoggedInTest
+	public class ChangeProfessionTests : JobTest
 	{
 		[Fact]
 		public void BelowTheLevelTheNextStepIsRefusedAndTheLastStepSendsTheNewProfession()
 		{
-			Placeholders.MainPlayer();
 			// TEMPORARY placeholder until the launcher builds it.
-			Placeholders.Window<ChangeProfession>(UIInfo.ChangeProfessionRoot.path);
+			Prefab<ChangeProfession>(UIInfo.ChangeProfessionRoot.path);
 			UIManager.ShowUI(UIInfo.ChangeProfessionRoot);
 			RunUntil(() => null != ChangeProfession.Instance());
 			ChangeProfession window = ChangeProfession.Instance();
-			window.m_Step1.m_SelectList[1].OnClickSelect();
 			window.m_Step1.OnClickNext();
 			Assert.True(window.m_Step1.gameObject.activeSelf);
 			Assert.False(window.m_Step2.activeSelf);
@@ -26,7 +24,8 @@ namespace Games.Tests
 			Frames(3);
 			MessageBoxController.Instance().OnClickOK();
 			Caught(changes);
-			Assert.Equal(window.m_Step1.m_SelectList[1].ProfessionId, changes[0].newProfession);
+			Assert.Equal(window.m_Step1.CurSelPro, changes[0].newProfession);
+			Assert.NotEqual(ObjManager.MainPlayer.Profession, changes[0].newProfession);
 		}
 	}
 }

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Games.Tests
 {
-	public class ChatTests : LoggedInTest
+	public class ChatTests : JobTest
 	{
 		static GC_CHAT World(string text)
 		{
@@ -34,13 +34,13 @@ namespace Games.Tests
 			Assert.Equal("team msg", Assert.Single(history["Team"]).Content);
 
 			// TEMPORARY placeholder until the launcher builds it: the chat window's tabs and row template.
-			ChatInfoController prefab = Placeholders.Window<ChatInfoController>(UIInfo.ChatInfo.path);
+			ChatInfoController prefab = Prefab<ChatInfoController>(UIInfo.ChatInfo.path);
 			foreach (string tab in new[] { "tabchannel02-World", "tabchannel05-Team" })
 			{
-				Placeholders.Child<TabButton>(prefab.m_ChannelTabCtrl.gameObject, tab);
+				Child<TabButton>(prefab.m_ChannelTabCtrl.gameObject, tab);
 			}
 			Object.DestroyImmediate(prefab.m_ChatItem);
-			prefab.m_ChatItem = Placeholders.Child<ChatInfoItem>(prefab.gameObject, "ChatItem").gameObject;
+			prefab.m_ChatItem = Child<ChatInfoItem>(prefab.gameObject, "ChatItem").gameObject;
 			prefab.m_ChatItem.SetActive(false);
 
 			UIManager.ShowUI(UIInfo.ChatInfo);

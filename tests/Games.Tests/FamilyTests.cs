@@ -5,17 +5,16 @@ using Xunit;
 
 namespace Games.Tests
 {
-	public class FamilyTests : LoggedInTest
+	public class FamilyTests : JobTest
 	{
 		[Fact]
 		public void CreatingNeedsItsLevelAndTheFamilyInfoSplitsMembersFromApplicants()
 		{
-			Placeholders.MainPlayer();
 			ulong me = ObjManager.MainPlayer.GUID;
 			Push(new GC_TEAM_SYNC_TEAMINFO { teamID = 5, memberGuid = new List<ulong> { me, 201 } });
 			// TEMPORARY placeholder until the launcher builds it: the family page on the family window.
-			FamilyController prefab = Placeholders.Window<FamilyController>(UIInfo.FamilyRoot.path);
-			Placeholders.Fill(prefab.m_MyFamily.AddComponent<FamilyViewLogic>(), prefab.m_MyFamily, 1);
+			FamilyController prefab = Prefab<FamilyController>(UIInfo.FamilyRoot.path);
+			Fill(prefab.m_MyFamily.AddComponent<FamilyViewLogic>(), prefab.m_MyFamily, 1, 6);
 			GlobeVar._GameConfig.m_bOpenFamily = true;
 			UIManager.ShowUI(UIInfo.FamilyRoot);
 			RunUntil(() => null != FamilyViewLogic.Instance());

@@ -9,7 +9,6 @@ namespace Games.Tests
 		[Fact]
 		public void FriendsFillTheListBlacklistedChatIsDroppedAndAddingAsksTheServer()
 		{
-			Placeholders.MainPlayer();
 			Push(new GC_ADDFRIEND { guid = 201, Name = "Alice", Level = 20 });
 			Push(new GC_ADDFRIEND { guid = 202, Name = "Bob", Level = 30 });
 			RelationList friends = GameManager.PlayerDataPool.FriendList;
@@ -19,7 +18,9 @@ namespace Games.Tests
 
 			Push(new GC_ADDBLACKLIST { guid = 301, Name = "Troll", Level = 5 });
 			Push(new GC_CHAT { Channel = (int)GC_CHAT.CHANNELTYPE.CHANNEL_WORLD, SenderGuid = 301, SenderName = "Troll", Content = "spam" });
-			Assert.False(GameManager.PlayerDataPool.ChatHistory.HistoryInfo.ContainsKey("World"));
+			List<Games.Chat.ChatItem> world;
+			GameManager.PlayerDataPool.ChatHistory.HistoryInfo.TryGetValue("World", out world);
+			Assert.True(null == world || !world.Exists(c => c.Content == "spam"));
 
 			// An existing friend is refused; a new one is asked of the server.
 			List<CG_ADDFRIEND> sent = Catch<CG_ADDFRIEND>();

@@ -1,19 +1,20 @@
 using System.Collections.Generic;
 using ProtobufPacket;
+using UnityEngine;
 using Xunit;
 
 namespace Games.Tests
 {
-	public class MailTests : LoggedInTest
+	public class MailTests : JobTest
 	{
 		[Fact]
 		public void TheWritePageSendsTheTextToTheChosenFriendAndRefusesAnEmptyOne()
 		{
-			Placeholders.MainPlayer();
 			Push(new GC_ADDFRIEND { guid = 201, Name = "Alice", Level = 20 });
 			// TEMPORARY placeholder: the write page of the mail window (no UIInfo path opens it).
-			WriteMailLogic page = Placeholders.Build<WriteMailLogic>("WriteMail");
-			page.m_StandardTargetItem.gameObject.SetActive(false);
+			WriteMailLogic prefab = Prefab<WriteMailLogic>("Prefab/UI/WriteMail");
+			prefab.m_StandardTargetItem.gameObject.SetActive(false);
+			WriteMailLogic page = Object.Instantiate(prefab.gameObject).GetComponent<WriteMailLogic>();
 			page.gameObject.SetActive(true);
 			MailTargetItem alice = page.m_PlayersGrid.transform.GetChild(0).GetComponent<MailTargetItem>();
 			alice.OnSelect();

@@ -4,15 +4,14 @@ using Xunit;
 
 namespace Games.Tests
 {
-	public class SettingsTests : LoggedInTest
+	public class SettingsTests : JobTest
 	{
 		[Fact]
 		public void ASecondPasswordNeedsAMatchingConfirmAndASoundSettingIsSaved()
 		{
-			Placeholders.MainPlayer();
 			// TEMPORARY placeholders until the launcher builds them.
-			Placeholders.Window<SecPasswordLogic>(UIInfo.SecPassword.path);
-			Placeholders.Window<SoundSettingLogic>(UIInfo.SystemSet.path);
+			Prefab<SecPasswordLogic>(UIInfo.SecPassword.path);
+			Prefab<SoundSettingLogic>(UIInfo.SystemSet.path);
 
 			// The server asks for a second password: the window opens; a mismatched confirm is refused.
 			Push(new GC_REMIND_SET_OR_INPUT_SECPASSWORD { optiontype = 3, pushtype = 2, releastype = 1 });

@@ -4,19 +4,18 @@ using Xunit;
 
 namespace Games.Tests
 {
-	public class TeamTests : LoggedInTest
+	public class TeamTests : JobTest
 	{
 		[Fact]
 		public void SyncsFillTheTeamWindowLeavingAsksTheServerAndAFullTeamInvitesNoOne()
 		{
-			Placeholders.MainPlayer();
 			ulong me = ObjManager.MainPlayer.GUID;
 			Push(new GC_TEAM_SYNC_TEAMINFO { teamID = 5, memberGuid = new List<ulong> { me, 201 }, memberName = new List<string> { "Tester", "Alice" }, memberLevel = new List<int> { 10, 20 } });
 			Push(new GC_TEAM_SYNC_MEMBERINFO { index = 2, memberGuid = 202, memberName = "Bob", memberLevel = 33 });
 
 			// TEMPORARY placeholder until the launcher builds it: the team window's first tab.
-			TeamController prefab = Placeholders.Window<TeamController>(UIInfo.Team.path);
-			Placeholders.Child<TabButton>(prefab.m_TabController.gameObject, "MyTeam").targetObject = prefab.myTeamWin.gameObject;
+			TeamController prefab = Prefab<TeamController>(UIInfo.Team.path);
+			Child<TabButton>(prefab.m_TabController.gameObject, "MyTeam").targetObject = prefab.myTeamWin.gameObject;
 			UIManager.ShowUI(UIInfo.Team);
 			RunUntil(() => null != MyTeamController.Instance());
 			List<string> rows = new List<string>();

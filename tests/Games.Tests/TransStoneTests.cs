@@ -1,22 +1,16 @@
 using System.Collections.Generic;
-using Games.Table;
+using UnityEngine;
 using ProtobufPacket;
 using Xunit;
 
 namespace Games.Tests
 {
-	public class TransStoneTests : LoggedInTest
+	public class TransStoneTests : JobTest
 	{
 		[Fact]
 		public void TheStoneListFollowsTheServerAStoneIsUsedAndAnotherScenesTeleportIsRefused()
 		{
-			Placeholders.MainPlayer();
-			TableRows.Add(TableManager.GetTransStoneData(), Tab_TransStoneData.SerializableTable,
-				"1\td\t0\t0\t-1\tFox\t\t\tget fox\t1\t0\t\t0",
-				"2\td\t0\t0\t-1\tCrane\t\t\tget crane\t2\t0\t\t0");
-			TableRows.Add(TableManager.GetTeleportInScene(), Tab_TeleportInScene.SerializableTable,
-				"5\td\t10\t10\t40\t40\t3",
-				"6\td\t10\t10\t40\t40\t4");
+			Rows("TransStoneData", "TeleportInScene");
 
 			GC_TRANSSTONE_SYNC sync = new GC_TRANSSTONE_SYNC { CurTransStone = 1 };
 			sync.TransStone.Add(new _TRANSSTONE { DataId = 1, Deadline = -1 });
@@ -29,7 +23,7 @@ namespace Games.Tests
 			Assert.Equal(new[] { 1, 2 }, stones.TransStoneList.ConvertAll(s => s.DataId));
 
 			// TEMPORARY placeholder: the stone window (no UIInfo path opens it); its item click, then use.
-			TransStoneWindow window = Placeholders.Build<TransStoneWindow>("TransStoneWindow");
+			TransStoneWindow window = Object.Instantiate(Prefab<TransStoneWindow>("Prefab/UI/TransStoneWindow").gameObject).GetComponent<TransStoneWindow>();
 			window.gameObject.SetActive(true);
 			List<CG_TRANSSTONE_USE> used = Catch<CG_TRANSSTONE_USE>();
 			window.HandleTransStoneItemClick(2);
