@@ -33,12 +33,13 @@ public static class Program
     }
 
     /// <summary>
-    /// The shipped server list, pointed at the stand-in server's port.
+    /// The shipped server list, pointed at the stand-in server's port (one file per port: other
+    /// runs share the data folder).
     /// </summary>
     public static string WriteServerList(int port)
     {
         string shipped = File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "ServerList.txt"));
-        string path = Path.Combine(Application.persistentDataPath, "ServerList.txt");
+        string path = Path.Combine(Application.persistentDataPath, "ServerList" + port + ".txt");
         File.WriteAllText(path, shipped.Replace("\t127.0.0.1\t7000\t", "\t127.0.0.1\t" + port + "\t"));
         return path;
     }
