@@ -61,37 +61,189 @@ public static class Scenes
     // the lengths of its arrays and the children it finds by name. Each is built on its first load.
     static void RegisterPrefabs()
     {
-        Window<FunctionButtonController>(UIInfo.FunctionButton);
-        Window<PlayerFrameController>(UIInfo.PlayerFrame);
-        Window<LeftInfoController>(UIInfo.LeftInfo);
-        Window<JoyStickController>(UIInfo.JoyStick);
-        Window<TargetFrameController>(UIInfo.TargetFrame);
-        Window<ChatFrameController>(UIInfo.ChatFrame);
-        Window<ExpBarController>(UIInfo.ExpBar);
-        Window<SkillBarController>(UIInfo.SkillBar);
-        Window<DebuffSignController>(UIInfo.DebuffSign);
-        Prefab(UIInfo.HitSign.path, null);
+        // Windows whose controller is not in the code are blank.
+        Window<AchievementLogic>(UIInfo.Achievement);
+        Window<AddFriendMsgEditLogic>(UIInfo.AddFrdMsgEidtPanel);
+        Window<AppScoreWindow>(UIInfo.AppGiveScore);
         Window<AutoCombatFlagController>(UIInfo.AutoCombatFlag);
+        Window<BWDragonController>(UIInfo.BWDragonRoot);
+        Window<BWPPRewardController>(UIInfo.BWPPReward);
+        Window<BWPPController>(UIInfo.BWPPRoot);
+        Window<BigWorldPvPCopyMemInfoLogic>(UIInfo.BWPvPCopyMemInfoRoot);
+        Window<BigWorldPvPFinalLogic>(UIInfo.BWPvPFinalInfoRoot);
+        Window<BigWorldPvPRetLogic>(UIInfo.BWPvPFinalRet);
+        Window<BigWorldPvPFinalHelpViewBaseLogic>(UIInfo.BWPvPHelpBaseInfo);
+        Window<BigWorldPvPFinalHelpViewLogic>(UIInfo.BWPvPHelpPopInfo);
+        Prefab(UIInfo.BWSceneBossRoot.path, null);
+        Window<BeautifulRootController>(UIInfo.BeautifulRoot);
+        Window<BigWorldPvPViewLogic>(UIInfo.BigWorldPvPView);
+        Window<BlackMarketController>(UIInfo.BlackMarketRoot);
         Window<CentreNoticeController>(UIInfo.CentreNotice, Size("m_Notice", 2), Size("m_NoticeLabel", 2)); // NoticeCount
-        Window<RollNotice>(UIInfo.RollNotice);
+        Window<ChallengeRewardLogic>(UIInfo.ChallengeReward);
+        Window<ChangeNameController>(UIInfo.ChangeName);
+        Window<ChangeProfession>(UIInfo.ChangeProfessionRoot);
+        Window<ChangeSexController>(UIInfo.ChangeSexRoot);
+        Window<ChargeController>(UIInfo.Charge);
+        Window<ChatFrameController>(UIInfo.ChatFrame);
+        Window<ChatInfoController>(UIInfo.ChatInfo);
+        Window<ChatRoomController>(UIInfo.ChatRoom);
+        Window<NewCheckPowerController>(UIInfo.CheckPowerRoot);
+        Window<RechargeTipController>(UIInfo.ChongZhiTip);
+        Window<ChooseOptionTypeController>(UIInfo.ChooseOPtionType);
+        Prefab(UIInfo.ChuanGongOrderCommentRoot.path, null);
+        Window<ChuanGongRootLogic>(UIInfo.ChuanGongRoot);
+        Prefab(UIInfo.CopySceneProgress.path, null);
+        Window<CopySceneRootLogic>(UIInfo.CopySceneRoot);
+        Prefab(UIInfo.CoupleBPSuccessInfo.path, null);
+        Window<CoupleBPStart>(UIInfo.CouplePozhenStart);
+        Window<DeathNoticeController>(UIInfo.DeathNoticeRoot);
+        Window<DebuffSignController>(UIInfo.DebuffSign);
+        Window<DialogController>(UIInfo.Dialog);
+        Window<EquipIntensityController>(UIInfo.EquipIntensity);
+        Window<EquipTipsController>(UIInfo.EquipTips);
+        Window<ExpBarController>(UIInfo.ExpBar);
+        Window<FamilyActivityResultLogic>(UIInfo.FamilyActivityResult);
+        Window<FamilyController>(UIInfo.FamilyRoot);
+        Window<TeamPlatformWindow>(UIInfo.FastTeam);
+        Window<FestivalController>(UIInfo.FestivalRoot);
+        Window<FishProgress>(UIInfo.FishingProgress);
+        Window<FishingStart>(UIInfo.FishingStart);
         Prefab(UIInfo.FloatRoot.path, null);
+        Window<ForRefineController>(UIInfo.ForRefine);
+        Window<FuLiRootController>(UIInfo.FuLiRoot);
+        Window<FunctionButtonController>(UIInfo.FunctionButton);
+        Window<GemRapidLevelUp>(UIInfo.GemRapidLevelUp);
+        Window<GiveFlowersLogic>(UIInfo.Giveflower);
+        Window<GuildZhulongLogic>(UIInfo.GuildDragon);
+        Window<GuildListController>(UIInfo.GuildListRoot);
+        Window<GuildController>(UIInfo.GuildRoot);
+        Window<GuildStuffFightController>(UIInfo.GuildStuffFight);
+        Window<GuildStuffFightBaseInfo>(UIInfo.GuildStuffFightBaseInfo);
+        Window<GuildWarResultController>(UIInfo.GuildWarResult);
+        Window<GuildWarScoreController>(UIInfo.GuildWarScore);
+        Prefab(UIInfo.HitSign.path, null);
+        Prefab(UIInfo.HongBaoFestivalSendRoot.path, null);
+        Window<HongBaoRobRoot>(UIInfo.HongBaoRobRoot);
+        Window<HongBaoSendRoot>(UIInfo.HongBaoSendRoot);
+        Window<HongBaoTips>(UIInfo.HongBaoTips);
+        Window<ImpactTipsInfo>(UIInfo.ImpactTips);
+        Window<InteractController>(UIInfo.Interact);
+        Window<ChatRoomInviteController>(UIInfo.InviteChatRoomMessage);
+        Window<ItemPromptController>(UIInfo.ItemPrompt);
+        Window<ItemTipsController>(UIInfo.ItemTips);
+        Window<JoyStickController>(UIInfo.JoyStick);
+        Window<KnapsackController>(UIInfo.Knapsack);
+        Window<LeftInfoController>(UIInfo.LeftInfo);
+        Window<LiveShowHostLogic>(UIInfo.LiveShowAnchor);
+        Window<LiveShowEquipRefineController>(UIInfo.LiveShowEquipRefineRoot);
+        Window<LiveShowDuelHostLogic>(UIInfo.LiveShowPKHostFrame);
+        Window<LiveShowDuelViewLogic>(UIInfo.LiveShowPKViewerFrame);
+        Window<LiveShowLobbyController>(UIInfo.LiveShowRoot);
+        Window<LiveShowRoomShareLogic>(UIInfo.LiveShowShareRoot);
+        Window<LockScreenLogic>(UIInfo.LockScreenRoot);
+        Window<MagicWeaponController>(UIInfo.MagicWeapon);
+        Prefab(UIInfo.MarriageHelp.path, null);
+        Window<MasterRootLogic>(UIInfo.MasterRoot);
+        Window<MenuBarController>(UIInfo.MenuBar);
+        Window<MisChooseLogic>(UIInfo.MisChoose);
+        Window<MisInfoController>(UIInfo.MisInfoRoot);
+        Window<ZZHSLogic>(UIInfo.MisZZHS);
+        Window<MoneyTipsController>(UIInfo.MoneyTips);
+        Prefab(UIInfo.MountRoot.path, null);
+        Window<MountTipsController>(UIInfo.MountTips);
+        Window<MisNewChapterLogic>(UIInfo.NewChapter);
+        Window<OpenBoxKeyController>(UIInfo.OpenBoxKey);
+        Prefab(UIInfo.PKOffline.path, null);
+        Window<PKOnlineController>(UIInfo.PKOnline);
+        Window<PetController>(UIInfo.PetRoot);
+        Window<PetSkillTips>(UIInfo.PetSkillTips);
+        Window<PetTipsController>(UIInfo.PetTips);
+        Prefab(UIInfo.PinTuBLMM.path, null);
+        Prefab(UIInfo.PinTuJSXT.path, null);
+        Window<PlayerFrameController>(UIInfo.PlayerFrame);
+        Prefab(UIInfo.PoXiongZhou.path, null);
+        Window<PopMenuController>(UIInfo.PopMenu);
+        Window<PowerUpTips_Controller>(UIInfo.PowerUpTips);
+        Window<PrayExpController>(UIInfo.PrayExp);
+        Window<TagPushFriendController>(UIInfo.PushFriendToAddRoot);
+        Window<QianKunDaiController>(UIInfo.QianKunDai);
+        Window<ReconnectTipController>(UIInfo.ReconnectTip);
+        Window<ForRefineAward>(UIInfo.RefineAward);
+        Window<ReliveController>(UIInfo.ReliveRoot);
+        Window<RoleViewWindow>(UIInfo.RoleView);
+        Window<RollNotice>(UIInfo.RollNotice);
         Prefab(UIInfo.SceneNotice.path, null);
+        Window<SecPasswordLogic>(UIInfo.SecPassword);
+        Window<ShareRootLogic>(UIInfo.ShareRoot);
+        Window<TianDiBaoKuResult>(UIInfo.ShenWuResult);
+        Prefab(UIInfo.ShenWuTianJiTaRoot.path, null);
+        Window<ShoppingMallController>(UIInfo.ShoppingMall);
+        Prefab(UIInfo.ShouShenZhiTan.path, null);
+        Window<SkillBarController>(UIInfo.SkillBar);
+        Window<SkillProgressController>(UIInfo.SkillProgress);
+        Window<SkillProjectionController>(UIInfo.SkillProjection);
+        Window<SkillRootLogic>(UIInfo.SkillRoot);
+        Window<SkillTipsInfo>(UIInfo.SkillTips);
+        Window<SocialRootController>(UIInfo.SocialRoot);
+        Window<SpiritsController>(UIInfo.SpiritsRoot, With("spiritsIcons", typeof(SpiritsIconItem)));
+        Window<SwordTeamController>(UIInfo.SwordTeamRoot);
+        Window<SwordTeamTargetViewLogic>(UIInfo.SwordTeamTargetRoot);
+        Prefab(UIInfo.SystemSet.path, null);
+        Window<TalismanFVElementsLogic>(UIInfo.TalismanFVElement);
+        Window<TargetFrameController>(UIInfo.TargetFrame);
+        Window<TeamController>(UIInfo.Team);
+        Window<BigWorldPvPAwardLogic>(UIInfo.TeamPKRewards);
+        Window<TianDiBaoKuResult>(UIInfo.TianDiResult);
+        Prefab(UIInfo.TianDiRoot.path, null);
+        Window<TianDiBaoKuSweepResult>(UIInfo.TianDiSweep);
+        Window<TianGongController>(UIInfo.TianGongRoot);
+        Window<TransforDurationController>(UIInfo.TransforDurationProgress);
+        Window<TransportQueueInfo>(UIInfo.TransportQueueMessage);
+        Window<VipReceiveLogic>(UIInfo.VIPReceive);
+        Window<ValentineMallWindow>(UIInfo.ValentineMallRoot);
+        Window<VerifyCodeLogic>(UIInfo.VerifyCode);
+        Window<OtherRoleViewController>(UIInfo.ViewOtherPlayerRoot);
+        Window<VipLogic>(UIInfo.VipRoot);
+        Window<WareHouseWindow>(UIInfo.WareHouse);
+        Window<XiaoJiGamePadController>(UIInfo.XiaoJiGamePad);
+        Prefab(UIInfo.YaoShouTuXi.path, null);
+        Window<SoulBodyController>(UIInfo.YuanYingRoot);
+        Window<SoulBodyTipsController>(UIInfo.YuanYingTips);
+        Window<SpiritsTipWindow>(UIInfo.ZhenLingTip);
+        Window<iOSLiveShowController>(UIInfo.iOSLiveShowRoot);
+        Window<HelpTipsController>(UIInfo.HelpTips);
+        Window<NumericKeyboardWindow>(UIInfo.NumericKeyboard);
+        Window<CountDownWindow>(UIInfo.CountDown);
+        Window<MisQALogic>(UIInfo.MisQA);
+        Window<NoticWindow>(UIInfo.NoticWindow);
+        Window<PickItemProgressController>(UIInfo.PickItemProgress);
+        Window<PowerUpLogic>(UIInfo.PowerUp);
+        Window<RankWindow>(UIInfo.RankRoot);
+        Window<StoryPlayerController>(UIInfo.StoryPlayer);
+        Window<TitleTipsController>(UIInfo.TitleTips);
         Prefab("Prefab/Logic/DamageBoard", typeof(UILabel));
         Prefab(Games.LogicObj.Obj_Player.HeadInfoPath, typeof(PlayerHeadInfoLogic));
         Prefab("Prefab/Pool/FakeObjRoot", null);
     }
 
-    // What a placeholder holds beyond its filled fields: an array field's length, or a child found by name.
+    // What a placeholder holds beyond its filled fields: an array field's length, the component an
+    // object field's children carry, or a child found by name.
     struct Part
     {
         public string Field;
         public int Length;
+        public Type Component;
         public string Child;
     }
 
     static Part Size(string field, int length)
     {
         return new Part { Field = field, Length = length };
+    }
+
+    static Part With(string field, Type component)
+    {
+        return new Part { Field = field, Component = component };
     }
 
     static Part Child(string path)
@@ -186,7 +338,7 @@ public static class Scenes
     {
         foreach (Part part in parts)
         {
-            if (part.Field == field)
+            if (part.Field == field && part.Length > 0)
             {
                 return part.Length;
             }
@@ -194,9 +346,26 @@ public static class Scenes
         return DefaultLength;
     }
 
+    // A child for a field named name; a field of the type of a component above it (the window it
+    // belongs to) points there instead.
     static object Make(Type type, GameObject parent, string name, int depth, Part[] parts)
     {
+        for (Transform up = parent.transform; null != up && typeof(Component).IsAssignableFrom(type) && type != typeof(Transform); up = up.parent)
+        {
+            if (null != up.GetComponent(type))
+            {
+                return up.GetComponent(type);
+            }
+        }
         GameObject go = Node(parent, name);
+        int index;
+        foreach (Part part in parts)
+        {
+            if (null != part.Component && name.StartsWith(part.Field) && (name == part.Field || int.TryParse(name.Substring(part.Field.Length), out index)))
+            {
+                Fill(go.AddComponent(part.Component), depth, parts);
+            }
+        }
         if (type == typeof(GameObject))
         {
             return go;
