@@ -72,20 +72,43 @@ namespace Games.Tests
 		}
 
 		[Fact]
-		public void MessageBoxOKRunsTheDelegateAndClosesTheBox()
+		public void MessageBoxFromThePrefabRunsTheDelegateOnAClickOfOK()
 		{
 			EngineLoop.Reset();
-			RegisterWindow<MessageBoxController>(UIInfo.MessageBox);
-			int nOK = 0, nCancel = 0;
+			Scenes.Register();
+			int nOK = 0;
 
-			MessageBoxController.OpenOKCancelBox(1599, -1, () => nOK++, () => nCancel++);
+			MessageBoxController.OpenOKBox("Really?", "Ask", () => nOK++);
 			MessageBoxController box = MessageBoxController.Instance();
 			Assert.True(box.gameObject.activeInHierarchy);
+			Assert.Equal("Really?", box.m_LabelText.text);
 
-			box.OnClickOK();
+			UICamera.Notify(box.m_ButtonOK.gameObject, "OnClick", null);
 			Assert.Equal(1, nOK);
-			Assert.Equal(0, nCancel);
 			Assert.False(box.gameObject.activeSelf);
+		}
+
+		[Fact]
+		public void LockScreenRunsSlowlyUntilDraggedPastTheEnd()
+		{
+			EngineLoop.Reset();
+			Scenes.Register();
+			int nFrameRate = Application.targetFrameRate;
+
+			UIManager.ShowUI(UIInfo.LockScreenRoot);
+			LockScreenLogic lockScreen = LockScreenLogic.Instance();
+			lockScreen.m_sliderEndSp.transform.localPosition = new Vector3(100f, 0f, 0f);
+			Assert.Equal(10, Application.targetFrameRate);
+
+			lockScreen.m_ScrollView.transform.localPosition = new Vector3(50f, 0f, 0f);
+			lockScreen.m_ScrollView.onDragFinished();
+			Assert.Equal(10, Application.targetFrameRate);
+			Assert.Equal(0f, lockScreen.m_ScrollView.transform.localPosition.x);
+
+			lockScreen.m_ScrollView.transform.localPosition = new Vector3(150f, 0f, 0f);
+			lockScreen.m_ScrollView.onDragFinished();
+			Assert.Equal(nFrameRate, Application.targetFrameRate);
+			Assert.False(lockScreen.gameObject.activeSelf);
 		}
 	}
 }
