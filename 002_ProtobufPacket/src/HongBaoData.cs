@@ -7,8 +7,8 @@ using Games.GlobeDefine;
 /// </summary>
 /// <remarks>
 /// The first commit carries no protocol message for listing, grabbing or sending channel
-/// envelopes (only the festival send, CG_HONGBAO_FESTIVAL_SEND). The Ask* calls therefore do the
-/// client-side part only and log that the request cannot be sent.
+/// envelopes (only the festival send, CG_HONGBAO_FESTIVAL_SEND). The Ask* calls send the
+/// CG_HONGBAO_* requests written here; GC_HONGBAO_LIST and GC_HONGBAO_UPDATE answer them.
 /// </remarks>
 public class HongBaoData
 {
@@ -48,7 +48,9 @@ public class HongBaoData
             m_HongBaoMap.Clear();
             m_CurChannel = channel;
         }
-        LogModule.WarningLog("HongBaoData.AskUpdateHongBaoList: no protocol message asks the server for the envelope list");
+        CG_HONGBAO_ASK_LIST_PAK packet = new CG_HONGBAO_ASK_LIST_PAK();
+        packet.data.channel = (int)channel;
+        packet.SendPacket();
         if (null != HongBaoRobRoot.Instance())
         {
             HongBaoRobRoot.Instance().UpdateHongBaoRobList();
@@ -75,7 +77,11 @@ public class HongBaoData
                 return;
             }
         }
-        LogModule.WarningLog("HongBaoData.AskRobHongBao: no protocol message carries a grab request, envelope " + hongBao.Guid);
+        CG_HONGBAO_ROB_PAK packet = new CG_HONGBAO_ROB_PAK();
+        packet.data.guid = hongBao.Guid;
+        packet.data.channel = hongBao.Channel;
+        packet.data.moneyType = hongBao.MoneyType;
+        packet.SendPacket();
     }
 
     /// <summary>
@@ -88,6 +94,79 @@ public class HongBaoData
         {
             return;
         }
-        LogModule.WarningLog("HongBaoData.AskSendHongBao: no protocol message carries a send request, channel " + hongBao.Channel);
+        CG_HONGBAO_SEND_PAK packet = new CG_HONGBAO_SEND_PAK();
+        packet.data.desc = hongBao.Desc;
+        packet.data.type = hongBao.Type;
+        packet.data.channel = hongBao.Channel;
+        packet.data.moneyType = hongBao.MoneyType;
+        packet.data.money = hongBao.Money;
+        packet.data.maxCount = hongBao.MaxCount;
+        packet.SendPacket();
+    }
+
+    /// <summary>
+    /// The envelopes of the channel asked for; the grab window is redrawn from them.
+    /// </summary>
+    public static void HandlePacket(ProtobufPacket.GC_HONGBAO_LIST packet)
+    {
+        if (packet.channel != (int)m_CurChannel)
+        {
+            return;
+        }
+        m_HongBaoMap.Clear();
+        foreach (ProtobufPacket._HONGBAO data in packet.hongBao)
+        {
+            HongBao hongBao = BuildHongBao(data);
+            m_HongBaoMap[hongBao.Guid] = hongBao;
+        }
+        if (null != HongBaoRobRoot.Instance())
+        {
+            HongBaoRobRoot.Instance().UpdateHongBaoRobList();
+        }
+    }
+
+    /// <summary>
+    /// One envelope after a grab: its row is redrawn and, once the player has grabbed it, its
+    /// record shows what he got.
+    /// </summary>
+    public static void HandlePacket(ProtobufPacket.GC_HONGBAO_UPDATE packet)
+    {
+        if (null == packet.hongBao)
+        {
+            return;
+        }
+        HongBao hongBao = BuildHongBao(packet.hongBao);
+        if (hongBao.Channel == (short)m_CurChannel)
+        {
+            m_HongBaoMap[hongBao.Guid] = hongBao;
+        }
+        if (null != HongBaoRobRoot.Instance())
+        {
+            HongBaoRobRoot.Instance().UpdateHongBaoItem(hongBao);
+        }
+        if (null != ObjManager.MainPlayer && hongBao.IsRobbedByPlayer(ObjManager.MainPlayer.GUID))
+        {
+            HongBaoTips.ShowTips(hongBao);
+        }
+    }
+
+    private static HongBao BuildHongBao(ProtobufPacket._HONGBAO data)
+    {
+        HongBao hongBao = new HongBao();
+        hongBao.Guid = data.guid;
+        hongBao.SenderName = data.senderName;
+        hongBao.Desc = data.desc;
+        hongBao.Type = data.type;
+        hongBao.Channel = (short)data.channel;
+        hongBao.MoneyType = data.moneyType;
+        hongBao.Money = data.money;
+        hongBao.MaxCount = data.maxCount;
+        for (int i = 0; i < data.robberGuid.Count && i < HongBao.MAX_ROBBER; i++)
+        {
+            hongBao.RobbersGuild[i] = data.robberGuid[i];
+            hongBao.RobbersName[i] = i < data.robberName.Count ? data.robberName[i] : string.Empty;
+            hongBao.RobbersMoney[i] = i < data.robberMoney.Count ? data.robberMoney[i] : 0;
+        }
+        return hongBao;
     }
 }

@@ -4,8 +4,8 @@
 /// is on the wall.
 /// </summary>
 /// <remarks>
-/// The first commit carries no protocol message for the love wall, so AskForInfo, Apply and
-/// CancelApply keep the request on the client side and log that it cannot be sent.
+/// The first commit carries no protocol message for the love wall; AskForInfo, Apply and
+/// CancelApply send the CG_LOVEWALL_* requests written here, and GC_LOVEWALL_INFO answers them.
 /// </remarks>
 public class LoveWallData
 {
@@ -136,7 +136,15 @@ public class LoveWallData
         {
             UserLoveWallData_Search.CleanUp();
         }
-        LogModule.WarningLog("LoveWallData.AskForInfo: no protocol message asks the server for love wall data, type " + askType);
+        CG_LOVEWALL_ASK_INFO_PAK packet = new CG_LOVEWALL_ASK_INFO_PAK();
+        packet.data.askType = askType;
+        packet.data.sex = filter.m_Sex;
+        packet.data.minAge = filter.m_MinAge;
+        packet.data.maxAge = filter.m_MaxAge;
+        packet.data.minLevel = filter.m_MinLevel;
+        packet.data.maxLevel = filter.m_MaxLevel;
+        packet.data.profession = filter.m_Profession;
+        packet.SendPacket();
     }
 
     /// <summary>Posts the player's love message; an empty one is refused.</summary>
@@ -146,7 +154,9 @@ public class LoveWallData
         {
             return;
         }
-        LogModule.WarningLog("LoveWallData.Apply: no protocol message carries a love wall post");
+        CG_LOVEWALL_APPLY_PAK packet = new CG_LOVEWALL_APPLY_PAK();
+        packet.data.loveMsg = loveMsg;
+        packet.SendPacket();
     }
 
     /// <summary>Takes the player's love message off the wall.</summary>
@@ -156,6 +166,79 @@ public class LoveWallData
         {
             return;
         }
-        LogModule.WarningLog("LoveWallData.CancelApply: no protocol message carries a love wall withdrawal");
+        CG_LOVEWALL_CANCEL_APPLY_PAK packet = new CG_LOVEWALL_CANCEL_APPLY_PAK();
+        packet.SendPacket();
+    }
+
+    /// <summary>
+    /// The server's answer: the wall asked for (an ASK_ALL answer is split by the sex given on the
+    /// wall), and whether the main player is on it; open love wall pages are redrawn.
+    /// </summary>
+    public static void HandlePacket(ProtobufPacket.GC_LOVEWALL_INFO packet)
+    {
+        if (packet.has_onWall)
+        {
+            UserOnWall = packet.onWall;
+        }
+        if (packet.askType == ASK_MALE || packet.askType == ASK_ALL)
+        {
+            UserLoveWallData_Male.CleanUp();
+        }
+        if (packet.askType == ASK_FEMALE || packet.askType == ASK_ALL)
+        {
+            UserLoveWallData_Female.CleanUp();
+        }
+        if (packet.askType == ASK_SEARCH)
+        {
+            UserLoveWallData_Search.CleanUp();
+        }
+        foreach (ProtobufPacket._LOVEWALL_LOVER lover in packet.lovers)
+        {
+            LoverList list = null;
+            if (packet.askType == ASK_MALE || (packet.askType == ASK_ALL && lover.sex == 0))
+            {
+                list = UserLoveWallData_Male;
+            }
+            else if (packet.askType == ASK_FEMALE || (packet.askType == ASK_ALL && lover.sex == 1))
+            {
+                list = UserLoveWallData_Female;
+            }
+            else if (packet.askType == ASK_SEARCH)
+            {
+                list = UserLoveWallData_Search;
+            }
+            if (null == list || list.m_Size >= MAX_LOVER)
+            {
+                continue;
+            }
+            LoverInfo info = list.m_data[list.m_Size++];
+            info.m_Guid = lover.guid;
+            info.m_Charname = lover.charName;
+            info.m_Profession = lover.profession;
+            info.m_Level = lover.level;
+            info.m_VipLevel = lover.vipLevel;
+            info.m_Sex = lover.sex;
+            info.m_RoleSex = lover.roleSex;
+            info.m_BirthYear = lover.birthYear;
+            info.m_LoveMsg = lover.loveMsg;
+            // The pages read the length of these two; left empty when the server leaves them out.
+            if (lover.has_location)
+            {
+                info.m_Location = lover.location;
+            }
+            if (lover.has_headPic)
+            {
+                info.m_HeadPic = lover.headPic;
+            }
+        }
+        if (null != LoveWallLook.Instance())
+        {
+            LoveWallLook.Instance().UpdateApplyButton();
+            LoveWallLook.Instance().UpdateResult();
+        }
+        if (null != LoveWallFind.Instance())
+        {
+            LoveWallFind.Instance().UpdateResult();
+        }
     }
 }

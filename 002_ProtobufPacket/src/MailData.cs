@@ -63,4 +63,46 @@ public class MailData
     {
         m_UserMailMap.Clear();
     }
+
+    /// <summary>
+    /// A mail from the server, new or changed (read, attachments taken); listeners hear of new ones.
+    /// </summary>
+    public static void HandlePacket(ProtobufPacket.GC_MAIL_UPDATE packet)
+    {
+        UserMail mail = new UserMail();
+        mail.m_WriterGuid = packet.writerGuid;
+        mail.m_sWriterName = packet.writerName;
+        mail.m_sContent = packet.content;
+        mail.m_sWriteTime = packet.writeTime;
+        mail.m_nSortTime = packet.sortTime;
+        mail.m_nIconType = (MailIcon)packet.iconType;
+        mail.m_bRead = packet.read;
+        mail.m_nSliver = packet.silver;
+        mail.m_nGold = packet.gold;
+        mail.m_nYuanbao = packet.yuanbao;
+        mail.m_nBindYB = packet.bindYuanbao;
+        if (null != packet.item)
+        {
+            ItemTool.BuildFromProtoItem(ref mail.m_Item, packet.item);
+        }
+        if (null != packet.fellow)
+        {
+            mail.m_Fellow.BuildFromProtoFellow(packet.fellow);
+        }
+        bool bNew = !m_UserMailMap.ContainsKey(packet.mailGuid);
+        m_UserMailMap[packet.mailGuid] = mail;
+        if (bNew && null != delMailUpdate)
+        {
+            delMailUpdate(MailUpdateType.ADD, packet.mailGuid);
+        }
+    }
+
+    /// <summary>A mail the server deleted; listeners hear of it.</summary>
+    public static void HandlePacket(ProtobufPacket.GC_MAIL_DELETE packet)
+    {
+        if (m_UserMailMap.Remove(packet.mailGuid) && null != delMailUpdate)
+        {
+            delMailUpdate(MailUpdateType.DEL, packet.mailGuid);
+        }
+    }
 }

@@ -88,13 +88,14 @@ public class MasterProWindow : MonoBehaviour
     }
 
     /// <summary>
-    /// An apprentice was picked for the empty place. The client protocol has no request to add a
-    /// pro apprentice, so the pick is only logged and the list closes; the server's
-    /// GC_MASTER_PROAPPRENTICE_ADD fills the place.
+    /// An apprentice was picked for the empty place: CG_MASTER_PROAPPRENTICE_ADD asks for it and
+    /// the list closes; the server's GC_MASTER_PROAPPRENTICE_ADD fills the place.
     /// </summary>
     public void HandleChooseProApprenItemClick(ulong guid)
     {
-        LogModule.WarningLog("MasterPro: no add request in the protocol, apprentice " + guid + " not promoted");
+        CG_MASTER_PROAPPRENTICE_ADD_PAK packet = new CG_MASTER_PROAPPRENTICE_ADD_PAK();
+        packet.data.ApprenticeGuid = guid;
+        packet.SendPacket();
         m_ChooseRoot.SetActive(false);
     }
 

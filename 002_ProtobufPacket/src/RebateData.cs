@@ -105,19 +105,27 @@ public class RebateData
 	}
 
 	/// <summary>
-	/// This client's protocol has no rebate request message: the server pushes configs and
-	/// progress at login and on change. The request is recorded so the window knows what it
-	/// waits for (-1 for all types).
+	/// Asks for the configs and progress of a type (-1 for all types), with CG_REBATE_ASK_INFO
+	/// written here; the server answers with GC_REBATE_STEPCONFIG, GC_REBATE_STEPDATA,
+	/// GC_REBATE_RANKCONFIG and GC_REBATE_RANKDATA. The request is recorded so the window knows
+	/// what it waits for.
 	/// </summary>
 	public static void AskForRebateInfo(int nType)
 	{
 		AskedInfoType = nType;
+		CG_REBATE_ASK_INFO_PAK packet = new CG_REBATE_ASK_INFO_PAK();
+		packet.data.type = nType;
+		packet.SendPacket();
 	}
 
 	public static void AskForRebateRank(int nRankType, int nPage)
 	{
 		AskedRankType = nRankType;
 		AskedRankPage = nPage;
+		CG_REBATE_ASK_RANK_PAK packet = new CG_REBATE_ASK_RANK_PAK();
+		packet.data.rankType = nRankType;
+		packet.data.page = nPage;
+		packet.SendPacket();
 	}
 
 	public static void HandlePacket(GC_REBATE_STEPCONFIG packet)

@@ -57,8 +57,8 @@ public class SystemShopWindow : MonoBehaviour
     }
 
     /// <summary>
-    /// Selling an item of the backpack to the shop. The client protocol has no sell request, so
-    /// after checking the item only the attempt is logged.
+    /// Selling an item of the backpack to the shop (CG_SYSTEMSHOP_SELL, written here); the server
+    /// takes the item out with its item update.
     /// </summary>
     public static void SellItem(int nShopID, ulong itemGuid)
     {
@@ -67,7 +67,10 @@ public class SystemShopWindow : MonoBehaviour
         {
             return;
         }
-        LogModule.WarningLog("SystemShop: no sell request in the protocol, item " + item.DataID + " not sold");
+        CG_SYSTEMSHOP_SELL_PAK packet = new CG_SYSTEMSHOP_SELL_PAK();
+        packet.data.shopID = nShopID;
+        packet.data.itemGuid = itemGuid;
+        packet.SendPacket();
     }
 
     public void CleanUpItemTip()

@@ -1,0 +1,142 @@
+using System;
+using System.IO;
+using SilentOrbit.ProtocolBuffers;
+
+namespace ProtobufPacket
+{
+	/// <summary>
+	/// Client request; CG_HONGBAO_ROB_PAK carries it to the server. Fields as used by HongBaoData.
+	/// Written here: the first commit has no message for it.
+	/// </summary>
+	[Serializable]
+	public class CG_HONGBAO_ROB
+	{
+		private bool m_isHave_guid;
+		private ulong m_guid;
+		private bool m_isHave_channel;
+		private int m_channel;
+		private bool m_isHave_moneyType;
+		private int m_moneyType;
+
+		public static CG_HONGBAO_ROB Deserialize(Stream stream)
+		{
+			return Read(stream, -1, new CG_HONGBAO_ROB());
+		}
+
+		public static CG_HONGBAO_ROB DeserializeLengthDelimited(Stream stream)
+		{
+			return DeserializeLengthDelimited(stream, new CG_HONGBAO_ROB());
+		}
+
+		public static CG_HONGBAO_ROB DeserializeLength(Stream stream, int length)
+		{
+			return Read(stream, stream.Position + length, new CG_HONGBAO_ROB());
+		}
+
+		public static CG_HONGBAO_ROB Deserialize(byte[] buffer)
+		{
+			return Deserialize(buffer, new CG_HONGBAO_ROB());
+		}
+
+		public static CG_HONGBAO_ROB Deserialize(byte[] buffer, CG_HONGBAO_ROB instance)
+		{
+			using (var ms = new MemoryStream(buffer))
+				return Read(ms, -1, instance);
+		}
+
+		public static CG_HONGBAO_ROB Deserialize(Stream stream, CG_HONGBAO_ROB instance)
+		{
+			return Read(stream, -1, instance);
+		}
+
+		public static CG_HONGBAO_ROB DeserializeLengthDelimited(Stream stream, CG_HONGBAO_ROB instance)
+		{
+			long length = ProtocolParser.ReadUInt32(stream);
+			return Read(stream, stream.Position + length, instance);
+		}
+
+		public static CG_HONGBAO_ROB DeserializeLength(Stream stream, int length, CG_HONGBAO_ROB instance)
+		{
+			return Read(stream, stream.Position + length, instance);
+		}
+
+		/// <summary>
+		/// Reads to the end of the stream when limit is negative, else exactly up to limit. Unknown
+		/// fields are skipped; repeated fields append.
+		/// </summary>
+		private static CG_HONGBAO_ROB Read(Stream stream, long limit, CG_HONGBAO_ROB instance)
+		{
+			while (limit < 0 || stream.Position < limit)
+			{
+				int keyByte = stream.ReadByte();
+				if (keyByte == -1)
+				{
+					if (limit < 0)
+						break;
+					throw new EndOfStreamException();
+				}
+				Key key = ProtocolParser.ReadKey((byte)keyByte, stream);
+				switch (key.Field)
+				{
+					case 0:
+						throw new Exception("Invalid field id: 0, something went wrong in the stream");
+					case 1:
+						instance.guid = ProtocolParser.ReadUInt64(stream);
+						continue;
+					case 2:
+						instance.channel = (int)ProtocolParser.ReadUInt64(stream);
+						continue;
+					case 3:
+						instance.moneyType = (int)ProtocolParser.ReadUInt64(stream);
+						continue;
+				}
+				ProtocolParser.SkipKey(stream, key);
+			}
+			if (limit >= 0 && stream.Position != limit)
+				throw new InvalidOperationException("Read past max limit");
+			return instance;
+		}
+
+		public static void Serialize(Stream stream, CG_HONGBAO_ROB instance)
+		{
+			if (instance.has_guid)
+			{
+				stream.WriteByte(8);
+				ProtocolParser.WriteUInt64(stream, instance.guid);
+			}
+			if (instance.has_channel)
+			{
+				stream.WriteByte(16);
+				ProtocolParser.WriteUInt64(stream, (ulong)instance.channel);
+			}
+			if (instance.has_moneyType)
+			{
+				stream.WriteByte(24);
+				ProtocolParser.WriteUInt64(stream, (ulong)instance.moneyType);
+			}
+		}
+
+		public static byte[] SerializeToBytes(CG_HONGBAO_ROB instance)
+		{
+			using (var ms = new MemoryStream())
+			{
+				Serialize(ms, instance);
+				return ms.ToArray();
+			}
+		}
+
+		public static void SerializeLengthDelimited(Stream stream, CG_HONGBAO_ROB instance)
+		{
+			byte[] buffer = SerializeToBytes(instance);
+			ProtocolParser.WriteUInt32(stream, (uint)buffer.Length);
+			stream.Write(buffer, 0, buffer.Length);
+		}
+
+		public bool has_guid { get { return m_isHave_guid; } }
+		public ulong guid { get { return m_guid; } set { m_guid = value; m_isHave_guid = true; } }
+		public bool has_channel { get { return m_isHave_channel; } }
+		public int channel { get { return m_channel; } set { m_channel = value; m_isHave_channel = true; } }
+		public bool has_moneyType { get { return m_isHave_moneyType; } }
+		public int moneyType { get { return m_moneyType; } set { m_moneyType = value; m_isHave_moneyType = true; } }
+	}
+}

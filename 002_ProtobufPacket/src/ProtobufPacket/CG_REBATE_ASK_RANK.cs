@@ -1,0 +1,130 @@
+using System;
+using System.IO;
+using SilentOrbit.ProtocolBuffers;
+
+namespace ProtobufPacket
+{
+	/// <summary>
+	/// Client request; CG_REBATE_ASK_RANK_PAK carries it to the server. Fields as used by RebateData.
+	/// Written here: the first commit has no message for it.
+	/// </summary>
+	[Serializable]
+	public class CG_REBATE_ASK_RANK
+	{
+		private bool m_isHave_rankType;
+		private int m_rankType;
+		private bool m_isHave_page;
+		private int m_page;
+
+		public static CG_REBATE_ASK_RANK Deserialize(Stream stream)
+		{
+			return Read(stream, -1, new CG_REBATE_ASK_RANK());
+		}
+
+		public static CG_REBATE_ASK_RANK DeserializeLengthDelimited(Stream stream)
+		{
+			return DeserializeLengthDelimited(stream, new CG_REBATE_ASK_RANK());
+		}
+
+		public static CG_REBATE_ASK_RANK DeserializeLength(Stream stream, int length)
+		{
+			return Read(stream, stream.Position + length, new CG_REBATE_ASK_RANK());
+		}
+
+		public static CG_REBATE_ASK_RANK Deserialize(byte[] buffer)
+		{
+			return Deserialize(buffer, new CG_REBATE_ASK_RANK());
+		}
+
+		public static CG_REBATE_ASK_RANK Deserialize(byte[] buffer, CG_REBATE_ASK_RANK instance)
+		{
+			using (var ms = new MemoryStream(buffer))
+				return Read(ms, -1, instance);
+		}
+
+		public static CG_REBATE_ASK_RANK Deserialize(Stream stream, CG_REBATE_ASK_RANK instance)
+		{
+			return Read(stream, -1, instance);
+		}
+
+		public static CG_REBATE_ASK_RANK DeserializeLengthDelimited(Stream stream, CG_REBATE_ASK_RANK instance)
+		{
+			long length = ProtocolParser.ReadUInt32(stream);
+			return Read(stream, stream.Position + length, instance);
+		}
+
+		public static CG_REBATE_ASK_RANK DeserializeLength(Stream stream, int length, CG_REBATE_ASK_RANK instance)
+		{
+			return Read(stream, stream.Position + length, instance);
+		}
+
+		/// <summary>
+		/// Reads to the end of the stream when limit is negative, else exactly up to limit. Unknown
+		/// fields are skipped; repeated fields append.
+		/// </summary>
+		private static CG_REBATE_ASK_RANK Read(Stream stream, long limit, CG_REBATE_ASK_RANK instance)
+		{
+			while (limit < 0 || stream.Position < limit)
+			{
+				int keyByte = stream.ReadByte();
+				if (keyByte == -1)
+				{
+					if (limit < 0)
+						break;
+					throw new EndOfStreamException();
+				}
+				Key key = ProtocolParser.ReadKey((byte)keyByte, stream);
+				switch (key.Field)
+				{
+					case 0:
+						throw new Exception("Invalid field id: 0, something went wrong in the stream");
+					case 1:
+						instance.rankType = (int)ProtocolParser.ReadUInt64(stream);
+						continue;
+					case 2:
+						instance.page = (int)ProtocolParser.ReadUInt64(stream);
+						continue;
+				}
+				ProtocolParser.SkipKey(stream, key);
+			}
+			if (limit >= 0 && stream.Position != limit)
+				throw new InvalidOperationException("Read past max limit");
+			return instance;
+		}
+
+		public static void Serialize(Stream stream, CG_REBATE_ASK_RANK instance)
+		{
+			if (instance.has_rankType)
+			{
+				stream.WriteByte(8);
+				ProtocolParser.WriteUInt64(stream, (ulong)instance.rankType);
+			}
+			if (instance.has_page)
+			{
+				stream.WriteByte(16);
+				ProtocolParser.WriteUInt64(stream, (ulong)instance.page);
+			}
+		}
+
+		public static byte[] SerializeToBytes(CG_REBATE_ASK_RANK instance)
+		{
+			using (var ms = new MemoryStream())
+			{
+				Serialize(ms, instance);
+				return ms.ToArray();
+			}
+		}
+
+		public static void SerializeLengthDelimited(Stream stream, CG_REBATE_ASK_RANK instance)
+		{
+			byte[] buffer = SerializeToBytes(instance);
+			ProtocolParser.WriteUInt32(stream, (uint)buffer.Length);
+			stream.Write(buffer, 0, buffer.Length);
+		}
+
+		public bool has_rankType { get { return m_isHave_rankType; } }
+		public int rankType { get { return m_rankType; } set { m_rankType = value; m_isHave_rankType = true; } }
+		public bool has_page { get { return m_isHave_page; } }
+		public int page { get { return m_page; } set { m_page = value; m_isHave_page = true; } }
+	}
+}
