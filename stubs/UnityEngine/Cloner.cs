@@ -140,7 +140,7 @@ namespace UnityEngine
 		// A class of the game's own marked [Serializable], as the engine saves it (not the system's collections or delegates).
 		static bool Serial(Type t)
 		{
-			return t.IsClass && !t.IsAbstract && !t.IsGenericType && (t.Attributes & TypeAttributes.Serializable) != 0
+			return t.IsClass && !t.IsArray && !t.IsAbstract && !t.IsGenericType && (t.Attributes & TypeAttributes.Serializable) != 0
 				&& !typeof(Delegate).IsAssignableFrom(t) && t.Assembly != typeof(object).Assembly;
 		}
 
