@@ -46,6 +46,9 @@ namespace Games.Tests
 			EngineLoop.Reset();
 			// A fresh start opens on the server page (a test before may have left the role page asked for).
 			LoginController.m_LoginSelect = 0;
+			// and plays the role creation's intro clip, which a login before has marked as played.
+			LoginData.m_bPlayCreateFenXiangnanProTV = true;
+			LoginData.m_bPlayCreateFenXiangnvProTV = true;
 			AndroidHelper.Settings["getServerListPath"] = Program.WriteServerList(port);
 			Scenes.Register();
 			SceneManager.LoadScene(0);
@@ -56,7 +59,9 @@ namespace Games.Tests
 
 		public static void RunUntil(Func<bool> done)
 		{
-			for (int i = 0; i < 300 && !done(); i++)
+			// Up to 10 s of real time: the stand-in server answers on its own thread.
+			System.Diagnostics.Stopwatch watch = System.Diagnostics.Stopwatch.StartNew();
+			while (watch.ElapsedMilliseconds < 10000 && !done())
 			{
 				EngineLoop.RunFrame();
 				System.Threading.Thread.Sleep(5);

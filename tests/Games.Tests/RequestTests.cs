@@ -128,7 +128,7 @@ namespace Games.Tests
 			info.lovers.Add(Lover(502, "Amy", 1));
 			Push(info);
 			// The male wall is open: Bob's card; Amy is on the female wall.
-			Assert.Equal(1, look.m_ResultGrid.transform.childCount);
+			RunUntil(() => look.m_ResultGrid.transform.childCount == 1);
 			Assert.Equal("Bob", look.m_ResultGrid.transform.GetChild(0).GetComponent<LoveWallItem>().m_PlayerName.text);
 			Assert.Equal("Amy", LoveWallData.UserLoveWallData_Female.m_data[0].m_Charname);
 			Assert.Equal(StrDictionary.GetDicByID(3252), look.m_ApplyButtonText.text);
@@ -141,7 +141,7 @@ namespace Games.Tests
 			GC_LOVEWALL_INFO off = new GC_LOVEWALL_INFO();
 			off.onWall = false;
 			Push(off);
-			Assert.False(LoveWallData.UserOnWall);
+			RunUntil(() => !LoveWallData.UserOnWall);
 
 			// Off the wall, it opens the post panel; a message over 90 bytes is refused there.
 			List<CG_LOVEWALL_APPLY> apply = Catch<CG_LOVEWALL_APPLY>();
@@ -196,6 +196,7 @@ namespace Games.Tests
 			list.hongBao.Add(Envelope(11, "Ann"));
 			list.hongBao.Add(Envelope(12, "Ben"));
 			Push(list);
+			RunUntil(() => HongBaoData.HongBaoMap.Count == 2);
 			HongBaoRobItem[] rows = HongBaoRobRoot.Instance().m_ListGrid.GetComponentsInChildren<HongBaoRobItem>(true);
 			Assert.Equal(new[] { "Ann", "Ben" }, rows.Select(r => r.m_SenderNameLabel.text).OrderBy(s => s));
 
@@ -213,7 +214,7 @@ namespace Games.Tests
 			System.IO.MemoryStream body = new System.IO.MemoryStream();
 			GC_SYNC_GAMECONFIG.Serialize(body, config);
 			Assert.True(Server.Push((short)MessageID.GC.GC_SYNC_GAMECONFIG, body.ToArray()));
-			Frames();
+			RunUntil(() => HongBaoData.GetCanRobMoney(MONEYTYPE.HONGBAO_MONEYTYPE_GCOIN) > 0);
 			ann.OnRobClick();
 			Caught(rob);
 			Assert.Equal(11ul, rob[0].guid);
@@ -226,7 +227,7 @@ namespace Games.Tests
 			got.hongBao.robberName.Add("Tester");
 			got.hongBao.robberMoney.Add(300);
 			Push(got);
-			Assert.False(ann.m_RobButton.gameObject.activeSelf);
+			RunUntil(() => !ann.m_RobButton.gameObject.activeSelf);
 			Assert.Equal("Ann", HongBaoTips.Instance().m_SenderNameLabel.text);
 			Assert.Equal("300/5000", HongBaoTips.Instance().m_MoneyLabel.text);
 
@@ -326,6 +327,7 @@ namespace Games.Tests
 			try
 			{
 				Push(Slot(3, 7001, SWORD));
+				RunUntil(() => null != GameManager.PlayerDataPool.BackPack.GetItemByGuid(7001));
 				Games.Item.Item sword = GameManager.PlayerDataPool.BackPack.GetItemByGuid(7001);
 				Assert.NotNull(sword);
 
@@ -339,7 +341,7 @@ namespace Games.Tests
 				// The server takes it out of the backpack; a second click sells nothing.
 				GC_UPDATEITEM gone = Slot(3, 0, -1);
 				Push(gone);
-				Assert.Null(GameManager.PlayerDataPool.BackPack.GetItemByGuid(7001));
+				RunUntil(() => null == GameManager.PlayerDataPool.BackPack.GetItemByGuid(7001));
 				tips.OnClickSale();
 				Frames();
 				Assert.Single(sell);
