@@ -9,8 +9,6 @@ namespace Games.Tests
 		[Fact]
 		public void BelowTheLevelTheNextStepIsRefusedAndTheLastStepSendsTheNewProfession()
 		{
-			// TEMPORARY placeholder until the launcher builds it.
-			Prefab<ChangeProfession>(UIInfo.ChangeProfessionRoot.path);
 			UIManager.ShowUI(UIInfo.ChangeProfessionRoot);
 			RunUntil(() => null != ChangeProfession.Instance());
 			ChangeProfession window = ChangeProfession.Instance();

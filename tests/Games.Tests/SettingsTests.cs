@@ -9,8 +9,7 @@ namespace Games.Tests
 		[Fact]
 		public void ASecondPasswordNeedsAMatchingConfirmAndASoundSettingIsSaved()
 		{
-			// TEMPORARY placeholders until the launcher builds them.
-			Prefab<SecPasswordLogic>(UIInfo.SecPassword.path);
+			// The launcher's system settings placeholder holds no page yet: the sound page here.
 			Prefab<SoundSettingLogic>(UIInfo.SystemSet.path);
 
 			// The server asks for a second password: the window opens; a mismatched confirm is refused.

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Games.Tests
 {
-	public class MailTests : JobTest
+	public class MailWriteTests : JobTest
 	{
 		[Fact]
 		public void TheWritePageSendsTheTextToTheChosenFriendAndRefusesAnEmptyOne()
