@@ -33,7 +33,7 @@ namespace Games.Tests
 			Assert.Equal(new[] { "hello one", "hello two" }, history["World"].ConvertAll(c => c.Content));
 			Assert.Equal("team msg", Assert.Single(history["Team"]).Content);
 
-			// TEMPORARY placeholder until the launcher builds it: the chat window's tabs and row template.
+			// The launcher's placeholder lacks what this window needs: its channel tabs and row template.
 			ChatInfoController prefab = Prefab<ChatInfoController>(UIInfo.ChatInfo.path);
 			foreach (string tab in new[] { "tabchannel02-World", "tabchannel05-Team" })
 			{

@@ -12,7 +12,7 @@ namespace Games.Tests
 		{
 			ulong me = ObjManager.MainPlayer.GUID;
 			Push(new GC_TEAM_SYNC_TEAMINFO { teamID = 5, memberGuid = new List<ulong> { me, 201 } });
-			// TEMPORARY placeholder until the launcher builds it: the family page on the family window.
+			// The launcher's placeholder lacks the family page on the family window.
 			FamilyController prefab = Prefab<FamilyController>(UIInfo.FamilyRoot.path);
 			Fill(prefab.m_MyFamily.AddComponent<FamilyViewLogic>(), prefab.m_MyFamily, 1, 6);
 			GlobeVar._GameConfig.m_bOpenFamily = true;

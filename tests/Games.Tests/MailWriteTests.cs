@@ -11,7 +11,7 @@ namespace Games.Tests
 		public void TheWritePageSendsTheTextToTheChosenFriendAndRefusesAnEmptyOne()
 		{
 			Push(new GC_ADDFRIEND { guid = 201, Name = "Alice", Level = 20 });
-			// TEMPORARY placeholder: the write page of the mail window (no UIInfo path opens it).
+			// A placeholder for the write page of the mail window (no UIInfo path opens it).
 			WriteMailLogic prefab = Prefab<WriteMailLogic>("Prefab/UI/WriteMail");
 			prefab.m_StandardTargetItem.gameObject.SetActive(false);
 			WriteMailLogic page = Object.Instantiate(prefab.gameObject).GetComponent<WriteMailLogic>();

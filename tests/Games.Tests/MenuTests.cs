@@ -10,7 +10,7 @@ namespace Games.Tests
 		public void ActivityNoticesReachTheRollNoticeAndALevelLockedButtonIsRefusedWithItsNotice()
 		{
 			Rows("StrDictionary");
-			// TEMPORARY placeholder until the launcher builds it (the scene opened both notices).
+			// The launcher's placeholder lacks the button locks (one per BtnLockIndex); the scene opened both notices.
 			MenuBarController menu = Prefab<MenuBarController>(UIInfo.MenuBar.path);
 			menu.m_FuncBtnLock = new FuncBtnLock[(int)MenuBarController.BtnLockIndex.Max];
 			for (int i = 0; i < menu.m_FuncBtnLock.Length; i++)

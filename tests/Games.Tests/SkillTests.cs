@@ -23,7 +23,7 @@ namespace Games.Tests
 			Assert.InRange(own[0].CDTime, 1, 2500);
 			Assert.Equal(0, own[1].CDTime);
 
-			// TEMPORARY placeholder until the launcher builds it.
+			// The skill page as the window (the launcher's placeholder has the root and no page).
 			Prefab<SkillInfoLogic>(UIInfo.SkillRoot.path);
 			UIManager.ShowUI(UIInfo.SkillRoot);
 			RunUntil(() => null != UIControllerBase<SkillInfoLogic>.Instance());

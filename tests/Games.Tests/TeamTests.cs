@@ -13,7 +13,7 @@ namespace Games.Tests
 			Push(new GC_TEAM_SYNC_TEAMINFO { teamID = 5, memberGuid = new List<ulong> { me, 201 }, memberName = new List<string> { "Tester", "Alice" }, memberLevel = new List<int> { 10, 20 } });
 			Push(new GC_TEAM_SYNC_MEMBERINFO { index = 2, memberGuid = 202, memberName = "Bob", memberLevel = 33 });
 
-			// TEMPORARY placeholder until the launcher builds it: the team window's first tab.
+			// The launcher's placeholder lacks the team window's first tab.
 			TeamController prefab = Prefab<TeamController>(UIInfo.Team.path);
 			Child<TabButton>(prefab.m_TabController.gameObject, "MyTeam").targetObject = prefab.myTeamWin.gameObject;
 			UIManager.ShowUI(UIInfo.Team);

@@ -22,7 +22,7 @@ namespace Games.Tests
 			Push(new GC_TRANSSTONE_DEL { TransStoneId = 3, CurTransStone = 1 });
 			Assert.Equal(new[] { 1, 2 }, stones.TransStoneList.ConvertAll(s => s.DataId));
 
-			// TEMPORARY placeholder: the stone window (no UIInfo path opens it); its item click, then use.
+			// A placeholder for the stone window (no UIInfo path opens it); its item click, then use.
 			TransStoneWindow window = Object.Instantiate(Prefab<TransStoneWindow>("Prefab/UI/TransStoneWindow").gameObject).GetComponent<TransStoneWindow>();
 			window.gameObject.SetActive(true);
 			List<CG_TRANSSTONE_USE> used = Catch<CG_TRANSSTONE_USE>();
