@@ -3,8 +3,9 @@ using UnityEngine;
 
 /// <summary>
 /// Opens and closes the game's windows. A window's prefab is loaded from Resources at its UIInfo
-/// path the first time it is shown, copied under the layer root of its type, and kept: CloseUI
-/// hides it and the next ShowUI shows the same copy again.
+/// path the first time it is shown and copied under the layer root of its type. CloseUI destroys
+/// the copy, so the next ShowUI loads it afresh; SetWindowVisible (HideMenuBar, HideCopySceneRoot)
+/// only hides it.
 /// </summary>
 public class UIManager : MonoBehaviour
 {
@@ -214,6 +215,9 @@ public class UIManager : MonoBehaviour
         if (null != window)
         {
             window.SetActive(false);
+            m_dicWindows.Remove(pathData.path);
+            m_dicPathData.Remove(pathData.path);
+            Destroy(window);
         }
     }
 
