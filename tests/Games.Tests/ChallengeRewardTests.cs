@@ -37,6 +37,14 @@ namespace Games.Tests
 			TableManager.GetStrDictionary()[id] = rows[id].ConvertAll(row => (Tab_StrDictionary)row);
 		}
 
+		// The window once the pushed reward has reached it and it has started.
+		static ChallengeRewardLogic Opened()
+		{
+			RunUntil(() => null != ChallengeRewardLogic.Instance());
+			Frames(1);
+			return ChallengeRewardLogic.Instance();
+		}
+
 		[Fact]
 		public void ASecondRewardOpensTheWindowAfreshWithItsOwnFigures()
 		{
@@ -47,7 +55,7 @@ namespace Games.Tests
 			try
 			{
 				Push(new GC_CHALLENGE_REWARD { isLose = 0, fairyVal = 77, newPos = 4, upPos = 1 });
-				ChallengeRewardLogic first = ChallengeRewardLogic.Instance();
+				ChallengeRewardLogic first = Opened();
 				Assert.True(first.WinSpr.activeSelf);
 				Assert.Equal("Fairy gained: 77", first.LableResult.text);
 				Assert.Equal("New rank: 5", first.LablePos.text);
@@ -56,7 +64,7 @@ namespace Games.Tests
 				Assert.Null(ChallengeRewardLogic.Instance());
 
 				Push(new GC_CHALLENGE_REWARD { isLose = 1, fairyVal = 10, newPos = 9, upPos = 0 });
-				ChallengeRewardLogic second = ChallengeRewardLogic.Instance();
+				ChallengeRewardLogic second = Opened();
 				Assert.True(second.gameObject.activeInHierarchy);
 				Assert.False(second.WinSpr.activeSelf);
 				Assert.True(second.LoseSpr.activeSelf);

@@ -46,6 +46,10 @@ namespace Games.Tests
 			EngineLoop.Reset();
 			// A fresh start opens on the server page (a test before may have left the role page asked for).
 			LoginController.m_LoginSelect = 0;
+			// It plays the role creation clip again (it plays once a run) and runs no game scene yet.
+			LoginData.m_bPlayCreateFenXiangnanProTV = true;
+			LoginData.m_bPlayCreateFenXiangnvProTV = true;
+			GameManager.RunningScene = 0;
 			AndroidHelper.Settings["getServerListPath"] = Program.WriteServerList(port);
 			Scenes.Register();
 			SceneManager.LoadScene(0);
