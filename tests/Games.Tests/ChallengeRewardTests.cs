@@ -3,7 +3,7 @@ using Xunit;
 
 namespace Games.Tests
 {
-	public class ChallengeRewardTests : JobTest
+	public class ChallengeRewardTests : LoggedInTest
 	{
 		// The window once the pushed reward has reached it and it has started.
 		static ChallengeRewardLogic Opened()
@@ -16,8 +16,7 @@ namespace Games.Tests
 		[Fact]
 		public void ASecondRewardOpensTheWindowAfreshWithItsOwnFigures()
 		{
-			Rows("StrDictionary");
-			Prefab<ChallengeRewardLogic>(UIInfo.ChallengeReward.path);
+			TestTables.Rows("StrDictionary", "1261\tchallenge fairy\tFairy gained: {0}", "1806\tchallenge rank\tNew rank: {0}", "1808\tchallenge rank kept\tRank unchanged");
 
 			Push(new GC_CHALLENGE_REWARD { isLose = 0, fairyVal = 77, newPos = 4, upPos = 1 });
 			ChallengeRewardLogic first = Opened();
