@@ -229,7 +229,7 @@ public static class Scenes
 
     // What a placeholder holds beyond its filled fields: an array field's length, the component an
     // object field's children carry, or a child found by name.
-    struct Part
+    public struct Part
     {
         public string Field;
         public int Length;
@@ -256,6 +256,15 @@ public static class Scenes
     const int DefaultLength = 3;
     // How deep controllers inside a window get their own fields filled.
     const int FillDepth = 2;
+
+    // A page or row a window's prefab holds under parent (a tab's page, a list's row), built as the
+    // window's placeholder is: inactive, its controller's widget fields filled.
+    public static T Page<T>(GameObject parent, string name, params Part[] parts) where T : Component
+    {
+        T page = Node(parent, name, false).AddComponent<T>();
+        Fill(page, FillDepth, parts);
+        return page;
+    }
 
     static void Window<T>(UIPathData window, params Part[] parts) where T : Component
     {

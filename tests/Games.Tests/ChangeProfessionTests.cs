@@ -4,7 +4,7 @@ using Xunit;
 
 namespace Games.Tests
 {
-	public class ChangeProfessionTests : JobTest
+	public class ChangeProfessionTests : LoggedInTest
 	{
 		[Fact]
 		public void BelowTheLevelTheNextStepIsRefusedAndTheLastStepSendsTheNewProfession()

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Games.Tests
 {
-	public class ChatTests : JobTest
+	public class ChatTests : LoggedInTest
 	{
 		static GC_CHAT World(string text)
 		{
@@ -34,14 +34,12 @@ namespace Games.Tests
 			Assert.Equal("team msg", Assert.Single(history["Team"]).Content);
 
 			// The launcher's placeholder lacks what this window needs: its channel tabs and row template.
-			ChatInfoController prefab = Prefab<ChatInfoController>(UIInfo.ChatInfo.path);
+			ChatInfoController prefab = Resources.Load<GameObject>(UIInfo.ChatInfo.path).GetComponent<ChatInfoController>();
 			foreach (string tab in new[] { "tabchannel02-World", "tabchannel05-Team" })
 			{
 				Child<TabButton>(prefab.m_ChannelTabCtrl.gameObject, tab);
 			}
-			Object.DestroyImmediate(prefab.m_ChatItem);
-			prefab.m_ChatItem = Child<ChatInfoItem>(prefab.gameObject, "ChatItem").gameObject;
-			prefab.m_ChatItem.SetActive(false);
+			prefab.m_ChatItem = Scenes.Page<ChatInfoItem>(prefab.gameObject, "ChatItem").gameObject;
 
 			UIManager.ShowUI(UIInfo.ChatInfo);
 			RunUntil(() => null != ChatInfoController.Instance());

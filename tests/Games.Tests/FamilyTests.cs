@@ -1,11 +1,12 @@
 using System.Collections.Generic;
 using Games.GlobeDefine;
 using ProtobufPacket;
+using UnityEngine;
 using Xunit;
 
 namespace Games.Tests
 {
-	public class FamilyTests : JobTest
+	public class FamilyTests : LoggedInTest
 	{
 		[Fact]
 		public void CreatingNeedsItsLevelAndTheFamilyInfoSplitsMembersFromApplicants()
@@ -13,8 +14,7 @@ namespace Games.Tests
 			ulong me = ObjManager.MainPlayer.GUID;
 			Push(new GC_TEAM_SYNC_TEAMINFO { teamID = 5, memberGuid = new List<ulong> { me, 201 } });
 			// The launcher's placeholder lacks the family page on the family window.
-			FamilyController prefab = Prefab<FamilyController>(UIInfo.FamilyRoot.path);
-			Fill(prefab.m_MyFamily.AddComponent<FamilyViewLogic>(), prefab.m_MyFamily, 1, 6);
+			Child<FamilyViewLogic>(Resources.Load<GameObject>(UIInfo.FamilyRoot.path).GetComponent<FamilyController>().m_MyFamily, "FamilyView");
 			GlobeVar._GameConfig.m_bOpenFamily = true;
 			UIManager.ShowUI(UIInfo.FamilyRoot);
 			RunUntil(() => null != FamilyViewLogic.Instance());

@@ -72,16 +72,6 @@ namespace Games.Tests
 			return view;
 		}
 
-		// A child of a placeholder with its component, its widget fields filled (tabs, row templates).
-		protected static T Child<T>(GameObject owner, string name) where T : Component
-		{
-			GameObject go = new GameObject(name);
-			go.transform.parent = owner.transform;
-			T c = go.AddComponent<T>();
-			Fill(c, go, 1, 6);
-			return c;
-		}
-
 		protected static void Fill(object target, GameObject owner, int depth, int arraySize)
 		{
 			foreach (FieldInfo f in target.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))

@@ -81,6 +81,15 @@ namespace Games.Tests
 			}
 		}
 
+		// A shown child of owner (a window's prefab, or none) with its component: a tab, a page or a
+		// window the launcher's placeholder lacks, its widget fields filled as the launcher fills a page.
+		protected static T Child<T>(GameObject owner, string name) where T : Component
+		{
+			T child = Scenes.Page<T>(owner, name);
+			child.gameObject.SetActive(true);
+			return child;
+		}
+
 		public static void Click(Component target)
 		{
 			UICamera.Notify(target.gameObject, "OnClick", null);

@@ -1,20 +1,18 @@
 using System.Collections.Generic;
 using ProtobufPacket;
-using UnityEngine;
 using Xunit;
 
 namespace Games.Tests
 {
-	public class MailWriteTests : JobTest
+	public class MailWriteTests : LoggedInTest
 	{
 		[Fact]
 		public void TheWritePageSendsTheTextToTheChosenFriendAndRefusesAnEmptyOne()
 		{
 			Push(new GC_ADDFRIEND { guid = 201, Name = "Alice", Level = 20 });
-			// A placeholder for the write page of the mail window (no UIInfo path opens it).
-			WriteMailLogic prefab = Prefab<WriteMailLogic>("Prefab/UI/WriteMail");
-			prefab.m_StandardTargetItem.gameObject.SetActive(false);
-			WriteMailLogic page = Object.Instantiate(prefab.gameObject).GetComponent<WriteMailLogic>();
+			// The write page of the mail window, built here: no UIInfo path or window field leads to it.
+			WriteMailLogic page = Scenes.Page<WriteMailLogic>(null, "WriteMail");
+			page.m_StandardTargetItem.gameObject.SetActive(false);
 			page.gameObject.SetActive(true);
 			MailTargetItem alice = page.m_PlayersGrid.transform.GetChild(0).GetComponent<MailTargetItem>();
 			alice.OnSelect();

@@ -4,20 +4,14 @@ using Xunit;
 
 namespace Games.Tests
 {
-	public class MenuTests : JobTest
+	public class MenuTests : LoggedInTest
 	{
 		[Fact]
 		public void ActivityNoticesReachTheRollNoticeAndALevelLockedButtonIsRefusedWithItsNotice()
 		{
-			Rows("StrDictionary");
-			// The launcher's placeholder lacks the button locks (one per BtnLockIndex); the scene opened both notices.
-			MenuBarController menu = Prefab<MenuBarController>(UIInfo.MenuBar.path);
-			menu.m_FuncBtnLock = new FuncBtnLock[(int)MenuBarController.BtnLockIndex.Max];
-			for (int i = 0; i < menu.m_FuncBtnLock.Length; i++)
-			{
-				menu.m_FuncBtnLock[i] = Child<FuncBtnLock>(menu.gameObject, "Lock" + i);
-			}
-			menu.m_FuncBtnLock[(int)MenuBarController.BtnLockIndex.Guild].m_UnlockLevel = 50;
+			TestTables.Rows("StrDictionary", "3762\tt\tLocked at your level");
+			// The guild button unlocks at 50 (the launcher's locks unlock at 0); the scene opened both notices.
+			Resources.Load<GameObject>(UIInfo.MenuBar.path).GetComponent<MenuBarController>().m_FuncBtnLock[(int)MenuBarController.BtnLockIndex.Guild].m_UnlockLevel = 50;
 			UIManager.ShowUI(UIInfo.MenuBar);
 			RunUntil(() => null != RollNotice.Instance() && null != CentreNoticeController.Instance() && null != MenuBarController.Instance());
 

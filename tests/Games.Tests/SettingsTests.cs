@@ -1,16 +1,17 @@
 using System.Collections.Generic;
 using ProtobufPacket;
+using UnityEngine;
 using Xunit;
 
 namespace Games.Tests
 {
-	public class SettingsTests : JobTest
+	public class SettingsTests : LoggedInTest
 	{
 		[Fact]
 		public void ASecondPasswordNeedsAMatchingConfirmAndASoundSettingIsSaved()
 		{
-			// The launcher's system settings placeholder holds no page yet: the sound page here.
-			Prefab<SoundSettingLogic>(UIInfo.SystemSet.path);
+			// The launcher's system settings placeholder holds no page: its sound page here.
+			Child<SoundSettingLogic>(Resources.Load<GameObject>(UIInfo.SystemSet.path), "SoundSetting");
 
 			// The server asks for a second password: the window opens; a mismatched confirm is refused.
 			Push(new GC_REMIND_SET_OR_INPUT_SECPASSWORD { optiontype = 3, pushtype = 2, releastype = 1 });

@@ -1,10 +1,11 @@
 using System.Collections.Generic;
 using ProtobufPacket;
+using UnityEngine;
 using Xunit;
 
 namespace Games.Tests
 {
-	public class TeamTests : JobTest
+	public class TeamTests : LoggedInTest
 	{
 		[Fact]
 		public void SyncsFillTheTeamWindowLeavingAsksTheServerAndAFullTeamInvitesNoOne()
@@ -14,7 +15,7 @@ namespace Games.Tests
 			Push(new GC_TEAM_SYNC_MEMBERINFO { index = 2, memberGuid = 202, memberName = "Bob", memberLevel = 33 });
 
 			// The launcher's placeholder lacks the team window's first tab.
-			TeamController prefab = Prefab<TeamController>(UIInfo.Team.path);
+			TeamController prefab = Resources.Load<GameObject>(UIInfo.Team.path).GetComponent<TeamController>();
 			Child<TabButton>(prefab.m_TabController.gameObject, "MyTeam").targetObject = prefab.myTeamWin.gameObject;
 			UIManager.ShowUI(UIInfo.Team);
 			RunUntil(() => null != MyTeamController.Instance());
