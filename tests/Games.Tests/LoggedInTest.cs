@@ -46,6 +46,10 @@ namespace Games.Tests
 			EngineLoop.Reset();
 			// A fresh start opens on the server page (a test before may have left the role page asked for).
 			LoginController.m_LoginSelect = 0;
+			// The intro clip of role creation plays once a run; a fresh start plays it again.
+			LoginData.m_bPlayCreateFenXiangnanProTV = true;
+			// A fresh start is in no game scene (a test before left scene 3 running).
+			GameManager.RunningScene = 0;
 			AndroidHelper.Settings["getServerListPath"] = Program.WriteServerList(port);
 			Scenes.Register();
 			SceneManager.LoadScene(0);

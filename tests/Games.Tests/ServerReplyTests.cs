@@ -1,0 +1,224 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using Games.GlobeDefine;
+using Games.Mission;
+using ProtobufPacket;
+using UnityEngine;
+using Xunit;
+
+namespace Games.Tests
+{
+	// Server replies pushed after the login reach their handlers and show in the data or window.
+	static class Placeholder
+	{
+		// A blank window prefab at the window's path (until the launcher registers one for every
+		// path): the controller, its widget fields filled with children of their type, arrays at
+		// their declared size (3 when declared empty).
+		public static T Window<T>(UIPathData pathData) where T : Component
+		{
+			GameObject root = new GameObject(pathData.name);
+			root.SetActive(false);
+			T view = root.AddComponent<T>();
+			Fill(view, root, 2);
+			Resources.Register(pathData.path, root);
+			return view;
+		}
+
+		static void Fill(object target, GameObject owner, int depth)
+		{
+			foreach (FieldInfo f in target.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
+			{
+				Type t = f.FieldType;
+				if (t.IsArray && Widget(t.GetElementType()))
+				{
+					Array a = (Array)f.GetValue(target);
+					if (null == a || 0 == a.Length)
+					{
+						a = Array.CreateInstance(t.GetElementType(), 3);
+					}
+					for (int i = 0; i < a.Length; i++)
+					{
+						a.SetValue(Make(t.GetElementType(), owner, f.Name + i, depth), i);
+					}
+					f.SetValue(target, a);
+				}
+				else if (Widget(t) && null == f.GetValue(target) as UnityEngine.Object)
+				{
+					f.SetValue(target, Make(t, owner, f.Name, depth));
+				}
+			}
+		}
+
+		static bool Widget(Type t)
+		{
+			return t == typeof(GameObject) || (typeof(Component).IsAssignableFrom(t) && !t.IsAbstract);
+		}
+
+		static object Make(Type t, GameObject owner, string name, int depth)
+		{
+			GameObject go = new GameObject(name);
+			go.transform.parent = owner.transform;
+			if (t == typeof(GameObject)) return go;
+			if (t == typeof(Transform)) return go.transform;
+			Component c = go.AddComponent(t);
+			if (depth > 0 && c is MonoBehaviour && t.Assembly != typeof(GameObject).Assembly) Fill(c, go, depth - 1);
+			return c;
+		}
+	}
+
+	public class GuildReplyTests : LoggedInTest
+	{
+		[Fact]
+		public void GuildInfoAuthorityAndDragonListReachTheGuildAndItsDragonWindow()
+		{
+			GC_GUILD_RET_INFO info = new GC_GUILD_RET_INFO { guildGuid = 700, guildName = "Wolves", guildChiefGuid = 1101 };
+			info.memberGuid.AddRange(new ulong[] { 1101, 1102 });
+			info.memberName.AddRange(new[] { "Dan", "Eve" });
+			info.memberJob.AddRange(new[] { (int)GuildJob.GUILD_ADMIN_JOB, (int)GuildJob.GUILD_RESERVE_JOB });
+			Push(info);
+			Guild guild = GameManager.PlayerDataPool.GuildInfo;
+			RunUntil(() => "Wolves" == guild.GuildName);
+			Assert.Equal(1, guild.GuildMemberList.Count);
+			Assert.Equal(1, guild.GuildReserveMemberList.Count);
+
+			GC_GUILD_UPDATE_AUTHORITY authority = new GC_GUILD_UPDATE_AUTHORITY();
+			authority.authority.Add(5);
+			Push(authority);
+			RunUntil(() => 5 == guild.GetAuthorityIntValue(0));
+
+			// The dragon window asks for its list on opening; the reply fills its own guild's row.
+			Placeholder.Window<GuildZhulongLogic>(UIInfo.GuildDragon);
+			List<CG_GUILD_ASK_DRAGON_LIST> asks = Catch<CG_GUILD_ASK_DRAGON_LIST>();
+			UIManager.ShowUI(UIInfo.GuildDragon);
+			Caught(asks);
+			GC_GUILD_RET_DRAGON_LIST list = new GC_GUILD_RET_DRAGON_LIST { nState = 1 };
+			list.selfItem.Add(new _GUILD_DRAGON_LIST_ITEM { nType = (int)GuildZhulongLogic.EDragonType.EDT_ICE, nGuildGuid = 700, szGuildName = "Wolves", nPlace = 0, nGuildCombatValue = 9000 });
+			Push(list);
+			GuildZhulongLogic dragon = GuildZhulongLogic.Instance();
+			RunUntil(() => "Wolves" == dragon.m_SelfName.text);
+			Assert.Equal("1", dragon.m_SelfPlace.text);
+			Assert.Equal("9000", dragon.m_SelfCombatValue.text);
+
+			// Info for no guild (guid ulong.MaxValue) leaves the player without one.
+			Push(new GC_GUILD_RET_INFO { guildGuid = ulong.MaxValue, guildName = "Gone" });
+			RunUntil(() => !GameManager.PlayerDataPool.IsHaveGuild());
+			Assert.Equal(0, guild.GuildMemberList.Count);
+		}
+	}
+
+	public class SwordTeamReplyTests : LoggedInTest
+	{
+		[Fact]
+		public void OwnTeamInfoSwitchesTheOpenWindowAndAnotherTeamOpensTheTargetWindow()
+		{
+			Placeholder.Window<SwordTeamController>(UIInfo.SwordTeamRoot);
+			Placeholder.Window<SwordTeamTargetViewLogic>(UIInfo.SwordTeamTargetRoot);
+			SwordTeamController.OpenSwordTeamUI();
+			Frames(2);
+			SwordTeamController window = SwordTeamController.Instance();
+			Assert.True(window.m_MySwordTeamCreat.activeSelf);
+
+			GC_SWORDTEAM_RET_INFO info = new GC_SWORDTEAM_RET_INFO { swordteamGuid = 900, swordteamName = "Blades", swordteamChiefGuid = 1201, swordteamScore = 321 };
+			info.memberGuid.AddRange(new ulong[] { 1201, 1202 });
+			info.memberName.AddRange(new[] { "Fay", "Gil" });
+			Push(info);
+			RunUntil(() => "Blades" == GameManager.PlayerDataPool.SwordTeamInfo.SwordTeamName);
+			Assert.Equal(2, GameManager.PlayerDataPool.SwordTeamInfo.SwordTeamMemberList.Count);
+			Assert.True(window.m_MySwordTeam.activeSelf);
+			Assert.False(window.m_MySwordTeamCreat.activeSelf);
+
+			GC_SWORDTEAM_RET_OTHERINFO other = new GC_SWORDTEAM_RET_OTHERINFO { swordteamGuid = 901, swordteamName = "Arrows", swordteamChiefGuid = 1301 };
+			other.memberGuid.AddRange(new ulong[] { 1301, 1302 });
+			other.memberName.AddRange(new[] { "Ann", "Ben" });
+			Push(other);
+			RunUntil(() => UIManager.IsWindowOpen(UIInfo.SwordTeamTargetRoot));
+			SwordTeamTargetViewLogic target = SwordTeamTargetViewLogic.Instance();
+			Assert.Equal("Ann", target.m_SwordTeamMember[0].m_Names.text);
+			Assert.Equal("Blades", GameManager.PlayerDataPool.SwordTeamInfo.SwordTeamName);
+
+			GC_SWORDTEAM_RET_LIST list = new GC_SWORDTEAM_RET_LIST();
+			list.swordteamGuid.AddRange(new ulong[] { 900, 901 });
+			list.swordteamName.AddRange(new[] { "Blades", "Arrows" });
+			Push(list);
+			RunUntil(() => 2 == GameManager.PlayerDataPool.swordteamList.SwordTeamInfoList.Count);
+
+			// Info for no team (guid ulong.MaxValue) takes the open window back to the create view.
+			Push(new GC_SWORDTEAM_RET_INFO { swordteamGuid = ulong.MaxValue });
+			RunUntil(() => window.m_MySwordTeamCreat.activeSelf);
+			Assert.False(window.m_MySwordTeam.activeSelf);
+		}
+	}
+
+	public class MasterReplyTests : LoggedInTest
+	{
+		[Fact]
+		public void MasterSyncKeepsThePupilsAndAMakeRequestAsksThePlayer()
+		{
+			GC_MASTER_SYNC sync = new GC_MASTER_SYNC { CurMasterPoint = 120, MasterGUID = 1400 };
+			sync.ApprenticeGUID.AddRange(new ulong[] { 1301, 1302 });
+			Push(sync);
+			RunUntil(() => 2 == MasterData.GetApprenticeCount());
+			Assert.True(MasterData.IsMyApprentice(1302));
+			Assert.True(MasterData.IsMyMaster(1400));
+
+			// A make request with no text is ignored (the reply after it has arrived, and no box is up);
+			// with text it asks, and OK agrees at the server.
+			Push(new GC_MASTER_PROCESS { Type = (int)MasterData.Master_Process.Master_Process_Make, Content = "" });
+			Push(new GC_MASTER_PROAPPRENTICE_ADD { ApprenticeGuid = 1302, ProIndex = 0 });
+			RunUntil(() => MasterData.IsMyProApprentice(1302));
+			Assert.False(UIManager.IsWindowOpen(UIInfo.MessageBox));
+			List<CG_MASTER_PROCESS> answers = Catch<CG_MASTER_PROCESS>();
+			Push(new GC_MASTER_PROCESS { Type = (int)MasterData.Master_Process.Master_Process_Make, Content = "Take me as pupil?" });
+			RunUntil(() => UIManager.IsWindowOpen(UIInfo.MessageBox));
+			Assert.Equal("Take me as pupil?", MessageBoxController.Instance().m_LabelText.text);
+			MessageBoxController.Instance().OnClickOK();
+			Caught(answers);
+			Assert.Equal((int)MasterData.Master_Process.Master_Process_Agree, answers[0].Type);
+		}
+	}
+
+	public class MissionReplyTests : LoggedInTest
+	{
+		[Fact]
+		public void MissionSyncAndAcceptFillTheMissionList()
+		{
+			GC_MISSION_SYNC_LIST sync = new GC_MISSION_SYNC_LIST();
+			sync.nMisID.AddRange(new[] { 10, 12 });
+			sync.yState.AddRange(new[] { (int)MISSTATE.MISSTATE_ACCEPTED, (int)MISSTATE.MISSTATE_COMPLETED });
+			sync.yQuality.AddRange(new[] { 0, 0 });
+			sync.yFlag.AddRange(new[] { 0, 0 });
+			sync.tAcptTime.AddRange(new long[] { 100, 200 });
+			for (int i = 0; i < 16; i++) sync.nParam.Add(i == 11 ? 5 : 0);
+			for (int i = 0; i < 128; i++) sync.DoneFlag.Add(0);
+			Push(sync);
+			RunUntil(() => MissionManager.IsHaveMis(10));
+			Assert.Equal(MISSTATE.MISSTATE_COMPLETED, MissionManager.GetMisState(12));
+			Assert.Equal(5, MissionManager.GetMisParam(12, 3));
+
+			// An accept for no mission (id -1) is not kept; the one after it is.
+			Push(new GC_MISSION_ACCEPT_RET { nMisID = -1, yState = (int)MISSTATE.MISSTATE_ACCEPTED });
+			Push(new GC_MISSION_ACCEPT_RET { nMisID = 14, yState = (int)MISSTATE.MISSTATE_ACCEPTED });
+			RunUntil(() => MissionManager.IsHaveMis(14));
+			Assert.Equal(MISSTATE.MISSTATE_ACCEPTED, MissionManager.GetMisState(14));
+			Assert.False(MissionManager.IsHaveMis(-1));
+		}
+	}
+
+	public class OtherRoleReplyTests : LoggedInTest
+	{
+		[Fact]
+		public void AnotherRolesInfoOpensTheViewWindowFilledFromIt()
+		{
+			Placeholder.Window<OtherRoleViewController>(UIInfo.ViewOtherPlayerRoot);
+			GC_RET_VIEWOTHERROLEINFO info = new GC_RET_VIEWOTHERROLEINFO { playername = "Other" };
+			info.roleviewinfo = new _ROLEVIEWINFO { Level = 40, profession = 1, CurHp = 500, MaxHp = 1000, defense = 77 };
+			Push(info);
+			RunUntil(() => UIManager.IsWindowOpen(UIInfo.ViewOtherPlayerRoot));
+			OtherRoleViewController view = OtherRoleViewController.Instance();
+			Assert.Equal("Other", view.m_equipInfos.m_PlayerName.text);
+			Assert.Equal("500/1000", view.m_AttrInfos.m_CombatAttrValueLable[0].text);
+			Assert.Equal("77", view.m_AttrInfos.m_CombatAttrValueLable[3].text);
+		}
+	}
+}
