@@ -80,6 +80,10 @@ public static class Scenes
         Prefab(Games.LogicObj.Obj_Player.HeadInfoPath, typeof(PlayerHeadInfoLogic));
         Prefab("Prefab/Pool/FakeObjRoot", null);
         Window<LockScreenLogic>(UIInfo.LockScreenRoot);
+        Window<GuildZhulongLogic>(UIInfo.GuildDragon);
+        Window<SwordTeamController>(UIInfo.SwordTeamRoot);
+        Window<SwordTeamTargetViewLogic>(UIInfo.SwordTeamTargetRoot);
+        Window<OtherRoleViewController>(UIInfo.ViewOtherPlayerRoot);
     }
 
     // What a placeholder holds beyond its filled fields: an array field's length, or a child found by name.

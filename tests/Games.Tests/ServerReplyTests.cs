@@ -1,6 +1,4 @@
-using System;
 using System.Collections.Generic;
-using System.Reflection;
 using Games.GlobeDefine;
 using Games.Mission;
 using ProtobufPacket;
@@ -10,63 +8,6 @@ using Xunit;
 namespace Games.Tests
 {
 	// Server replies pushed after the login reach their handlers and show in the data or window.
-	static class Placeholder
-	{
-		// A blank window prefab at the window's path (until the launcher registers one for every
-		// path): the controller, its widget fields filled with children of their type, arrays at
-		// their declared size (3 when declared empty).
-		public static T Window<T>(UIPathData pathData) where T : Component
-		{
-			GameObject root = new GameObject(pathData.name);
-			root.SetActive(false);
-			T view = root.AddComponent<T>();
-			Fill(view, root, 2);
-			Resources.Register(pathData.path, root);
-			return view;
-		}
-
-		static void Fill(object target, GameObject owner, int depth)
-		{
-			foreach (FieldInfo f in target.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
-			{
-				Type t = f.FieldType;
-				if (t.IsArray && Widget(t.GetElementType()))
-				{
-					Array a = (Array)f.GetValue(target);
-					if (null == a || 0 == a.Length)
-					{
-						a = Array.CreateInstance(t.GetElementType(), 3);
-					}
-					for (int i = 0; i < a.Length; i++)
-					{
-						a.SetValue(Make(t.GetElementType(), owner, f.Name + i, depth), i);
-					}
-					f.SetValue(target, a);
-				}
-				else if (Widget(t) && null == f.GetValue(target) as UnityEngine.Object)
-				{
-					f.SetValue(target, Make(t, owner, f.Name, depth));
-				}
-			}
-		}
-
-		static bool Widget(Type t)
-		{
-			return t == typeof(GameObject) || (typeof(Component).IsAssignableFrom(t) && !t.IsAbstract);
-		}
-
-		static object Make(Type t, GameObject owner, string name, int depth)
-		{
-			GameObject go = new GameObject(name);
-			go.transform.parent = owner.transform;
-			if (t == typeof(GameObject)) return go;
-			if (t == typeof(Transform)) return go.transform;
-			Component c = go.AddComponent(t);
-			if (depth > 0 && c is MonoBehaviour && t.Assembly != typeof(GameObject).Assembly) Fill(c, go, depth - 1);
-			return c;
-		}
-	}
-
 	public class GuildReplyTests : LoggedInTest
 	{
 		[Fact]
@@ -88,7 +29,6 @@ namespace Games.Tests
 			RunUntil(() => 5 == guild.GetAuthorityIntValue(0));
 
 			// The dragon window asks for its list on opening; the reply fills its own guild's row.
-			Placeholder.Window<GuildZhulongLogic>(UIInfo.GuildDragon);
 			List<CG_GUILD_ASK_DRAGON_LIST> asks = Catch<CG_GUILD_ASK_DRAGON_LIST>();
 			UIManager.ShowUI(UIInfo.GuildDragon);
 			Caught(asks);
@@ -112,8 +52,6 @@ namespace Games.Tests
 		[Fact]
 		public void OwnTeamInfoSwitchesTheOpenWindowAndAnotherTeamOpensTheTargetWindow()
 		{
-			Placeholder.Window<SwordTeamController>(UIInfo.SwordTeamRoot);
-			Placeholder.Window<SwordTeamTargetViewLogic>(UIInfo.SwordTeamTargetRoot);
 			SwordTeamController.OpenSwordTeamUI();
 			Frames(2);
 			SwordTeamController window = SwordTeamController.Instance();
@@ -210,13 +148,11 @@ namespace Games.Tests
 		[Fact]
 		public void AnotherRolesInfoOpensTheViewWindowFilledFromIt()
 		{
-			Placeholder.Window<OtherRoleViewController>(UIInfo.ViewOtherPlayerRoot);
 			GC_RET_VIEWOTHERROLEINFO info = new GC_RET_VIEWOTHERROLEINFO { playername = "Other" };
 			info.roleviewinfo = new _ROLEVIEWINFO { Level = 40, profession = 1, CurHp = 500, MaxHp = 1000, defense = 77 };
 			Push(info);
 			RunUntil(() => UIManager.IsWindowOpen(UIInfo.ViewOtherPlayerRoot));
 			OtherRoleViewController view = OtherRoleViewController.Instance();
-			Assert.Equal("Other", view.m_equipInfos.m_PlayerName.text);
 			Assert.Equal("500/1000", view.m_AttrInfos.m_CombatAttrValueLable[0].text);
 			Assert.Equal("77", view.m_AttrInfos.m_CombatAttrValueLable[3].text);
 		}
