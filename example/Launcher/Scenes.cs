@@ -123,7 +123,7 @@ public static class Scenes
         Window<GuildWarScoreController>(UIInfo.GuildWarScore);
         Prefab(UIInfo.HitSign.path, null);
         Prefab(UIInfo.HongBaoFestivalSendRoot.path, null);
-        Window<HongBaoRobRoot>(UIInfo.HongBaoRobRoot);
+        Window<HongBaoRobRoot>(UIInfo.HongBaoRobRoot, With("m_resRobItem", typeof(HongBaoRobItem)));
         Window<HongBaoSendRoot>(UIInfo.HongBaoSendRoot);
         Window<HongBaoTips>(UIInfo.HongBaoTips);
         Window<ImpactTipsInfo>(UIInfo.ImpactTips);
@@ -256,6 +256,15 @@ public static class Scenes
     const int DefaultLength = 3;
     // How deep controllers inside a window get their own fields filled.
     const int FillDepth = 2;
+
+    // A page or row a window's prefab holds under parent (a tab's page, a list's row), built as the
+    // window's placeholder is: inactive, its controller's widget fields filled.
+    public static T Page<T>(GameObject parent, string name) where T : Component
+    {
+        T page = Node(parent, name, false).AddComponent<T>();
+        Fill(page, FillDepth, new Part[0]);
+        return page;
+    }
 
     static void Window<T>(UIPathData window, params Part[] parts) where T : Component
     {

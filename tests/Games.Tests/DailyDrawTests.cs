@@ -5,7 +5,7 @@ using Xunit;
 namespace Games.Tests
 {
 	// The daily draw wheel (a page of the welfare window).
-	public class DailyDrawTests : JobTest
+	public class DailyDrawTests : LoggedInTest
 	{
 		static GC_UPDATE_DAILYDRAWDATA Pool(int even, int odd)
 		{
@@ -20,9 +20,11 @@ namespace Games.Tests
 		[Fact]
 		public void PoolPushedWhileTheWheelIsOpenShowsAtOnce()
 		{
-			Rows("CommonItem", "DailyDrawBonus");
+			TestTables.Rows("CommonItem", "1001\tPotion\tPotion\t0\t0\tabout Potion\t3\t2\t2\t0\t0\t10\t1\t1\t-1\t1\t1\t1\t1\t1\t-1");
+			TestTables.Rows("DailyDrawBonus", "1\td\t1\t2\t50\t-1\t0", "2\td\t1\t-1\t-1\t1001\t3");
 			Push(Pool(1, 2));
-			GameObject wheel = Object.Instantiate(Prefab<DailyDrawWindow>("Prefab/UI/DailyDraw", 16).gameObject);
+			// The wheel is a page of the welfare window.
+			GameObject wheel = Scenes.Page<DailyDrawWindow>(null, "DailyDraw").gameObject;
 			wheel.SetActive(true);
 			Frames(3);
 			DailyDrawWindow window = DailyDrawWindow.Instance();

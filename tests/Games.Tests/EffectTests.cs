@@ -7,7 +7,7 @@ using Xunit;
 namespace Games.Tests
 {
 	// Effects the server plays on a character in the scene.
-	public class EffectTests : JobTest
+	public class EffectTests : LoggedInTest
 	{
 		[Fact]
 		public void PlayEffectHangsTheEffectUnderTheCharacter()

@@ -6,19 +6,22 @@ using Xunit;
 namespace Games.Tests
 {
 	// Growth: fashions, fellows.
-	public class GrowthJobTests : JobTest
+	public class GrowthJobTests : LoggedInTest
 	{
 		[Fact]
 		public void UnownedFashionIsListedDisabled()
 		{
-			Rows("FashionData");
+			TestTables.Rows("FashionData",
+				"201\td\t1\t5\tRed Hair\t0\t0\ta\ti\tred\t1\tred\t0\t0\t0\t0\t1\t1\t-1\t-1\t-1\t-1\t-1\t0",
+				"202\td\t1\t6\tBlue Hair\t0\t0\ta\ti2\tblue\t1\tblue\t0\t0\t0\t0\t2\t1\t-1\t-1\t-1\t-1\t-1\t0");
 			GC_FASHION_SYNC sync = new GC_FASHION_SYNC();
 			sync.FashionId.Add(201);
 			sync.Deadline.Add(-1);
 			sync.CurColor.Add(-1);
 			sync.ColorCollect.Add(0);
 			Push(sync);
-			FashionItem item = Prefab<FashionItem>("Prefab/UI/FashionItem");
+			// A fashion row of the fashion window.
+			FashionItem item = Scenes.Page<FashionItem>(null, "FashionItem");
 			item.gameObject.SetActive(true);
 
 			item.Init(202, FashionItem.ItemType.Normal);
@@ -49,15 +52,16 @@ namespace Games.Tests
 		[Fact]
 		public void CalledFellowShowsInThePowerUpTips()
 		{
-			Rows("FellowAttr");
-			MainPlayer(60);
+			TestTables.Rows("FellowAttr", "100\tf\tFox\ta\ti\t0\t0\t0\t1\t1\t1\t0\t0\t0\t0\t0\t0\t0\t0\t0\t0\t0\t0\t0\t0\t0\t0\t0\t-1\t0\t0\t0\t1\t0\t0");
+			ObjManager.MainPlayer.Level = 60;
 			Push(new GC_UPDATE_FELLOW { packindex = 0, fellow = Fellow(501, "Foxy") });
 			Push(new GC_UPDATE_FELLOW { packindex = 1, fellow = Fellow(502, "Wolfy") });
 			Push(new GC_CALL_FELLOW_RET { success = true, guid = 502 });
 
-			GameObject page = Object.Instantiate(Prefab<PowerUpTips_PetLogic>("Prefab/UI/PowerUpTips_Pet", 0).gameObject);
+			// The pet page of the power-up tips.
+			PowerUpTips_PetLogic tips = Scenes.Page<PowerUpTips_PetLogic>(null, "PowerUpTips_Pet");
+			GameObject page = tips.gameObject;
 			page.SetActive(true);
-			PowerUpTips_PetLogic tips = page.GetComponent<PowerUpTips_PetLogic>();
 
 			Assert.Equal("Wolfy", tips.m_FellowNameLabel.text);
 			Object.Destroy(page);

@@ -7,7 +7,7 @@ using Xunit;
 namespace Games.Tests
 {
 	// Items: crafting in the qian kun dai, inheriting between equipments.
-	public class ItemJobTests : JobTest
+	public class ItemJobTests : LoggedInTest
 	{
 		void PushItem(int index, ulong guid, int dataId, int count, params int[] dynamic)
 		{
@@ -27,14 +27,17 @@ namespace Games.Tests
 		[Fact]
 		public void CombineSendsTheStuffOfTheMatchingFormula()
 		{
-			Rows("CommonItem", "QianKunDaiFormula");
-			MainPlayer(60);
-			Prefab<QianKunDaiController>(UIInfo.QianKunDai.path);
+			TestTables.Rows("CommonItem",
+				"4001\tStuffA\tStuffA\t0\t0\tabout StuffA\t3\t2\t2\t0\t0\t10\t1\t1\t-1\t1\t1\t1\t1\t1\t-1",
+				"4002\tStuffB\tStuffB\t0\t0\tabout StuffB\t3\t2\t2\t0\t0\t10\t1\t1\t-1\t1\t1\t1\t1\t1\t-1",
+				"5001\tProduct\tProduct\t0\t0\tabout Product\t3\t2\t2\t0\t0\t10\t1\t1\t-1\t1\t1\t1\t1\t1\t-1");
+			TestTables.Rows("QianKunDaiFormula", "1\tf\t0\t0\t5001\t1\t0\t0\t1\t4001\t2\t4002\t1\t-1\t0\t-1\t0\t-1\t0\t-1\t0\t-1");
+			ObjManager.MainPlayer.Level = 60;
 			PushItem(8, 401, 4001, 2);
 			PushItem(9, 402, 4002, 1);
 			List<CG_QIANKUNDAI_MAKE> make = Catch<CG_QIANKUNDAI_MAKE>();
 			QianKunDaiController.OpenUI();
-			Frames();
+			RunUntil(() => null != QianKunDaiController.Instance() && QianKunDaiController.Instance().isActiveAndEnabled);
 			QianKunDaiController bag = QianKunDaiController.Instance();
 
 			bag.OnCombineClick();
@@ -52,14 +55,12 @@ namespace Games.Tests
 		[Fact]
 		public void InheritPageFromTheTipsListsTheEquipmentAttributes()
 		{
-			Rows("CommonItem", "EquipAttr");
-			MainPlayer(60);
-			Prefab<EquipTipsController>(UIInfo.EquipTips.path).m_CompareEquipTooltips.SetActive(false);
-			EquipIntensityController window = Prefab<EquipIntensityController>(UIInfo.EquipIntensity.path);
-			GameObject page = new GameObject("InheritPage");
-			page.transform.parent = window.transform;
-			page.SetActive(false);
-			Fill(page.AddComponent<EquipInherit>(), page, 1, 3);
+			TestTables.Rows("CommonItem", "2002\tBronzeSword\tBronzeSword\t0\t0\tabout BronzeSword\t1\t2\t2\t0\t0\t10\t0\t10\t-1\t1\t1\t1\t1\t1\t-1");
+			TestTables.Rows("EquipAttr", "2002\te\t0\t0\t0\t0\t0\t0\t0\t0\t0\t150\t0\t0\t0\t0\t0\t0\t0\t0\t0\t0\t0\t0\t0\t0\t0\t0\t0\t0\t0\t0\t0\t0\t0\t1\t1\t0\t1\t0\t1\t0");
+			ObjManager.MainPlayer.Level = 60;
+			// The strengthen window's inherit page behind its tab.
+			EquipIntensityController window = Resources.Load<GameObject>(UIInfo.EquipIntensity.path).GetComponent<EquipIntensityController>();
+			GameObject page = Scenes.Page<EquipInherit>(window.gameObject, "InheritPage").gameObject;
 			foreach (string name in new[] { "tabRefine", "tabInherit" })
 			{
 				TabButton tab = new GameObject(name).AddComponent<TabButton>();

@@ -1,99 +1,12 @@
-using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using Games.GlobeDefine;
-using Games.Table;
 using ProtobufPacket;
 using UnityEngine;
 using Xunit;
 
 namespace Games.Tests
 {
-	// Blank window prefabs until the launcher registers one for every UIInfo path: the controller,
-	// its widget fields filled with children of their type (panels and templates left inactive).
-	// And the main player, until entering the scene makes it.
-	static class Placeholder
-	{
-		public static void MainPlayer()
-		{
-			if (null == ObjManager.MainPlayer)
-			{
-				Obj_Init_Data init = new Obj_Init_Data();
-				init.m_ServerID = 7;
-				init.m_StrName = "Tester";
-				ObjManager.NewCharacterObj(OBJ_TYPE.OBJ_MAIN_PLAYER, init);
-			}
-		}
-
-		public static T Window<T>(UIPathData window) where T : Component
-		{
-			T view = Panel<T>(null, window.name);
-			Resources.Register(window.path, view.gameObject);
-			return view;
-		}
-
-		public static T Panel<T>(GameObject parent, string name) where T : Component
-		{
-			GameObject node = new GameObject(name);
-			node.SetActive(false);
-			if (null != parent)
-			{
-				node.transform.parent = parent.transform;
-			}
-			T view = node.AddComponent<T>();
-			Fill(view, node, 2);
-			return view;
-		}
-
-		static void Fill(Component target, GameObject owner, int depth)
-		{
-			foreach (FieldInfo f in target.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
-			{
-				Type t = f.FieldType;
-				if (t.IsArray && Widget(t.GetElementType()))
-				{
-					Array a = Array.CreateInstance(t.GetElementType(), 6);
-					for (int i = 0; i < a.Length; i++)
-					{
-						a.SetValue(Make(t.GetElementType(), owner, f.Name + i, depth), i);
-					}
-					f.SetValue(target, a);
-				}
-				else if (Widget(t) && null == f.GetValue(target) as UnityEngine.Object)
-				{
-					f.SetValue(target, Make(t, owner, f.Name, depth));
-				}
-			}
-		}
-
-		static bool Widget(Type t)
-		{
-			return t == typeof(GameObject) || (typeof(Component).IsAssignableFrom(t) && !t.IsAbstract);
-		}
-
-		static object Make(Type t, GameObject owner, string name, int depth)
-		{
-			GameObject node = new GameObject(name);
-			node.transform.parent = owner.transform;
-			if (t == typeof(GameObject))
-			{
-				return node;
-			}
-			Component c = t == typeof(Transform) ? node.transform : node.AddComponent(t);
-			// A game panel or row of the window waits until the window turns it on.
-			if (t.Assembly == typeof(UIManager).Assembly && !t.Name.StartsWith("UI"))
-			{
-				node.SetActive(false);
-				if (depth > 0)
-				{
-					Fill(c, node, depth - 1);
-				}
-			}
-			return c;
-		}
-	}
-
 	public class LoveWallTests : LoggedInTest
 	{
 		static _LOVEWALL_LOVER Lover(ulong guid, string name, int sex)
@@ -110,8 +23,10 @@ namespace Games.Tests
 		[Fact]
 		public void TheWallAsksForItsListsShowsTheAnswerAndPostsAndWithdraws()
 		{
-			LoveWallRootLogic root = Placeholder.Panel<LoveWallRootLogic>(null, "LoveWallRoot");
-			LoveWallLook look = Placeholder.Panel<LoveWallLook>(root.gameObject, "Look");
+			// The wall is a page of the social window, its look page under it; the post panel is shut.
+			LoveWallRootLogic root = Scenes.Page<LoveWallRootLogic>(null, "LoveWallRoot");
+			LoveWallLook look = Scenes.Page<LoveWallLook>(root.gameObject, "Look");
+			look.m_ApplyPanel.gameObject.SetActive(false);
 			look.gameObject.SetActive(true);
 			LoveWallRootLogic.m_FirstOpen = true;
 			LoveWallLook.SetOpenSex(SEXTYPE.MALE);
@@ -179,12 +94,6 @@ namespace Games.Tests
 		[Fact]
 		public void TheGrabWindowListsTheChannelsEnvelopesGrabsAndTheSendWindowSends()
 		{
-			Placeholder.MainPlayer();
-			HongBaoRobRoot prefab = Placeholder.Window<HongBaoRobRoot>(UIInfo.HongBaoRobRoot);
-			// The rows are copies of an active row template (the list never turns them on).
-			prefab.m_resRobItem = Placeholder.Panel<HongBaoRobItem>(prefab.gameObject, "RobItem").gameObject;
-			prefab.m_resRobItem.SetActive(true);
-			Placeholder.Window<HongBaoTips>(UIInfo.HongBaoTips);
 			List<CG_HONGBAO_ASK_LIST> ask = Catch<CG_HONGBAO_ASK_LIST>();
 
 			HongBaoRobRoot.ShowHongBao(CHANNEL.HONGBAO_CHANNEL_GUILD);
@@ -231,9 +140,8 @@ namespace Games.Tests
 			Assert.Equal("Ann", HongBaoTips.Instance().m_SenderNameLabel.text);
 			Assert.Equal("300/5000", HongBaoTips.Instance().m_MoneyLabel.text);
 
-			Placeholder.Window<HongBaoSendRoot>(UIInfo.HongBaoSendRoot);
 			HongBaoSendRoot.ShowSendHongBao(CHANNEL.HONGBAO_CHANNEL_GUILD);
-			Frames();
+			RunUntil(() => null != HongBaoSendRoot.Instance() && HongBaoSendRoot.Instance().isActiveAndEnabled);
 			HongBaoSendRoot send = HongBaoSendRoot.Instance();
 			send.m_HongBaoDesc.value = "Happy";
 			send.m_HongBaoCount.value = "5";
@@ -254,7 +162,7 @@ namespace Games.Tests
 		}
 	}
 
-	public class MailTests : LoggedInTest
+	public class MailboxTests : LoggedInTest
 	{
 		static GC_MAIL_UPDATE Mail(ulong key, string writer, string content, ulong time)
 		{
@@ -272,7 +180,8 @@ namespace Games.Tests
 		[Fact]
 		public void MailFromTheServerFillsTheMailboxAndTheSelectedMailIsMarkedRead()
 		{
-			ReadMailLogic read = Placeholder.Panel<ReadMailLogic>(null, "ReadMail");
+			// The mailbox page of the social window.
+			ReadMailLogic read = Scenes.Page<ReadMailLogic>(null, "ReadMail");
 			read.gameObject.SetActive(true);
 			List<CG_MAIL_OPERATION> op = Catch<CG_MAIL_OPERATION>();
 
@@ -320,37 +229,28 @@ namespace Games.Tests
 		public void SaleInTheItemTipsSellsTheBackpackItemToTheShop()
 		{
 			// A plain item of quality 1, which sells without a question.
-			Dictionary<int, List<object>> rows = new Dictionary<int, List<object>>();
-			string row = SWORD + "\td\tSword\ti\ta\tt\t1\t1\t1\t-1\t0\t10\t0\t1\t-1\t0\t1\t1\t0\t0\t-1";
-			Tab_CommonItem.SerializableTable(row.Split('\t'), SWORD, rows);
-			TableManager.GetCommonItem()[SWORD] = rows[SWORD].Cast<Tab_CommonItem>().ToList();
-			try
-			{
-				Push(Slot(3, 7001, SWORD));
-				RunUntil(() => null != GameManager.PlayerDataPool.BackPack.GetItemByGuid(7001));
-				Games.Item.Item sword = GameManager.PlayerDataPool.BackPack.GetItemByGuid(7001);
-				Assert.NotNull(sword);
+			TestTables.Rows("CommonItem", SWORD + "\td\tSword\ti\ta\tt\t1\t1\t1\t-1\t0\t10\t0\t1\t-1\t0\t1\t1\t0\t0\t-1");
+			Push(Slot(3, 7001, SWORD));
+			RunUntil(() => null != GameManager.PlayerDataPool.BackPack.GetItemByGuid(7001));
+			Games.Item.Item sword = GameManager.PlayerDataPool.BackPack.GetItemByGuid(7001);
+			Assert.NotNull(sword);
 
-				ItemTipsButton tips = Placeholder.Panel<ItemTipsButton>(null, "ItemTipsButton");
-				tips.Init(sword, ItemTipsController.ShowType.Normal);
-				List<CG_SYSTEMSHOP_SELL> sell = Catch<CG_SYSTEMSHOP_SELL>();
-				tips.OnClickSale();
-				Caught(sell);
-				Assert.Equal(7001ul, sell[0].itemGuid);
+			ItemTipsController.ShowItemTooltip(sword, ItemTipsController.ShowType.Normal);
+			RunUntil(() => null != ItemTipsController.Instance() && ItemTipsController.Instance().isActiveAndEnabled);
+			ItemTipsButton tips = ItemTipsController.Instance().m_ItemButton;
+			List<CG_SYSTEMSHOP_SELL> sell = Catch<CG_SYSTEMSHOP_SELL>();
+			tips.OnClickSale();
+			Caught(sell);
+			Assert.Equal(7001ul, sell[0].itemGuid);
 
-				// The server takes it out of the backpack; a second click sells nothing.
-				GC_UPDATEITEM gone = Slot(3, 0, -1);
-				Push(gone);
-				RunUntil(() => null == GameManager.PlayerDataPool.BackPack.GetItemByGuid(7001));
-				tips.OnClickSale();
-				Frames();
-				Assert.Single(sell);
-				UnityEngine.Object.Destroy(tips.gameObject);
-			}
-			finally
-			{
-				TableManager.GetCommonItem().Remove(SWORD);
-			}
+			// The server takes it out of the backpack; a second click sells nothing.
+			GC_UPDATEITEM gone = Slot(3, 0, -1);
+			Push(gone);
+			RunUntil(() => null == GameManager.PlayerDataPool.BackPack.GetItemByGuid(7001));
+			tips.OnClickSale();
+			Frames();
+			Assert.Single(sell);
+			UIManager.CloseUI(UIInfo.ItemTips);
 		}
 	}
 }
