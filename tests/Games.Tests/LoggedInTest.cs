@@ -38,6 +38,7 @@ namespace Games.Tests
 		{
 			NetworkLogic.Disconnect();
 			Server.Stop();
+			TestTables.Restore();
 		}
 
 		// The launch scene, as the example starts it, up to the login screen.
