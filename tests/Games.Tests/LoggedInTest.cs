@@ -47,6 +47,9 @@ namespace Games.Tests
 			EngineLoop.Reset();
 			// A fresh start opens on the server page (a test before may have left the role page asked for).
 			LoginController.m_LoginSelect = 0;
+			// and plays the role creation's intro clip, which a login before has marked as played.
+			LoginData.m_bPlayCreateFenXiangnanProTV = true;
+			LoginData.m_bPlayCreateFenXiangnvProTV = true;
 			AndroidHelper.Settings["getServerListPath"] = Program.WriteServerList(port);
 			Scenes.Register();
 			SceneManager.LoadScene(0);
