@@ -65,7 +65,8 @@ namespace Games.Tests
 
 		static void Reload(string table)
 		{
-			typeof(TableManager).GetMethod("InitTable_" + table).Invoke(null, null);
+			// PowerUpTips_RecommendCombat.txt loads through InitTable_PowerUpTipsRecommendCombat.
+			typeof(TableManager).GetMethod("InitTable_" + table.Replace("_", "")).Invoke(null, null);
 		}
 	}
 }
