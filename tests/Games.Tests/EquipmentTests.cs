@@ -45,7 +45,8 @@ namespace Games.Tests
 			TestTables.Rows("EquipAttr", TestTables.Row("EquipAttr", "ID=2002", "ATTACK=150", "REFINEID=1", "ISOPENEQUIP=1"));
 			TestTables.Rows("RefineLevel", TestTables.Row("RefineLevel", "ID=1", "MAXLEVEL=6", "PROPID=1001"));
 			TestTables.Rows("RefineCoinCost", TestTables.Row("RefineCoinCost", "ID=0"));
-			Placeholders.MainPlayer();
+			// Refining opens at level 7.
+			ObjManager.MainPlayer.Level = 60;
 			ItemTests.Knapsack();
 			Placeholders.Window<EquipTipsController>(UIInfo.EquipTips).m_CompareEquipTooltips.SetActive(false);
 			Intensity();

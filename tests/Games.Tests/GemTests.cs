@@ -17,7 +17,6 @@ namespace Games.Tests
 				open[i] = TestTables.Row("GemOpenLimit", "ID=" + (i + 1), "RINGOPENLEVEL=1");
 			}
 			TestTables.Rows("GemOpenLimit", open);
-			Placeholders.MainPlayer();
 			EquipmentTests.Intensity();
 			int ring = GemLogic.GetEquipPackSlot((int)GemLogic.UIIndex.RING);
 

@@ -46,7 +46,6 @@ namespace Games.Tests
 			TestTables.Rows("CommonItem", Item(1001, "Potion", 3), Item(2001, "Sword", 1, 0, 1, 0));
 			TestTables.Rows("StrDictionary", "110\tbag size\t{0}/{1}");
 			Knapsack();
-			Placeholders.MainPlayer();
 			Placeholders.Window<ItemTipsController>(UIInfo.ItemTips);
 			Placeholders.Window<WareHouseWindow>(UIInfo.WareHouse);
 

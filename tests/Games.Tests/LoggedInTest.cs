@@ -31,7 +31,7 @@ namespace Games.Tests
 			RunUntil(() => login.appearanceCreateWindow.gameObject.activeSelf);
 			login.appearanceCreateWindow.inputName.value = "Tester";
 			login.appearanceCreateWindow.OnClickCreateRole();
-			RunUntil(() => GameManager.RunningScene == 3 && !GameManager.LoadingScene);
+			RunUntil(() => GameManager.RunningScene == 3 && !GameManager.LoadingScene && null != ObjManager.MainPlayer);
 		}
 
 		public void Dispose()
@@ -45,7 +45,9 @@ namespace Games.Tests
 		public static LoginController Launch(int port)
 		{
 			EngineLoop.Reset();
-			// A fresh start opens on the server page (a test before may have left the role page asked for).
+			// A fresh start has no scene objects (a test before may have left its main player),
+			ObjManager.CleanPools();
+			// opens on the server page (a test before may have left the role page asked for).
 			LoginController.m_LoginSelect = 0;
 			// and plays the role creation's intro clip, which a login before has marked as played.
 			LoginData.m_bPlayCreateFenXiangnanProTV = true;

@@ -31,7 +31,7 @@ namespace Games.Tests
 				List<CG_POWERUPTIPS_OPT> opt = Catch<CG_POWERUPTIPS_OPT>();
 				UIManager.ShowUI(UIInfo.Knapsack);
 				Frames(2);
-				Placeholders.MainPlayer().Level = 10;
+				ObjManager.MainPlayer.Level = 10;
 				KnapsackWindow.Instance().OnBePowerClick();
 				Frames();
 				Assert.Empty(opt);

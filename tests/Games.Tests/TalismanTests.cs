@@ -14,7 +14,7 @@ namespace Games.Tests
 				ItemTests.Item(2011, "HighTalisman", 1, 9, 99));
 			TestTables.Rows("EquipAttr", TestTables.Row("EquipAttr", "ID=2009", "ISOPENEQUIP=1"), TestTables.Row("EquipAttr", "ID=2010", "ISOPENEQUIP=1"),
 				TestTables.Row("EquipAttr", "ID=2011", "ISOPENEQUIP=1"));
-			Placeholders.MainPlayer().Level = 60;
+			ObjManager.MainPlayer.Level = 60;
 			ItemTests.Knapsack();
 
 			GC_SYNC_TALISMANCASTVIGOUR_LIST vigour = new GC_SYNC_TALISMANCASTVIGOUR_LIST();

@@ -13,7 +13,7 @@ namespace Games.Tests
 		{
 			TestTables.Rows("TitleType", "1\tt1\tBattle\tBattle titles\t1", "2\tt2\tSocial\tSocial titles\t2");
 			TestTables.Rows("TitleData", "10\td\t0\t1\tHero\tA hero\t1\t[FF0000]\t-1\t-1\t-1", "11\td\t1\t2\t{0}'s friend\tA friend\t1\t[00FF00]\t-1\t-1\t-1");
-			Obj_MainPlayer player = Placeholders.MainPlayer();
+			Obj_MainPlayer player = ObjManager.MainPlayer;
 			GC_SYNC_TITLEINFO sync = new GC_SYNC_TITLEINFO();
 			sync.SystemTitleId.Add(10);
 			sync.SystemCreateTime.Add(1000);
