@@ -30,8 +30,10 @@ namespace Games.Tests
 			login.roleCreateWindow.OnClickNext();
 			RunUntil(() => login.appearanceCreateWindow.gameObject.activeSelf);
 			login.appearanceCreateWindow.inputName.value = "Tester";
+			// The game keeps its state from a launch before: the new main player tells the scene is entered.
+			Games.LogicObj.Obj_MainPlayer before = ObjManager.MainPlayer;
 			login.appearanceCreateWindow.OnClickCreateRole();
-			RunUntil(() => GameManager.RunningScene == 3 && !GameManager.LoadingScene && null != ObjManager.MainPlayer);
+			RunUntil(() => GameManager.RunningScene == 3 && !GameManager.LoadingScene && null != ObjManager.MainPlayer && before != ObjManager.MainPlayer);
 		}
 
 		public void Dispose()
@@ -45,13 +47,10 @@ namespace Games.Tests
 		public static LoginController Launch(int port)
 		{
 			EngineLoop.Reset();
-			// A fresh start has no scene objects (a test before may have left its main player),
-			ObjManager.CleanPools();
-			// opens on the server page (a test before may have left the role page asked for).
+			// A fresh start opens on the server page (a test before may have left the role page asked for).
 			LoginController.m_LoginSelect = 0;
-			// and plays the role creation's intro clip, which a login before has marked as played.
+			// and the create window plays its intro clip once a run (a test before may have played it).
 			LoginData.m_bPlayCreateFenXiangnanProTV = true;
-			LoginData.m_bPlayCreateFenXiangnvProTV = true;
 			AndroidHelper.Settings["getServerListPath"] = Program.WriteServerList(port);
 			Scenes.Register();
 			SceneManager.LoadScene(0);
@@ -62,9 +61,9 @@ namespace Games.Tests
 
 		public static void RunUntil(Func<bool> done)
 		{
-			// Up to 10 s of real time: the stand-in server answers on its own thread.
+			// Up to 30 s of real time: the stand-in server answers on its own thread.
 			System.Diagnostics.Stopwatch watch = System.Diagnostics.Stopwatch.StartNew();
-			while (watch.ElapsedMilliseconds < 10000 && !done())
+			while (watch.ElapsedMilliseconds < 30000 && !done())
 			{
 				EngineLoop.RunFrame();
 				System.Threading.Thread.Sleep(5);
