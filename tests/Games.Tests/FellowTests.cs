@@ -1,0 +1,80 @@
+using System.Collections.Generic;
+using ProtobufPacket;
+using UnityEngine;
+using Xunit;
+
+namespace Games.Tests
+{
+	public class FellowTests : LoggedInTest
+	{
+		static GC_UPDATE_FELLOW Update(int index, ulong guid, string name, int star)
+		{
+			_FELLOW f = new _FELLOW { guid = guid, dataid = 100, name = name, level = 10, starlevel = star, illusionPetID = -1, illusionPetLv = -1 };
+			for (int i = 0; i < 4; i++)
+			{
+				f.skillid.Add(-1);
+			}
+			return new GC_UPDATE_FELLOW { packindex = index, fellow = f };
+		}
+
+		static void Tabs(TabController tabs, params GameObject[] pages)
+		{
+			for (int i = 0; i < pages.Length; i++)
+			{
+				TabButton tab = new GameObject((tabs.name.StartsWith("m_TabController") ? "tabPet0" : "ListButton0") + (i + 1)).AddComponent<TabButton>();
+				tab.transform.parent = tabs.transform;
+				tab.targetObject = pages[i];
+			}
+		}
+
+		[Fact]
+		public void UpdatesFillThePackCalledFirstStarUpSendsAndTheTopStarIsRefused()
+		{
+			TestTables.Rows("FellowAttr", TestTables.Row("FellowAttr", "ID=100", "NAME=Fox", "QUALITY=1", "CALLLEVEL=1", "SOUNDID=-1", "ISSHOW=1"));
+			// The pet window: its fellow list, and the star page behind the train tabs.
+			PetController window = Placeholders.Window<PetController>(UIInfo.PetRoot);
+			Placeholders.Part<PetBaseItem>(window.m_PetBaseItem.gameObject);
+			PetWindow_Star star = Placeholders.Page<PetWindow_Star>(window.gameObject, "Star");
+			Placeholders.Part<PetStarLevel>(star.m_StarLevel.gameObject);
+			Tabs(window.m_TabController, null, null, null, null, null);
+			Tabs(window.m_TrainTabController, null, star.gameObject, null);
+			Tabs(window.m_BaseTabController, null, null, null, null);
+			Tabs(window.m_IllsionTabController, null, null);
+			Tabs(window.m_PictureTabController, (GameObject)null);
+
+			Push(Update(0, 501, "Foxy", 3));
+			Push(Update(1, 502, "Wolfy", 15));
+			Push(new GC_CALL_FELLOW_RET { success = true, guid = 502 });
+			FellowPack pack = GameManager.PlayerDataPool.FellowPack;
+			RunUntil(() => pack.GetFellowCount() == 2 && pack.GetFellowByGuid(502).Called);
+			Assert.Equal(new ulong[] { 502, 501 }, pack.GetSortList().ConvertAll(f => f.Guid));
+
+			PetController.s_tabpage = PetController.TABPAGE.ONLYTRAIN;
+			PetController.s_selectguid = 501;
+			UIManager.ShowUI(UIInfo.PetRoot, PetController.OnOpenPetUI);
+			Frames(2);
+			PetController pets = PetController.Instance();
+			// The server's game config opens the star page.
+			Games.GlobeDefine.GlobeVar._GameConfig.m_bOpenFellowStar = true;
+			try
+			{
+				Assert.True(pets.m_TrainTabController.ChangeTab("ListButton02"));
+			}
+			finally
+			{
+				Games.GlobeDefine.GlobeVar._GameConfig.m_bOpenFellowStar = false;
+			}
+			List<CG_UPGRADE_FELLOW_STARLEVEL> up = Catch<CG_UPGRADE_FELLOW_STARLEVEL>();
+			PetWindow_Star.Instance().OnClickStar();
+			MessageBoxController.Instance().OnClickOK();
+			Caught(up);
+			Assert.Equal(501UL, up[0].fellowguid);
+
+			pets.OnFellowClick(pack.GetFellowByGuid(502));
+			PetWindow_Star.Instance().OnClickStar();
+			Assert.False(MessageBoxController.Instance().gameObject.activeInHierarchy);
+			Frames();
+			Assert.Single(up);
+		}
+	}
+}
