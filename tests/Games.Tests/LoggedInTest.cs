@@ -47,6 +47,8 @@ namespace Games.Tests
 		public static LoginController Launch(int port)
 		{
 			EngineLoop.Reset();
+			// A fresh start has fresh player data (a test before may have filled its packs).
+			GameManager.PlayerDataPool = new PlayerData();
 			// A fresh start opens on the server page (a test before may have left the role page asked for).
 			LoginController.m_LoginSelect = 0;
 			// and the create window plays its intro clip once a run (a test before may have played it).
