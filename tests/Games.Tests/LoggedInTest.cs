@@ -51,8 +51,9 @@ namespace Games.Tests
 			GameManager.PlayerDataPool = new PlayerData();
 			// A fresh start opens on the server page (a test before may have left the role page asked for).
 			LoginController.m_LoginSelect = 0;
-			// and the create window plays its intro clip once a run (a test before may have played it).
+			// and plays the role creation's intro clip, which a login before has marked as played.
 			LoginData.m_bPlayCreateFenXiangnanProTV = true;
+			LoginData.m_bPlayCreateFenXiangnvProTV = true;
 			AndroidHelper.Settings["getServerListPath"] = Program.WriteServerList(port);
 			Scenes.Register();
 			SceneManager.LoadScene(0);
