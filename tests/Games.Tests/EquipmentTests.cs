@@ -48,7 +48,6 @@ namespace Games.Tests
 			// Refining opens at level 7.
 			ObjManager.MainPlayer.Level = 60;
 			ItemTests.Knapsack();
-			Placeholders.Window<EquipTipsController>(UIInfo.EquipTips).m_CompareEquipTooltips.SetActive(false);
 			Intensity();
 
 			Push(Equip(1, 0, 201, 0, 20));
@@ -71,7 +70,7 @@ namespace Games.Tests
 
 			List<CG_EQUIP_REFINE> refine = Catch<CG_EQUIP_REFINE>();
 			EquipTipsController.ShowEquipTooltip(data.EquipPack.GetItem(0), EquipTipsController.ShowType.Equiped);
-			Frames(2);
+			RunUntil(() => null != EquipTipsController.Instance());
 			EquipTipsController.Instance().m_EquipButton.OnClickRefine();
 			Frames(2);
 			EquipRefine page = EquipIntensityController.Instance().Refine;

@@ -72,7 +72,8 @@ namespace Games.Tests
 
 			pets.OnFellowClick(pack.GetFellowByGuid(502));
 			PetWindow_Star.Instance().OnClickStar();
-			Assert.False(MessageBoxController.Instance().gameObject.activeInHierarchy);
+			MessageBoxController box = MessageBoxController.Instance();
+			Assert.True(null == box || !box.gameObject.activeInHierarchy);
 			Frames();
 			Assert.Single(up);
 		}

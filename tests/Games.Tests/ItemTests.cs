@@ -46,8 +46,6 @@ namespace Games.Tests
 			TestTables.Rows("CommonItem", Item(1001, "Potion", 3), Item(2001, "Sword", 1, 0, 1, 0));
 			TestTables.Rows("StrDictionary", "110\tbag size\t{0}/{1}");
 			Knapsack();
-			Placeholders.Window<ItemTipsController>(UIInfo.ItemTips);
-			Placeholders.Window<WareHouseWindow>(UIInfo.WareHouse);
 
 			Push(Update(0, 0, 101, 1001, 5));
 			Push(Update(0, 1, 102, 1001, 2));

@@ -7,9 +7,10 @@ using UnityEngine;
 namespace Games.Tests
 {
 	/// <summary>
-	/// Blank placeholder prefabs for the windows a job's test opens, until the launcher registers one
-	/// for every UIInfo path: the controller on an inactive root, each public widget field filled with
-	/// a child of its type (arrays and lists at the size asked, 3 by default), registered at the path.
+	/// Placeholder prefabs for windows whose pages sit on child objects the launcher's placeholders
+	/// don't hold (the bag page, the upgrade pages, the pet star page): the controller on an inactive
+	/// root, each public widget field filled with a child of its type (arrays and lists at the size
+	/// asked, 3 by default), registered at the window's path.
 	/// </summary>
 	public static class Placeholders
 	{

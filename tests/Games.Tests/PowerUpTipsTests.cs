@@ -11,7 +11,6 @@ namespace Games.Tests
 		public void ScoresAreKeptBelowTheOpenLevelRefusedAboveItSent()
 		{
 			TestTables.Rows("PowerUpTips_RecommendCombat", TestTables.Row("PowerUpTips_RecommendCombat", "ID=1", "MINLEVEL=1", "MAXLEVEL=100", "MAXVIP=20", "COMBATVALUE=5000"));
-			Placeholders.Window<PowerUpTips_Controller>(UIInfo.PowerUpTips);
 			ItemTests.Knapsack();
 			GC_POWERUP_LIST list = new GC_POWERUP_LIST();
 			list.type.Add(1);
