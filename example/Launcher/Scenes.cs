@@ -80,6 +80,8 @@ public static class Scenes
         Prefab(Games.LogicObj.Obj_Player.HeadInfoPath, typeof(PlayerHeadInfoLogic));
         Prefab("Prefab/Pool/FakeObjRoot", null);
         Window<LockScreenLogic>(UIInfo.LockScreenRoot);
+        Window<SpiritsController>(UIInfo.SpiritsRoot);
+        Window<SoulBodyController>(UIInfo.YuanYingRoot, Size("m_AttrItem", 6)); // SoulBody.Attrs
     }
 
     // What a placeholder holds beyond its filled fields: an array field's length, or a child found by name.

@@ -38,6 +38,7 @@ namespace Games.Tests
 		{
 			NetworkLogic.Disconnect();
 			Server.Stop();
+			TestTables.Restore();
 		}
 
 		// The launch scene, as the example starts it, up to the login screen.
@@ -46,6 +47,9 @@ namespace Games.Tests
 			EngineLoop.Reset();
 			// A fresh start opens on the server page (a test before may have left the role page asked for).
 			LoginController.m_LoginSelect = 0;
+			// and plays the role creation's intro clip, which a login before has marked as played.
+			LoginData.m_bPlayCreateFenXiangnanProTV = true;
+			LoginData.m_bPlayCreateFenXiangnvProTV = true;
 			AndroidHelper.Settings["getServerListPath"] = Program.WriteServerList(port);
 			Scenes.Register();
 			SceneManager.LoadScene(0);

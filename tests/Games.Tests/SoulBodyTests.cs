@@ -1,0 +1,54 @@
+using System.Collections.Generic;
+using ProtobufPacket;
+using Xunit;
+
+namespace Games.Tests
+{
+	public class SoulBodyTests : LoggedInTest
+	{
+		[Fact]
+		public void UpdateShowsTheAttributesRefiningWithoutItemsSendsNothingWithItemsSends()
+		{
+			TestTables.Rows("SoulBody", TestTables.Row("SoulBody", "ID=1", "MAINATTRTYPE2=5"));
+			TestTables.Rows("SoulBodyAttrLevel", TestTables.Row("SoulBodyAttrLevel", "ID=1", "LEVELITEMID=16000", "LEVELITEMNUM=3", "MAXHP=100", "ATTACK=20"));
+			TestTables.Rows("CommonItem", TestTables.Row("CommonItem", "ID=16000", "NAME=SoulStone", "CLASSID=3", "STALLID=-1"));
+			GC_UPDATE_SOULBODY update = new GC_UPDATE_SOULBODY();
+			update.index = 0;
+			update.soulbody = new _SOULBODY();
+			update.soulbody.id = 1;
+			update.soulbody.isactive = true;
+			for (int i = 0; i < 6; i++)
+			{
+				update.soulbody.attr.Add(new _SOULBODYATTR { isactive = true, level = 1, mainattrvalue = 7 + i, assistattrtype = -1 });
+			}
+			Push(update);
+			RunUntil(() => null != GameManager.PlayerDataPool.GetCurSoulBody());
+
+			SoulBodyController.ShowNormal();
+			RunUntil(() => null != SoulBodyController.Instance());
+			Frames(2);
+			SoulBodyController window = SoulBodyController.Instance();
+			// The first attribute is chosen on opening: MaxHP 100 of its level plus its own 7.
+			Assert.EndsWith(": 107", window.m_ChooseMainAttrLabel.text);
+			window.m_AttrItem[1].OnItemClick();
+			Assert.EndsWith(": 28", window.m_ChooseMainAttrLabel.text);
+
+			List<CG_SOULBODY_ZAOHUA> refine = Catch<CG_SOULBODY_ZAOHUA>();
+			window.OnZaoHuaClick();
+			MessageBoxController.Instance().OnClickCancel();
+			Frames();
+			Assert.Empty(refine);
+			GC_UPDATEITEM stones = new GC_UPDATEITEM();
+			stones.packtype = 0;
+			stones.packindex = 0;
+			stones.item = new _ITEM { guid = 9001, dataid = 16000, stackcount = 3 };
+			Push(stones);
+			RunUntil(() => GameManager.PlayerDataPool.BackPack.GetItemCountByDataId(16000) == 3);
+			window.OnZaoHuaClick();
+			Caught(refine);
+			Assert.Equal(0, refine[0].soulbodyindex);
+			Assert.Equal(1, refine[0].attrindex);
+			UIManager.CloseUI(UIInfo.YuanYingRoot);
+		}
+	}
+}
