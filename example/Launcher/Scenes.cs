@@ -82,6 +82,7 @@ public static class Scenes
         Window<LockScreenLogic>(UIInfo.LockScreenRoot);
         Window<SpiritsController>(UIInfo.SpiritsRoot);
         Window<SoulBodyController>(UIInfo.YuanYingRoot, Size("m_AttrItem", 6)); // SoulBody.Attrs
+        Window<BeautifulMountController>(UIInfo.MountRoot);
     }
 
     // What a placeholder holds beyond its filled fields: an array field's length, or a child found by name.

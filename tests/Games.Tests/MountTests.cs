@@ -1,0 +1,60 @@
+using System.Collections.Generic;
+using ProtobufPacket;
+using UnityEngine;
+using Xunit;
+
+namespace Games.Tests
+{
+	public class MountTests : LoggedInTest
+	{
+		[Fact]
+		public void TheListShowsMountingWithoutATalismanRefusedWithOneSent()
+		{
+			TestTables.Rows("MountBase",
+				TestTables.Row("MountBase", "ID=1", "NAME=Cloud", "ISSHOWINUI=1", "MOUNTSOURCE=shop"),
+				TestTables.Row("MountBase", "ID=2", "NAME=Crane", "ISSHOWINUI=2", "MOUNTSOURCE=quest"));
+			// The mount window's prefab: its page, and the page's mount item.
+			BeautifulMountController prefab = Resources.Load<GameObject>(UIInfo.MountRoot.path).GetComponent<BeautifulMountController>();
+			MountPage page = Placeholders.Part<MountPage>(prefab.m_MountPage);
+			prefab.m_MountPage.AddComponent<DragPageItem>();
+			Placeholders.Part<MountNewItem>(page.m_MountItem);
+			UIManager.ShowUI(UIInfo.MountRoot);
+			RunUntil(() => null != BeautifulMountController.Instance());
+			BeautifulMountController window = BeautifulMountController.Instance();
+			List<MountNewItem> items = new List<MountNewItem>();
+			foreach (MountNewItem item in window.m_PageGrid.GetComponentsInChildren<MountNewItem>())
+			{
+				if (item.name == "0" || item.name == "1")
+				{
+					items.Add(item);
+				}
+			}
+			Assert.Equal(2, items.Count);
+			Assert.Equal("Cloud", window.m_Text_Name.text);
+			items[1].OnClickThisItem();
+			Assert.Equal("Crane", window.m_Text_Name.text);
+
+			List<CG_MOUNT_MOUNT> mount = Catch<CG_MOUNT_MOUNT>();
+			window.OnBtnChange();
+			Frames();
+			Assert.Empty(mount);
+			Push(Talisman(15360));
+			RunUntil(() => GameManager.PlayerDataPool.IsEquipedTalisman());
+			window.OnBtnChange();
+			Caught(mount);
+			Assert.Equal(2, mount[0].MountID);
+			UIManager.CloseUI(UIInfo.MountRoot);
+			Push(Talisman(-1));
+		}
+
+		// The server's message that the talisman slot (9) of the worn equipment holds this item.
+		static GC_UPDATEITEM Talisman(int dataId)
+		{
+			GC_UPDATEITEM p = new GC_UPDATEITEM();
+			p.packtype = 1;
+			p.packindex = 9;
+			p.item = new _ITEM { guid = 9100, dataid = dataId, stackcount = 1 };
+			return p;
+		}
+	}
+}
