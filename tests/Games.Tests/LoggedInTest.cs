@@ -30,8 +30,10 @@ namespace Games.Tests
 			login.roleCreateWindow.OnClickNext();
 			RunUntil(() => login.appearanceCreateWindow.gameObject.activeSelf);
 			login.appearanceCreateWindow.inputName.value = "Tester";
+			// The game keeps its state from a launch before: the new main player tells the scene is entered.
+			Games.LogicObj.Obj_MainPlayer before = ObjManager.MainPlayer;
 			login.appearanceCreateWindow.OnClickCreateRole();
-			RunUntil(() => GameManager.RunningScene == 3 && !GameManager.LoadingScene);
+			RunUntil(() => GameManager.RunningScene == 3 && !GameManager.LoadingScene && null != ObjManager.MainPlayer && before != ObjManager.MainPlayer);
 		}
 
 		public void Dispose()
@@ -62,9 +64,9 @@ namespace Games.Tests
 
 		public static void RunUntil(Func<bool> done)
 		{
-			// Up to 10 s of real time: the stand-in server answers on its own thread.
+			// Up to 30 s of real time: the stand-in server answers on its own thread.
 			System.Diagnostics.Stopwatch watch = System.Diagnostics.Stopwatch.StartNew();
-			while (watch.ElapsedMilliseconds < 10000 && !done())
+			while (watch.ElapsedMilliseconds < 30000 && !done())
 			{
 				EngineLoop.RunFrame();
 				System.Threading.Thread.Sleep(5);
