@@ -149,7 +149,7 @@ public static class Scenes
         Window<MisInfoController>(UIInfo.MisInfoRoot);
         Window<ZZHSLogic>(UIInfo.MisZZHS);
         Window<MoneyTipsController>(UIInfo.MoneyTips);
-        Prefab(UIInfo.MountRoot.path, null);
+        Window<BeautifulMountController>(UIInfo.MountRoot, With("m_MountPage", typeof(MountPage)), With("m_MountPage", typeof(DragPageItem)), With("m_MountItem", typeof(MountNewItem)));
         Window<MountTipsController>(UIInfo.MountTips);
         Window<MisNewChapterLogic>(UIInfo.NewChapter);
         Window<OpenBoxKeyController>(UIInfo.OpenBoxKey);
@@ -207,7 +207,7 @@ public static class Scenes
         Window<WareHouseWindow>(UIInfo.WareHouse);
         Window<XiaoJiGamePadController>(UIInfo.XiaoJiGamePad);
         Prefab(UIInfo.YaoShouTuXi.path, null);
-        Window<SoulBodyController>(UIInfo.YuanYingRoot);
+        Window<SoulBodyController>(UIInfo.YuanYingRoot, Size("m_AttrItem", 6)); // SoulBody.Attrs
         Window<SoulBodyTipsController>(UIInfo.YuanYingTips);
         Window<SpiritsTipWindow>(UIInfo.ZhenLingTip);
         Window<iOSLiveShowController>(UIInfo.iOSLiveShowRoot);
@@ -225,9 +225,6 @@ public static class Scenes
         Prefab(Games.LogicObj.Obj_Player.HeadInfoPath, typeof(PlayerHeadInfoLogic));
         Prefab("Prefab/Pool/FakeObjRoot", null);
         Window<LockScreenLogic>(UIInfo.LockScreenRoot);
-        Window<SpiritsController>(UIInfo.SpiritsRoot);
-        Window<SoulBodyController>(UIInfo.YuanYingRoot, Size("m_AttrItem", 6)); // SoulBody.Attrs
-        Window<BeautifulMountController>(UIInfo.MountRoot);
     }
 
     // What a placeholder holds beyond its filled fields: an array field's length, the component an

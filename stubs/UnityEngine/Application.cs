@@ -28,7 +28,7 @@ namespace UnityEngine
 			{
 				if (s_Persistent == null)
 				{
-					s_Persistent = Path.Combine(Path.GetTempPath(), "GamesClient", "persistent" + Environment.ProcessId);
+					s_Persistent = Path.Combine(Path.GetTempPath(), "GamesClient", "persistent");
 					Directory.CreateDirectory(s_Persistent);
 				}
 				return s_Persistent;

@@ -47,8 +47,6 @@ namespace Games.Tests
 		public static LoginController Launch(int port)
 		{
 			EngineLoop.Reset();
-			// No scene is entered yet (a test before has left the game scene's number behind).
-			GameManager.RunningScene = 0;
 			// A fresh start opens on the server page (a test before may have left the role page asked for).
 			LoginController.m_LoginSelect = 0;
 			// and plays the role creation's intro clip, which a login before has marked as played.

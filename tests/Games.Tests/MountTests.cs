@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using ProtobufPacket;
-using UnityEngine;
 using Xunit;
 
 namespace Games.Tests
@@ -13,11 +12,6 @@ namespace Games.Tests
 			TestTables.Rows("MountBase",
 				TestTables.Row("MountBase", "ID=1", "NAME=Cloud", "ISSHOWINUI=1", "MOUNTSOURCE=shop"),
 				TestTables.Row("MountBase", "ID=2", "NAME=Crane", "ISSHOWINUI=2", "MOUNTSOURCE=quest"));
-			// The mount window's prefab: its page, and the page's mount item.
-			BeautifulMountController prefab = Resources.Load<GameObject>(UIInfo.MountRoot.path).GetComponent<BeautifulMountController>();
-			MountPage page = Placeholders.Part<MountPage>(prefab.m_MountPage);
-			prefab.m_MountPage.AddComponent<DragPageItem>();
-			Placeholders.Part<MountNewItem>(page.m_MountItem);
 			UIManager.ShowUI(UIInfo.MountRoot);
 			RunUntil(() => null != BeautifulMountController.Instance());
 			BeautifulMountController window = BeautifulMountController.Instance();

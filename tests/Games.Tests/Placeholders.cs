@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Reflection;
-using Games.LogicObj;
 using UnityEngine;
 
 namespace Games.Tests
@@ -37,21 +36,6 @@ namespace Games.Tests
 			go.SetActive(false);
 			go.transform.parent = parent.transform;
 			return Part<T>(go, size);
-		}
-
-		// The main player, until the scene's load makes it.
-		public static Obj_MainPlayer MainPlayer()
-		{
-			if (null == ObjManager.MainPlayer)
-			{
-				Obj_Init_Data init = new Obj_Init_Data();
-				init.m_ServerID = 7;
-				init.m_StrName = "Tester";
-				init.m_nLevel = 60;
-				init.m_nProfession = 0;
-				ObjManager.NewCharacterObj(Games.GlobeDefine.OBJ_TYPE.OBJ_MAIN_PLAYER, init);
-			}
-			return ObjManager.MainPlayer;
 		}
 
 		static void Fill(object target, GameObject owner, int depth, Func<string, int> size)

@@ -32,12 +32,8 @@ namespace Games.Tests
 			Assert.False(frost.isOwned || frost.IsCanLevelup());
 			Assert.Equal(10, frost.GetFragmentCost());
 
-			// The spirits window's prefab: its icon slots and its three tabs.
+			// The spirits window's prefab: its three tabs.
 			SpiritsController prefab = Resources.Load<GameObject>(UIInfo.SpiritsRoot.path).GetComponent<SpiritsController>();
-			foreach (GameObject icon in prefab.iconWindow.spiritsIcons)
-			{
-				Placeholders.Part<SpiritsIconItem>(icon);
-			}
 			foreach (string tab in new[] { "01_Button", "02_Button", "03_Button" })
 			{
 				GameObject go = new GameObject(tab);
