@@ -123,7 +123,7 @@ public static class Scenes
         Window<GuildWarScoreController>(UIInfo.GuildWarScore);
         Prefab(UIInfo.HitSign.path, null);
         Prefab(UIInfo.HongBaoFestivalSendRoot.path, null);
-        Window<HongBaoRobRoot>(UIInfo.HongBaoRobRoot);
+        Window<HongBaoRobRoot>(UIInfo.HongBaoRobRoot, With("m_resRobItem", typeof(HongBaoRobItem)));
         Window<HongBaoSendRoot>(UIInfo.HongBaoSendRoot);
         Window<HongBaoTips>(UIInfo.HongBaoTips);
         Window<ImpactTipsInfo>(UIInfo.ImpactTips);
@@ -149,7 +149,7 @@ public static class Scenes
         Window<MisInfoController>(UIInfo.MisInfoRoot);
         Window<ZZHSLogic>(UIInfo.MisZZHS);
         Window<MoneyTipsController>(UIInfo.MoneyTips);
-        Prefab(UIInfo.MountRoot.path, null);
+        Window<BeautifulMountController>(UIInfo.MountRoot, With("m_MountPage", typeof(MountPage)), With("m_MountPage", typeof(DragPageItem)), With("m_MountItem", typeof(MountNewItem)));
         Window<MountTipsController>(UIInfo.MountTips);
         Window<MisNewChapterLogic>(UIInfo.NewChapter);
         Window<OpenBoxKeyController>(UIInfo.OpenBoxKey);
@@ -207,7 +207,7 @@ public static class Scenes
         Window<WareHouseWindow>(UIInfo.WareHouse);
         Window<XiaoJiGamePadController>(UIInfo.XiaoJiGamePad);
         Prefab(UIInfo.YaoShouTuXi.path, null);
-        Window<SoulBodyController>(UIInfo.YuanYingRoot);
+        Window<SoulBodyController>(UIInfo.YuanYingRoot, Size("m_AttrItem", 6)); // SoulBody.Attrs
         Window<SoulBodyTipsController>(UIInfo.YuanYingTips);
         Window<SpiritsTipWindow>(UIInfo.ZhenLingTip);
         Window<iOSLiveShowController>(UIInfo.iOSLiveShowRoot);
