@@ -233,7 +233,7 @@ public static class Scenes
 
     // What a placeholder holds beyond its filled fields: an array field's length, the component an
     // object field's children carry, or a child found by name.
-    struct Part
+    public struct Part
     {
         public string Field;
         public int Length;
@@ -246,7 +246,7 @@ public static class Scenes
         return new Part { Field = field, Length = length };
     }
 
-    static Part With(string field, Type component)
+    public static Part With(string field, Type component)
     {
         return new Part { Field = field, Component = component };
     }
@@ -263,10 +263,10 @@ public static class Scenes
 
     // A page or row a window's prefab holds under parent (a tab's page, a list's row), built as the
     // window's placeholder is: inactive, its controller's widget fields filled.
-    public static T Page<T>(GameObject parent, string name) where T : Component
+    public static T Page<T>(GameObject parent, string name, params Part[] parts) where T : Component
     {
         T page = Node(parent, name, false).AddComponent<T>();
-        Fill(page, FillDepth, new Part[0]);
+        Fill(page, FillDepth, parts);
         return page;
     }
 

@@ -10,10 +10,10 @@ namespace Games.Tests
 		// The equipment upgrade window: the refine and gem pages behind their tabs, other pages blank.
 		public static EquipIntensityController Intensity()
 		{
-			EquipIntensityController window = Placeholders.Window<EquipIntensityController>(UIInfo.EquipIntensity);
-			EquipRefine refine = Placeholders.Page<EquipRefine>(window.gameObject, "RefinePage");
-			Placeholders.Part<RefineItem>(refine.m_RefineItem).gameObject.SetActive(false);
-			GemLogic gem = Placeholders.Page<GemLogic>(window.gameObject, "GemPage", n => n.Contains("EquipSlot") || n.Contains("LittleGem") ? 10 : 4);
+			EquipIntensityController window = Resources.Load<GameObject>(UIInfo.EquipIntensity.path).GetComponent<EquipIntensityController>();
+			EquipRefine refine = Scenes.Page<EquipRefine>(window.gameObject, "RefinePage", Scenes.With("m_RefineItem", typeof(RefineItem)));
+			refine.m_RefineItem.SetActive(false);
+			GemLogic gem = Scenes.Page<GemLogic>(window.gameObject, "GemPage");
 			GameObject[] pages = { refine.gameObject, null, gem.gameObject, null, null, null };
 			string[] tabs = { "tabRefine", "tabPurfusion", "tabGem", "tabInherit", "tabPolish", "tabLevelUp" };
 			for (int i = 0; i < tabs.Length; i++)

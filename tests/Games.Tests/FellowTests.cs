@@ -32,10 +32,8 @@ namespace Games.Tests
 		{
 			TestTables.Rows("FellowAttr", TestTables.Row("FellowAttr", "ID=100", "NAME=Fox", "QUALITY=1", "CALLLEVEL=1", "SOUNDID=-1", "ISSHOW=1"));
 			// The pet window: its fellow list, and the star page behind the train tabs.
-			PetController window = Placeholders.Window<PetController>(UIInfo.PetRoot);
-			Placeholders.Part<PetBaseItem>(window.m_PetBaseItem.gameObject);
-			PetWindow_Star star = Placeholders.Page<PetWindow_Star>(window.gameObject, "Star");
-			Placeholders.Part<PetStarLevel>(star.m_StarLevel.gameObject);
+			PetController window = Resources.Load<GameObject>(UIInfo.PetRoot.path).GetComponent<PetController>();
+			PetWindow_Star star = Scenes.Page<PetWindow_Star>(window.gameObject, "Star");
 			Tabs(window.m_TabController, null, null, null, null, null);
 			Tabs(window.m_TrainTabController, null, star.gameObject, null);
 			Tabs(window.m_BaseTabController, null, null, null, null);

@@ -26,11 +26,11 @@ namespace Games.Tests
 			return p;
 		}
 
-		// The bag: its root, and the bag page with ten equipment slots and five page tabs.
+		// The bag: the bag page in the bag window's prefab, with its five page tabs.
 		public static KnapsackWindow Knapsack()
 		{
-			KnapsackController root = Placeholders.Window<KnapsackController>(UIInfo.Knapsack);
-			KnapsackWindow bag = Placeholders.Page<KnapsackWindow>(root.gameObject, "KnapsackWindow", n => n == "m_EquipItemObjects" ? 10 : 5);
+			UnityEngine.GameObject root = UnityEngine.Resources.Load<UnityEngine.GameObject>(UIInfo.Knapsack.path);
+			KnapsackWindow bag = Scenes.Page<KnapsackWindow>(root, "KnapsackWindow");
 			bag.m_ChangeTalismanPanel.SetActive(false);
 			for (int i = 1; i <= 5; i++)
 			{

@@ -16,7 +16,7 @@ namespace Games.Tests
 				TestTables.Row("PsychicAttr", "ID=402", "NAME=Fury", "LEVEL=1", "NEXTPSYCHIC=-1"),
 				TestTables.Row("PsychicAttr", "ID=403", "NAME=Calm", "LEVEL=2", "NEXTPSYCHIC=-1"));
 			// The psychic page of the role view, open.
-			PsychicWindow window = Placeholders.Page<PsychicWindow>(new GameObject("RoleView"), "PsychicWindow");
+			PsychicWindow window = Scenes.Page<PsychicWindow>(new GameObject("RoleView"), "PsychicWindow");
 			window.gameObject.SetActive(true);
 			PsychicData data = GameManager.PlayerDataPool.PlayerPsychic;
 

@@ -30,7 +30,7 @@ namespace Games.Tests
 
 			// The recharge page of the mall, open: it asks the server what to show.
 			List<CG_REQ_SHOWRECHARGE> show = Catch<CG_REQ_SHOWRECHARGE>();
-			RechargeWindow window = Placeholders.Page<RechargeWindow>(new GameObject("ShoppingMall"), "Recharge");
+			RechargeWindow window = Scenes.Page<RechargeWindow>(new GameObject("ShoppingMall"), "Recharge");
 			window.gameObject.SetActive(true);
 			Caught(show);
 			Assert.Equal("100", window.labelYB.text);

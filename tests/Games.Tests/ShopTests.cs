@@ -18,10 +18,10 @@ namespace Games.Tests
 			// The yuanbao shop page of the mall: its tabs, and its page and goods templates.
 			GameObject templates = new GameObject("Templates");
 			templates.SetActive(false);
-			YuanBaoShopWindow shop = Placeholders.Page<YuanBaoShopWindow>(templates, "YuanBaoShop");
-			shop.m_PageItem = Placeholders.Page<SystemShopPage>(templates, "PageItem").gameObject;
+			YuanBaoShopWindow shop = Scenes.Page<YuanBaoShopWindow>(templates, "YuanBaoShop");
+			shop.m_PageItem = Scenes.Page<SystemShopPage>(templates, "PageItem").gameObject;
 			shop.m_PageItem.AddComponent<DragPageItem>();
-			shop.m_GoodsItem = Placeholders.Page<ShoppingMallItem>(templates, "GoodsItem").gameObject;
+			shop.m_GoodsItem = Scenes.Page<ShoppingMallItem>(templates, "GoodsItem").gameObject;
 			shop.m_PageItem.SetActive(true);
 			shop.m_GoodsItem.SetActive(true);
 			foreach (string tab in new[] { "tab01-Recommend", "YuanBaoPay", "BindYuanBaoPay" })

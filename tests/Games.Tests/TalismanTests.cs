@@ -30,7 +30,7 @@ namespace Games.Tests
 			RunUntil(() => null != data.TalismanVigourList.GetTalismanVigourItem(2009) && data.BackPack.GetItem(1).IsValid());
 
 			// The casting page of the talisman window.
-			TalismanCastVigourLogic casting = Placeholders.Page<TalismanCastVigourLogic>(new GameObject("Talisman"), "Vigour");
+			TalismanCastVigourLogic casting = Scenes.Page<TalismanCastVigourLogic>(new GameObject("Talisman"), "Vigour");
 			casting.gameObject.SetActive(true);
 			Assert.Equal("JadeTalisman", casting.m_TalismanNameLabel.text);
 			Assert.Equal("3", casting.m_CastingLevelLabel.text);

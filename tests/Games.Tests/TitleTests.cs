@@ -25,9 +25,7 @@ namespace Games.Tests
 			RunUntil(() => player.CurTitleId == 10);
 
 			// The title page of the role view.
-			TitleWindow window = Placeholders.Page<TitleWindow>(new GameObject("RoleView"), "TitleWindow");
-			Placeholders.Part<TitleItem>(window.m_TitleItem);
-			Placeholders.Part<TitleAttrItem>(window.m_TitleAttrItem);
+			TitleWindow window = Scenes.Page<TitleWindow>(new GameObject("RoleView"), "TitleWindow", Scenes.With("m_TitleItem", typeof(TitleItem)), Scenes.With("m_TitleAttrItem", typeof(TitleAttrItem)));
 			window.gameObject.SetActive(true);
 			Frames(2);
 			Assert.Equal("Hero", window.m_CurTitleLabel.text);

@@ -26,7 +26,7 @@ namespace Games.Tests
 
 			// The daily draw and chess board pages of the welfare window, open.
 			GameObject welfare = new GameObject("FuLiRoot");
-			DailyDrawWindow wheel = Placeholders.Page<DailyDrawWindow>(welfare, "DailyDraw", n => n.StartsWith("m_TenTimes") ? 10 : 16);
+			DailyDrawWindow wheel = Scenes.Page<DailyDrawWindow>(welfare, "DailyDraw");
 			GlobeVar._GameConfig.m_bDailyDrawOpen = true;
 			try
 			{
@@ -44,7 +44,7 @@ namespace Games.Tests
 			}
 
 			List<CG_REQ_CHESSBOARD_INFO> ask = Catch<CG_REQ_CHESSBOARD_INFO>();
-			ChessBoardController board = Placeholders.Page<ChessBoardController>(welfare, "ChessBoard");
+			ChessBoardController board = Scenes.Page<ChessBoardController>(welfare, "ChessBoard");
 			board.gameObject.SetActive(true);
 			Caught(ask);
 			Push(new GC_REQ_CHESSBOARD_INFO { CurNeedBindMoney = 30, CurProcess = 4, TotalProcess = 56, RemainingDays = 3 });
