@@ -1,8 +1,11 @@
 // Stands in for the game server's login side: what the client needs to log in and enter a scene.
 // Every account is let in; its roles live in memory for the server's life. A new role enters the
 // game at once, as a chosen one does, in the first scene (EnterSceneClass) at (EnterPosX, EnterPosZ).
+// In the scene the server asks for a heartbeat, and asks again a second after each answer, so that
+// the client's main player keeps the connection; the asking stops when the client no longer answers.
 using System;
 using System.Collections.Generic;
+using System.Threading;
 using ProtobufPacket;
 
 namespace GameServer
@@ -14,17 +17,21 @@ namespace GameServer
 		private readonly Dictionary<string, List<GC_CREATE_ROLE_RET>> m_Roles = new Dictionary<string, List<GC_CREATE_ROLE_RET>>();
 		private string m_Account = string.Empty;
 		private ulong m_NextGuid = 1000;
+		private readonly Timer m_Heartbeat;
 
 		public int EnterSceneClass = 3;
 		public float EnterPosX = 20.5f;
 		public float EnterPosZ = 30.5f;
 
 		/// <summary>
-		/// Answers on server for CG_LOGIN, CG_REQ_RANDOMNAMES, CG_CREATE_ROLE and CG_SELECT_ROLE.
+		/// Answers on server for CG_LOGIN, CG_REQ_RANDOMNAMES, CG_CREATE_ROLE, CG_SELECT_ROLE and
+		/// XX_RESPONSE_HEARTBEAT.
 		/// </summary>
 		public LoginService(StandInServer server)
 		{
 			m_Server = server;
+			m_Heartbeat = new Timer(state => AskHeartbeat());
+			server.Handle((short)MessageID.XX.XX_RESPONSE_HEARTBEAT, body => m_Heartbeat.Change(1000, Timeout.Infinite));
 			server.Handle((short)MessageID.CG.CG_LOGIN, body => OnLogin(CG_LOGIN.Deserialize(body)));
 			server.Handle((short)MessageID.CG.CG_REQ_RANDOMNAMES, body => OnRandomNames());
 			server.Handle((short)MessageID.CG.CG_CREATE_ROLE, body => OnCreateRole(CG_CREATE_ROLE.Deserialize(body)));
@@ -131,6 +138,14 @@ namespace GameServer
 			ret.sceneinst = 0;
 			ret.sceneactiveinst.Add(0);
 			m_Server.Push((short)MessageID.GC.GC_ENTER_SCENE, GC_ENTER_SCENE.SerializeToBytes(ret));
+			AskHeartbeat();
+		}
+
+		private void AskHeartbeat()
+		{
+			XX_REQUEST_HEARTBEAT ask = new XX_REQUEST_HEARTBEAT();
+			ask.ansi_time = (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+			m_Server.Push((short)MessageID.XX.XX_REQUEST_HEARTBEAT, XX_REQUEST_HEARTBEAT.SerializeToBytes(ask));
 		}
 
 		private List<GC_CREATE_ROLE_RET> RolesOf(string account)
