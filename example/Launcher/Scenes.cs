@@ -231,14 +231,13 @@ public static class Scenes
         Window<OtherRoleViewController>(UIInfo.ViewOtherPlayerRoot);
     }
 
-    // What a placeholder holds beyond its filled fields: an array field's length, the component an
-    // object field's children carry, or a child found by name.
+    // What a placeholder holds beyond its filled fields: an array field's length, or the component
+    // an object field's children carry.
     public struct Part
     {
         public string Field;
         public int Length;
         public Type Component;
-        public string Child;
     }
 
     static Part Size(string field, int length)
@@ -249,11 +248,6 @@ public static class Scenes
     public static Part With(string field, Type component)
     {
         return new Part { Field = field, Component = component };
-    }
-
-    static Part Child(string path)
-    {
-        return new Part { Child = path };
     }
 
     // An array or list field the code does not index by a fixed count gets this many.
@@ -286,13 +280,6 @@ public static class Scenes
             if (null != controller)
             {
                 Fill(root.AddComponent(controller), FillDepth, parts);
-            }
-            foreach (Part part in parts)
-            {
-                if (null != part.Child)
-                {
-                    ChildAt(root, part.Child);
-                }
             }
             return root;
         });
@@ -394,18 +381,6 @@ public static class Scenes
             Fill(component, depth - 1, parts);
         }
         return component;
-    }
-
-    // The child at path ("A/B") under root, made where missing.
-    static GameObject ChildAt(GameObject root, string path)
-    {
-        GameObject go = root;
-        foreach (string name in path.Split('/'))
-        {
-            Transform child = go.transform.Find(name);
-            go = null != child ? child.gameObject : Node(go, name);
-        }
-        return go;
     }
 
     // A prefab: an object that is no part of any scene.
