@@ -11,16 +11,9 @@ namespace Games.Tests
 	{
 		void PushItem(int index, ulong guid, int dataId, int count, params int[] dynamic)
 		{
-			_ITEM item = new _ITEM();
-			item.guid = guid;
-			item.dataid = dataId;
-			item.stackcount = count;
-			item.createtime = 1;
-			item.dynamicdata.AddRange(dynamic);
-			GC_UPDATEITEM packet = new GC_UPDATEITEM();
-			packet.packtype = (int)ItemPack.Type.TYPE_BACKPACK;
-			packet.packindex = index;
-			packet.item = item;
+			GC_UPDATEITEM packet = ItemTests.Update(0, index, guid, dataId, count);
+			packet.item.createtime = 1;
+			packet.item.dynamicdata.AddRange(dynamic);
 			Push(packet);
 		}
 

@@ -32,23 +32,13 @@ namespace Games.Tests
 			window.OnBtnChange();
 			Frames();
 			Assert.Empty(mount);
-			Push(Talisman(15360));
+			Push(ItemTests.Update(1, 9, 9100, 15360));
 			RunUntil(() => GameManager.PlayerDataPool.IsEquipedTalisman());
 			window.OnBtnChange();
 			Caught(mount);
 			Assert.Equal(2, mount[0].MountID);
 			UIManager.CloseUI(UIInfo.MountRoot);
-			Push(Talisman(-1));
-		}
-
-		// The server's message that the talisman slot (9) of the worn equipment holds this item.
-		static GC_UPDATEITEM Talisman(int dataId)
-		{
-			GC_UPDATEITEM p = new GC_UPDATEITEM();
-			p.packtype = 1;
-			p.packindex = 9;
-			p.item = new _ITEM { guid = 9100, dataid = dataId, stackcount = 1 };
-			return p;
+			Push(ItemTests.Update(1, 9, 9100, -1));
 		}
 	}
 }

@@ -213,24 +213,12 @@ namespace Games.Tests
 	{
 		const int SWORD = 90001;
 
-		static GC_UPDATEITEM Slot(int index, ulong guid, int dataID)
-		{
-			GC_UPDATEITEM update = new GC_UPDATEITEM();
-			update.packtype = (int)Games.Item.ItemPack.Type.TYPE_BACKPACK;
-			update.packindex = index;
-			update.item = new _ITEM();
-			update.item.guid = guid;
-			update.item.dataid = dataID;
-			update.item.stackcount = 1;
-			return update;
-		}
-
 		[Fact]
 		public void SaleInTheItemTipsSellsTheBackpackItemToTheShop()
 		{
 			// A plain item of quality 1, which sells without a question.
 			TestTables.Rows("CommonItem", SWORD + "\td\tSword\ti\ta\tt\t1\t1\t1\t-1\t0\t10\t0\t1\t-1\t0\t1\t1\t0\t0\t-1");
-			Push(Slot(3, 7001, SWORD));
+			Push(ItemTests.Update(0, 3, 7001, SWORD));
 			RunUntil(() => null != GameManager.PlayerDataPool.BackPack.GetItemByGuid(7001));
 			Games.Item.Item sword = GameManager.PlayerDataPool.BackPack.GetItemByGuid(7001);
 			Assert.NotNull(sword);
@@ -244,7 +232,7 @@ namespace Games.Tests
 			Assert.Equal(7001ul, sell[0].itemGuid);
 
 			// The server takes it out of the backpack; a second click sells nothing.
-			GC_UPDATEITEM gone = Slot(3, 0, -1);
+			GC_UPDATEITEM gone = ItemTests.Update(0, 3, 0, -1);
 			Push(gone);
 			RunUntil(() => null == GameManager.PlayerDataPool.BackPack.GetItemByGuid(7001));
 			tips.OnClickSale();
