@@ -18,9 +18,7 @@ namespace Games.Tests
 			string[] tabs = { "tabRefine", "tabPurfusion", "tabGem", "tabInherit", "tabPolish", "tabLevelUp" };
 			for (int i = 0; i < tabs.Length; i++)
 			{
-				TabButton tab = new GameObject(tabs[i]).AddComponent<TabButton>();
-				tab.transform.parent = window.m_tabBtnController.transform;
-				tab.targetObject = pages[i] ?? new GameObject(tabs[i] + "Page");
+				Child<TabButton>(window.m_tabBtnController.gameObject, tabs[i]).targetObject = pages[i] ?? new GameObject(tabs[i] + "Page");
 			}
 			return window;
 		}

@@ -21,9 +21,7 @@ namespace Games.Tests
 		{
 			for (int i = 0; i < pages.Length; i++)
 			{
-				TabButton tab = new GameObject((tabs.name.StartsWith("m_TabController") ? "tabPet0" : "ListButton0") + (i + 1)).AddComponent<TabButton>();
-				tab.transform.parent = tabs.transform;
-				tab.targetObject = pages[i];
+				Child<TabButton>(tabs.gameObject, (tabs.name.StartsWith("m_TabController") ? "tabPet0" : "ListButton0") + (i + 1)).targetObject = pages[i];
 			}
 		}
 

@@ -56,9 +56,7 @@ namespace Games.Tests
 			GameObject page = Scenes.Page<EquipInherit>(window.gameObject, "InheritPage").gameObject;
 			foreach (string name in new[] { "tabRefine", "tabInherit" })
 			{
-				TabButton tab = new GameObject(name).AddComponent<TabButton>();
-				tab.transform.parent = window.m_tabBtnController.transform;
-				tab.targetObject = name == "tabInherit" ? page : null;
+				Child<TabButton>(window.m_tabBtnController.gameObject, name).targetObject = name == "tabInherit" ? page : null;
 			}
 			int[] dynamic = new int[Item.Item.DYNAMIC_RANDATTR + 2];
 			for (int i = Item.Item.DYNAMIC_PERFUSION; i < Item.Item.DYNAMIC_RANDATTR; i += 2)

@@ -34,7 +34,7 @@ namespace Games.Tests
 			bag.m_ChangeTalismanPanel.SetActive(false);
 			for (int i = 1; i <= 5; i++)
 			{
-				new UnityEngine.GameObject("ListButton0" + i).AddComponent<TabButton>().transform.parent = bag.m_BackPackPageController.transform;
+				Child<TabButton>(bag.m_BackPackPageController.gameObject, "ListButton0" + i);
 			}
 			bag.gameObject.SetActive(true);
 			return bag;

@@ -26,9 +26,7 @@ namespace Games.Tests
 			shop.m_GoodsItem.SetActive(true);
 			foreach (string tab in new[] { "tab01-Recommend", "YuanBaoPay", "BindYuanBaoPay" })
 			{
-				GameObject go = new GameObject(tab);
-				go.transform.parent = (tab.StartsWith("tab") ? shop.m_GoodsTab : shop.m_BuyTypeTab).transform;
-				go.AddComponent<TabButton>();
+				Child<TabButton>((tab.StartsWith("tab") ? shop.m_GoodsTab : shop.m_BuyTypeTab).gameObject, tab);
 			}
 			shop.transform.parent = null;
 			shop.gameObject.SetActive(true);

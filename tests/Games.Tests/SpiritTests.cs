@@ -36,9 +36,7 @@ namespace Games.Tests
 			SpiritsController prefab = Resources.Load<GameObject>(UIInfo.SpiritsRoot.path).GetComponent<SpiritsController>();
 			foreach (string tab in new[] { "01_Button", "02_Button", "03_Button" })
 			{
-				GameObject go = new GameObject(tab);
-				go.transform.parent = prefab.tabController.transform;
-				go.AddComponent<TabButton>();
+				Child<TabButton>(prefab.tabController.gameObject, tab);
 			}
 			UIManager.ShowUI(UIInfo.SpiritsRoot);
 			RunUntil(() => null != SpiritsController.Instance());
