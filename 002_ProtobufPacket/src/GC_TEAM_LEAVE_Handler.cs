@@ -4,10 +4,11 @@ using UnityEngine;
 //主角离队
 public class GC_TEAM_LEAVE_Handler
 {
-	/// <summary>
-	/// Received and ignored.
-	/// </summary>
 	public static void ReceivePacket(ProtobufPacket.GC_TEAM_LEAVE packet)
 	{
+		if (ObjManager.MainPlayer != null)
+		{
+			ObjManager.MainPlayer.LeaveTeam();
+		}
 	}
 }

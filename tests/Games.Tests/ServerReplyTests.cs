@@ -45,6 +45,29 @@ namespace Games.Tests
 			RunUntil(() => !GameManager.PlayerDataPool.IsHaveGuild());
 			Assert.Equal(0, guild.GuildMemberList.Count);
 		}
+
+		[Fact]
+		public void GuildListAnswerShowsItsGuildsAsRowsOfTheOpenGuildList()
+		{
+			// The launcher's placeholder holds no rows in the list.
+			GuildListController prefab = Resources.Load<GameObject>(UIInfo.GuildListRoot.path).GetComponent<GuildListController>();
+			for (int i = 0; i < 3; i++) Child<GuildListItemLogic>(prefab.m_WrapController.m_WrapContent.gameObject, "Item" + i);
+			List<CG_GUILD_REQ_LIST> asks = Catch<CG_GUILD_REQ_LIST>();
+			UIManager.ShowUI(UIInfo.GuildListRoot);
+			Caught(asks);
+
+			GC_GUILD_RET_LIST list = new GC_GUILD_RET_LIST();
+			list.guildGuid.AddRange(new ulong[] { 801, 802 });
+			list.guildName.AddRange(new[] { "Wolves", "Bears" });
+			list.guildChiefName.AddRange(new[] { "Dan", "Eve" });
+			Push(list);
+			List<string> rows = new List<string>();
+			foreach (GuildListItemLogic row in GuildListController.Instance().GetComponentsInChildren<GuildListItemLogic>())
+			{
+				rows.Add(row.m_GuildNameLabel.text + "/" + row.m_ChiefNameLabel.text);
+			}
+			Assert.Equal(new[] { "Wolves/Dan", "Bears/Eve" }, rows);
+		}
 	}
 
 	public class SwordTeamReplyTests : LoggedInTest

@@ -38,5 +38,17 @@ namespace Games.Tests
 			Assert.Equal(5, leaves[0].teamID);
 			Assert.Empty(invites);
 		}
+
+		[Fact]
+		public void TheServersLeaveLeavesThePlayerWithoutATeam()
+		{
+			ulong me = ObjManager.MainPlayer.GUID;
+			Push(new GC_TEAM_SYNC_TEAMINFO { teamID = 7, memberGuid = new List<ulong> { me, 201, 202 }, memberName = new List<string> { "Tester", "Alice", "Bob" } });
+			Assert.Equal(3, GameManager.PlayerDataPool.TeamInfo.GetTeamMemberCount());
+
+			Push(new GC_TEAM_LEAVE());
+			Assert.False(GameManager.PlayerDataPool.IsHaveTeam());
+			Assert.Equal(0, GameManager.PlayerDataPool.TeamInfo.GetTeamMemberCount());
+		}
 	}
 }
