@@ -106,6 +106,15 @@ public class FindMasterAndPupilLogic : MonoBehaviour
         return true;
     }
 
+    /// <summary>
+    /// The candidates of the server's list (GC_MASTERPUPILLBLIST_RET), shown through the chosen tags.
+    /// </summary>
+    public void UpdateCurList(List<MasterLbItemData> list)
+    {
+        m_CurList = list;
+        ShowCurList();
+    }
+
     void ShowCurList()
     {
         Utils.CleanGrid(m_ListRoot.gameObject);

@@ -351,6 +351,17 @@ public class RelationController : MonoBehaviour
         }
     }
 
+    /// <summary>
+    /// Removes the player whose space is shown from the friends; GC_DELFRIEND closes the space.
+    /// </summary>
+    public void OnDelFriendBtnClicked()
+    {
+        if (null != ObjManager.MainPlayer)
+        {
+            ObjManager.MainPlayer.ReqDelFriend(m_OtherSpaceGuid);
+        }
+    }
+
     public void CloseDelFriendSpaceWindow(ulong guid)
     {
         if (null != m_OtherPersonalSpace && m_OtherSpaceGuid == guid)

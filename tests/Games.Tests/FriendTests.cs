@@ -30,5 +30,42 @@ namespace Games.Tests
 			Frames();
 			Assert.Equal(401ul, Assert.Single(sent).guid);
 		}
+
+		[Fact]
+		public void RemovingAFriendFromTheirSpaceAsksFirstAndTheAnswerClosesTheSpaceButAnApprenticeIsRefused()
+		{
+			TestTables.Rows("StrDictionary", "235\tdel friend\tRemove a close friend?", "4832\tdel pupil\tNot your apprentice");
+			Push(new GC_ADDFRIEND { guid = 201, Name = "Alice" });
+			Push(new GC_ADDFRIEND { guid = 202, Name = "Bob" });
+			GC_MASTER_SYNC sync = new GC_MASTER_SYNC();
+			sync.ApprenticeGUID.Add(202);
+			Push(sync);
+			List<CG_DELFRIEND> dels = Catch<CG_DELFRIEND>();
+
+			// The server's answer about a player (their relation points too) opens the social window on their space.
+			Push(Space(202, "Bob", 0));
+			RunUntil(() => null != RelationController.Instance() && RelationController.Instance().m_OtherPersonalSpace.gameObject.activeSelf);
+			RelationController page = RelationController.Instance();
+			page.OnDelFriendBtnClicked();
+			Frames();
+			Assert.Equal("Not your apprentice", CentreNoticeController.Instance().m_NoticeLabel[1].text);
+
+			// Alice has 900 points: the box asks first, OK asks the server, and its answer removes her and closes her space.
+			Push(Space(201, "Alice", 900));
+			page.OnDelFriendBtnClicked();
+			RunUntil(() => UIManager.IsWindowOpen(UIInfo.MessageBox));
+			Assert.Equal("Remove a close friend?", MessageBoxController.Instance().m_LabelText.text);
+			MessageBoxController.Instance().OnClickOK();
+			Caught(dels);
+			Assert.Equal(201ul, Assert.Single(dels).guid);
+			Push(new GC_DELFRIEND { guid = 201 });
+			Assert.False(GameManager.PlayerDataPool.FriendList.IsExist(201));
+			Assert.False(page.m_OtherPersonalSpace.gameObject.activeSelf);
+		}
+
+		static GC_PLAYER_PERSONALSPACEINFO_RET Space(ulong guid, string name, uint points)
+		{
+			return new GC_PLAYER_PERSONALSPACEINFO_RET { guid = guid, Name = name, RelationPoint = points, TextSign = "", LittleHeadPicName = "", Birthday = "", PersonalLocation = "" };
+		}
 	}
 }

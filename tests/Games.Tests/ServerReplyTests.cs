@@ -114,6 +114,35 @@ namespace Games.Tests
 			Caught(answers);
 			Assert.Equal((int)MasterData.Master_Process.Master_Process_Agree, answers[0].Type);
 		}
+
+		[Fact]
+		public void CandidatesListFillsTheFindMasterPageThroughItsTagFilter()
+		{
+			// The launcher's placeholder lacks the find-master tab and page on the master window.
+			MasterRootLogic master = Resources.Load<GameObject>(UIInfo.MasterRoot.path).GetComponent<MasterRootLogic>();
+			FindMasterAndPupilLogic page = Scenes.Page<FindMasterAndPupilLogic>(master.gameObject, "FindMasterPage", Scenes.With("m_ListItemRes", typeof(FindMasterAndPupilItemLogic)));
+			Child<TabButton>(master.m_TabController.gameObject, "FindMaster").targetObject = page.gameObject;
+			MasterRootLogic.SavedTabName = "FindMaster";
+			UIManager.ShowUI(UIInfo.MasterRoot);
+			RunUntil(() => null != FindMasterAndPupilLogic.GetFindMasterAndPupilLogicIns());
+			FindMasterAndPupilLogic find = FindMasterAndPupilLogic.GetFindMasterAndPupilLogicIns();
+			System.Func<string[]> rows = () => System.Array.ConvertAll(find.m_ListRoot.GetComponentsInChildren<FindMasterAndPupilItemLogic>(), item => item.m_PlayerName.text);
+
+			GC_MASTERPUPILLBLIST_RET list = new GC_MASTERPUPILLBLIST_RET();
+			list.lbItems.AddRange(new[] { Candidate("Ann", 7, 9), Candidate("Ben", 9), Candidate("Cid", 7) });
+			Push(list);
+			Assert.Equal(new[] { "Ann", "Ben", "Cid" }, rows());
+
+			// Tag 7 chosen keeps the two who carry it.
+			find.OnFilterValueChanged(true, 7);
+			Frames();
+			Assert.Equal(new[] { "Ann", "Cid" }, rows());
+		}
+
+		static _MASTERPUPILLBITEM Candidate(string name, params int[] tags)
+		{
+			return new _MASTERPUPILLBITEM { playerName = name, playerGuildName = "", playerHeadPicName = "", masterpupilLbs = new List<int>(tags) };
+		}
 	}
 
 	public class MissionReplyTests : LoggedInTest
