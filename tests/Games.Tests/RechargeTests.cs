@@ -19,21 +19,27 @@ namespace Games.Tests
 		}
 
 		[Fact]
-		public void VipSyncGivesTheLevelAnOrderGoesToTheSdkIsRefusedAndTheYuanbaoStays()
+		public void VipSyncGivesTheLevelTheAnswerListsTheRowsAnOrderIsRefusedAndTheYuanbaoStays()
 		{
-			TestTables.Rows("Recharge", TestTables.Row("Recharge", "ID=1", "GROUP=0", "PRODUCTID=com.test.60", "PRICE=6", "PRODUCTNAME=60 Yuanbao", "OVERSEASPRICE=6"));
+			TestTables.Rows("Recharge",
+				TestTables.Row("Recharge", "ID=1", "GROUP=0", "PRODUCTID=com.test.60", "PRICE=6", "PRODUCTNAME=60 Yuanbao", "OVERSEASPRICE=6"),
+				TestTables.Row("Recharge", "ID=2", "GROUP=0", "PRODUCTID=com.test.300", "PRICE=30", "PRODUCTNAME=300 Yuanbao", "OVERSEASPRICE=30"));
 			Push(new GC_SYNC_VIP_INFO { vipcost = 680, vipcostlevel = 3 });
 			RunUntil(() => 3 == GameManager.PlayerDataPool.GetVipLevel());
 			Assert.Equal(680, GameManager.PlayerDataPool.VipCost);
 			Push(new GC_SYN_ATTR { CurYuanBao = 100 });
 			PayAnswers answers = GameObject.Find("PlatformListener").AddComponent<PayAnswers>();
 
-			// The recharge page of the mall, open: it asks the server what to show.
+			// The recharge page of the mall, open: it asks the server what to show; the answer lists the rows.
 			List<CG_REQ_SHOWRECHARGE> show = Catch<CG_REQ_SHOWRECHARGE>();
 			RechargeWindow window = Scenes.Page<RechargeWindow>(new GameObject("ShoppingMall"), "Recharge");
 			window.gameObject.SetActive(true);
 			Caught(show);
 			Assert.Equal("100", window.labelYB.text);
+			Push(new GC_RET_SHOWRECHARGE());
+			Assert.Equal(2, window.gridProduct.transform.childCount);
+			Assert.Equal("1", window.gridProduct.transform.GetChild(0).name);
+			Assert.Equal("2", window.gridProduct.transform.GetChild(1).name);
 
 			// A stray item name orders nothing.
 			window.OnClickRechargeItem("abc");

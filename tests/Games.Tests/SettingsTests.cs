@@ -38,5 +38,15 @@ namespace Games.Tests
 			sound.OnMusic();
 			Assert.Equal(1, PlayerPreferenceData.SystemMusic);
 		}
+
+		[Fact]
+		public void AfterTheSyncSaysAPasswordIsSetTheReminderOpensTheWindowInUnlockMode()
+		{
+			Push(new GC_SYNC_SECPASSWORD_INFO { isSecPasswordSetted = true });
+			Push(new GC_REMIND_SET_OR_INPUT_SECPASSWORD { optiontype = 3, pushtype = 2, releastype = 1 });
+			SecPasswordLogic window = SecPasswordLogic.Instance();
+			Assert.True(window.m_InputSecPasswordNode.activeSelf);
+			Assert.False(window.m_OptionConfirmNode.activeSelf);
+		}
 	}
 }
