@@ -95,5 +95,11 @@ public class ChuanGongInfo
             mission.NeedExp = i < packet.TakeNeedExp.Count ? packet.TakeNeedExp[i] : 0;
             TakeMissionList.Add(mission);
         }
+
+        // The open order board shows the new state.
+        if (null != ChuanGongMissionView.Instance())
+        {
+            ChuanGongMissionView.Instance().UpdateInfo();
+        }
     }
 }

@@ -40,5 +40,34 @@ namespace Games.Tests
 			UIManager.CloseUI(UIInfo.MountRoot);
 			Push(ItemTests.Update(1, 9, 9100, -1));
 		}
+
+		[Fact]
+		public void ACollectedMountIsShownOwnedAndOneNotCollectedStaysGreyed()
+		{
+			TestTables.Rows("MountBase",
+				TestTables.Row("MountBase", "ID=1", "NAME=Cloud", "ISSHOWINUI=1", "MOUNTSOURCE=shop"),
+				TestTables.Row("MountBase", "ID=2", "NAME=Crane", "ISSHOWINUI=2", "MOUNTSOURCE=quest"));
+			GC_SYNC_MOUNTCOLLECT_INFO sync = new GC_SYNC_MOUNTCOLLECT_INFO();
+			sync.mountId.Add(2);
+			sync.leftTime.Add(-1);
+			Push(sync);
+			RunUntil(() => GameManager.PlayerDataPool.m_objMountParam.GetMountCollectFlag(2));
+			UIManager.ShowUI(UIInfo.MountRoot);
+			RunUntil(() => null != BeautifulMountController.Instance());
+			BeautifulMountController window = BeautifulMountController.Instance();
+			List<MountNewItem> items = new List<MountNewItem>();
+			foreach (MountNewItem item in window.m_PageGrid.GetComponentsInChildren<MountNewItem>())
+			{
+				if (item.name == "0" || item.name == "1")
+				{
+					items.Add(item);
+				}
+			}
+			// The owned mount is listed and shown first, without the grey overlay.
+			Assert.Equal("Crane", window.m_Text_Name.text);
+			Assert.False(items[0].m_Disable.gameObject.activeSelf);
+			Assert.True(items[1].m_Disable.gameObject.activeSelf);
+			UIManager.CloseUI(UIInfo.MountRoot);
+		}
 	}
 }

@@ -141,6 +141,24 @@ namespace Games.Tests
 			Assert.Equal(MISSTATE.MISSTATE_ACCEPTED, MissionManager.GetMisState(14));
 			Assert.False(MissionManager.IsHaveMis(-1));
 		}
+
+		[Fact]
+		public void ASecondChuanGongInfoRedrawsTheOpenOrderBoard()
+		{
+			// The launcher's placeholder lacks the order board on the chuan gong window.
+			Child<ChuanGongMissionView>(Resources.Load<GameObject>(UIInfo.ChuanGongRoot.path), "ChuanGongMissionView");
+			GC_CHUANGONG_INFO info = new GC_CHUANGONG_INFO { TotalMissionWildExp = 1000, RandomOwnerGuid = 7777, RandomReward = 300 };
+			Push(info);
+			RunUntil(() => 300 == GameManager.PlayerDataPool.ChuangongInfo.RandomMissionInfo.Reward);
+			ChuanGongRootLogic.ShowChuanGongUI();
+			RunUntil(() => null != ChuanGongMissionView.Instance());
+			ChuanGongMissionView view = ChuanGongMissionView.Instance();
+			Assert.Equal("300", view.m_CompleteReward.text);
+			info.RandomReward = 999;
+			Push(info);
+			RunUntil(() => "999" == view.m_CompleteReward.text);
+			UIManager.CloseUI(UIInfo.ChuanGongRoot);
+		}
 	}
 
 	public class OtherRoleReplyTests : LoggedInTest
