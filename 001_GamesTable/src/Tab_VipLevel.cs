@@ -71,10 +71,10 @@ namespace Games.Table
 		int m_AddBuyCoin;
 
 		/// <summary>
-		/// Length comes from the enum span: 31 - 29 + 1 = 2 slots. Only columns 29 and 31 fill
+		/// Length comes from the enum span with stride 2: (31 - 29) / 2 + 1 = 2 slots. Only columns 29 and 31 fill
 		/// them; the interleaved column 30 belongs to m_LimitGoodsIndex.
 		/// </summary>
-		int[] m_AddBuyGoodsCount = new int[_ID.ID_ADDBUYGOODSCOUNT2 - _ID.ID_ADDBUYGOODSCOUNT1 + 1];
+		int[] m_AddBuyGoodsCount = new int[(_ID.ID_ADDBUYGOODSCOUNT2 - _ID.ID_ADDBUYGOODSCOUNT1) / 2 + 1];
 		int m_AddChargeDouble;
 		int m_AddFreeChat;
 		int m_AddFreeChatAnchor;
@@ -107,9 +107,9 @@ namespace Games.Table
 		int m_LevelUpFakeObjId;
 		int m_LevelUpItemCount;
 		/// <summary>
-		/// Span 32 - 30 + 1 = 2 slots, taken from columns 30 and 32.
+		/// Span (32 - 30) / 2 + 1 = 2 slots, taken from columns 30 and 32.
 		/// </summary>
-		int[] m_LimitGoodsIndex = new int[_ID.ID_LIMITGOODSINDEX2 - _ID.ID_LIMITGOODSINDEX1 + 1];
+		int[] m_LimitGoodsIndex = new int[(_ID.ID_LIMITGOODSINDEX2 - _ID.ID_LIMITGOODSINDEX1) / 2 + 1];
 		int m_MaxViewLevel;
 		int m_OpenCombatValueNotice;
 		int m_RankIndexHigh;
@@ -123,13 +123,13 @@ namespace Games.Table
 		/// Always 2, matching the array length, so callers can loop without knowing the column
 		/// layout.
 		/// </summary>
-		public int getAddBuyGoodsCountCount() { return _ID.ID_ADDBUYGOODSCOUNT2 - _ID.ID_ADDBUYGOODSCOUNT1 + 1; }
+		public int getAddBuyGoodsCountCount() { return (_ID.ID_ADDBUYGOODSCOUNT2 - _ID.ID_ADDBUYGOODSCOUNT1) / 2 + 1; }
 		public int GetAddBuyGoodsCountbyIndex(int idx)
 		{ 
 			// Out-of-range indices return -1 instead of throwing. Callers cannot tell this apart
 			// from a stored value of -1.
 			if ((idx < 0)
-			|| (idx > (_ID.ID_ADDBUYGOODSCOUNT2 - _ID.ID_ADDBUYGOODSCOUNT1)))
+			|| (idx > (_ID.ID_ADDBUYGOODSCOUNT2 - _ID.ID_ADDBUYGOODSCOUNT1) / 2))
 				return -1;
 			return m_AddBuyGoodsCount[idx];
 		}
@@ -169,12 +169,12 @@ namespace Games.Table
 		}
 		public int LevelUpFakeObjId { get { return m_LevelUpFakeObjId; } }
 		public int LevelUpItemCount { get { return m_LevelUpItemCount; } }
-		public int getLimitGoodsIndexCount() { return _ID.ID_LIMITGOODSINDEX2 - _ID.ID_LIMITGOODSINDEX1 + 1; }
+		public int getLimitGoodsIndexCount() { return (_ID.ID_LIMITGOODSINDEX2 - _ID.ID_LIMITGOODSINDEX1) / 2 + 1; }
 		public int GetLimitGoodsIndexbyIndex(int idx)
 		{ 
 			// Valid indices are 0 and 1. Anything else returns -1.
 			if ((idx < 0)
-			|| (idx > (_ID.ID_LIMITGOODSINDEX2 - _ID.ID_LIMITGOODSINDEX1)))
+			|| (idx > (_ID.ID_LIMITGOODSINDEX2 - _ID.ID_LIMITGOODSINDEX1) / 2))
 				return -1;
 			return m_LimitGoodsIndex[idx];
 		}
