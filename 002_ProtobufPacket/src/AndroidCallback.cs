@@ -32,6 +32,7 @@ public class AndroidCallback : MonoBehaviour
         if (null != m_instance)
         {
             Destroy(gameObject);
+            return;
         }
 
         m_instance = this;
