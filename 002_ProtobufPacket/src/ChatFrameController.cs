@@ -739,6 +739,7 @@ public class ChatFrameController : MonoBehaviour
         // is active.
         if (SendVoice.Invalid == m_CurSendVoice)
         {
+            CancelInvoke("WaitSougouSpeechResult");
             m_CurSendVoice = SendVoice.Team;
             m_TeamSpeakBtn.HandleOnPress(true);
         }
@@ -753,6 +754,7 @@ public class ChatFrameController : MonoBehaviour
         m_bGuildVoiceWait = false;
         if (SendVoice.Invalid == m_CurSendVoice)
         {
+            CancelInvoke("WaitSougouSpeechResult");
             m_CurSendVoice = SendVoice.Guild;
             m_GuildSpeakBtn.HandleOnPress(true);
         }
