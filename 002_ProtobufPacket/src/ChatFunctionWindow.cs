@@ -182,10 +182,9 @@ public class ChatFunctionWindow : MonoBehaviour
             }
         }
         
-        // Small pages are sized as if each held one more emoticon than the page fills, so a page
-        // is only added every 36 entries; 71 small sprites give ceil(71/36) = 2 pages, though the
-        // loop below fills 35 per page and would need 3.
-        int PageSmallCount = Mathf.CeilToInt( EmotionIDSmall.Count / (float)(EmotionPerPage_Small + 1) );        
+        // Small pages are sized to hold as many emoticons as the loop below fills, 35 per page;
+        // 71 small sprites give ceil(71/35) = 3 pages.
+        int PageSmallCount = Mathf.CeilToInt( EmotionIDSmall.Count / (float)EmotionPerPage_Small );        
         // Each big emoticon occupies BigEmotionFrame consecutive sprites, so the sprite count is
         // first divided into whole emoticons with integer division; 56 sprites give 18 emoticons
         // and ceil(18/18) = 1 page, and a trailing partial group of frames is dropped from the
