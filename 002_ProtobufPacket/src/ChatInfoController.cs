@@ -144,6 +144,7 @@ public class ChatInfoController : MonoBehaviour
 
         m_NormalScrollViewBottom = m_NormalItemScrollView.transform.localPosition.y;
         m_AnchorScrollViewBottom = m_AnchorItemScrollView.transform.localPosition.y;
+        m_ScrollViewBottom = (m_ScrollView == m_AnchorItemScrollView) ? m_AnchorScrollViewBottom : m_NormalScrollViewBottom;
         m_NormalItemScrollView.onDragFinished += OnItemSrcollViewDragFinish;
         m_AnchorItemScrollView.onDragFinished += OnItemSrcollViewDragFinish;
 
@@ -195,6 +196,7 @@ public class ChatInfoController : MonoBehaviour
         {
             m_LockBuffer.Clear();
         }
+        m_bLock = false;
         m_PlayVoiceIndex = -1;
 
         if (m_NormalItemScrollView)

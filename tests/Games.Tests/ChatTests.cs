@@ -58,5 +58,24 @@ namespace Games.Tests
 			Assert.Equal("hi all", chat.Content);
 			Assert.Equal((int)GC_CHAT.CHANNELTYPE.CHANNEL_WORLD, chat.Channel);
 		}
+
+		[Fact]
+		public void AHistoryLockedWhenTheWindowHidesShowsTheMessagesOfMeanwhileOnReopen()
+		{
+			ChatInfoController prefab = Resources.Load<GameObject>(UIInfo.ChatInfo.path).GetComponent<ChatInfoController>();
+			Child<TabButton>(prefab.m_ChannelTabCtrl.gameObject, "tabchannel02-World");
+			prefab.m_ChatItem = Scenes.Page<ChatInfoItem>(prefab.gameObject, "ChatItem").gameObject;
+			UIManager.ShowUI(UIInfo.ChatInfo);
+			RunUntil(() => null != ChatInfoController.Instance());
+			ChatInfoController window = ChatInfoController.Instance();
+
+			// The player scrolled up, then the window hid; a message came while it was hidden.
+			window.LockChatInfo();
+			UIManager.Instance().CloseAllPopUI(false);
+			Push(World("while hidden"));
+			UIManager.ShowUI(UIInfo.ChatInfo);
+			RunUntil(() => null != ChatInfoController.Instance());
+			Assert.Equal(1, Rows(window, "while hidden"));
+		}
 	}
 }
