@@ -118,7 +118,7 @@ public class ChatLinkItem : MonoBehaviour
                 // A 64-bit GUID is built from two ints, high word first. Example: 1 and 5 give
                 // 4294967301.
                 targetGuid = ((ulong)m_LinkData[0]) << 32;
-                targetGuid += ((ulong)m_LinkData[1]);
+                targetGuid += ((ulong)(uint)m_LinkData[1]);
                 
             }
 
@@ -158,7 +158,7 @@ public class ChatLinkItem : MonoBehaviour
             if (m_LinkData.Count >= Games.Chat.ChatTool.GetLinkDataCount(ProtobufPacket.GC_CHAT.LINKTYPE.LINK_REFINEITEM))
             {
                 ulong itemGuid = ((ulong)m_LinkData[0]) << 32;
-                itemGuid += ((ulong)m_LinkData[1]);
+                itemGuid += ((ulong)(uint)m_LinkData[1]);
 
                 if (null != ForRefineController.Instance())
                 {
@@ -181,7 +181,7 @@ public class ChatLinkItem : MonoBehaviour
 
             // Indices 0 and 1 form the requester's GUID and index 2 is the mission index.
             ulong targetGuid = ((ulong)m_LinkData[0]) << 32;
-            targetGuid += ((ulong)m_LinkData[1]);
+            targetGuid += ((ulong)(uint)m_LinkData[1]);
 
             int misIndex = m_LinkData[2];
             
@@ -257,7 +257,7 @@ public class ChatLinkItem : MonoBehaviour
             }
 
             ulong targetGuid = ((ulong)m_LinkData[0]) << 32;
-            targetGuid += ((ulong)m_LinkData[1]);
+            targetGuid += ((ulong)(uint)m_LinkData[1]);
 
             if (targetGuid == ulong.MaxValue)
             {
@@ -300,7 +300,7 @@ public class ChatLinkItem : MonoBehaviour
 
             // The dead player's GUID is in indices 4 and 5, after the scene ids and position.
             ulong playerGuid = ((ulong)m_LinkData[4]) << 32;
-            playerGuid += (ulong)m_LinkData[5];
+            playerGuid += (ulong)(uint)m_LinkData[5];
 
             if (playerGuid == ulong.MaxValue)
             {
@@ -329,7 +329,7 @@ public class ChatLinkItem : MonoBehaviour
             }
 
             ulong leiguid = ((ulong)m_LinkData[0]) << 32;
-            leiguid += ((ulong)m_LinkData[1]);
+            leiguid += ((ulong)(uint)m_LinkData[1]);
 
             if (leiguid == ulong.MaxValue)
             {
@@ -347,7 +347,7 @@ public class ChatLinkItem : MonoBehaviour
             }
 
             ulong familyId = ((ulong)m_LinkData[0]) << 32;
-            familyId += ((ulong)m_LinkData[1]);
+            familyId += ((ulong)(uint)m_LinkData[1]);
 
             if (familyId == ulong.MaxValue)
             {
@@ -394,7 +394,7 @@ public class ChatLinkItem : MonoBehaviour
         if (m_LinkData.Count >= Games.Chat.ChatTool.GetLinkDataCount(ProtobufPacket.GC_CHAT.LINKTYPE.LINK_AID))
         {
             ulong targetGuid = ((ulong)m_LinkData[0]) << 32;
-            targetGuid += ((ulong)m_LinkData[1]);
+            targetGuid += ((ulong)(uint)m_LinkData[1]);
 
             int misIndex = m_LinkData[2];
 

@@ -77,5 +77,20 @@ namespace Games.Tests
 			RunUntil(() => null != ChatInfoController.Instance());
 			Assert.Equal(1, Rows(window, "while hidden"));
 		}
+
+		[Fact]
+		public void ATeamLinkAsksToJoinTheGuidItCarries()
+		{
+			// The GUID 0x1FFFFFFFB comes as the ints 1 and -5 (its low word has the top bit set).
+			ChatLinkItem link = new GameObject("Link").AddComponent<ChatLinkItem>();
+			link.m_LinkBtn = new GameObject("LinkBtn");
+			link.m_LinkBtnCut = new GameObject("LinkBtnCut");
+			link.Init((int)GC_CHAT.LINKTYPE.LINK_TEAM, (int)GC_CHAT.CHANNELTYPE.CHANNEL_WORLD, new List<int> { 1, -5 });
+
+			List<CG_REQ_TEAM_JOIN> joins = Catch<CG_REQ_TEAM_JOIN>();
+			link.OnBtnClick();
+			Caught(joins);
+			Assert.Equal(0x1FFFFFFFBUL, joins[0].teamMemberGuid);
+		}
 	}
 }
