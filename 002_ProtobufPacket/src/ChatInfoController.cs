@@ -645,6 +645,7 @@ public class ChatInfoController : MonoBehaviour
         }
 
         m_ChatContent = m_ChatInput.value;
+        CheckInvalidLink();
 
         string channel = GetCurChannelName();
         if (channel == "SameOriginalWorld")
@@ -671,7 +672,10 @@ public class ChatInfoController : MonoBehaviour
 
     void SendCostSilverOK()
     {
-        CheckInvalidLink();
+        if (m_VoiceBuffer != null)
+        {
+            CheckInvalidLink();
+        }
         string channel = string.Empty;
         if (m_VoiceBuffer == null)
         {
@@ -968,6 +972,8 @@ public class ChatInfoController : MonoBehaviour
             int findIndex = m_ChatInput.value.LastIndexOf(findName);
             if (findIndex < 0)
             {
+                m_InputEmotionList.RemoveAt(m_InputEmotionList.Count - 1);
+                m_ChatInput.value = m_ChatInput.value.Substring(0, m_ChatInput.value.Length - 1);
                 return;
             }
 
@@ -1009,7 +1015,7 @@ public class ChatInfoController : MonoBehaviour
 
     public void LockChatInfo()
     {
-        if (m_SpeakBtn.IsRecording)
+        if (m_SpeakBtn.IsRecording || m_bLock)
         {
             return;
         }

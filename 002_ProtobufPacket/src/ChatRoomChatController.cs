@@ -620,6 +620,7 @@ public class ChatRoomChatController : MonoBehaviour
         }
 
         m_ChatContent = m_ChatInput.value;
+        CheckInvalidLink();
 
         if (GameManager.PlayerDataPool.IsChatRoomHost())
         {
@@ -632,13 +633,16 @@ public class ChatRoomChatController : MonoBehaviour
     }
 
     /// <summary>
-    /// The links are pruned against the text while m_ChatInput still holds it: OnSendBtnClick
-    /// clears the input only after SendChat returns. All pending send state is then reset, and a
-    /// locked history is released so the player sees their own message.
+    /// Text links are pruned in SendChat while m_ChatInput still holds the text, because the input
+    /// may be cleared before the prompt is confirmed; voice sends prune them here. All pending send
+    /// state is then reset, and a locked history is released so the player sees their own message.
     /// </summary>
     void SendCostSilverOK()
     {
-        CheckInvalidLink();
+        if (m_VoiceBuffer != null)
+        {
+            CheckInvalidLink();
+        }
         ChatTool.SendChatPacket(m_ChatContent, GetCurChannelName(), m_VoiceBuffer, 1, m_LinkInfo);
 
         m_ChatContent = string.Empty;
@@ -662,13 +666,17 @@ public class ChatRoomChatController : MonoBehaviour
     }
 
     /// <summary>
-    /// Starts a fresh hold buffer; the badge stays as it was until the next held message updates
-    /// it. It is ignored while recording, so a drag during recording leaves the lock state
-    /// unchanged.
+    /// Starts a fresh hold buffer unless the history is already locked, in which case the held
+    /// messages and the badge are kept. It is ignored while recording, so a drag during recording
+    /// leaves the lock state unchanged.
     /// </summary>
     public void LockChatInfo()
     {
         if (m_SpeakBtn.IsRecording)
+        {
+            return;
+        }
+        if (m_bLock)
         {
             return;
         }
@@ -1062,7 +1070,7 @@ public class ChatRoomChatController : MonoBehaviour
     /// <summary>
     /// Deletes from the end of the input. If the text ends with the newest emote token "&amp;name",
     /// the whole token is removed together with its list entry. Otherwise only one character is
-    /// removed and the emote list is left as it is.
+    /// removed; the newest list entry is dropped too when its token is no longer in the input.
     /// </summary>
     public void OnDelEmotionClick()
     {
@@ -1085,6 +1093,8 @@ public class ChatRoomChatController : MonoBehaviour
             int index = m_ChatInput.value.LastIndexOf(sprstr);
             if (index < 0)
             {
+                m_InputEmotionList.RemoveAt(m_InputEmotionList.Count - 1);
+                m_ChatInput.value = m_ChatInput.value.Substring(0, m_ChatInput.value.Length - 1);
                 return;
             }
             // True only when the token is the exact tail of the input, for example "hi&smile" with

@@ -644,7 +644,8 @@ public class FriendChatLogic : MonoBehaviour
 
     /// <summary>
     /// Backspace for the input box. It deletes the last emoji token "&amp;name" only if that token
-    /// ends the text. Otherwise it drops one character and keeps the emoji list unchanged.
+    /// ends the text. Otherwise it drops one character and keeps the emoji list unchanged, unless
+    /// that token is gone from the text: then its list entry is dropped too.
     /// </summary>
     public void OnDelEmotionClick()
     {
@@ -664,6 +665,8 @@ public class FriendChatLogic : MonoBehaviour
         int index = m_ChatInput.value.LastIndexOf(emotionInInput);
         if (index < 0)
         {
+            m_InputEmotionList.RemoveAt(m_InputEmotionList.Count - 1);
+            m_ChatInput.value = m_ChatInput.value.Substring(0, m_ChatInput.value.Length - 1);
             return;
         }
 

@@ -546,7 +546,7 @@ public class LoudSpeakerWindow : MonoBehaviour
 
         // With no emotes tracked, delete removes one character. Otherwise it removes the whole
         // last emote, but only if that emote is at the very end of the text; if not, it removes
-        // one character and keeps the emote tracked.
+        // one character and keeps the emote tracked, or drops it when it is gone from the text.
         if (m_InputEmotionList.Count <= 0)
         {
             m_LoudSpeakerInput.value = m_LoudSpeakerInput.value.Substring(0, m_LoudSpeakerInput.value.Length - 1);
@@ -558,6 +558,8 @@ public class LoudSpeakerWindow : MonoBehaviour
             int emotionInfoIndex = m_LoudSpeakerInput.value.LastIndexOf(checkEmotion);
             if (emotionInfoIndex < 0)
             {
+                m_InputEmotionList.RemoveAt(m_InputEmotionList.Count-1);
+                m_LoudSpeakerInput.value = m_LoudSpeakerInput.value.Substring(0, m_LoudSpeakerInput.value.Length - 1);
                 return ;
             }
 
