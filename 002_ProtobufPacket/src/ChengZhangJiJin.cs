@@ -102,6 +102,11 @@ public class ChengZhangJiJin : UIControllerBase<ChengZhangJiJin> {
         m_AllAccrual.text = CalcAllAccrual().ToString();
         m_AlreadyAccrual.text = CalcAlreadyAccrual().ToString();
 
+        if (GameManager.PlayerDataPool != null && GameManager.PlayerDataPool.mPayActData != null)
+        {
+            m_BuyBt.SetActive(!GameManager.PlayerDataPool.mPayActData.growUp);
+        }
+
         foreach (int key in m_DicItem.Keys)
         {
             if (!m_DicItem.ContainsKey(key)) continue;

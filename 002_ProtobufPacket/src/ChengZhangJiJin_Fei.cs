@@ -151,6 +151,11 @@ public class ChengZhangJiJin_Fei : UIControllerBase<ChengZhangJiJin_Fei>
         m_AllAccrual.text = this.CalcAllAccrual().ToString();
 
         m_AlreadyAccrual.text = this.CalcAlreadyAccrual().ToString();
+
+        if (GameManager.PlayerDataPool != null && GameManager.PlayerDataPool.mPayActData != null)
+        {
+            this.m_BuyBt.SetActive(!GameManager.PlayerDataPool.mPayActData.samsaraGrowUp);
+        }
         
         foreach(int iLevel in this.m_DicItem.Keys )
         {
