@@ -218,7 +218,7 @@ public class DailyDrawWindow : MonoBehaviour {
 	{
 		if (m_Drawing)
 		{
-			m_RotateInterval += Time.deltaTime;
+			m_RotateInterval += ROTATE_INTERVAL_NORMAL;
 
 			// 还在转的话，按正常速度一格一格转
 			if (m_RotateEndTime - Time.time > 0 && m_RotateInterval >= ROTATE_INTERVAL_NORMAL)
@@ -272,7 +272,7 @@ public class DailyDrawWindow : MonoBehaviour {
 		}
         else if (TenTimesDrawing)
         {
-            m_RotateInterval += Time.deltaTime;
+            m_RotateInterval += ROTATE_INTERVAL_NORMAL;
 
             // 还在转的话，按正常速度一格一格转
             if (m_RotateEndTime - Time.time > 0 && m_RotateInterval >= ROTATE_INTERVAL_NORMAL)
