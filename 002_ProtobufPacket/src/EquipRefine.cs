@@ -343,6 +343,10 @@ public class EquipRefine : MonoBehaviour
         m_EquipList.Clear();
         m_AutoRefineSet.gameObject.SetActive(false);
         m_AutoRefineButton.text = StrDictionary.GetClientDictionaryString("#{3238}");
+        if (mIsInAutoRefine)
+        {
+            StopAutoRefine(string.Empty);
+        }
         mIsInAutoRefine = false;
         m_ClickAtOnce.SetActive(UserConfigData.IsRefineClickAtOnce());
 
@@ -1304,7 +1308,7 @@ public class EquipRefine : MonoBehaviour
 
             // An invalid bless is ignored by RefineItemStart. This box tells the player once
             // before it refines without the bless.
-            if (mIsBlessInvalid && mIsBlessEffectMsg)
+            if (mSelectedBless != null && mIsBlessInvalid && mIsBlessEffectMsg)
             {
                 MessageBoxController.OpenOKBox(StrDictionary.GetClientDictionaryString("#{2188}", mSelectedBless.GetName()), string.Empty, OpShowBlessEffectMsgOk);
                 return;
@@ -1857,8 +1861,11 @@ public class EquipRefine : MonoBehaviour
                     }
                 }
             }
-            UpBlessToolShow(item.RefineLevel, item.GetMinLevelRequire());
-            UpCoinCostDesc(true, item.RefineLevel);
+            if (null != mSelectedEquip && null != mSelectedEquip.CurItem && null != mSelectedEquip.CurItem.mItem)
+            {
+                UpBlessToolShow(mSelectedEquip.CurItem.mItem.RefineLevel, mSelectedEquip.CurItem.mItem.GetMinLevelRequire());
+                UpCoinCostDesc(true, mSelectedEquip.CurItem.mItem.RefineLevel);
+            }
             UpCombatInfo();
         }
         else    //更新强化道具和祝福道具
