@@ -128,10 +128,10 @@ public class FamilyMemberItem : MonoBehaviour
         }
 
         m_Names.text = familyMember.MemberName;
-        // Location is shown only when the member allows it. Otherwise the previous text remains.
-        if (familyMember.IsPersonAllow == 1 && m_personLocation)
+        // Location is shown only when the member allows it. Otherwise the text is cleared.
+        if (m_personLocation)
         {
-            m_personLocation.text = familyMember.PersonLocation;
+            m_personLocation.text = familyMember.IsPersonAllow == 1 ? familyMember.PersonLocation : string.Empty;
         }
 
         int nSam = 0;
