@@ -190,6 +190,11 @@ public class FashionWindow : MonoBehaviour
         // Reset the camera before CleanModelMove, because the reset reads the near and far points
         // that CleanModelMove then overwrites with the sentinel.
         OnRecoverPosClick();
+        if (GameManager.CurActiveScene != null && GameManager.CurActiveScene.FakeCamera != null)
+        {
+            GameManager.CurActiveScene.FakeCamera.position = m_FakeCameraPos_Far;
+            GameManager.CurActiveScene.FakeCamera.localPosition = Vector3.zero;
+        }
 
         if (m_PlayerFake != null)
         {
@@ -210,7 +215,7 @@ public class FashionWindow : MonoBehaviour
             UpdateCameraScale();
         }
 
-        if (m_bAutoDrag || m_bAutoPinch)
+        if (m_bAutoDrag || m_bAutoPinch || m_bAutoRotate)
         {
             UpdateAutoDrag();
         }
