@@ -41,7 +41,7 @@ public class FindMasterAndPupilItemLogic : MonoBehaviour
     {
         m_FaterInstance = ins;
         // itemDataInfo is stored before its null check, so a null argument makes m_PlayerLbData
-        // null and the tag loop below fails.
+        // null and the method stops after clearing the selection.
         m_PlayerLbData = itemDataInfo;
         if (itemDataInfo!=null)
         {
@@ -69,6 +69,8 @@ public class FindMasterAndPupilItemLogic : MonoBehaviour
             m_CombatValue.text = itemDataInfo.m_PlayerCombatValue.ToString();
 		}
         SetItemSelected(false);
+        if (itemDataInfo == null)
+            return;
 		int itemIndex = 0;
 		// Labels from the four listed groups fill m_LbContent in order, and any beyond its length
 		// are dropped. Slots left over keep their earlier text.
@@ -89,7 +91,7 @@ public class FindMasterAndPupilItemLogic : MonoBehaviour
 			}
 		}
 		
-		// Runs outside the null check, so itemDataInfo must not be null.
+		// Reached only when itemDataInfo is not null.
 		m_OnlineLabel.text = itemDataInfo.m_IsOnline ? StrDictionary.GetClientDictionaryString("#{8389}") : StrDictionary.GetClientDictionaryString("#{8390}");
     }
 	
