@@ -51,7 +51,6 @@ public class FlyIdleBarCD : MonoBehaviour
         m_BrightSprite.alpha = 0f;
         m_BrightSprite.gameObject.SetActive(true);
 
-        m_ScaleSprite.spriteName = string.Empty;
         m_ScaleSprite.alpha = 0f;
         m_ScaleSprite.gameObject.SetActive(true);
 
