@@ -769,7 +769,7 @@ public class GC_SYNC_GAMECONFIG_Handler
 
 		if (packet.has_BWPPPrepareTime)
 		{
-			GlobeVar._GameConfig.BWPPVerifyTime = packet.BWPPVerifyTime;
+			GlobeVar._GameConfig.BWPPPrepareTime = packet.BWPPPrepareTime;
 		}
 		if (packet.has_BWPPVerifyTime)
 		{
