@@ -59,9 +59,8 @@ public class GC_UPDATE_POS_Handler
                     objChar.Position = vNewPos;
                 }
             }
-            // This runs even when no coordinates were sent; the pos_x and pos_z values are then
-            // used as they stand.
-            if (objId == ObjManager.MainPlayer.ServerID)
+            // This runs only when both coordinates were sent.
+            if (objId == ObjManager.MainPlayer.ServerID && packet.has_pos_x && packet.has_pos_z)
             {
                 ObjManager.ForceSetObjPos(objId, packet.pos_x / 100.0f, packet.pos_z / 100.0f);
                 ObjManager.MainPlayer.CameraController.InitCameraController();
