@@ -241,8 +241,8 @@ public class GameManager
             }
         }
 
-        // The flag is cleared only at the end of LoadGameScene. Until then, both EnterGameScene
-        // and EnterLoginScene return at once.
+        // The flag is cleared when LoadGameScene ends or stops early. Until then, both
+        // EnterGameScene and EnterLoginScene return at once.
         m_bLoadingScene = true;
         // Packet receiving stops before the scene swap begins.
         Network.NetworkLogic.StopReceivePacket();
@@ -255,6 +255,8 @@ public class GameManager
         Tab_SceneClass tabSceneClass = TableManager.GetSceneClassByID(gameSceneID, 0);
         if (null == tabSceneClass)
         {
+            m_bLoadingScene = false;
+            Network.NetworkLogic.StartReceivePacket();
             yield break;
         }
 
@@ -294,6 +296,8 @@ public class GameManager
             if (null == objSceneLogic)
             {
                 LogModule.ErrorLog("SceneLogicObj not find in cur scene");
+                m_bLoadingScene = false;
+                Network.NetworkLogic.StartReceivePacket();
                 yield break;
             }
 
@@ -301,6 +305,8 @@ public class GameManager
             if (null == m_gameSceneLogic)
             {
                 LogModule.ErrorLog("SceneLogic not find in SceneLogic Obj");
+                m_bLoadingScene = false;
+                Network.NetworkLogic.StartReceivePacket();
                 yield break;
             }
         }
