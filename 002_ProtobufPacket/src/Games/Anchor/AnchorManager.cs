@@ -644,9 +644,18 @@ namespace Games.Anchor
                     if (room.RoomId == m_EnterRoomID)
                     {
                         // This is cleared before RemoveRoom, so entered-room state never points at
-                        // a room that is no longer listed. It does not send a leave packet and
-                        // does not restore sound.
+                        // a room that is no longer listed. It does not send a leave packet, but
+                        // it restores sound and reports the state change if the room was living.
+                        bool bWasLiving = m_IsRoomLiving;
                         ClearCurrRoomState();
+                        if (bWasLiving == true)
+                        {
+                            OnCloseAnchorSound();
+                            if (DelRoomStateChange != null)
+                            {
+                                DelRoomStateChange(false);
+                            }
+                        }
                     }
                     RemoveRoom(room);
                     if (DelRoomClose != null)
