@@ -235,7 +235,7 @@ public class GemCompound : MonoBehaviour
         int modNum = totalMatrialNum % compoundNum;
         if (modNum > 0)
         {
-            if (restMaterialNum >= modNum)
+            if (restMaterialNum >= compoundNum - modNum)
             {
                 canCompoundNum++;
             }
