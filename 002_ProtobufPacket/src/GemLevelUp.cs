@@ -567,15 +567,16 @@ public class GemLevelUp : MonoBehaviour
     public int GetNeedSCoin()
     {
         // Walks from level 1 upward, carrying the compounds made at each level into the next. The
-        // +1 at index 0 counts the inlaid gem at the top level of the list.
+        // +1 counts the inlaid gem at its own level.
         int needSCoin = 0;
         int lastCompoundNum = 0;
+        int inlaidLevel = GemLogic.Instance() != null ? GemData.GetGemLevel(GemLogic.Instance().GetCurSelectGemSlotId()) : -1;
         for (int i = m_NeedGemInPack.Count - 1; i >= 0; i--)
         {
             GemInfo gemInfo = m_NeedGemInPack[i];
             int gemId = gemInfo.gemId;
             int needGemNum = gemInfo.gemNum + lastCompoundNum;
-            if (i == 0) needGemNum++;
+            if (GemData.GetGemLevel(gemId) == inlaidLevel) needGemNum++;
             int materialNum = GemData.GetNeedNumByMaterialId(gemId);
             int compoundSCoin = GemData.GetNeedSCoinByMaterialId(gemId);
             if (materialNum == 0) continue;
