@@ -58,8 +58,8 @@ public class GemRapidLevelUp : MonoBehaviour
 
     void OnEnable()
     {
-        // Every opening starts from empty lists, because UpdateInfo only appends; stale entries
-        // would otherwise shift slots against rows.
+        // Every opening starts from empty lists, so stale entries cannot shift slots against
+        // rows.
         m_GemItem = null;
         m_EquipSlot.Clear();
         m_GemIndex.Clear();
@@ -81,6 +81,9 @@ public class GemRapidLevelUp : MonoBehaviour
         }
 
         m_GemItem = gemItem;
+        m_EquipSlot.Clear();
+        m_GemIndex.Clear();
+        m_ChooseIndex = 0;
 
         // The order of the checks below sets the row order, and m_ChooseIndex indexes that order,
         // so reordering changes which gem the default pick is.
