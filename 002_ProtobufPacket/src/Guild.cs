@@ -340,6 +340,9 @@ public class Guild
         if ((nJob < 0) || (nJob >= m_Authority.Length))
 			return nVal;
 		
+		if(null==m_Authority[nJob])
+			return nVal;
+		
 		// This rebuilds the packed value that SetAuthority took apart, so 5 comes back as 5.
 		for(int i=0;i<(int)GuildAuthIdx.MaxAuth;i++)
 		{
@@ -873,9 +876,12 @@ public class Guild
             newDic.Add(pair.Value.Guid, pair.Value);
         }
         m_GuildMemberList.Clear();
-        // The field now points to a new dictionary. Any reference taken earlier from
-        // GuildMemberList keeps the old, cleared instance.
-        m_GuildMemberList = newDic;
+        // The same dictionary is refilled in the new order, so references taken earlier from
+        // GuildMemberList see the sorted members.
+        foreach (KeyValuePair<ulong, GuildMember> pair in newDic)
+        {
+            m_GuildMemberList.Add(pair.Key, pair.Value);
+        }
     }
     #endregion
 
