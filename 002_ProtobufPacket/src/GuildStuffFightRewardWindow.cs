@@ -27,8 +27,16 @@ public class GuildStuffFightRewardWindow : MonoBehaviour
 
     void Start()
     {
-        // Opens on the personal list; ShowReward can switch tabs afterwards.
-        ShowSelfReward();
+        // Opens on the list of the tab ShowReward chose before Start, else on the personal list.
+        TabButton curTab = m_tabController.GetHighlightTab();
+        if (null != curTab && curTab.name == "GuildReward")
+        {
+            ShowGuildReward();
+        }
+        else
+        {
+            ShowSelfReward();
+        }
     }
 
     //--------------------------------------------------

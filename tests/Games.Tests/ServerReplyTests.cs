@@ -68,6 +68,23 @@ namespace Games.Tests
 			}
 			Assert.Equal(new[] { "Wolves/Dan", "Bears/Eve" }, rows);
 		}
+
+		[Fact]
+		public void GuildRewardTipOpensTheClosedRewardWindowOnTheGuildList()
+		{
+			TestTables.Rows("GuildStuffFightGuildAward", TestTables.Row("GuildStuffFightGuildAward", "ID=1"));
+			TestTables.Rows("GuildStuffFightPlayerAward", TestTables.Row("GuildStuffFightPlayerAward", "ID=1"), TestTables.Row("GuildStuffFightPlayerAward", "ID=2"));
+			// The reward window of the finish view, not shown yet, with its two tabs.
+			GuildStuffFightRewardWindow reward = Scenes.Page<GuildStuffFightRewardWindow>(null, "Reward");
+			Child<TabButton>(reward.m_tabController.gameObject, "PersonReward");
+			Child<TabButton>(reward.m_tabController.gameObject, "GuildReward");
+			reward.objRewardItem = Scenes.Page<GuildStuffFightRewardItem>(null, "Item").gameObject;
+
+			reward.ShowReward(0);
+			Frames(2);
+			Assert.Equal("GuildReward", reward.m_tabController.GetHighlightTab().name);
+			Assert.Equal(1, reward.objRewardGrid.transform.childCount);
+		}
 	}
 
 	public class SwordTeamReplyTests : LoggedInTest
