@@ -100,8 +100,8 @@ public class HongBaoRobRoot : MonoBehaviour
     public void UpdateHongBaoItem(HongBao rHongBao)
     {
         List<Transform> childList = m_ListGrid.GetChildList();
-        // Only the first 15 rows are searched; an envelope further down is not refreshed.
-        for (int i = 0; i < childList.Count && i < 15; ++i)
+        // Every row is searched for the matching envelope.
+        for (int i = 0; i < childList.Count; ++i)
         {
             if (childList[i] == null)
             {
