@@ -99,13 +99,13 @@ public class ItemSlotLogic : MonoBehaviour
         // Type 1 (formula) has no static setup, so such a slot stays invalid.
         if (StaticItemType == 0)
         {
-            // The count shows only when positive, since a -1 count passes showNum as false but its
-            // non-empty text still shows through the strNum test.
-            InitInfo_Item(StaticItemID, OnClickOpenTips, StaticItemCount.ToString(), StaticItemCount > 0);
+            // The count shows only when positive, since a -1 count passes showNum as false and
+            // empty text, so the strNum test does not show it either.
+            InitInfo_Item(StaticItemID, OnClickOpenTips, StaticItemCount > 0 ? StaticItemCount.ToString() : "", StaticItemCount > 0);
         }
         else if(StaticItemType == 2)
         {
-            InitInfo_Stuff(StaticItemID, OnClickOpenTips, StaticItemCount.ToString(), StaticItemCount > 0);
+            InitInfo_Stuff(StaticItemID, OnClickOpenTips, StaticItemCount > 0 ? StaticItemCount.ToString() : "", StaticItemCount > 0);
         }    
     }
 
