@@ -65,7 +65,7 @@ public class LimitShopCompare : IComparer<LimitShopGoods>
 {
     /// <summary>
     /// Orders by ShowSort ascending with -1 placed last. Ties are broken by GoodsIndex; equal
-    /// indexes return 1, so the same item is never reported equal to itself.
+    /// indexes return 0.
     /// </summary>
     public int Compare(LimitShopGoods left, LimitShopGoods right)
     {
@@ -74,7 +74,7 @@ public class LimitShopCompare : IComparer<LimitShopGoods>
         {
             // Goods index decides order only when both ShowSort values match, including when both
             // are -1.
-            return (left.m_GoodsIndex < right.m_GoodsIndex) ? -1 : 1;
+            return left.m_GoodsIndex.CompareTo(right.m_GoodsIndex);
         }
 
         if (left.m_ShowSort == -1)

@@ -57,7 +57,7 @@ public class RechargeScoreShopCompare : IComparer<RechargeScoreShopGoods>
     public int Compare(RechargeScoreShopGoods left, RechargeScoreShopGoods right)
     {
         if (left.m_ShowSort == right.m_ShowSort)
-            return left.m_GoodsIndex < right.m_GoodsIndex ? -1 : 1;
+            return left.m_GoodsIndex.CompareTo(right.m_GoodsIndex);
 
         if (left.m_ShowSort == -1)
             return  1;
