@@ -85,9 +85,14 @@ public class LiveShowViewLogic : MonoBehaviour
             return;
         }
 
-        // Rebuilds the history from the stored queue, so earlier entries are not added twice. This
-        // assumes m_BarrageList is not null, although OnEnable checks it first.
+        // Rebuilds the history from the stored queue, so earlier entries are not added twice. With
+        // no m_BarrageList the history is left empty.
         m_ChatHistoryTextList.Clear();
+
+        if (GameManager.PlayerDataPool.m_BarrageList == null)
+        {
+            return;
+        }
 
         System.Collections.Generic.Queue<Barrage> barragequeue = GameManager.PlayerDataPool.m_BarrageList.m_BarrageList;
 
