@@ -245,6 +245,7 @@ public class LoudSpeakerWindow : MonoBehaviour
         m_ChatLabel.text = ChatTool.GetChatInfoChannelColor(item.Channel) + sendtext + contentstr + "[-]";
 
         m_VoiceIndex = item.VoiceIndex;
+        m_IsVoiceOrigin = item.IsVoiceOrigin;
         m_LoudSpeakerTrans.localPosition = LoudSpeakerStartPos;
         PlayLoudSpeakerMove();
 
