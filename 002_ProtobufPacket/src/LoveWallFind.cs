@@ -251,6 +251,7 @@ public class LoveWallFind : MonoBehaviour
 			break;		
 		}
 		
+		m_CurPage = 0;
 		// 3 is the request type for a search; the love wall view sends 4, 1 or 2.
 		LoveWallData.AskForInfo(mLoverFilter, 3);
 		
