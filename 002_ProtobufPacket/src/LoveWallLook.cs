@@ -55,6 +55,7 @@ public class LoveWallLook : MonoBehaviour
 		
 		UpdateApplyButton();
 		// Draws whatever data is already cached, then asks for fresh data below.
+		m_CurPage												= 0;
 		UpdateResult();
 		
 		// The first open asks with an empty filter and type 4; later opens ask only for the chosen
@@ -82,8 +83,8 @@ public class LoveWallLook : MonoBehaviour
 			LoveWallData.AskForInfo(mLoverFilter, loveType);
 		}
 		
-		// The page is reset after UpdateResult, so that first drawing uses the page from the last
-		// visit.
+		// The page is reset before UpdateResult as well, so that first drawing starts at page 0
+		// like the counter.
 		m_CurPage												= 0;
 	}
 
