@@ -91,11 +91,10 @@ public class MisNewChapterLogic : MonoBehaviour
         var iterSection = Games.Table.TableManager.GetMisChapter();
         foreach (var item in iterSection)
         {
-            // A null group ends the whole search, not just the current group, and leaves the
-            // labels cleared; the close timers below are not scheduled in that case.
+            // A null group is skipped and the search goes on with the next group.
             if (item.Value == null)
             {
-                return;
+                continue;
             }
 
             for (int nIndex = 0; nIndex < item.Value.Count; ++nIndex)
