@@ -138,6 +138,7 @@ public class OpenBoxKeyItem : MonoBehaviour
                     item.Guid,
                     ItemPack.Type.TYPE_BACKPACK,
                     nCurCount);
+                nCurCount = 0;
                 break;
             }
             else
@@ -157,8 +158,8 @@ public class OpenBoxKeyItem : MonoBehaviour
             return;
         }
 
-        // This pass does not filter on Bind. Bound stacks the first pass already sent requests for
-        // can be matched again if the local backpack has not yet changed.
+        // Reaching this pass means every bound stack was already requested in full, so it takes
+        // unbound stacks only.
         for (int i = 0; i < GameManager.PlayerDataPool.BackPack.ContainerSize; ++i)
         {
             Games.Item.Item item = GameManager.PlayerDataPool.BackPack.GetItem(i);
@@ -169,6 +170,11 @@ public class OpenBoxKeyItem : MonoBehaviour
             }
 
             if (item.DataID != m_KeyDataId)
+            {
+                continue;
+            }
+
+            if (item.Bind)
             {
                 continue;
             }

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Games.Tests
 {
-	// Items: crafting in the qian kun dai, inheriting between equipments.
+	// Items: crafting in the qian kun dai, inheriting between equipments, using box keys.
 	public class ItemJobTests : LoggedInTest
 	{
 		void PushItem(int index, ulong guid, int dataId, int count, params int[] dynamic)
@@ -76,6 +76,27 @@ namespace Games.Tests
 			Assert.True(inherit.gameObject.activeInHierarchy);
 			Assert.Equal(3, inherit.m_MainAttrs[0].AttrId);
 			Assert.EndsWith("+25", inherit.m_MainAttrs[0].m_AttrDesc.text);
+		}
+
+		[Fact]
+		public void BatchKeyUseTakesTheBoundKeysThenOnlyTheRestFromUnboundOnes()
+		{
+			TestTables.Rows("CommonItem", ItemTests.Item(6001, "BoxKey", 3), ItemTests.Item(6101, "Box", 3));
+			TestTables.Rows("OpenBoxKey", TestTables.Row("OpenBoxKey", "ID=6001", "BOXDATAID=6101"));
+			GC_UPDATEITEM bound = ItemTests.Update(0, 0, 601, 6001, 3);
+			bound.item.bindflag = true;
+			Push(bound);
+			Push(ItemTests.Update(0, 1, 602, 6001, 4));
+			RunUntil(() => GameManager.PlayerDataPool.BackPack.GetItemCountByDataId(6001) == 7);
+			OpenBoxKeyItem row = Scenes.Page<OpenBoxKeyItem>(Resources.Load<GameObject>(UIInfo.OpenBoxKey.path), "BoxKeyItem");
+			row.Init(Games.Table.TableManager.GetOpenBoxKeyByID(6001, 0));
+
+			List<CG_USE_ITEM> used = Catch<CG_USE_ITEM>();
+			row.OnClickBatchUseOK(5);
+			Caught(used, 2);
+			Frames();
+			Assert.Equal(new ulong[] { 601, 602 }, new[] { used[0].itemguid, used[1].itemguid });
+			Assert.Equal(new[] { 3, 2 }, new[] { used[0].itemNum, used[1].itemNum });
 		}
 	}
 }
