@@ -90,14 +90,15 @@ public class OtherRoleEquipsLogic : MonoBehaviour
         // 隐藏转生标记
         m_SamsaraFlag.SetActive(false);
 
-        // At zero or below, the label is only hidden. Nothing here shows it again for a later
-        // player with VIP, so a reused panel keeps it hidden.
+        // At zero or below, the label is hidden. Otherwise it is shown again with the level, so
+        // a reused panel displays it for a later player with VIP.
         if (viplevel <= 0)
         {
             m_Viplevel.gameObject.SetActive(false);            
         }
         else
         {
+            m_Viplevel.gameObject.SetActive(true);
             m_Viplevel.text = "V" + viplevel;
         }
     }
