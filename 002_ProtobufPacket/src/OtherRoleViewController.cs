@@ -196,6 +196,14 @@ public class OtherRoleViewController : MonoBehaviour
                 m_SoulBodyBtnQuality.spriteName = SoulBodyTool.GetSoulBodyQualityIcon(m_SoulBodyInfo);
             }
         }
+        else
+        {
+            m_OtherRoleLevel = -1;
+            m_SoulBodyInfo = new SoulBody();
+            m_SoulBodyLock.SetActive(true);
+            m_SoulBodyBtnPic.spriteName = string.Empty;
+            m_SoulBodyBtnQuality.spriteName = string.Empty;
+        }
     }
 
     Games.Item.Item BuildItemForEquip(_ITEM protoItem)
