@@ -28,7 +28,7 @@ public class PVECoupleBpSuccess : MonoBehaviour
         // Puts successCount into client string 7540.
         m_SuccessCount.text = StrDictionary.GetClientDictionaryString("#{7540}",successCount);
 
-		m_BossTime.SetActive(false);
+		m_BossTime.SetActive(isBossTime);
     }
 
     public void OnClickShowDetail()
