@@ -47,6 +47,7 @@ public class PetBaseItem : MonoBehaviour
         if (fellow == null)
         {
             Init_Empty();
+            m_delOnClickItem = click;
             return;
         }
         m_isempty = false;
