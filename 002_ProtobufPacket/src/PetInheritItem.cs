@@ -36,6 +36,7 @@ public class PetInheritItem : MonoBehaviour
         }
         else
         {
+            m_Fellow = null;
             m_FellowIcon.gameObject.SetActive(false);
             m_FellowName.gameObject.SetActive(false);
             m_AttrName.gameObject.SetActive(false);
