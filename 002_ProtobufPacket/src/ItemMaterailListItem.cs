@@ -15,8 +15,8 @@ public class ItemMaterailListItem : MonoBehaviour
 	public Item m_Item;
  
 	/// <summary>
-	/// Shows the item with its count and activates the row. A null item only clears the name and
-	/// keeps the previous m_Item.
+	/// Shows the item with its count and activates the row. A null item clears the name and
+	/// m_Item, and hides the icon and count.
 	/// </summary>
 	public void Init(Item item, int num)
 	{
@@ -35,7 +35,10 @@ public class ItemMaterailListItem : MonoBehaviour
 		}
 		else
 		{
+			m_Item = null;
 			m_MaterialName.text = string.Empty;
+			m_MaterialIcon.gameObject.SetActive(false);
+			m_ItemNum.gameObject.SetActive(false);
 		}
 	}
 

@@ -30,9 +30,11 @@ public class PetMaterailListItem : MonoBehaviour
         }
         else
         {
-            // A null fellow only clears the name; icon, stars and previous m_Fellow stay as they
-            // were.
+            // A null fellow clears the name and the held fellow, and hides the icon and stars.
+            m_Fellow = null;
             m_MaterialName.text = string.Empty;
+            m_MaterialIcon.gameObject.SetActive(false);
+            m_PetStarLevel.gameObject.SetActive(false);
         }
     }
 
