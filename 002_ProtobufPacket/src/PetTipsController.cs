@@ -109,15 +109,17 @@ public class PetTipsController : MonoBehaviour
     /// </summary>
     private void OnDisable()
     {
+        m_LoadingModel = false;
+
         if (m_FakeObjParent == null)
         {
             return;
         }
 
-        // Child count is read once while children are destroyed immediately, so later indices can
-        // shift past the end; GetChild(i) is called as it stands.
+        // Child count is read once and children are destroyed immediately from the last index
+        // down, so the remaining indices stay valid.
         int childNum = m_FakeObjParent.childCount;
-        for (int i = 0; i < childNum; ++i)
+        for (int i = childNum - 1; i >= 0; --i)
         {
             if (m_FakeObjParent.GetChild(i))
             {
@@ -133,15 +135,17 @@ public class PetTipsController : MonoBehaviour
 
     public void UpdateFellowTips(Fellow fellow)
     {
-        // CloseWindow does not stop this method; the rest still runs on the given fellow.
+        // A missing or invalid fellow closes the window and nothing is filled in.
         if (fellow == null)
         {
             CloseWindow();
+            return;
         }
 
         if (!fellow.IsValid())
         {
             CloseWindow();
+            return;
         }
 
         m_Fellow = fellow;
@@ -311,17 +315,16 @@ public class PetTipsController : MonoBehaviour
             return;
         }
 
-        // The static loading flag is set before the parent check, so a null parent leaves it set
-        // and blocks later rebuilds.
-        m_LoadingModel = true;
-
         if (m_FakeObjParent == null)
         {
             return;
         }
 
+        // The static loading flag is set after the parent check and cleared if no model is created.
+        m_LoadingModel = true;
+
         int childNum = m_FakeObjParent.childCount;
-        for (int i = 0; i < childNum; ++i)
+        for (int i = childNum - 1; i >= 0; --i)
         {
             if (m_FakeObjParent.GetChild(i))
             {
@@ -338,6 +341,8 @@ public class PetTipsController : MonoBehaviour
         Games.LogicObj.Obj_Fake fakeObj = ObjManager.CreateFakeObj( modelId, FAKEOBJ_NAME, m_FakeObjParent, 16, new Games.LogicObj.Obj_Fake.OnLoadFakeObjModelOver(OnLoadedFakeObj));
         if(fakeObj != null)
             m_FakeObjSpin.target = fakeObj.transform;
+        else
+            m_LoadingModel = false;
     }
 
     public void OnLoadedFakeObj()
