@@ -401,6 +401,7 @@ public class PetWindow_IllusionCommon : MonoBehaviour
 
         // The material preview is parented to the model viewport, which DeletePreviewFellow later
         // empties.
+        ObjManager.DestroyFakeObj(PetWindow_IllusionCommon.FAKEOBJ_NAME2);
         m_FakeObj2 = ObjManager.CreateFakeObj(id, info, -1, FAKEOBJ_NAME2, m_ModelView.transform, 16);
 
         if (m_FakeObj2 != null)
@@ -477,6 +478,7 @@ public class PetWindow_IllusionCommon : MonoBehaviour
 
         m_ModelView.sourceCamera = GameManager.CurActiveScene.UICamera.GetComponent<Camera>();
 
+        ObjManager.DestroyFakeObj(PetWindow_IllusionCommon.FAKEOBJ_NAME2);
         m_FakeObj2 = ObjManager.CreateFakeObj(modelId, info, -1, FAKEOBJ_NAME2, m_ModelView.transform, 16);
 
         if (m_FakeObj2 != null)

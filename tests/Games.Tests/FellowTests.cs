@@ -73,5 +73,27 @@ namespace Games.Tests
 			Frames();
 			Assert.Single(up);
 		}
+
+		[Fact]
+		public void ClickingAnotherMaterialPetReplacesThePreviewModel()
+		{
+			TestTables.Rows("FellowAttr", TestTables.Row("FellowAttr", "ID=100", "NAME=Fox", "FAKEOBJID=7", "QUALITY=1", "CALLLEVEL=1", "SOUNDID=-1", "ISSHOW=1"));
+			TestTables.Rows("FakeObject", TestTables.Row("FakeObject", "ID=7"));
+			Push(Update(0, 501, "Foxy", 3));
+			Push(Update(1, 502, "Wolfy", 3));
+			RunUntil(() => GameManager.PlayerDataPool.FellowPack.GetFellowCount() == 2);
+
+			// Opening the material list previews the first pet; the player then picks the second.
+			PetWindow_IllusionCommon illusion = Child<PetWindow_IllusionCommon>(null, "Illusion");
+			illusion.OnClickAddPetMaterialPet();
+			illusion.m_MaterialWndFellowListGrid.transform.Find("1001").GetComponent<PetMaterailListItem>().OnClickMaterialListItem();
+			Frames();
+			int models = 0;
+			foreach (Transform child in illusion.m_ModelView.transform)
+			{
+				models += child.name == PetWindow_IllusionCommon.FAKEOBJ_NAME2 ? 1 : 0;
+			}
+			Assert.Equal(1, models);
+		}
 	}
 }
