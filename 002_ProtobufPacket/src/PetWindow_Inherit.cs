@@ -97,6 +97,7 @@ public class PetWindow_Inherit : MonoBehaviour
             }
             else
             {
+                m_CurFellow = null;
                 m_CurFellowIcon.gameObject.SetActive(false);
                 m_CurFellowQuality.gameObject.SetActive(false);
                 m_CurFellowName.text = string.Empty;

@@ -126,6 +126,7 @@ public class PetWindow_Skill : MonoBehaviour
 			}
 			else
 			{
+				m_CurFellow = null;
 				for (int i = 0; i < m_PetSkillItemObjects.Count; i++)
 				{
 					PetSkillItem ps = m_PetSkillItemObjects[i];

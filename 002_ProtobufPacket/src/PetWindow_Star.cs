@@ -84,6 +84,7 @@ public class PetWindow_Star : MonoBehaviour
 			}
 			else
 			{
+				m_CurFellow = null;
 				m_DouzhiAttr.text = string.Empty;
 				m_JiantiAttr.text = string.Empty;
 				m_ZhongxinAttr.text = string.Empty;
