@@ -172,16 +172,15 @@ public class PetWindow_Skill : MonoBehaviour
 				int skillId2 = GetFellowSkillId(y.DataID);
 				int typeId = m_CurFellow.GetAstrologyTypeId();
 
-				// This comparer is not symmetric when both books fail the same check (both return
-				// 1 from opposite sides), so the relative order of such books is not guaranteed.
-				if (m_CurFellow.IsOwnSameBaseSkill(skillId1))
-					return 1;
-				if (m_CurFellow.IsOwnSameBaseSkill(skillId2))
-					return -1;
-				if (m_CurFellow.IsSameTypeSkillFull(skillId1))
-					return 1;
-				if (m_CurFellow.IsSameTypeSkillFull(skillId2))
-					return -1;
+				// When both books give the same result for a check, the next check decides their order.
+				bool own1 = m_CurFellow.IsOwnSameBaseSkill(skillId1);
+				bool own2 = m_CurFellow.IsOwnSameBaseSkill(skillId2);
+				if (own1 != own2)
+					return own1 ? 1 : -1;
+				bool full1 = m_CurFellow.IsSameTypeSkillFull(skillId1);
+				bool full2 = m_CurFellow.IsSameTypeSkillFull(skillId2);
+				if (full1 != full2)
+					return full1 ? 1 : -1;
 				return GetFellowSkillPriority(skillId2, typeId).CompareTo(GetFellowSkillPriority(skillId1, typeId));
 			}
 			return 0;
