@@ -155,7 +155,7 @@ public class PlatformHelper {
     public static NetworkState GetNetworkState()
     {
         int nRet = _getNetworkState();
-        if(RuntimePlatform.IPhonePlayer == Application.platform)
+        if(RuntimePlatform.IPhonePlayer == Application.platform || RuntimePlatform.Android == Application.platform)
         {
             if (0 == nRet)
             {
