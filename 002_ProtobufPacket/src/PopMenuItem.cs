@@ -27,7 +27,7 @@ public class PopMenuItem : MonoBehaviour
 	public void Init(PopMenuItemInfo info)
 	{
 		// With a null info or handler, or text shorter than 2 characters, nothing is set. m_Info
-		// then stays null, and OnBtnClick dereferences it.
+		// then stays null, and OnBtnClick only closes the popup.
 		if(info == null || info.m_DelClick == null) return;
 
 		string txt = info.m_BtnName;
@@ -45,7 +45,7 @@ public class PopMenuItem : MonoBehaviour
 
 	public void OnBtnClick()
 	{
-		if(m_Info.m_DelClick != null)
+		if(m_Info != null && m_Info.m_DelClick != null)
 		{
 			m_Info.m_DelClick();
 		}
