@@ -447,8 +447,8 @@ public class PowerUpTips_FaBaoLogic : UIControllerBase<PowerUpTips_FaBaoLogic>
         int nSelfTargetCombatVaule = 0;
         if (null != m_TarFabaoItem)
         {
-            // Always uses the blood combat value, even on the level path.
-            nSelfTargetCombatVaule = m_TarFabaoItem.GetTalismanBloodCombatVal();
+            // Uses the same kind of combat value as the current one for the active path.
+            nSelfTargetCombatVaule = (PowerUpType.TYPE_JQ == m_nCurType) ? m_TarFabaoItem.GetNakedCombatVal() : m_TarFabaoItem.GetTalismanBloodCombatVal();
         }
         
         m_curCombatLabel.text = StrDictionary.GetClientDictionaryString("#{6544}", nCurComatVaule);
