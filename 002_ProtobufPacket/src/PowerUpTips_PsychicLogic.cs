@@ -156,6 +156,11 @@ public class PowerUpTips_PsychicLogic : MonoBehaviour
         int totalCombat = GameManager.PlayerDataPool.PlayerPsychic.GetPsychicTotalRefixCombat();
         m_PlayerCombatLabel.text = StrDictionary.GetClientDictionaryString("#{6544}", totalCombat);
 
+        for (int i = 0; i < m_PlayerPsychic.Count; ++i)
+        {
+            m_PlayerPsychic[i].Init(i);
+        }
+
         if (m_CurTabTips != null)
         {
             m_TargetReach.SetActive(totalCombat >= m_CurTabTips.TargetCombatValue);
