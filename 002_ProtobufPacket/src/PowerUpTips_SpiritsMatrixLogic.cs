@@ -208,8 +208,8 @@ public class PowerUpTips_SpiritsMatrixLogic : MonoBehaviour
         foreach (KeyValuePair<int, List<Games.Table.Tab_PowerUpTipsSpiritsMatrixLevelUp>> item in Games.Table.TableManager.GetPowerUpTipsSpiritsMatrixLevelUp())
         {
             Games.Table.Tab_PowerUpTipsSpiritsMatrixLevelUp level = item.Value[0];
-            // The upper VIP bound here is read from MaxLevel, not MaxVip.
-            if (nPlayerVip < level.MinVip || nPlayerVip > level.MaxLevel)
+            // The upper VIP bound here is read from MaxVip.
+            if (nPlayerVip < level.MinVip || nPlayerVip > level.MaxVip)
             {
                 continue;
             }
