@@ -252,34 +252,34 @@ public class QualitySettingLogic : MonoBehaviour
         // turns on other players' effects, XP effects and exp info.
         if(m_PicEffect_Low.value)
         {
-            m_SkillEffect.value = true;
+            if(m_SkillEffect != null) m_SkillEffect.value = true;
             m_NPCNameEdition.value=false;
             m_ExpInfo.value=false;
             m_WallVision.value=false;
             m_Floodlight.value=false;
-            m_OtherSkillEffect.value=false;
+            if(m_OtherSkillEffect != null) m_OtherSkillEffect.value=false;
             m_XPSkillEffect.value = false;
             PlayerPreferenceData.SystemPicEffect = 0;
         }
         else if(m_PicEffect_middle.value)
         {
-            m_SkillEffect.value = true;
+            if(m_SkillEffect != null) m_SkillEffect.value = true;
             m_NPCNameEdition.value=true;
             m_ExpInfo.value=false;
             m_WallVision.value=true;
             m_Floodlight.value=false;
-            m_OtherSkillEffect.value=false;
+            if(m_OtherSkillEffect != null) m_OtherSkillEffect.value=false;
             m_XPSkillEffect.value = false;
             PlayerPreferenceData.SystemPicEffect = 1;
         }
         else if(m_PicEffect_high.value)
         {
-            m_SkillEffect.value = true;
+            if(m_SkillEffect != null) m_SkillEffect.value = true;
             m_NPCNameEdition.value=true;
             m_ExpInfo.value=true;
             m_WallVision.value=true;
             m_Floodlight.value=false;
-            m_OtherSkillEffect.value=true;
+            if(m_OtherSkillEffect != null) m_OtherSkillEffect.value=true;
             PlayerPreferenceData.SystemPicEffect = 2;
             m_XPSkillEffect.value = true;
         }
@@ -287,13 +287,13 @@ public class QualitySettingLogic : MonoBehaviour
         // Run every handler so the new toggle values are saved and applied, since setting .value
         // in code is not taken as a user change here.
         On3DModeChange();
-        OnSkillEffect();
+        if(m_SkillEffect != null) OnSkillEffect();
         OnNPCNameBoardEdition();
         OnExpInfo();
         OnFloodlight();
         OnWallVision();
         OnXPSkillEffect();
-        OnOtherSkillEffect();
+        if(m_OtherSkillEffect != null) OnOtherSkillEffect();
     }
 
     public void OnShowOtherPlayerCount()
