@@ -406,6 +406,7 @@ public class ReadMailLogic : MonoBehaviour
         if (m_SelectedMail != null)
         {
             nSelectKey = m_SelectedMail.Key;
+            m_SelectedMail = null;
         }
 
         ClearMailShow();

@@ -207,6 +207,25 @@ namespace Games.Tests
 			UnityEngine.Object.Destroy(read.gameObject);
 			MailData.CleanMailData();
 		}
+
+		[Fact]
+		public void NewMailKeepsTheSelectedMailShown()
+		{
+			ReadMailLogic read = Scenes.Page<ReadMailLogic>(null, "ReadMail");
+			read.gameObject.SetActive(true);
+			Push(Mail(21, "Alice", "first letter", 100));
+			RunUntil(() => read.m_MailContent.text == "first letter");
+
+			// The list is rebuilt for the new mail; the selected one stays selected and shown.
+			Push(Mail(22, "Bob", "second letter", 200));
+			RunUntil(() => read.m_MailGrid.transform.childCount == 2);
+			Frames();
+			Assert.Equal("Alice", read.m_MailWriter.text);
+			Assert.Equal("first letter", read.m_MailContent.text);
+
+			UnityEngine.Object.Destroy(read.gameObject);
+			MailData.CleanMailData();
+		}
 	}
 
 	public class ShopSellTests : LoggedInTest
