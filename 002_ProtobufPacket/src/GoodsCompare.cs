@@ -12,7 +12,7 @@ public class GoodsCompare : IComparer<Tab_YuanBaoShop>
         if (left == null || right == null)
             return -1;
         if (left.ShowSort == right.ShowSort)
-            return left.Id < right.Id ? -1 : 1;
+            return left.Id.CompareTo(right.Id);
 
         // ShowSort -1 places the item after every ranked one. Equal ShowSort values fall back to
         // ascending Id.

@@ -23,9 +23,8 @@ public class OpenBoxKeyCompare : IComparer<Tab_OpenBoxKey>
         }
         if (left.ShowSort == right.ShowSort)
         {
-            // Equal Ids return 1, never 0, so an entry compared with itself is reported as
-            // greater.
-            return (left.Id < right.Id) ? -1 : 1;
+            // Equal Ids return 0.
+            return left.Id.CompareTo(right.Id);
         }
         else
         {

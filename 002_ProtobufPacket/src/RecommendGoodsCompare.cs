@@ -12,7 +12,7 @@ public class RecommendGoodsCompare : IComparer<Tab_YuanBaoShop>
         if (left == null || right == null)
             return -1;
         if (left.RecommendSort == right.RecommendSort)
-            return left.Id < right.Id ? -1 : 1;
+            return left.Id.CompareTo(right.Id);
 
         // RecommendSort -1 sorts last. Ties, including two -1 values, are broken by ascending Id.
         if(left.RecommendSort == -1)

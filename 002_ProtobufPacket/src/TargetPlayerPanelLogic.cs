@@ -920,9 +920,8 @@ public class TitleTypeCompare : IComparer<Tab_TitleType>
         }
         if (left.ShowSort == right.ShowSort)
         {
-            // Equal Ids return 1, so an item never compares equal to itself; Id ties are assumed
-            // not to occur.
-            return left.Id < right.Id ? -1 : 1;
+            // Equal Ids return 0.
+            return left.Id.CompareTo(right.Id);
         }
         else if (left.ShowSort == -1)
         {

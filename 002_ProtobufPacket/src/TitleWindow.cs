@@ -639,11 +639,10 @@ public class ExcGoodsCompare : IComparer<Games.Table.Tab_ExchangeShop>
             return -1;
         }
 
-        // Entries with the same ShowSort are ordered by ascending Id. Equal Ids return 1 rather
-        // than 0.
+        // Entries with the same ShowSort are ordered by ascending Id. Equal Ids return 0.
         if(left.ShowSort == right.ShowSort)
         {
-            return left.Id < right.Id ? -1 : 1;
+            return left.Id.CompareTo(right.Id);
         }
 
         // ShowSort -1 marks entries that always go after every entry with a set ShowSort.
