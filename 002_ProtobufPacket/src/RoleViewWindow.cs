@@ -194,6 +194,7 @@ public class RoleViewWindow :UIControllerBase<RoleViewWindow>
         // Compressing after encoding does not change the saved JPG bytes.
         _tex.Compress(false);
         System.IO.File.WriteAllBytes(ShareRootLogic.ImagePath(), _imageBytes);
+        Destroy(_tex);
 
         // A short delay after writing the file before the share screen opens and reads it.
         yield return new WaitForSeconds(0.2f);
