@@ -391,9 +391,9 @@ public class SecPasswordLogic : MonoBehaviour {
             Utils.CentreNotice(6699);
             return;
         }
-		// Compares the length of the old password with the confirmation of the new one. A mismatch
+		// Compares the length of the new password with its confirmation. A mismatch
 		// stops the request with notice 7209 before the equality check.
-		if (m_ModifyPasswordOld.value.Length != m_ModifyPasswordSure.value.Length)
+		if (m_ModifyPassword.value.Length != m_ModifyPasswordSure.value.Length)
 		{
             Utils.CentreNotice(7209);
 			return;

@@ -48,5 +48,23 @@ namespace Games.Tests
 			Assert.True(window.m_InputSecPasswordNode.activeSelf);
 			Assert.False(window.m_OptionConfirmNode.activeSelf);
 		}
+
+		[Fact]
+		public void AModifiedSecondPasswordMayHaveAnotherLength()
+		{
+			Push(new GC_SYNC_SECPASSWORD_INFO { isSecPasswordSetted = true });
+			UIManager.ShowUI(UIInfo.SecPassword);
+			RunUntil(() => null != SecPasswordLogic.Instance());
+			SecPasswordLogic window = SecPasswordLogic.Instance();
+			window.OnClickEnterodifySecpasswrd();
+			List<CG_SET_OR_MODIFY_SECPASSWORD> sent = Catch<CG_SET_OR_MODIFY_SECPASSWORD>();
+			window.m_ModifyPasswordOld.value = "2468";
+			window.m_ModifyPassword.value = "135790";
+			window.m_ModifyPasswordSure.value = "135790";
+			window.OnClickConfirmModifypasswrd();
+			Caught(sent);
+			Assert.Equal("135790", sent[0].newPassword);
+			Assert.Equal("2468", sent[0].oldPassword);
+		}
 	}
 }
