@@ -321,9 +321,9 @@ public class ShoppingMallItem : MonoBehaviour
         SetElementsInfo(m_Item.DataID, (int)(shopInfo[nShopInfoIndex].m_MoneyType), price);
 
         m_KnaspackItemBox.enabled =  false;
-        // Badge needs a discount below price; a non-positive discount still passes this test and
-        // would give a rate of 0 or less.
-        if (shopInfo[nShopInfoIndex].m_Discount < shopInfo[nShopInfoIndex].m_Price &&
+        // Badge needs a positive discount below price.
+        if (0 < shopInfo[nShopInfoIndex].m_Discount &&
+            shopInfo[nShopInfoIndex].m_Discount < shopInfo[nShopInfoIndex].m_Price &&
             0 < shopInfo[nShopInfoIndex].m_Price)
         {
             float rate = Mathf.RoundToInt((float)shopInfo[nShopInfoIndex].m_Discount / (float)(shopInfo[nShopInfoIndex].m_Price) * 100f) / 10f;
