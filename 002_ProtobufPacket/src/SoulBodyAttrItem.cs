@@ -63,7 +63,7 @@ public class SoulBodyAttrItem : MonoBehaviour
             }
             else
             {
-                m_UnlockLabel.text = StrDictionary.GetClientDictionaryString("#{8704}", table_activeattr.NeedLevel);
+                m_UnlockLabel.text = table_activeattr != null ? StrDictionary.GetClientDictionaryString("#{8704}", table_activeattr.NeedLevel) : string.Empty;
             }
         }
         else

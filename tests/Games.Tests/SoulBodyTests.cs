@@ -50,5 +50,33 @@ namespace Games.Tests
 			Assert.Equal(1, refine[0].attrindex);
 			UIManager.CloseUI(UIInfo.YuanYingRoot);
 		}
+
+		[Fact]
+		public void ALockedAttributeWithoutAnUnlockRowStillOpensThePanel()
+		{
+			TestTables.Rows("SoulBody", TestTables.Row("SoulBody", "ID=1"));
+			TestTables.Rows("SoulBodyAttrLevel", TestTables.Row("SoulBodyAttrLevel", "ID=1", "MAXHP=100"));
+			GC_UPDATE_SOULBODY update = new GC_UPDATE_SOULBODY();
+			update.index = 0;
+			update.soulbody = new _SOULBODY();
+			update.soulbody.id = 1;
+			update.soulbody.isactive = true;
+			for (int i = 0; i < 6; i++)
+			{
+				update.soulbody.attr.Add(new _SOULBODYATTR { isactive = i < 5, level = 1, mainattrvalue = 7, assistattrtype = -1 });
+			}
+			Push(update);
+			RunUntil(() => null != GameManager.PlayerDataPool.GetCurSoulBody());
+
+			SoulBodyController.ShowNormal();
+			RunUntil(() => null != SoulBodyController.Instance());
+			Frames(2);
+			SoulBodyController window = SoulBodyController.Instance();
+			// The sixth attribute is locked and the unlock table has no row for it.
+			Assert.True(window.m_AttrItem[5].m_LockObject.activeSelf);
+			Assert.Equal(string.Empty, window.m_AttrItem[5].m_UnlockLabel.text);
+			Assert.EndsWith(": 107", window.m_ChooseMainAttrLabel.text);
+			UIManager.CloseUI(UIInfo.YuanYingRoot);
+		}
 	}
 }
