@@ -312,7 +312,7 @@ public class SoulBodyController : MonoBehaviour
                         m_ChooseNextMainAttrLabel.text = string.Format("{0}: {1}", strMainAttr, (mainLevelValue + attr.MainAttrValue));
                         //范围
                         m_ChooseNextMainRangeLabel.text = StrDictionary.GetClientDictionaryString("#{8714}",
-                            mainLevelValue, (mainLevelValue + (int)(levelData.RandomAttrMax * mainLevelValue))
+                            mainLevelValue, (mainLevelValue + (int)(nextLevelData.RandomAttrMax * mainLevelValue))
                             );
                     }
 
@@ -325,7 +325,7 @@ public class SoulBodyController : MonoBehaviour
                         m_ChooseNextAssistAttrLabel.text = string.Format("{0}: {1}", strAssistAttr, (assistLevelValue + attr.AssistAttrValue));
                         //范围
                         m_ChooseNextAssistRangeLabel.text = StrDictionary.GetClientDictionaryString("#{8714}",
-                            assistLevelValue, (assistLevelValue + (int)(levelData.RandomAttrMax * assistLevelValue))
+                            assistLevelValue, (assistLevelValue + (int)(nextLevelData.RandomAttrMax * assistLevelValue))
                             );
                     }
                 }

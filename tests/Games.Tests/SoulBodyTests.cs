@@ -78,5 +78,34 @@ namespace Games.Tests
 			Assert.EndsWith(": 107", window.m_ChooseMainAttrLabel.text);
 			UIManager.CloseUI(UIInfo.YuanYingRoot);
 		}
+
+		[Fact]
+		public void TheNextLevelRangeUsesTheNextLevelsRandomMaximum()
+		{
+			TestTables.Rows("StrDictionary", "8714\tsoul body range\t{0}~{1}");
+			TestTables.Rows("SoulBody", TestTables.Row("SoulBody", "ID=1"));
+			TestTables.Rows("SoulBodyAttrLevel", TestTables.Row("SoulBodyAttrLevel", "ID=1", "LEVELITEMNUM=3", "RANDOMATTRMAX=0.1", "MAXHP=100"),
+				TestTables.Row("SoulBodyAttrLevel", "ID=2", "LEVELITEMNUM=3", "RANDOMATTRMAX=0.5", "MAXHP=200"));
+			GC_UPDATE_SOULBODY update = new GC_UPDATE_SOULBODY();
+			update.index = 0;
+			update.soulbody = new _SOULBODY();
+			update.soulbody.id = 1;
+			update.soulbody.isactive = true;
+			for (int i = 0; i < 6; i++)
+			{
+				update.soulbody.attr.Add(new _SOULBODYATTR { isactive = true, level = 1, assistattrtype = -1 });
+			}
+			Push(update);
+			RunUntil(() => null != GameManager.PlayerDataPool.GetCurSoulBody());
+
+			SoulBodyController.ShowNormal();
+			RunUntil(() => null != SoulBodyController.Instance());
+			Frames(2);
+			SoulBodyController window = SoulBodyController.Instance();
+			// Level 1 ranges over 100 to 110, level 2 over 200 to 300.
+			Assert.Equal("100~110", window.m_ChooseMainRangeLabel.text);
+			Assert.Equal("200~300", window.m_ChooseNextMainRangeLabel.text);
+			UIManager.CloseUI(UIInfo.YuanYingRoot);
+		}
 	}
 }
