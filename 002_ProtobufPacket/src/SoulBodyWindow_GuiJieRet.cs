@@ -16,6 +16,9 @@ public class SoulBodyWindow_GuiJieRet : MonoBehaviour
     /// reopened. CleanGuiJieRet is the only place that resets both.
     /// </summary>
     static private SoulBody m_NewSoulBody = new SoulBody();
+
+    // Soul body index that the pending reroll in m_NewSoulBody belongs to.
+    static private int m_NewSoulBodyIndex = -1;
     /// <summary>
     /// Each entry is bound to one attribute slot by position. Lock counts and the lock indices sent
     /// to the server are read from these entries, not from m_AttrGuiJieLock.
@@ -169,8 +172,8 @@ public class SoulBodyWindow_GuiJieRet : MonoBehaviour
         m_CombatValueDownArrow.SetActive( false );
     }
     /// <summary>
-    /// Without a pending reroll, each row shows the stored attributes. With one, each row shows the
-    /// rerolled values; rows beyond its attribute count are left unchanged.
+    /// Without a pending reroll of this soul body, each row shows the stored attributes. With one,
+    /// each row shows the rerolled values; rows beyond its attribute count are left unchanged.
     /// </summary>
     private void InitAttrItem()
     {
@@ -187,7 +190,7 @@ public class SoulBodyWindow_GuiJieRet : MonoBehaviour
 
         for ( int i = 0; i < m_AttrItem_GuiJieRet.Length; ++i )
         {
-            if ( !m_NewSoulBody.IsValid() )
+            if ( !m_NewSoulBody.IsValid() || m_NewSoulBodyIndex != m_SoulBodyIndex )
             {
                 m_AttrItem_GuiJieRet[i].InitUpdateAttr( cSoulBody, i );
             }
@@ -523,6 +526,7 @@ public class SoulBodyWindow_GuiJieRet : MonoBehaviour
         // Starts from a copy of the stored soul body so that fields not in the packet match the
         // current state.
         m_NewSoulBody.CopyFrom( cSoulBody );
+        m_NewSoulBodyIndex = pak.soulbodyindex;
 
         // 替换临时魂体上的属性
         for ( int i = 0; i < m_NewSoulBody.Attrs.Length && i < pak.attr.Count; ++i )
