@@ -17,8 +17,8 @@ public class SpiritsIconBaseWindow : MonoBehaviour
     public Transform transPageGrid;
 
     /// <summary>
-    /// Kept across disable and enable, so reopening shows the same page; OnEnable forces a redraw
-    /// because the value did not change.
+    /// Kept across disable and enable, so reopening shows the same page (the last page if that one
+    /// is gone); OnEnable forces a redraw because the value did not change.
     /// </summary>
     protected int m_curPage;
 
@@ -42,7 +42,7 @@ public class SpiritsIconBaseWindow : MonoBehaviour
                             getItemCount() == 0 ? false : (i < GetPageCount()));
         }
 
-        ShowPage(m_curPage, false);
+        ShowPage(Mathf.Clamp(m_curPage, 0, GetPageCount() - 1), false);
     }
 
     protected void ShowPage(int pageNum, bool bIgnoreSamePage = true)
