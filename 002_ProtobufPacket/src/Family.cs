@@ -297,8 +297,6 @@ public partial class Family
             if (info.memberName.Count > i) member.MemberName = info.memberName[i];
             if (info.memberVIP.Count > i) member.VIP = info.memberVIP[i];
             if (info.memberLevel.Count > i) member.Level = info.memberLevel[i];
-            // The formal member count goes up once for every entry that has a job value, reserve
-            // members included, and before IsValid is checked, so skipped members are counted too.
             if (info.memberJob.Count > i)
             {
                 member.Job = info.memberJob[i];
@@ -334,6 +332,7 @@ public partial class Family
                 }
             }
         }
+        m_formalNum = m_FamilyMemberList.Count;
         // The profession flags are built from the main roster only, so reserve members do not
         // count as filling a profession.
         m_ProfessionList = GetFamilyProList(m_FamilyMemberList);

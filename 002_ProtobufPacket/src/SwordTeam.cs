@@ -251,6 +251,8 @@ public class SwordTeam
 			}
 		}
 
+		m_formalNum = m_SwordTeamMemberList.Count;
+
 		// Only formal members are reordered; reserves keep packet order.
 		SortMemberListByJob(m_SwordTeamMemberList);
 	}
@@ -352,6 +354,7 @@ public class SwordTeam
 					m_SwordTeamMemberList.Add(member.Guid, member);
 			}
 		}
+		m_formalNum = m_SwordTeamMemberList.Count;
 		
 		SortMemberListByJob(m_SwordTeamMemberList);
 	}
