@@ -835,8 +835,8 @@ public class FamilyList
         List<FamilyPreviewInfo> list = new List<FamilyPreviewInfo>(dic);
         list.Sort(delegate(FamilyPreviewInfo s1, FamilyPreviewInfo s2)
         {
-            // Ordinal-by-culture string order on the name; a null FamilyName throws here.
-            return s1.FamilyName.ToString().CompareTo(s2.FamilyName.ToString());
+            // Ordinal-by-culture string order on the name; a null FamilyName sorts first.
+            return string.Compare(s1.FamilyName, s2.FamilyName);
         });
 
         // The sorted items are written back into the list passed in, and a separate sorted copy is

@@ -84,7 +84,7 @@ public class SwordTeamList
 
 		List<SwordTeamPreviewInfo> lst = new List<SwordTeamPreviewInfo>(dic);
 		lst.Sort((SwordTeamPreviewInfo s1, SwordTeamPreviewInfo s2)=>{
-			return s1.SwordTeamName.ToString().CompareTo(s2.SwordTeamName.ToString());
+			return string.Compare(s1.SwordTeamName == null ? null : s1.SwordTeamName.ToString(), s2.SwordTeamName == null ? null : s2.SwordTeamName.ToString());
 		});
 		
 		dic.Clear();
