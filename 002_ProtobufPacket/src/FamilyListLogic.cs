@@ -214,14 +214,14 @@ public class FamilyListLogic : MonoBehaviour
         {
             // Skips entries with the no-family guid; matching by name substring is case-sensitive,
             // and an empty key matches every name.
-            if (allFamilyInfo.FamilyGuid != ulong.MaxValue && allFamilyInfo.FamilyName.Contains(szKey))
+            if (allFamilyInfo.FamilyGuid != ulong.MaxValue && (allFamilyInfo.FamilyName ?? string.Empty).Contains(szKey))
             {
                 m_FamilyShowList.Add(allFamilyInfo);
             }
         }
         foreach (FamilyPreviewInfo allFamilyInfo in m_FamilyShowList)
         {
-            if (allFamilyInfo.FamilyGuid != ulong.MaxValue && allFamilyInfo.FamilyName.Contains(szKey))
+            if (allFamilyInfo.FamilyGuid != ulong.MaxValue && (allFamilyInfo.FamilyName ?? string.Empty).Contains(szKey))
             {
                 // Rows are named by their 1-based position.
                 FamilyListItemLogic fatemp = FamilyListItemLogic.CreateItem(m_FamilyListGrid.gameObject, m_FamilyListItem.gameObject, nId.ToString(), this);

@@ -73,7 +73,7 @@ public class SwordTeamListLogic : MonoBehaviour
         foreach (SwordTeamPreviewInfo info in GameManager.PlayerDataPool.swordteamList.SwordTeamInfoList)
         {
             if ( info.SwordTeamGuid == ulong.MaxValue ||
-                 false == info.SwordTeamName.Contains(szKey))
+                 false == (info.SwordTeamName ?? string.Empty).Contains(szKey))
             {
                 continue;
             }
