@@ -1046,8 +1046,12 @@ public class TransStoneCompare : IComparer<int>
 
         if (ret)
         {
-            // When both sides have ShowSort -1 the left one is reported greater, so the comparison
-            // is not symmetric for that pair.
+            // Equal ShowSort values, including both -1, compare as equal.
+            if (leftData.ShowSort == rightData.ShowSort)
+            {
+                return 0;
+            }
+
             if (leftData.ShowSort == -1)
             {
                 return 1;
@@ -1058,9 +1062,7 @@ public class TransStoneCompare : IComparer<int>
                 return -1;
             }
 
-            // Equal ShowSort values return 1 rather than 0, so two such stones both compare as
-            // "greater"; the resulting order among them depends on the sort algorithm and may
-            // differ between runs.
+            // ShowSort values differ here, so the result is consistent in both directions.
             return leftData.ShowSort < rightData.ShowSort ? -1 : 1;
         }
 
