@@ -166,6 +166,7 @@ public class VipLogic : MonoBehaviour
         m_PrizeMode_OnlyItem.SetActive(false);
         m_PrizeMode_OnlySpirit.SetActive(false);
         m_PrizeMode_SpiritItem.SetActive(false);
+        ObjManager.DestroyFakeObj(FAKEOBJ_NAME);
 
 		m_VipPrizeLabel.text = StrDictionary.GetClientDictionaryString("#{2764}", m_ChooseVipLevel);
 
