@@ -580,7 +580,8 @@ public class YuanBaoShopWindow : MonoBehaviour {
             {
                 m_CurPage = CurrentPage;
                 // 页面技控只标记当前页面
-                m_PagePic[nPage].spriteName = "Button08Pus";
+                if (nPage < m_PagePic.Count)
+                    m_PagePic[nPage].spriteName = "Button08Pus";
             }
 
             // 页面的标号为中间位置、后一页、前一页时，填充页面的内容（设计使用3页循环的方式）
