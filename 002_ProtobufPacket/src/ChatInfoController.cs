@@ -144,6 +144,7 @@ public class ChatInfoController : MonoBehaviour
 
         m_NormalScrollViewBottom = m_NormalItemScrollView.transform.localPosition.y;
         m_AnchorScrollViewBottom = m_AnchorItemScrollView.transform.localPosition.y;
+        m_ScrollViewBottom = (m_ScrollView == m_AnchorItemScrollView) ? m_AnchorScrollViewBottom : m_NormalScrollViewBottom;
         m_NormalItemScrollView.onDragFinished += OnItemSrcollViewDragFinish;
         m_AnchorItemScrollView.onDragFinished += OnItemSrcollViewDragFinish;
 
@@ -195,6 +196,7 @@ public class ChatInfoController : MonoBehaviour
         {
             m_LockBuffer.Clear();
         }
+        m_bLock = false;
         m_PlayVoiceIndex = -1;
 
         if (m_NormalItemScrollView)
@@ -643,6 +645,7 @@ public class ChatInfoController : MonoBehaviour
         }
 
         m_ChatContent = m_ChatInput.value;
+        CheckInvalidLink();
 
         string channel = GetCurChannelName();
         if (channel == "SameOriginalWorld")
@@ -669,7 +672,10 @@ public class ChatInfoController : MonoBehaviour
 
     void SendCostSilverOK()
     {
-        CheckInvalidLink();
+        if (m_VoiceBuffer != null)
+        {
+            CheckInvalidLink();
+        }
         string channel = string.Empty;
         if (m_VoiceBuffer == null)
         {
@@ -966,6 +972,8 @@ public class ChatInfoController : MonoBehaviour
             int findIndex = m_ChatInput.value.LastIndexOf(findName);
             if (findIndex < 0)
             {
+                m_InputEmotionList.RemoveAt(m_InputEmotionList.Count - 1);
+                m_ChatInput.value = m_ChatInput.value.Substring(0, m_ChatInput.value.Length - 1);
                 return;
             }
 
@@ -1007,7 +1015,7 @@ public class ChatInfoController : MonoBehaviour
 
     public void LockChatInfo()
     {
-        if (m_SpeakBtn.IsRecording)
+        if (m_SpeakBtn.IsRecording || m_bLock)
         {
             return;
         }

@@ -297,8 +297,6 @@ public partial class Family
             if (info.memberName.Count > i) member.MemberName = info.memberName[i];
             if (info.memberVIP.Count > i) member.VIP = info.memberVIP[i];
             if (info.memberLevel.Count > i) member.Level = info.memberLevel[i];
-            // The formal member count goes up once for every entry that has a job value, reserve
-            // members included, and before IsValid is checked, so skipped members are counted too.
             if (info.memberJob.Count > i)
             {
                 member.Job = info.memberJob[i];
@@ -334,6 +332,7 @@ public partial class Family
                 }
             }
         }
+        m_formalNum = m_FamilyMemberList.Count;
         // The profession flags are built from the main roster only, so reserve members do not
         // count as filling a profession.
         m_ProfessionList = GetFamilyProList(m_FamilyMemberList);
@@ -836,8 +835,8 @@ public class FamilyList
         List<FamilyPreviewInfo> list = new List<FamilyPreviewInfo>(dic);
         list.Sort(delegate(FamilyPreviewInfo s1, FamilyPreviewInfo s2)
         {
-            // Ordinal-by-culture string order on the name; a null FamilyName throws here.
-            return s1.FamilyName.ToString().CompareTo(s2.FamilyName.ToString());
+            // Ordinal-by-culture string order on the name; a null FamilyName sorts first.
+            return string.Compare(s1.FamilyName, s2.FamilyName);
         });
 
         // The sorted items are written back into the list passed in, and a separate sorted copy is

@@ -58,5 +58,39 @@ namespace Games.Tests
 			Assert.Equal("hi all", chat.Content);
 			Assert.Equal((int)GC_CHAT.CHANNELTYPE.CHANNEL_WORLD, chat.Channel);
 		}
+
+		[Fact]
+		public void AHistoryLockedWhenTheWindowHidesShowsTheMessagesOfMeanwhileOnReopen()
+		{
+			ChatInfoController prefab = Resources.Load<GameObject>(UIInfo.ChatInfo.path).GetComponent<ChatInfoController>();
+			Child<TabButton>(prefab.m_ChannelTabCtrl.gameObject, "tabchannel02-World");
+			prefab.m_ChatItem = Scenes.Page<ChatInfoItem>(prefab.gameObject, "ChatItem").gameObject;
+			UIManager.ShowUI(UIInfo.ChatInfo);
+			RunUntil(() => null != ChatInfoController.Instance());
+			ChatInfoController window = ChatInfoController.Instance();
+
+			// The player scrolled up, then the window hid; a message came while it was hidden.
+			window.LockChatInfo();
+			UIManager.Instance().CloseAllPopUI(false);
+			Push(World("while hidden"));
+			UIManager.ShowUI(UIInfo.ChatInfo);
+			RunUntil(() => null != ChatInfoController.Instance());
+			Assert.Equal(1, Rows(window, "while hidden"));
+		}
+
+		[Fact]
+		public void ATeamLinkAsksToJoinTheGuidItCarries()
+		{
+			// The GUID 0x1FFFFFFFB comes as the ints 1 and -5 (its low word has the top bit set).
+			ChatLinkItem link = new GameObject("Link").AddComponent<ChatLinkItem>();
+			link.m_LinkBtn = new GameObject("LinkBtn");
+			link.m_LinkBtnCut = new GameObject("LinkBtnCut");
+			link.Init((int)GC_CHAT.LINKTYPE.LINK_TEAM, (int)GC_CHAT.CHANNELTYPE.CHANNEL_WORLD, new List<int> { 1, -5 });
+
+			List<CG_REQ_TEAM_JOIN> joins = Catch<CG_REQ_TEAM_JOIN>();
+			link.OnBtnClick();
+			Caught(joins);
+			Assert.Equal(0x1FFFFFFFBUL, joins[0].teamMemberGuid);
+		}
 	}
 }
