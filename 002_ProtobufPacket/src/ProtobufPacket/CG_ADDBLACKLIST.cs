@@ -7,7 +7,7 @@ namespace ProtobufPacket
 {
 	/// <summary>
 	/// Client request; CG_ADDBLACKLIST_PAK carries it to the server. Fields as used by
-	/// Obj_MainPlayer.4.
+	/// Obj_MainPlayer.CollectAndFriends.
 	/// </summary>
 	[Serializable]
 	public class CG_ADDBLACKLIST

@@ -6,7 +6,8 @@ using SilentOrbit.ProtocolBuffers;
 namespace ProtobufPacket
 {
 	/// <summary>
-	/// Client request; CG_ADDFRIEND_PAK carries it to the server. Fields as used by Obj_MainPlayer.4.
+	/// Client request; CG_ADDFRIEND_PAK carries it to the server. Fields as used by
+	/// Obj_MainPlayer.CollectAndFriends.
 	/// </summary>
 	[Serializable]
 	public class CG_ADDFRIEND

@@ -6,7 +6,7 @@ namespace ProtobufPacket
 {
 	/// <summary>
 	/// Client request; CG_ADDRECENTCONTACTLIST_PAK carries it to the server. Fields as used by
-	/// GC_CHAT_PERSONAL_Handler, Obj_MainPlayer.4.
+	/// GC_CHAT_PERSONAL_Handler, Obj_MainPlayer.CollectAndFriends.
 	/// </summary>
 	[Serializable]
 	public class CG_ADDRECENTCONTACTLIST

@@ -5,7 +5,8 @@ using SilentOrbit.ProtocolBuffers;
 namespace ProtobufPacket
 {
 	/// <summary>
-	/// Client request; CG_ASK_FOLLOW_PAK carries it to the server. Fields as used by Obj_MainPlayer.5.
+	/// Client request; CG_ASK_FOLLOW_PAK carries it to the server. Fields as used by
+	/// Obj_MainPlayer.TeamAndRelive.
 	/// </summary>
 	[Serializable]
 	public class CG_ASK_FOLLOW

@@ -7,7 +7,7 @@ namespace ProtobufPacket
 {
 	/// <summary>
 	/// Client request; CG_BWPVPFINAL_ASKADDSCORE_PAK carries it to the server. Fields as used by
-	/// Obj_MainPlayer.2.
+	/// Obj_MainPlayer.Attributes.
 	/// </summary>
 	[Serializable]
 	public class CG_BWPVPFINAL_ASKADDSCORE

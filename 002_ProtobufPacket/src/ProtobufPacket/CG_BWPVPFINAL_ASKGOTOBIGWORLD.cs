@@ -6,7 +6,7 @@ namespace ProtobufPacket
 {
 	/// <summary>
 	/// Client request; CG_BWPVPFINAL_ASKGOTOBIGWORLD_PAK carries it to the server. Fields as used by
-	/// GC_REQ_CHANGETOBIGWORLD_Handler, Obj_MainPlayer.2.
+	/// GC_REQ_CHANGETOBIGWORLD_Handler, Obj_MainPlayer.Attributes.
 	/// </summary>
 	[Serializable]
 	public class CG_BWPVPFINAL_ASKGOTOBIGWORLD

@@ -8,7 +8,7 @@ namespace ProtobufPacket
 {
 	/// <summary>
 	/// Client request; CG_CHAT_PERSONAL_PAK carries it to the server. Fields as used by
-	/// FriendChatLogic, Obj_MainPlayer.4.
+	/// FriendChatLogic, Obj_MainPlayer.CollectAndFriends.
 	/// </summary>
 	[Serializable]
 	public class CG_CHAT_PERSONAL

@@ -7,7 +7,7 @@ namespace ProtobufPacket
 {
 	/// <summary>
 	/// Client request; CG_FAMILY_CREATE_PAK carries it to the server. Fields as used by
-	/// Obj_MainPlayer.3.
+	/// Obj_MainPlayer.SkillsAndFamily.
 	/// </summary>
 	[Serializable]
 	public class CG_FAMILY_CREATE

@@ -5,7 +5,8 @@ using SilentOrbit.ProtocolBuffers;
 namespace ProtobufPacket
 {
 	/// <summary>
-	/// Client request; CG_FAMILY_JOIN_PAK carries it to the server. Fields as used by Obj_MainPlayer.3.
+	/// Client request; CG_FAMILY_JOIN_PAK carries it to the server. Fields as used by
+	/// Obj_MainPlayer.SkillsAndFamily.
 	/// </summary>
 	[Serializable]
 	public class CG_FAMILY_JOIN

@@ -6,7 +6,7 @@ namespace ProtobufPacket
 {
 	/// <summary>
 	/// Client request; CG_FAMILY_REQ_LIST_PAK carries it to the server. Fields as used by
-	/// Obj_MainPlayer.3.
+	/// Obj_MainPlayer.SkillsAndFamily.
 	/// </summary>
 	[Serializable]
 	public class CG_FAMILY_REQ_LIST

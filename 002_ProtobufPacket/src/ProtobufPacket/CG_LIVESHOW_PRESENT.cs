@@ -6,7 +6,7 @@ namespace ProtobufPacket
 {
 	/// <summary>
 	/// Client request; CG_LIVESHOW_PRESENT_PAK carries it to the server. Fields as used by
-	/// Obj_MainPlayer.4.
+	/// Obj_MainPlayer.CollectAndFriends.
 	/// </summary>
 	[Serializable]
 	public class CG_LIVESHOW_PRESENT

@@ -6,7 +6,7 @@ namespace ProtobufPacket
 {
 	/// <summary>
 	/// Client request; CG_OPEN_COPYSCENE_PAK carries it to the server. Fields as used by
-	/// GC_COMMONCOMMAND_Handler, Obj_MainPlayer.5.
+	/// GC_COMMONCOMMAND_Handler, Obj_MainPlayer.TeamAndRelive.
 	/// </summary>
 	[Serializable]
 	public class CG_OPEN_COPYSCENE

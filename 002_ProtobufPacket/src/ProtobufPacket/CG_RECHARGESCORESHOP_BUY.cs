@@ -6,7 +6,7 @@ namespace ProtobufPacket
 {
 	/// <summary>
 	/// Client request; CG_RECHARGESCORESHOP_BUY_PAK carries it to the server. Fields as used by
-	/// MessagePacket, RechargeScoreShopWindow.2.
+	/// MessagePacket, RechargeScoreShopWindow.
 	/// </summary>
 	[Serializable]
 	public class CG_RECHARGESCORESHOP_BUY

@@ -6,7 +6,7 @@ namespace ProtobufPacket
 {
 	/// <summary>
 	/// Client request; CG_RECOVERSTORE_USE_PAK carries it to the server. Fields as used by
-	/// Obj_MainPlayer.2.
+	/// Obj_MainPlayer.Attributes.
 	/// </summary>
 	[Serializable]
 	public class CG_RECOVERSTORE_USE

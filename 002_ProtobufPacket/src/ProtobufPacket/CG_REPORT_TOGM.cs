@@ -6,7 +6,8 @@ using SilentOrbit.ProtocolBuffers;
 namespace ProtobufPacket
 {
 	/// <summary>
-	/// Client request; CG_REPORT_TOGM_PAK carries it to the server. Fields as used by Obj_MainPlayer.2.
+	/// Client request; CG_REPORT_TOGM_PAK carries it to the server. Fields as used by
+	/// Obj_MainPlayer.Attributes.
 	/// </summary>
 	[Serializable]
 	public class CG_REPORT_TOGM

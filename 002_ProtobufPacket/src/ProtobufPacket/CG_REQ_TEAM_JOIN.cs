@@ -6,7 +6,7 @@ namespace ProtobufPacket
 {
 	/// <summary>
 	/// Client request; CG_REQ_TEAM_JOIN_PAK carries it to the server. Fields as used by ChatLinkItem,
-	/// Obj_MainPlayer.5, TeamPlatformItem.
+	/// Obj_MainPlayer.TeamAndRelive, TeamPlatformItem.
 	/// </summary>
 	[Serializable]
 	public class CG_REQ_TEAM_JOIN

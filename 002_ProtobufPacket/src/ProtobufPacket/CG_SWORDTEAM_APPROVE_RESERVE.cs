@@ -6,7 +6,7 @@ namespace ProtobufPacket
 {
 	/// <summary>
 	/// Client request; CG_SWORDTEAM_APPROVE_RESERVE_PAK carries it to the server. Fields as used by
-	/// Obj_MainPlayer.5.
+	/// Obj_MainPlayer.TeamAndRelive.
 	/// </summary>
 	[Serializable]
 	public class CG_SWORDTEAM_APPROVE_RESERVE

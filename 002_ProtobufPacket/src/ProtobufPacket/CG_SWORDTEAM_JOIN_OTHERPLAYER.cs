@@ -7,7 +7,7 @@ namespace ProtobufPacket
 {
 	/// <summary>
 	/// Client request; CG_SWORDTEAM_JOIN_OTHERPLAYER_PAK carries it to the server. Fields as used by
-	/// MessagePacket, Obj_MainPlayer.5.
+	/// MessagePacket, Obj_MainPlayer.TeamAndRelive.
 	/// </summary>
 	[Serializable]
 	public class CG_SWORDTEAM_JOIN_OTHERPLAYER

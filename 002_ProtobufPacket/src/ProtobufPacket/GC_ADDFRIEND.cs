@@ -7,7 +7,7 @@ namespace ProtobufPacket
 {
 	/// <summary>
 	/// Server message, dispatched to GC_ADDFRIEND_Handler.ReceivePacket. Fields as used by
-	/// Obj_MainPlayer.4.
+	/// Obj_MainPlayer.CollectAndFriends.
 	/// </summary>
 	[Serializable]
 	public class GC_ADDFRIEND

@@ -7,7 +7,7 @@ namespace ProtobufPacket
 {
 	/// <summary>
 	/// Server message, dispatched to GC_FRIENDPOINTVALUE_REWARDSTATUS_UPDATE_Handler.ReceivePacket.
-	/// Fields as used by Obj_MainPlayer.4.
+	/// Fields as used by Obj_MainPlayer.CollectAndFriends.
 	/// </summary>
 	[Serializable]
 	public class GC_FRIENDPOINTVALUE_REWARDSTATUS_UPDATE

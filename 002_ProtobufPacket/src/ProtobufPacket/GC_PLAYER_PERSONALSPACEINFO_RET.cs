@@ -8,7 +8,7 @@ namespace ProtobufPacket
 {
 	/// <summary>
 	/// Server message, dispatched to GC_PLAYER_PERSONALSPACEINFO_RET_Handler.ReceivePacket. Fields as
-	/// used by Obj_MainPlayer.4.
+	/// used by Obj_MainPlayer.CollectAndFriends.
 	/// </summary>
 	[Serializable]
 	public class GC_PLAYER_PERSONALSPACEINFO_RET

@@ -5,7 +5,7 @@ using SilentOrbit.ProtocolBuffers;
 namespace ProtobufPacket
 {
 	/// <summary>
-	/// Server message. Fields as used by Obj_MainPlayer.3.
+	/// Server message. Fields as used by Obj_MainPlayer.SkillsAndFamily.
 	/// </summary>
 	[Serializable]
 	public class GC_RET_USE_SKILL

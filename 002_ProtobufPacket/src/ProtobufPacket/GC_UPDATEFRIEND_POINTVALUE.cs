@@ -6,7 +6,7 @@ namespace ProtobufPacket
 {
 	/// <summary>
 	/// Server message, dispatched to GC_UPDATEFRIEND_POINTVALUE_Handler.ReceivePacket. Fields as used
-	/// by Obj_MainPlayer.4.
+	/// by Obj_MainPlayer.CollectAndFriends.
 	/// </summary>
 	[Serializable]
 	public class GC_UPDATEFRIEND_POINTVALUE
