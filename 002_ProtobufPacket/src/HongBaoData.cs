@@ -6,9 +6,9 @@ using Games.GlobeDefine;
 /// player's side of sending and grabbing them.
 /// </summary>
 /// <remarks>
-/// The first commit carries no protocol message for listing, grabbing or sending channel
-/// envelopes (only the festival send, CG_HONGBAO_FESTIVAL_SEND). The Ask* calls send the
-/// CG_HONGBAO_* requests written here; GC_HONGBAO_LIST and GC_HONGBAO_UPDATE answer them.
+/// No protocol message for listing, grabbing or sending channel envelopes was shipped (only the
+/// festival send, CG_HONGBAO_FESTIVAL_SEND). The Ask* calls send the CG_HONGBAO_* requests
+/// written here; GC_HONGBAO_LIST and GC_HONGBAO_UPDATE answer them.
 /// </remarks>
 public class HongBaoData
 {

@@ -4,7 +4,7 @@
 /// is on the wall.
 /// </summary>
 /// <remarks>
-/// The first commit carries no protocol message for the love wall; AskForInfo, Apply and
+/// No protocol message for the love wall was shipped; AskForInfo, Apply and
 /// CancelApply send the CG_LOVEWALL_* requests written here, and GC_LOVEWALL_INFO answers them.
 /// </remarks>
 public class LoveWallData

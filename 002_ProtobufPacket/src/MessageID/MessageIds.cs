@@ -1,5 +1,5 @@
 // The message ids of the protocol, in one place: the client and the stand-in server both take
-// them from here. The ids 938-1034 are the literal ones of the first commit, in MessagePacket.cs;
+// them from here. The ids 938-1034 are the literal ids of MessagePacket.cs;
 // the numbers here stay clear of them. Every id fits in a short, the wire type of an id.
 namespace MessageID
 {

@@ -6,7 +6,7 @@ namespace ProtobufPacket
 {
 	/// <summary>
 	/// Client request; CG_HONGBAO_ROB_PAK carries it to the server. Fields as used by HongBaoData.
-	/// Written here: the first commit has no message for it.
+	/// Its id and fields are chosen here; no protocol definition for it was shipped.
 	/// </summary>
 	[Serializable]
 	public class CG_HONGBAO_ROB

@@ -6,7 +6,7 @@ namespace ProtobufPacket
 {
 	/// <summary>
 	/// Client request; CG_LOVEWALL_ASK_INFO_PAK carries it to the server. Fields as used by
-	/// LoveWallData. Written here: the first commit has no message for it.
+	/// LoveWallData. Its id and fields are chosen here; no protocol definition for it was shipped.
 	/// </summary>
 	[Serializable]
 	public class CG_LOVEWALL_ASK_INFO

@@ -6,7 +6,7 @@ namespace ProtobufPacket
 {
 	/// <summary>
 	/// Client request; CG_LOVEWALL_CANCEL_APPLY_PAK carries it to the server. No fields: the server
-	/// knows the player. Written here: the first commit has no message for it.
+	/// knows the player. Its id is chosen here; no protocol definition for it was shipped.
 	/// </summary>
 	[Serializable]
 	public class CG_LOVEWALL_CANCEL_APPLY

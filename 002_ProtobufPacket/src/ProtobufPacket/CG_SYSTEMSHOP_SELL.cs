@@ -6,7 +6,7 @@ namespace ProtobufPacket
 {
 	/// <summary>
 	/// Client request; CG_SYSTEMSHOP_SELL_PAK carries it to the server. Fields as used by
-	/// SystemShopWindow. Written here: the first commit has no message for it.
+	/// SystemShopWindow. Its id and fields are chosen here; no protocol definition for it was shipped.
 	/// </summary>
 	[Serializable]
 	public class CG_SYSTEMSHOP_SELL

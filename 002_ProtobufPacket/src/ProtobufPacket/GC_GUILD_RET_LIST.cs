@@ -10,7 +10,7 @@ namespace ProtobufPacket
 	/// Server message, the answer to CG_GUILD_REQ_LIST, dispatched to GC_GUILD_RET_LIST_Handler.ReceivePacket.
 	/// Guilds as parallel lists, index i of each list describing the same guild, in the pattern of
 	/// GC_FAMILY_RET_LIST; fields as used by GuildList, GuildListController and GuildListItemLogic.
-	/// Written here, field numbers too: the first commit has no message for it.
+	/// Its id and fields, field numbers too, are chosen here; no protocol definition for it was shipped.
 	/// </summary>
 	[Serializable]
 	public class GC_GUILD_RET_LIST

@@ -7,7 +7,7 @@ namespace ProtobufPacket
 {
 	/// <summary>
 	/// Server message, dispatched to GC_HONGBAO_LIST_Handler.ReceivePacket. Fields as used by
-	/// HongBaoData. Written here: the first commit has no message for it.
+	/// HongBaoData. Its id and fields are chosen here; no protocol definition for it was shipped.
 	/// </summary>
 	[Serializable]
 	public class GC_HONGBAO_LIST

@@ -7,7 +7,7 @@ namespace ProtobufPacket
 {
 	/// <summary>
 	/// Server message, dispatched to GC_LOVEWALL_INFO_Handler.ReceivePacket. Fields as used by
-	/// LoveWallData. Written here: the first commit has no message for it.
+	/// LoveWallData. Its id and fields are chosen here; no protocol definition for it was shipped.
 	/// </summary>
 	[Serializable]
 	public class GC_LOVEWALL_INFO

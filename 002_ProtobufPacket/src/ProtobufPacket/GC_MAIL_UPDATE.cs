@@ -7,7 +7,7 @@ namespace ProtobufPacket
 {
 	/// <summary>
 	/// Server message, dispatched to GC_MAIL_UPDATE_Handler.ReceivePacket. Fields as used by MailData.
-	/// Written here: the first commit has no message for it.
+	/// Its id and fields are chosen here; no protocol definition for it was shipped.
 	/// </summary>
 	[Serializable]
 	public class GC_MAIL_UPDATE

@@ -7,7 +7,7 @@ namespace ProtobufPacket
 	/// <summary>
 	/// Server message, dispatched to GC_RET_SHOWRECHARGE_Handler.ReceivePacket: the answer to
 	/// CG_REQ_SHOWRECHARGE. No fields: the ignore list comes with the login.
-	/// Written here: the first commit has no message for it.
+	/// Its id is chosen here; no protocol definition for it was shipped.
 	/// </summary>
 	[Serializable]
 	public class GC_RET_SHOWRECHARGE

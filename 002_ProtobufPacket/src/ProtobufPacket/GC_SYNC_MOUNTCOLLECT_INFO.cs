@@ -7,9 +7,9 @@ namespace ProtobufPacket
 {
 	/// <summary>
 	/// Server message, dispatched to GC_SYNC_MOUNTCOLLECT_INFO_Handler.ReceivePacket: the mounts the
-	/// player collected, fields as used by MountParam.SetMountCollect. Written here: the first commit
-	/// has no message for it. Fields: 1 mountId (repeated, the MountBase ids), 2 leftTime (repeated,
-	/// the seconds left on each, -1 for one kept for good).
+	/// player collected, fields as used by MountParam.SetMountCollect. Its id and fields are chosen
+	/// here; no protocol definition for it was shipped. Fields: 1 mountId (repeated, the MountBase
+	/// ids), 2 leftTime (repeated, the seconds left on each, -1 for one kept for good).
 	/// </summary>
 	[Serializable]
 	public class GC_SYNC_MOUNTCOLLECT_INFO

@@ -8,7 +8,7 @@ namespace ProtobufPacket
 	/// Server message, dispatched to GC_SYNC_SECPASSWORD_INFO_Handler.ReceivePacket. Fields as used by
 	/// SecPasswordData: 1 isSecPasswordSetted, 2 isTodayRedPointReaded, 3 forceLockReleaseDurTime (the
 	/// server time the forced release ends, 0 when none runs).
-	/// Written here: the first commit has no message for it.
+	/// Its id and fields are chosen here; no protocol definition for it was shipped.
 	/// </summary>
 	[Serializable]
 	public class GC_SYNC_SECPASSWORD_INFO

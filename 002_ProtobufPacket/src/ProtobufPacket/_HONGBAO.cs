@@ -8,7 +8,7 @@ namespace ProtobufPacket
 {
 	/// <summary>
 	/// Record carried inside GC_HONGBAO_LIST and GC_HONGBAO_UPDATE. Fields as used by HongBaoData.
-	/// Written here: the first commit has no message for it.
+	/// Its fields are chosen here; no protocol definition for it was shipped.
 	/// </summary>
 	[Serializable]
 	public class _HONGBAO

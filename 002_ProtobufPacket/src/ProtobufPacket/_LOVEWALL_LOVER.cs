@@ -6,8 +6,8 @@ using SilentOrbit.ProtocolBuffers;
 namespace ProtobufPacket
 {
 	/// <summary>
-	/// Record carried inside GC_LOVEWALL_INFO. Fields as used by LoveWallData. Written here: the first
-	/// commit has no message for it.
+	/// Record carried inside GC_LOVEWALL_INFO. Fields as used by LoveWallData. Its fields are chosen
+	/// here; no protocol definition for it was shipped.
 	/// </summary>
 	[Serializable]
 	public class _LOVEWALL_LOVER
