@@ -312,23 +312,23 @@ public class AndroidCallback : MonoBehaviour
     {
         LogModule.DebugLog("OnAnchorDoStartSuccess : " + param);
 
-        AnchorManager A = GameManager.PlayerDataPool.AnchorMgr;
-        if (A == null)
+        AnchorManager anchorMgr = GameManager.PlayerDataPool.AnchorMgr;
+        if (anchorMgr == null)
         { return; }
 
-        A.OnResponseRoomPlay(true, A.PendingPlayRoomID);
+        anchorMgr.OnResponseRoomPlay(true, anchorMgr.PendingPlayRoomID);
     }
 
     public void OnAnchorDoStartFailed(string param)
     {
         LogModule.DebugLog("OnAnchorDoStartFailed : " + param);
 
-        AnchorManager A = GameManager.PlayerDataPool.AnchorMgr;
-        if (A == null)
+        AnchorManager anchorMgr = GameManager.PlayerDataPool.AnchorMgr;
+        if (anchorMgr == null)
         { return; }
 
-        A.RequestOpenedRoomList();
-        A.OnResponseRoomPlay(false, A.EnterRoomID);
+        anchorMgr.RequestOpenedRoomList();
+        anchorMgr.OnResponseRoomPlay(false, anchorMgr.EnterRoomID);
     }
 
     public void OnAnchorSendChatSuccess(string param)
@@ -398,9 +398,9 @@ public class AndroidCallback : MonoBehaviour
             }
         }
 
-        AnchorManager A = GameManager.PlayerDataPool.AnchorMgr;
+        AnchorManager anchorMgr = GameManager.PlayerDataPool.AnchorMgr;
         
-            A.OnResponseOpenedRoomList(resultList);
+            anchorMgr.OnResponseOpenedRoomList(resultList);
 
     }
 
@@ -410,8 +410,8 @@ public class AndroidCallback : MonoBehaviour
 
 
 
-        AnchorManager A = GameManager.PlayerDataPool.AnchorMgr;
-        if (A == null)
+        AnchorManager anchorMgr = GameManager.PlayerDataPool.AnchorMgr;
+        if (anchorMgr == null)
         { return; }
 
         if (param == null)
@@ -464,13 +464,13 @@ public class AndroidCallback : MonoBehaviour
                 {
                     if (infoParam != null)
                     {
-                        A.OnResponseUserLogin(true, infoParam);
+                        anchorMgr.OnResponseUserLogin(true, infoParam);
                     }
                     break;
                 }
             case INFO_LOGIN_FAIL:
                 {
-                    A.OnResponseUserLogin(false, string.Empty);
+                    anchorMgr.OnResponseUserLogin(false, string.Empty);
                     break;
                 }
             case INFO_ARTIST:
@@ -503,39 +503,39 @@ public class AndroidCallback : MonoBehaviour
                             }
                         }
 
-                        A.PendingPlayRoomID = roomType;
-                        A.OnResponseActorInfo(roomUUid, roomNick, roomType);
+                        anchorMgr.PendingPlayRoomID = roomType;
+                        anchorMgr.OnResponseActorInfo(roomUUid, roomNick, roomType);
                     }
                     break;
                 }
 
             case INFO_ARTIST_EMPTY:
                 {
-                    A.OnResponseActorInfo(0, string.Empty, A.EnterRoomID);
-                    A.RequestOpenedRoomList();
+                    anchorMgr.OnResponseActorInfo(0, string.Empty, anchorMgr.EnterRoomID);
+                    anchorMgr.RequestOpenedRoomList();
                     break;
                 }
             case INFO_ARTIST_CHANGE:
                 {
-                    A.OnResponseRoomPlay(true, A.EnterRoomID);
-                    A.RequestOpenedRoomList();
+                    anchorMgr.OnResponseRoomPlay(true, anchorMgr.EnterRoomID);
+                    anchorMgr.RequestOpenedRoomList();
                     break;
                 }
 
             case INFO_ARTIST_OFFLINE:
                 {
-                    A.OnResponseRoomStop(true, A.EnterRoomID);
-                    A.RequestOpenedRoomList();
+                    anchorMgr.OnResponseRoomStop(true, anchorMgr.EnterRoomID);
+                    anchorMgr.RequestOpenedRoomList();
                     break;
                 }
             case INFO_PLAY_START:
                 {
-                    A.OnResponseRoomPlay(true, A.PendingPlayRoomID);
+                    anchorMgr.OnResponseRoomPlay(true, anchorMgr.PendingPlayRoomID);
                     break;
                 }
             case INFO_PLAY_STOP:
                 {
-                    A.OnResponseRoomStop(true, A.EnterRoomID);
+                    anchorMgr.OnResponseRoomStop(true, anchorMgr.EnterRoomID);
                     break;
                 }
             case INFO_BARRAGE_SUCCESS:
@@ -577,7 +577,7 @@ public class AndroidCallback : MonoBehaviour
                                 vipLevel = val["Gifts"][i]["Sender"]["VipLevel"].ToString();
                             }
                             
-                            A.OnResponseSendGift(true, fromUuid, fromNick, giftCount, giftName, leaveMsg, toNick,
+                            anchorMgr.OnResponseSendGift(true, fromUuid, fromNick, giftCount, giftName, leaveMsg, toNick,
                                                     teamId, guildName, profession, senderGuid, sex, level, vipLevel);
                         }
                     }
