@@ -110,12 +110,12 @@ namespace Games.LogicObj
         /// </summary>
         public void ReportOhterToGM(ulong player_guid, string player_name, string player_chat, int profession)
         {
-            CG_REPORT_TOGM_PAK packetEA15 = new CG_REPORT_TOGM_PAK();
-            packetEA15.data.charguid = player_guid;
-            packetEA15.data.charname = player_name;
-            packetEA15.data.charchat = player_chat;
-            packetEA15.data.profession = profession;
-            packetEA15.SendPacket();
+            CG_REPORT_TOGM_PAK packet = new CG_REPORT_TOGM_PAK();
+            packet.data.charguid = player_guid;
+            packet.data.charname = player_name;
+            packet.data.charchat = player_chat;
+            packet.data.profession = profession;
+            packet.SendPacket();
         }
 
         // 试图回到一战到底的战场
