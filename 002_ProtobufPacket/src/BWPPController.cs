@@ -143,74 +143,74 @@ public class BWPPController : UIControllerBase<BWPPController>
             if (this.labelSingUpLeftTime.gameObject.activeSelf)
             {
                 DateTime serverDateTime = Utils.GetServerDateTime();
-                int bWPPMatchTime = Games.GlobeDefine.GlobeVar._GameConfig.BWPPMatchTime;
-                int num = serverDateTime.Hour * 60 * 60 + serverDateTime.Minute * 60 + serverDateTime.Second;
+                int matchTime = Games.GlobeDefine.GlobeVar._GameConfig.BWPPMatchTime;
+                int nowSeconds = serverDateTime.Hour * 60 * 60 + serverDateTime.Minute * 60 + serverDateTime.Second;
                 // The HHMM config time is turned into seconds of the day and compared with server
                 // time. For example, config 2030 at 20:25:10 gives 73800 - 73510 = 290, shown as
                 // minutes 4 and seconds 50. Once the time has passed, minutes and seconds are each
                 // held at zero.
-                long num2 = (long)(bWPPMatchTime / 100 * 60 * 60 + bWPPMatchTime % 100 * 60 - num);
-                long num3 = num2 / 60L;
-                long num4 = num2 % 60L;
-                if (num3 < 0L)
+                long signUpLeftSeconds = (long)(matchTime / 100 * 60 * 60 + matchTime % 100 * 60 - nowSeconds);
+                long leftMinutes = signUpLeftSeconds / 60L;
+                long leftSeconds = signUpLeftSeconds % 60L;
+                if (leftMinutes < 0L)
                 {
-                    num3 = 0L;
+                    leftMinutes = 0L;
                 }
-                if (num4 < 0L)
+                if (leftSeconds < 0L)
                 {
-                    num4 = 0L;
+                    leftSeconds = 0L;
                 }
-                this.labelSingUpLeftTime.text = string.Format("{0}:{1}", num3, num4);
+                this.labelSingUpLeftTime.text = string.Format("{0}:{1}", leftMinutes, leftSeconds);
             }
         }
         if (BigWorldPVPData.m_bwppState == BigWorldPVPData.BWPPState.PREPARE && this.labelPrepareLeftTime.gameObject.activeSelf)
         {
-            DateTime serverDateTime2 = Utils.GetServerDateTime();
-            int bWPPVerifyTime = Games.GlobeDefine.GlobeVar._GameConfig.BWPPVerifyTime;
-            int num5 = serverDateTime2.Hour * 60 * 60 + serverDateTime2.Minute * 60 + serverDateTime2.Second;
+            DateTime serverDateTime = Utils.GetServerDateTime();
+            int verifyTime = Games.GlobeDefine.GlobeVar._GameConfig.BWPPVerifyTime;
+            int nowSeconds = serverDateTime.Hour * 60 * 60 + serverDateTime.Minute * 60 + serverDateTime.Second;
             // This is the same countdown as sign-up, aimed at the verify time during the prepare
             // phase.
-            long num6 = (long)(bWPPVerifyTime / 100 * 60 * 60 + bWPPVerifyTime % 100 * 60 - num5);
-            long num7 = num6 / 60L;
-            long num8 = num6 % 60L;
-            if (num7 < 0L)
+            long prepareLeftSeconds = (long)(verifyTime / 100 * 60 * 60 + verifyTime % 100 * 60 - nowSeconds);
+            long leftMinutes = prepareLeftSeconds / 60L;
+            long leftSeconds = prepareLeftSeconds % 60L;
+            if (leftMinutes < 0L)
             {
-                num7 = 0L;
+                leftMinutes = 0L;
             }
-            if (num8 < 0L)
+            if (leftSeconds < 0L)
             {
-                num8 = 0L;
+                leftSeconds = 0L;
             }
-            this.labelPrepareLeftTime.text = string.Format("{0}:{1}", num7, num8);
+            this.labelPrepareLeftTime.text = string.Format("{0}:{1}", leftMinutes, leftSeconds);
         }
         if (BigWorldPVPData.m_bwppState == BigWorldPVPData.BWPPState.ACTIVE && this.labelMatchTime.gameObject.activeSelf)
         {
             // s_clickSignUpTime is static, so the elapsed match time survives closing and
             // reopening the window.
-            int num9 = Mathf.FloorToInt(Time.time - BWPPController.s_clickSignUpTime);
-            int num10 = num9 / 60;
-            int num11 = num9 % 60;
-            string text = string.Empty;
-            if (num10 < 10)
+            int waitedSeconds = Mathf.FloorToInt(Time.time - BWPPController.s_clickSignUpTime);
+            int minutes = waitedSeconds / 60;
+            int seconds = waitedSeconds % 60;
+            string timeText = string.Empty;
+            if (minutes < 10)
             {
-                text += num10.ToString("d2");
+                timeText += minutes.ToString("d2");
             }
             else
             {
-                text += num10.ToString();
+                timeText += minutes.ToString();
             }
-            text += ":";
-            text += num11.ToString("d2");
-            this.labelMatchTime.text = text;
+            timeText += ":";
+            timeText += seconds.ToString("d2");
+            this.labelMatchTime.text = timeText;
             // Cycles from 0 to 3 dots, one step per second.
-            int num12 = num9 % 4;
-            string text2 = string.Empty;
-            for (int i = 0; i < num12; i++)
+            int dotCount = waitedSeconds % 4;
+            string dots = string.Empty;
+            for (int i = 0; i < dotCount; i++)
             {
-                text2 += ".";
+                dots += ".";
             }
             // The label finally shows the matching text followed by the dots.
-            this.labelMatchTime.text = this.m_MatchingStr + text2;
+            this.labelMatchTime.text = this.m_MatchingStr + dots;
         }
     }
 
@@ -442,9 +442,9 @@ public class BWPPController : UIControllerBase<BWPPController>
         // Builds HHMM from zero-padded parts, for example 09:05 gives "0905", which parses to 905.
         // The finish window appears only on the open day and strictly after the end time.
         string s = serverDateTime.Hour.ToString("D2") + serverDateTime.Minute.ToString("D2");
-        int num = -1;
-        int.TryParse(s, out num);
-        if ((int)serverDateTime.DayOfWeek == Games.GlobeDefine.GlobeVar._GameConfig.BWPPOpenDay && num > Games.GlobeDefine.GlobeVar._GameConfig.BWPPEndTime)
+        int nowHourMinute = -1;
+        int.TryParse(s, out nowHourMinute);
+        if ((int)serverDateTime.DayOfWeek == Games.GlobeDefine.GlobeVar._GameConfig.BWPPOpenDay && nowHourMinute > Games.GlobeDefine.GlobeVar._GameConfig.BWPPEndTime)
         {
             this.ShowWindow(BWPPController.WindowType.FINISH);
         }
@@ -458,7 +458,7 @@ public class BWPPController : UIControllerBase<BWPPController>
 
     private void UpdateLeftWindow()
     {
-        int num = BigWorldPVPData.m_bwppTureNum;
+        int round = BigWorldPVPData.m_bwppTureNum;
         if (BigWorldPVPData.m_bwppState == BigWorldPVPData.BWPPState.ACTIVE || BigWorldPVPData.m_bwppState == BigWorldPVPData.BWPPState.AWARD)
         {
             this.labelState.text = StrDictionary.GetDicByID(0x9cf);
@@ -472,13 +472,13 @@ public class BWPPController : UIControllerBase<BWPPController>
             this.labelState.text = StrDictionary.GetDicByID(0x9ce);
             DateTime serverDateTime = Utils.GetServerDateTime();
             string s = serverDateTime.Hour.ToString("D2") + serverDateTime.Minute.ToString("D2");
-            int num2 = -1;
-            int.TryParse(s, out num2);
+            int nowHourMinute = -1;
+            int.TryParse(s, out nowHourMinute);
             // In NONE, on any other day or after today's end time, the shown round is advanced by
             // one.
-            if ((int)serverDateTime.DayOfWeek != Games.GlobeDefine.GlobeVar._GameConfig.BWPPOpenDay || num2 > Games.GlobeDefine.GlobeVar._GameConfig.BWPPEndTime)
+            if ((int)serverDateTime.DayOfWeek != Games.GlobeDefine.GlobeVar._GameConfig.BWPPOpenDay || nowHourMinute > Games.GlobeDefine.GlobeVar._GameConfig.BWPPEndTime)
             {
-                num++;
+                round++;
             }
         }
         else
@@ -486,9 +486,9 @@ public class BWPPController : UIControllerBase<BWPPController>
             this.labelState.text = StrDictionary.GetDicByID(0x9ce);
         }
         // Round 0, or any round beyond the final round, is shown as round 1.
-        if (num == 0 || num > Games.GlobeDefine.GlobeVar._GameConfig.BWPVPFinalNeedRound)
+        if (round == 0 || round > Games.GlobeDefine.GlobeVar._GameConfig.BWPVPFinalNeedRound)
         {
-            num = 1;
+            round = 1;
         }
         this.labelHonour.text = StrDictionary.GetClientDictionaryString("#{5159}", new object[]
         {
@@ -496,7 +496,7 @@ public class BWPPController : UIControllerBase<BWPPController>
         });
         this.labelTurn.text = StrDictionary.GetClientDictionaryString("#{5618}", new object[]
         {
-            num
+            round
         });
     }
 
