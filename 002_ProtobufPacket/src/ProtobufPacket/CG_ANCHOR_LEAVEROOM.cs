@@ -56,10 +56,10 @@ namespace ProtobufPacket
       while (true)
       {
         // An empty stream yields a valid instance straight away.
-        int num = stream.ReadByte();
-        if (num == -1)
+        int keyByte = stream.ReadByte();
+        if (keyByte == -1)
           break;
-        global::SilentOrbit.ProtocolBuffers.Key key = global::SilentOrbit.ProtocolBuffers.ProtocolParser.ReadKey((byte) num, stream);
+        global::SilentOrbit.ProtocolBuffers.Key key = global::SilentOrbit.ProtocolBuffers.ProtocolParser.ReadKey((byte) keyByte, stream);
         if (key.Field == 0U)
           throw new global::System.Exception("Invalid field id: 0, something went wrong in the stream");
         global::SilentOrbit.ProtocolBuffers.ProtocolParser.SkipKey(stream, key);
@@ -71,25 +71,25 @@ namespace ProtobufPacket
     {
       // With an empty body the prefix is 0, so the loop never runs and the position check passes
       // at once.
-      long num = (long) global::SilentOrbit.ProtocolBuffers.ProtocolParser.ReadUInt32(stream) + stream.Position;
-      while (stream.Position < num)
+      long limit = global::SilentOrbit.ProtocolBuffers.ProtocolParser.ReadUInt32(stream) + stream.Position;
+      while (stream.Position < limit)
       {
-        int num2 = stream.ReadByte();
-        switch (num2)
+        int keyByte = stream.ReadByte();
+        switch (keyByte)
         {
           // Same end-of-stream rule as the other framed readers, written as a switch because there
           // are no field cases.
           case -1:
             throw new global::System.IO.EndOfStreamException();
           default:
-            global::SilentOrbit.ProtocolBuffers.Key key = global::SilentOrbit.ProtocolBuffers.ProtocolParser.ReadKey((byte) num2, stream);
+            global::SilentOrbit.ProtocolBuffers.Key key = global::SilentOrbit.ProtocolBuffers.ProtocolParser.ReadKey((byte) keyByte, stream);
             if (key.Field == 0U)
               throw new global::System.Exception("Invalid field id: 0, something went wrong in the stream");
             global::SilentOrbit.ProtocolBuffers.ProtocolParser.SkipKey(stream, key);
             continue;
         }
       }
-      if (stream.Position != num)
+      if (stream.Position != limit)
         throw new global::System.InvalidOperationException("Read past max limit");
       else
         return instance;
@@ -100,18 +100,18 @@ namespace ProtobufPacket
     /// </summary>
     public static CG_ANCHOR_LEAVEROOM DeserializeLength(global::System.IO.Stream stream, int length, CG_ANCHOR_LEAVEROOM instance)
     {
-      long num1 = stream.Position + (long) length;
-      while (stream.Position < num1)
+      long limit = stream.Position + length;
+      while (stream.Position < limit)
       {
-        int num2 = stream.ReadByte();
-        if (num2 == -1)
+        int keyByte = stream.ReadByte();
+        if (keyByte == -1)
           throw new global::System.IO.EndOfStreamException();
-        global::SilentOrbit.ProtocolBuffers.Key key = global::SilentOrbit.ProtocolBuffers.ProtocolParser.ReadKey((byte) num2, stream);
+        global::SilentOrbit.ProtocolBuffers.Key key = global::SilentOrbit.ProtocolBuffers.ProtocolParser.ReadKey((byte) keyByte, stream);
         if (key.Field == 0U)
           throw new global::System.Exception("Invalid field id: 0, something went wrong in the stream");
         global::SilentOrbit.ProtocolBuffers.ProtocolParser.SkipKey(stream, key);
       }
-      if (stream.Position != num1)
+      if (stream.Position != limit)
         throw new global::System.InvalidOperationException("Read past max limit");
       else
         return instance;

@@ -56,15 +56,15 @@ namespace ProtobufPacket
         {
             while (true)
             {
-                int num = stream.ReadByte();
-                if (num == -1)
+                int keyByte = stream.ReadByte();
+                if (keyByte == -1)
                     break;
                 // Key byte 8 is field 1 and key byte 16 is field 2, each with varint wire type.
-                if (num != 8)
+                if (keyByte != 8)
                 {
-                    if (num != 16)
+                    if (keyByte != 16)
                     {
-                        Key key = ProtocolParser.ReadKey((byte)num, stream);
+                        Key key = ProtocolParser.ReadKey((byte)keyByte, stream);
                         uint field = key.Field;
                         // A zero field number cannot come from a valid key, so the stream is
                         // treated as corrupt.
@@ -84,20 +84,20 @@ namespace ProtobufPacket
         {
             // The prefix gives the body length in bytes; the loop stops once the position reaches
             // prefix plus the starting offset.
-            long num = (long)ProtocolParser.ReadUInt32(stream);
-            num += stream.Position;
-            while (stream.Position < num)
+            long limit = ProtocolParser.ReadUInt32(stream);
+            limit += stream.Position;
+            while (stream.Position < limit)
             {
-                int num2 = stream.ReadByte();
+                int keyByte = stream.ReadByte();
                 // Hitting end of stream before the declared length is used up is an error here,
                 // unlike the unbounded reader.
-                if (num2 == -1)
+                if (keyByte == -1)
                     throw new EndOfStreamException();
-                if (num2 != 8)
+                if (keyByte != 8)
                 {
-                    if (num2 != 16)
+                    if (keyByte != 16)
                     {
-                        Key key = ProtocolParser.ReadKey((byte)num2, stream);
+                        Key key = ProtocolParser.ReadKey((byte)keyByte, stream);
                         uint field = key.Field;
                         if (field == 0)
                             throw new Exception("Invalid field id: 0, something went wrong in the stream");
@@ -110,7 +110,7 @@ namespace ProtobufPacket
                 instance.MemAGuid = ProtocolParser.ReadUInt64(stream);
             }
             // Catches a final varint that ran past the declared length.
-            if (stream.Position != num)
+            if (stream.Position != limit)
                 throw new InvalidOperationException("Read past max limit");
             return instance;
         }
@@ -118,17 +118,17 @@ namespace ProtobufPacket
         {
             // The caller supplies the length, so no prefix is read and the stream must already be
             // at the first key.
-            long num = stream.Position + (long)length;
-            while (stream.Position < num)
+            long limit = stream.Position + length;
+            while (stream.Position < limit)
             {
-                int num2 = stream.ReadByte();
-                if (num2 == -1)
+                int keyByte = stream.ReadByte();
+                if (keyByte == -1)
                     throw new EndOfStreamException();
-                if (num2 != 8)
+                if (keyByte != 8)
                 {
-                    if (num2 != 16)
+                    if (keyByte != 16)
                     {
-                        Key key = ProtocolParser.ReadKey((byte)num2, stream);
+                        Key key = ProtocolParser.ReadKey((byte)keyByte, stream);
                         uint field = key.Field;
                         if (field == 0)
                             throw new Exception("Invalid field id: 0, something went wrong in the stream");
@@ -140,7 +140,7 @@ namespace ProtobufPacket
                 }
                 instance.MemAGuid = ProtocolParser.ReadUInt64(stream);
             }
-            if (stream.Position != num)
+            if (stream.Position != limit)
                 throw new InvalidOperationException("Read past max limit");
             return instance;
         }

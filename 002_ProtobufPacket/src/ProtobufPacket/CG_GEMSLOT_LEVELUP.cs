@@ -145,10 +145,10 @@ namespace ProtobufPacket
       {
         // A return of -1 here is a normal end, not an error, because an unframed message has no
         // length to check against.
-        int num = stream.ReadByte();
-        if (num == -1)
+        int keyByte = stream.ReadByte();
+        if (keyByte == -1)
           break;
-        switch (num)
+        switch (keyByte)
         {
           case 8:
             // The varint is read as 64 bits and truncated to int. A negative int sent as a 10-byte
@@ -168,7 +168,7 @@ namespace ProtobufPacket
           // can still be read. A tag with field 0 cannot be valid and means the stream is
           // misaligned.
           default:
-            global::SilentOrbit.ProtocolBuffers.Key key = global::SilentOrbit.ProtocolBuffers.ProtocolParser.ReadKey((byte) num, stream);
+            global::SilentOrbit.ProtocolBuffers.Key key = global::SilentOrbit.ProtocolBuffers.ProtocolParser.ReadKey((byte) keyByte, stream);
             if (key.Field == 0U)
               throw new global::System.Exception("Invalid field id: 0, something went wrong in the stream");
             global::SilentOrbit.ProtocolBuffers.ProtocolParser.SkipKey(stream, key);
@@ -182,15 +182,15 @@ namespace ProtobufPacket
     {
       // The end offset is the length prefix plus the position after the prefix. For example,
       // prefix 6 read from offset 0 leaves position 1, so the end is 7.
-      long num1 = (long) global::SilentOrbit.ProtocolBuffers.ProtocolParser.ReadUInt32(stream) + stream.Position;
-      while (stream.Position < num1)
+      long limit = global::SilentOrbit.ProtocolBuffers.ProtocolParser.ReadUInt32(stream) + stream.Position;
+      while (stream.Position < limit)
       {
-        int num2 = stream.ReadByte();
+        int keyByte = stream.ReadByte();
         // Inside a framed message, running out of bytes before the declared end is corruption,
         // unlike the unframed reader.
-        if (num2 == -1)
+        if (keyByte == -1)
           throw new global::System.IO.EndOfStreamException();
-        switch (num2)
+        switch (keyByte)
         {
           case 8:
             instance.nextLevel = (int) global::SilentOrbit.ProtocolBuffers.ProtocolParser.ReadUInt64(stream);
@@ -205,7 +205,7 @@ namespace ProtobufPacket
             instance.useYB = global::SilentOrbit.ProtocolBuffers.ProtocolParser.ReadBool(stream);
             continue;
           default:
-            global::SilentOrbit.ProtocolBuffers.Key key = global::SilentOrbit.ProtocolBuffers.ProtocolParser.ReadKey((byte) num2, stream);
+            global::SilentOrbit.ProtocolBuffers.Key key = global::SilentOrbit.ProtocolBuffers.ProtocolParser.ReadKey((byte) keyByte, stream);
             if (key.Field == 0U)
               throw new global::System.Exception("Invalid field id: 0, something went wrong in the stream");
             global::SilentOrbit.ProtocolBuffers.ProtocolParser.SkipKey(stream, key);
@@ -214,7 +214,7 @@ namespace ProtobufPacket
       }
       // A field whose varint or skipped body crosses the declared end leaves the position past it,
       // and this check rejects that.
-      if (stream.Position != num1)
+      if (stream.Position != limit)
         throw new global::System.InvalidOperationException("Read past max limit");
       else
         return instance;
@@ -226,13 +226,13 @@ namespace ProtobufPacket
     /// </summary>
     public static CG_GEMSLOT_LEVELUP DeserializeLength(global::System.IO.Stream stream, int length, CG_GEMSLOT_LEVELUP instance)
     {
-      long num1 = stream.Position + (long) length;
-      while (stream.Position < num1)
+      long limit = stream.Position + length;
+      while (stream.Position < limit)
       {
-        int num2 = stream.ReadByte();
-        if (num2 == -1)
+        int keyByte = stream.ReadByte();
+        if (keyByte == -1)
           throw new global::System.IO.EndOfStreamException();
-        switch (num2)
+        switch (keyByte)
         {
           case 8:
             instance.nextLevel = (int) global::SilentOrbit.ProtocolBuffers.ProtocolParser.ReadUInt64(stream);
@@ -247,14 +247,14 @@ namespace ProtobufPacket
             instance.useYB = global::SilentOrbit.ProtocolBuffers.ProtocolParser.ReadBool(stream);
             continue;
           default:
-            global::SilentOrbit.ProtocolBuffers.Key key = global::SilentOrbit.ProtocolBuffers.ProtocolParser.ReadKey((byte) num2, stream);
+            global::SilentOrbit.ProtocolBuffers.Key key = global::SilentOrbit.ProtocolBuffers.ProtocolParser.ReadKey((byte) keyByte, stream);
             if (key.Field == 0U)
               throw new global::System.Exception("Invalid field id: 0, something went wrong in the stream");
             global::SilentOrbit.ProtocolBuffers.ProtocolParser.SkipKey(stream, key);
             continue;
         }
       }
-      if (stream.Position != num1)
+      if (stream.Position != limit)
         throw new global::System.InvalidOperationException("Read past max limit");
       else
         return instance;

@@ -50,12 +50,12 @@ namespace ProtobufPacket {
             int field;
             while (true)
             {
-                int val = stream.ReadByte();
-                if (val == -1)
+                int keyByte = stream.ReadByte();
+                if (keyByte == -1)
                 {
                     break;
                 }
-                switch (val)
+                switch (keyByte)
                 {
                     case 8:
                         // The value is read as a 64-bit varint and narrowed to int. Assigning
@@ -63,7 +63,7 @@ namespace ProtobufPacket {
                         instance.RewardId = (int)ProtocolParser.ReadUInt64(stream);
                         continue;
                 }
-                Key key = ProtocolParser.ReadKey((byte)val, stream);
+                Key key = ProtocolParser.ReadKey((byte)keyByte, stream);
                 // Tags above one byte or with other wire types are decoded in full here and then
                 // skipped.
                 field = (int)key.Field;
@@ -84,31 +84,31 @@ namespace ProtobufPacket {
         /// end of stream throws instead of returning a partial message.
         /// </summary>
         public static CG_GET_SPIRITSPAIREDACTIVITY_REWARD DeserializeLengthDelimited(Stream stream, CG_GET_SPIRITSPAIREDACTIVITY_REWARD instance) {
-            long val = (long)ProtocolParser.ReadUInt32(stream);
-            val += stream.Position;
+            long limit = ProtocolParser.ReadUInt32(stream);
+            limit += stream.Position;
             int field;
             while (true)
             {
-                if (stream.Position >= val)
+                if (stream.Position >= limit)
                 {
-                    if (stream.Position == val)
+                    if (stream.Position == limit)
                     {
                         break;
                     }
                     throw new InvalidOperationException("Read past max limit");
                 }
-                int num2 = stream.ReadByte();
-                if (num2 == -1)
+                int keyByte = stream.ReadByte();
+                if (keyByte == -1)
                 {
                     throw new EndOfStreamException();
                 }
-                switch (num2)
+                switch (keyByte)
                 {
                     case 8:
                         instance.RewardId = (int)ProtocolParser.ReadUInt64(stream);
                         continue;
                 }
-                Key key = ProtocolParser.ReadKey((byte)num2, stream);
+                Key key = ProtocolParser.ReadKey((byte)keyByte, stream);
                 field = (int)key.Field;
                 if (field != 0)
                 {
@@ -139,18 +139,18 @@ namespace ProtobufPacket {
                     }
                     throw new InvalidOperationException("Read past max limit");
                 }
-                int val = stream.ReadByte();
-                if (val == -1)
+                int keyByte = stream.ReadByte();
+                if (keyByte == -1)
                 {
                     throw new EndOfStreamException();
                 }
-                switch (val)
+                switch (keyByte)
                 {
                     case 8:
                         instance.RewardId = (int)ProtocolParser.ReadUInt64(stream);
                         continue;
                 }
-                Key key = ProtocolParser.ReadKey((byte)val, stream);
+                Key key = ProtocolParser.ReadKey((byte)keyByte, stream);
                 field = (int)key.Field;
                 if (field != 0)
                 {

@@ -54,12 +54,12 @@ namespace ProtobufPacket
         {
             while (true)
             {
-                int num = stream.ReadByte();
-                if (num == -1)
+                int keyByte = stream.ReadByte();
+                if (keyByte == -1)
                     break;
-                Key key = ProtocolParser.ReadKey((byte)num, stream);
+                Key key = ProtocolParser.ReadKey((byte)keyByte, stream);
                 uint field = key.Field;
-                if ((int)field == 0)
+                if (field == 0)
                     throw new Exception("Invalid field id: 0, something went wrong in the stream");
                 ProtocolParser.SkipKey(stream, key);
             }
@@ -70,22 +70,22 @@ namespace ProtobufPacket
         {
             // The length prefix is still required. For an empty body it is the single byte 0, and
             // the loop exits at once.
-            long num1 = (long)ProtocolParser.ReadUInt32(stream);
-            long num2 = num1 + stream.Position;
+            long length = ProtocolParser.ReadUInt32(stream);
+            long limit = length + stream.Position;
             while (true)
             {
-                if (stream.Position >= num2)
+                if (stream.Position >= limit)
                 {
-                    if (stream.Position == num2)
+                    if (stream.Position == limit)
                         break;
                     throw new InvalidOperationException("Read past max limit");
                 }
-                int num3 = stream.ReadByte();
-                if (num3 == -1)
+                int keyByte = stream.ReadByte();
+                if (keyByte == -1)
                     throw new EndOfStreamException();
-                Key key = ProtocolParser.ReadKey((byte)num3, stream);
+                Key key = ProtocolParser.ReadKey((byte)keyByte, stream);
                 uint field = key.Field;
-                if ((int)field == 0)
+                if (field == 0)
                     throw new Exception("Invalid field id: 0, something went wrong in the stream");
                 ProtocolParser.SkipKey(stream, key);
             }
@@ -94,21 +94,21 @@ namespace ProtobufPacket
 
         public static CG_GUILDWAR_REQ_STATISTIC DeserializeLength(Stream stream, int length, CG_GUILDWAR_REQ_STATISTIC instance)
         {
-            long num1 = stream.Position + (long)length;
+            long limit = stream.Position + length;
             while (true)
             {
-                if (stream.Position >= num1)
+                if (stream.Position >= limit)
                 {
-                    if (stream.Position == num1)
+                    if (stream.Position == limit)
                         break;
                     throw new InvalidOperationException("Read past max limit");
                 }
-                int num2 = stream.ReadByte();
-                if (num2 == -1)
+                int keyByte = stream.ReadByte();
+                if (keyByte == -1)
                     throw new EndOfStreamException();
-                Key key = ProtocolParser.ReadKey((byte)num2, stream);
+                Key key = ProtocolParser.ReadKey((byte)keyByte, stream);
                 uint field = key.Field;
-                if ((int)field == 0)
+                if (field == 0)
                     throw new Exception("Invalid field id: 0, something went wrong in the stream");
                 ProtocolParser.SkipKey(stream, key);
             }

@@ -129,21 +129,20 @@ namespace ProtobufPacket
 		{
 			while (true)
 			{
-				int num = stream.ReadByte();
-				if (num == -1)
+				int keyByte = stream.ReadByte();
+				if (keyByte == -1)
 				{
 					break;
 				}
-				int num2 = num;
 				// Tags 8, 16 and 24 are fields 1, 2 and 3 as varints; anything else is skipped by
 				// its wire type.
-				if (num2 != 8)
+				if (keyByte != 8)
 				{
-					if (num2 != 16)
+					if (keyByte != 16)
 					{
-						if (num2 != 24)
+						if (keyByte != 24)
 						{
-							Key key = ProtocolParser.ReadKey((byte)num, stream);
+							Key key = ProtocolParser.ReadKey((byte)keyByte, stream);
 							uint field = key.Field;
 							if (field == 0u)
 							{
@@ -175,23 +174,22 @@ namespace ProtobufPacket
 		{
 			// The end limit is the position after the prefix plus the declared length; an empty
 			// body (length 0) leaves every field unset.
-			long num = (long)((ulong)ProtocolParser.ReadUInt32(stream));
-			num += stream.Position;
-			while (stream.Position < num)
+			long limit = ProtocolParser.ReadUInt32(stream);
+			limit += stream.Position;
+			while (stream.Position < limit)
 			{
-				int num2 = stream.ReadByte();
-				if (num2 == -1)
+				int keyByte = stream.ReadByte();
+				if (keyByte == -1)
 				{
 					throw new EndOfStreamException();
 				}
-				int num3 = num2;
-				if (num3 != 8)
+				if (keyByte != 8)
 				{
-					if (num3 != 16)
+					if (keyByte != 16)
 					{
-						if (num3 != 24)
+						if (keyByte != 24)
 						{
-							Key key = ProtocolParser.ReadKey((byte)num2, stream);
+							Key key = ProtocolParser.ReadKey((byte)keyByte, stream);
 							uint field = key.Field;
 							if (field == 0u)
 							{
@@ -214,7 +212,7 @@ namespace ProtobufPacket
 					instance.approver = ProtocolParser.ReadUInt64(stream);
 				}
 			}
-			if (stream.Position != num)
+			if (stream.Position != limit)
 			{
 				throw new InvalidOperationException("Read past max limit");
 			}
@@ -223,22 +221,21 @@ namespace ProtobufPacket
 
 		public static CG_GUILD_APPROVE_RESERVE DeserializeLength(Stream stream, int length, CG_GUILD_APPROVE_RESERVE instance)
 		{
-			long num = stream.Position + (long)length;
-			while (stream.Position < num)
+			long limit = stream.Position + length;
+			while (stream.Position < limit)
 			{
-				int num2 = stream.ReadByte();
-				if (num2 == -1)
+				int keyByte = stream.ReadByte();
+				if (keyByte == -1)
 				{
 					throw new EndOfStreamException();
 				}
-				int num3 = num2;
-				if (num3 != 8)
+				if (keyByte != 8)
 				{
-					if (num3 != 16)
+					if (keyByte != 16)
 					{
-						if (num3 != 24)
+						if (keyByte != 24)
 						{
-							Key key = ProtocolParser.ReadKey((byte)num2, stream);
+							Key key = ProtocolParser.ReadKey((byte)keyByte, stream);
 							uint field = key.Field;
 							if (field == 0u)
 							{
@@ -261,7 +258,7 @@ namespace ProtobufPacket
 					instance.approver = ProtocolParser.ReadUInt64(stream);
 				}
 			}
-			if (stream.Position != num)
+			if (stream.Position != limit)
 			{
 				throw new InvalidOperationException("Read past max limit");
 			}

@@ -81,17 +81,16 @@ namespace ProtobufPacket
 		{
 			while (true)
 			{
-				int num = stream.ReadByte();
-				if (num == -1)
+				int keyByte = stream.ReadByte();
+				if (keyByte == -1)
 				{
 					break;
 				}
-				int num2 = num;
 				// Tag 8 is field 1 as a varint; other tags are skipped according to their wire
 				// type.
-				if (num2 != 8)
+				if (keyByte != 8)
 				{
-					Key key = ProtocolParser.ReadKey((byte)num, stream);
+					Key key = ProtocolParser.ReadKey((byte)keyByte, stream);
 					uint field = key.Field;
 					if (field == 0u)
 					{
@@ -110,19 +109,18 @@ namespace ProtobufPacket
 
 		public static CG_GUILD_INVITE DeserializeLengthDelimited(Stream stream, CG_GUILD_INVITE instance)
 		{
-			long num = (long)((ulong)ProtocolParser.ReadUInt32(stream));
-			num += stream.Position;
-			while (stream.Position < num)
+			long limit = ProtocolParser.ReadUInt32(stream);
+			limit += stream.Position;
+			while (stream.Position < limit)
 			{
-				int num2 = stream.ReadByte();
-				if (num2 == -1)
+				int keyByte = stream.ReadByte();
+				if (keyByte == -1)
 				{
 					throw new EndOfStreamException();
 				}
-				int num3 = num2;
-				if (num3 != 8)
+				if (keyByte != 8)
 				{
-					Key key = ProtocolParser.ReadKey((byte)num2, stream);
+					Key key = ProtocolParser.ReadKey((byte)keyByte, stream);
 					uint field = key.Field;
 					if (field == 0u)
 					{
@@ -135,7 +133,7 @@ namespace ProtobufPacket
 					instance.invitedGuid = ProtocolParser.ReadUInt64(stream);
 				}
 			}
-			if (stream.Position != num)
+			if (stream.Position != limit)
 			{
 				throw new InvalidOperationException("Read past max limit");
 			}
@@ -145,18 +143,17 @@ namespace ProtobufPacket
 		public static CG_GUILD_INVITE DeserializeLength(Stream stream, int length, CG_GUILD_INVITE instance)
 		{
 			// length counts bytes from the current position, with no prefix read from the stream.
-			long num = stream.Position + (long)length;
-			while (stream.Position < num)
+			long limit = stream.Position + length;
+			while (stream.Position < limit)
 			{
-				int num2 = stream.ReadByte();
-				if (num2 == -1)
+				int keyByte = stream.ReadByte();
+				if (keyByte == -1)
 				{
 					throw new EndOfStreamException();
 				}
-				int num3 = num2;
-				if (num3 != 8)
+				if (keyByte != 8)
 				{
-					Key key = ProtocolParser.ReadKey((byte)num2, stream);
+					Key key = ProtocolParser.ReadKey((byte)keyByte, stream);
 					uint field = key.Field;
 					if (field == 0u)
 					{
@@ -169,7 +166,7 @@ namespace ProtobufPacket
 					instance.invitedGuid = ProtocolParser.ReadUInt64(stream);
 				}
 			}
-			if (stream.Position != num)
+			if (stream.Position != limit)
 			{
 				throw new InvalidOperationException("Read past max limit");
 			}

@@ -109,19 +109,18 @@ namespace ProtobufPacket
 		{
 			while (true)
 			{
-				int num = stream.ReadByte();
-				if (num == -1)
+				int keyByte = stream.ReadByte();
+				if (keyByte == -1)
 				{
 					break;
 				}
-				int num2 = num;
 				// 8 is field 1 with wire type 0 (1 << 3 | 0) and 16 is field 2 with wire type 0;
 				// other tags are parsed as a full key and skipped.
-				if (num2 != 8)
+				if (keyByte != 8)
 				{
-					if (num2 != 16)
+					if (keyByte != 16)
 					{
-						Key key = ProtocolParser.ReadKey((byte)num, stream);
+						Key key = ProtocolParser.ReadKey((byte)keyByte, stream);
 						uint field = key.Field;
 						if (field == 0u)
 						{
@@ -148,21 +147,20 @@ namespace ProtobufPacket
 		{
 			// The length prefix is relative, so it is turned into an absolute end position; this
 			// needs a seekable stream that reports Position.
-			long num = (long)((ulong)ProtocolParser.ReadUInt32(stream));
-			num += stream.Position;
-			while (stream.Position < num)
+			long limit = ProtocolParser.ReadUInt32(stream);
+			limit += stream.Position;
+			while (stream.Position < limit)
 			{
-				int num2 = stream.ReadByte();
-				if (num2 == -1)
+				int keyByte = stream.ReadByte();
+				if (keyByte == -1)
 				{
 					throw new EndOfStreamException();
 				}
-				int num3 = num2;
-				if (num3 != 8)
+				if (keyByte != 8)
 				{
-					if (num3 != 16)
+					if (keyByte != 16)
 					{
-						Key key = ProtocolParser.ReadKey((byte)num2, stream);
+						Key key = ProtocolParser.ReadKey((byte)keyByte, stream);
 						uint field = key.Field;
 						if (field == 0u)
 						{
@@ -182,7 +180,7 @@ namespace ProtobufPacket
 			}
 			// A field that runs past the declared end is caught only here, after the bytes have
 			// already been consumed.
-			if (stream.Position != num)
+			if (stream.Position != limit)
 			{
 				throw new InvalidOperationException("Read past max limit");
 			}
@@ -191,20 +189,19 @@ namespace ProtobufPacket
 
 		public static CG_GUILD_JOB_CHANGE DeserializeLength(Stream stream, int length, CG_GUILD_JOB_CHANGE instance)
 		{
-			long num = stream.Position + (long)length;
-			while (stream.Position < num)
+			long limit = stream.Position + length;
+			while (stream.Position < limit)
 			{
-				int num2 = stream.ReadByte();
-				if (num2 == -1)
+				int keyByte = stream.ReadByte();
+				if (keyByte == -1)
 				{
 					throw new EndOfStreamException();
 				}
-				int num3 = num2;
-				if (num3 != 8)
+				if (keyByte != 8)
 				{
-					if (num3 != 16)
+					if (keyByte != 16)
 					{
-						Key key = ProtocolParser.ReadKey((byte)num2, stream);
+						Key key = ProtocolParser.ReadKey((byte)keyByte, stream);
 						uint field = key.Field;
 						if (field == 0u)
 						{
@@ -222,7 +219,7 @@ namespace ProtobufPacket
 					instance.approver = ProtocolParser.ReadUInt64(stream);
 				}
 			}
-			if (stream.Position != num)
+			if (stream.Position != limit)
 			{
 				throw new InvalidOperationException("Read past max limit");
 			}

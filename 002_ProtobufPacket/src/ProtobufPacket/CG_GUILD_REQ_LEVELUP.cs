@@ -58,12 +58,12 @@ namespace ProtobufPacket
 		{
 			while (true)
 			{
-				int num = stream.ReadByte();
-				if (num == -1)
+				int keyByte = stream.ReadByte();
+				if (keyByte == -1)
 				{
 					break;
 				}
-				Key key = ProtocolParser.ReadKey((byte)num, stream);
+				Key key = ProtocolParser.ReadKey((byte)keyByte, stream);
 				uint field = key.Field;
 				if (field == 0u)
 				{
@@ -77,16 +77,16 @@ namespace ProtobufPacket
 		public static CG_GUILD_REQ_LEVELUP DeserializeLengthDelimited(Stream stream, CG_GUILD_REQ_LEVELUP instance)
 		{
 			// A zero-length prefix yields an instance straight away without reading further.
-			long num = (long)((ulong)ProtocolParser.ReadUInt32(stream));
-			num += stream.Position;
-			while (stream.Position < num)
+			long limit = ProtocolParser.ReadUInt32(stream);
+			limit += stream.Position;
+			while (stream.Position < limit)
 			{
-				int num2 = stream.ReadByte();
-				if (num2 == -1)
+				int keyByte = stream.ReadByte();
+				if (keyByte == -1)
 				{
 					throw new EndOfStreamException();
 				}
-				Key key = ProtocolParser.ReadKey((byte)num2, stream);
+				Key key = ProtocolParser.ReadKey((byte)keyByte, stream);
 				uint field = key.Field;
 				if (field == 0u)
 				{
@@ -94,7 +94,7 @@ namespace ProtobufPacket
 				}
 				ProtocolParser.SkipKey(stream, key);
 			}
-			if (stream.Position != num)
+			if (stream.Position != limit)
 			{
 				throw new InvalidOperationException("Read past max limit");
 			}
@@ -103,15 +103,15 @@ namespace ProtobufPacket
 
 		public static CG_GUILD_REQ_LEVELUP DeserializeLength(Stream stream, int length, CG_GUILD_REQ_LEVELUP instance)
 		{
-			long num = stream.Position + (long)length;
-			while (stream.Position < num)
+			long limit = stream.Position + length;
+			while (stream.Position < limit)
 			{
-				int num2 = stream.ReadByte();
-				if (num2 == -1)
+				int keyByte = stream.ReadByte();
+				if (keyByte == -1)
 				{
 					throw new EndOfStreamException();
 				}
-				Key key = ProtocolParser.ReadKey((byte)num2, stream);
+				Key key = ProtocolParser.ReadKey((byte)keyByte, stream);
 				uint field = key.Field;
 				if (field == 0u)
 				{
@@ -119,7 +119,7 @@ namespace ProtobufPacket
 				}
 				ProtocolParser.SkipKey(stream, key);
 			}
-			if (stream.Position != num)
+			if (stream.Position != limit)
 			{
 				throw new InvalidOperationException("Read past max limit");
 			}

@@ -53,17 +53,17 @@ namespace ProtobufPacket
         {
             while (true)
             {
-                int num = stream.ReadByte();
-                if (num == -1)
+                int keyByte = stream.ReadByte();
+                if (keyByte == -1)
                     break;
                 // Byte 8 is the one-byte key for field 1 with varint wire type; any other key is
                 // decoded in full and skipped.
-                if (num == 8)
+                if (keyByte == 8)
                 {
                     instance.ApprenticeGuid = ProtocolParser.ReadUInt64(stream);
                     continue;
                 }
-                Key key = ProtocolParser.ReadKey((byte)num, stream);
+                Key key = ProtocolParser.ReadKey((byte)keyByte, stream);
                 uint field = key.Field;
                 // Field number 0 is not valid in the wire format and means the reader has lost its
                 // place.
@@ -77,49 +77,49 @@ namespace ProtobufPacket
         {
             // The end offset is prefix value plus the position after the prefix; for example, a
             // prefix of 11 read by offset 1 gives an end at 12.
-            long num = (long)ProtocolParser.ReadUInt32(stream);
-            num += stream.Position;
-            while (stream.Position < num)
+            long limit = ProtocolParser.ReadUInt32(stream);
+            limit += stream.Position;
+            while (stream.Position < limit)
             {
-                int num2 = stream.ReadByte();
-                if (num2 == -1)
+                int keyByte = stream.ReadByte();
+                if (keyByte == -1)
                     throw new EndOfStreamException();
-                if (num2 == 8)
+                if (keyByte == 8)
                 {
                     instance.ApprenticeGuid = ProtocolParser.ReadUInt64(stream);
                     continue;
                 }
-                Key key = ProtocolParser.ReadKey((byte)num2, stream);
+                Key key = ProtocolParser.ReadKey((byte)keyByte, stream);
                 uint field = key.Field;
                 if (field == 0)
                     throw new Exception("Invalid field id: 0, something went wrong in the stream");
                 ProtocolParser.SkipKey(stream, key);
             }
             // Reached when a field's value extends past the declared length.
-            if (stream.Position != num)
+            if (stream.Position != limit)
                 throw new InvalidOperationException("Read past max limit");
             return instance;
         }
         public static CG_MASTER_PROAPPRENTICE_CANCEL DeserializeLength(Stream stream, int length, CG_MASTER_PROAPPRENTICE_CANCEL instance)
         {
-            long num = stream.Position + (long)length;
-            while (stream.Position < num)
+            long limit = stream.Position + length;
+            while (stream.Position < limit)
             {
-                int num2 = stream.ReadByte();
-                if (num2 == -1)
+                int keyByte = stream.ReadByte();
+                if (keyByte == -1)
                     throw new EndOfStreamException();
-                if (num2 == 8)
+                if (keyByte == 8)
                 {
                     instance.ApprenticeGuid = ProtocolParser.ReadUInt64(stream);
                     continue;
                 }
-                Key key = ProtocolParser.ReadKey((byte)num2, stream);
+                Key key = ProtocolParser.ReadKey((byte)keyByte, stream);
                 uint field = key.Field;
                 if (field == 0)
                     throw new Exception("Invalid field id: 0, something went wrong in the stream");
                 ProtocolParser.SkipKey(stream, key);
             }
-            if (stream.Position != num)
+            if (stream.Position != limit)
                 throw new InvalidOperationException("Read past max limit");
             return instance;
         }

@@ -48,14 +48,14 @@ namespace ProtobufPacket {
             int field;
             while (true)
             {
-                int val = stream.ReadByte();
-                if (val == -1)
+                int keyByte = stream.ReadByte();
+                if (keyByte == -1)
                 {
                     break;
                 }
                 // The key is decoded in full because SkipKey needs its wire type to know how many
                 // bytes to step over.
-                Key key = ProtocolParser.ReadKey((byte)val, stream);
+                Key key = ProtocolParser.ReadKey((byte)keyByte, stream);
                 field = (int)key.Field;
                 if (field != 0)
                 {
@@ -74,27 +74,27 @@ namespace ProtobufPacket {
         /// exits the loop at once.
         /// </summary>
         public static CG_REQ_CHESSBOARD_INFO DeserializeLengthDelimited(Stream stream, CG_REQ_CHESSBOARD_INFO instance) {
-            long val = (long)ProtocolParser.ReadUInt32(stream);
-            val += stream.Position;
+            long limit = ProtocolParser.ReadUInt32(stream);
+            limit += stream.Position;
             int field;
             while (true)
             {
                 // Finishing exactly at the limit ends the loop. Going beyond it means a skipped
                 // payload crossed into the next frame.
-                if (stream.Position >= val)
+                if (stream.Position >= limit)
                 {
-                    if (stream.Position == val)
+                    if (stream.Position == limit)
                     {
                         break;
                     }
                     throw new InvalidOperationException("Read past max limit");
                 }
-                int num2 = stream.ReadByte();
-                if (num2 == -1)
+                int keyByte = stream.ReadByte();
+                if (keyByte == -1)
                 {
                     throw new EndOfStreamException();
                 }
-                Key key = ProtocolParser.ReadKey((byte)num2, stream);
+                Key key = ProtocolParser.ReadKey((byte)keyByte, stream);
                 field = (int)key.Field;
                 if (field != 0)
                 {
@@ -124,12 +124,12 @@ namespace ProtobufPacket {
                     }
                     throw new InvalidOperationException("Read past max limit");
                 }
-                int val = stream.ReadByte();
-                if (val == -1)
+                int keyByte = stream.ReadByte();
+                if (keyByte == -1)
                 {
                     throw new EndOfStreamException();
                 }
-                Key key = ProtocolParser.ReadKey((byte)val, stream);
+                Key key = ProtocolParser.ReadKey((byte)keyByte, stream);
                 field = (int)key.Field;
                 if (field != 0)
                 {

@@ -66,17 +66,17 @@ namespace ProtobufPacket
                 instance.masterandpupillable = new List<int>();
             while (true)
             {
-                int num = stream.ReadByte();
-                if (num == -1)
+                int keyByte = stream.ReadByte();
+                if (keyByte == -1)
                     break;
                 // Each tag-8 varint adds one element, so duplicates and the order they arrive in
                 // are preserved.
-                if (num == 8)
+                if (keyByte == 8)
                     instance.masterandpupillable.Add((int)ProtocolParser.ReadUInt64(stream));
                 else
                 {
-                    Key key = ProtocolParser.ReadKey((byte)num, stream);
-                    if ((int)key.Field == 0)
+                    Key key = ProtocolParser.ReadKey((byte)keyByte, stream);
+                    if (key.Field == 0)
                         throw new Exception("Invalid field id: 0, something went wrong in the stream");
                     ProtocolParser.SkipKey(stream, key);
                 }
@@ -88,25 +88,25 @@ namespace ProtobufPacket
         {
             if (instance.masterandpupillable == null)
                 instance.masterandpupillable = new List<int>();
-            long num1 = (long)ProtocolParser.ReadUInt32(stream);
-            long num2 = num1 + stream.Position;
+            long length = ProtocolParser.ReadUInt32(stream);
+            long limit = length + stream.Position;
             while (true)
             {
-                if (stream.Position >= num2)
+                if (stream.Position >= limit)
                 {
-                    if (stream.Position == num2)
+                    if (stream.Position == limit)
                         break;
                     throw new InvalidOperationException("Read past max limit");
                 }
-                int num3 = stream.ReadByte();
-                if (num3 == -1)
+                int keyByte = stream.ReadByte();
+                if (keyByte == -1)
                     throw new EndOfStreamException();
-                if (num3 == 8)
+                if (keyByte == 8)
                     instance.masterandpupillable.Add((int)ProtocolParser.ReadUInt64(stream));
                 else
                 {
-                    Key key = ProtocolParser.ReadKey((byte)num3, stream);
-                    if ((int)key.Field == 0)
+                    Key key = ProtocolParser.ReadKey((byte)keyByte, stream);
+                    if (key.Field == 0)
                         throw new Exception("Invalid field id: 0, something went wrong in the stream");
                     ProtocolParser.SkipKey(stream, key);
                 }
@@ -118,24 +118,24 @@ namespace ProtobufPacket
         {
             if (instance.masterandpupillable == null)
                 instance.masterandpupillable = new List<int>();
-            long num1 = stream.Position + (long)length;
+            long limit = stream.Position + length;
             while (true)
             {
-                if (stream.Position >= num1)
+                if (stream.Position >= limit)
                 {
-                    if (stream.Position == num1)
+                    if (stream.Position == limit)
                         break;
                     throw new InvalidOperationException("Read past max limit");
                 }
-                int num2 = stream.ReadByte();
-                if (num2 == -1)
+                int keyByte = stream.ReadByte();
+                if (keyByte == -1)
                     throw new EndOfStreamException();
-                if (num2 == 8)
+                if (keyByte == 8)
                     instance.masterandpupillable.Add((int)ProtocolParser.ReadUInt64(stream));
                 else
                 {
-                    Key key = ProtocolParser.ReadKey((byte)num2, stream);
-                    if ((int)key.Field == 0)
+                    Key key = ProtocolParser.ReadKey((byte)keyByte, stream);
+                    if (key.Field == 0)
                         throw new Exception("Invalid field id: 0, something went wrong in the stream");
                     ProtocolParser.SkipKey(stream, key);
                 }
@@ -151,12 +151,12 @@ namespace ProtobufPacket
         {
             if (instance.masterandpupillable == null)
                 return;
-            foreach (int num in instance.masterandpupillable)
+            foreach (int v in instance.masterandpupillable)
             {
                 stream.WriteByte(8);
                 // Each element is written with its own tag byte. For example, [3, 5] encodes as 08
                 // 03 08 05.
-                ProtocolParser.WriteUInt64(stream, (ulong)num);
+                ProtocolParser.WriteUInt64(stream, (ulong)v);
             }
         }
 

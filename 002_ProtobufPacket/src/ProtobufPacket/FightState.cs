@@ -86,10 +86,10 @@ namespace ProtobufPacket
         {
             while (true)
             {
-                int num = stream.ReadByte();
-                if (num == -1)
+                int keyByte = stream.ReadByte();
+                if (keyByte == -1)
                     break;
-                switch (num)
+                switch (keyByte)
                 {
                     // Tag 8 is (field 1 << 3) | wire type 0, i.e. stateType as a varint. Only
                     // single-byte tags take this fast path.
@@ -105,11 +105,11 @@ namespace ProtobufPacket
                     // Any other tag is decoded in full, then its payload is skipped. This lets
                     // fields added later pass through without breaking older clients.
                     default:
-                        Key key = ProtocolParser.ReadKey((byte)num, stream);
+                        Key key = ProtocolParser.ReadKey((byte)keyByte, stream);
                         uint field = key.Field;
                         // Field number 0 is never valid in protocol buffers. Seeing it means the
                         // reader has lost its place in the byte stream.
-                        if ((int)field == 0)
+                        if (field == 0)
                             throw new Exception("Invalid field id: 0, something went wrong in the stream");
                         ProtocolParser.SkipKey(stream, key);
                         continue;
@@ -124,27 +124,27 @@ namespace ProtobufPacket
         /// </summary>
         public static GC_MULPVP_FIGHTSTATE DeserializeLengthDelimited(Stream stream, GC_MULPVP_FIGHTSTATE instance)
         {
-            long num1 = (long)ProtocolParser.ReadUInt32(stream);
+            long length = ProtocolParser.ReadUInt32(stream);
             // The limit is absolute: the current position after the prefix plus the body length.
             // For example, a prefix of 4 read at position 10 leaves the position at 11, so the
             // limit is 15.
-            long num2 = num1 + stream.Position;
+            long limit = length + stream.Position;
             while (true)
             {
-                if (stream.Position >= num2)
+                if (stream.Position >= limit)
                 {
                     // Landing exactly on the limit is normal completion. Running past it means a
                     // field straddled the declared length.
-                    if (stream.Position == num2)
+                    if (stream.Position == limit)
                         break;
                     throw new InvalidOperationException("Read past max limit");
                 }
-                int num3 = stream.ReadByte();
+                int keyByte = stream.ReadByte();
                 // Inside a declared length, reaching end of stream means the body was cut short,
                 // not that it ended normally.
-                if (num3 == -1)
+                if (keyByte == -1)
                     throw new EndOfStreamException();
-                switch (num3)
+                switch (keyByte)
                 {
                     case 8:
                         instance.stateType = (int)ProtocolParser.ReadUInt64(stream);
@@ -153,9 +153,9 @@ namespace ProtobufPacket
                         instance.isLeader = ProtocolParser.ReadBool(stream);
                         continue;
                     default:
-                        Key key = ProtocolParser.ReadKey((byte)num3, stream);
+                        Key key = ProtocolParser.ReadKey((byte)keyByte, stream);
                         uint field = key.Field;
-                        if ((int)field == 0)
+                        if (field == 0)
                             throw new Exception("Invalid field id: 0, something went wrong in the stream");
                         ProtocolParser.SkipKey(stream, key);
                         continue;
@@ -170,19 +170,19 @@ namespace ProtobufPacket
         /// </summary>
         public static GC_MULPVP_FIGHTSTATE DeserializeLength(Stream stream, int length, GC_MULPVP_FIGHTSTATE instance)
         {
-            long num1 = stream.Position + (long)length;
+            long limit = stream.Position + length;
             while (true)
             {
-                if (stream.Position >= num1)
+                if (stream.Position >= limit)
                 {
-                    if (stream.Position == num1)
+                    if (stream.Position == limit)
                         break;
                     throw new InvalidOperationException("Read past max limit");
                 }
-                int num2 = stream.ReadByte();
-                if (num2 == -1)
+                int keyByte = stream.ReadByte();
+                if (keyByte == -1)
                     throw new EndOfStreamException();
-                switch (num2)
+                switch (keyByte)
                 {
                     case 8:
                         instance.stateType = (int)ProtocolParser.ReadUInt64(stream);
@@ -191,9 +191,9 @@ namespace ProtobufPacket
                         instance.isLeader = ProtocolParser.ReadBool(stream);
                         continue;
                     default:
-                        Key key = ProtocolParser.ReadKey((byte)num2, stream);
+                        Key key = ProtocolParser.ReadKey((byte)keyByte, stream);
                         uint field = key.Field;
-                        if ((int)field == 0)
+                        if (field == 0)
                             throw new Exception("Invalid field id: 0, something went wrong in the stream");
                         ProtocolParser.SkipKey(stream, key);
                         continue;
@@ -331,12 +331,12 @@ namespace ProtobufPacket
         {
             while (true)
             {
-                int num = stream.ReadByte();
-                if (num == -1)
+                int keyByte = stream.ReadByte();
+                if (keyByte == -1)
                     break;
-                Key key = ProtocolParser.ReadKey((byte)num, stream);
+                Key key = ProtocolParser.ReadKey((byte)keyByte, stream);
                 uint field = key.Field;
-                if ((int)field == 0)
+                if (field == 0)
                     throw new Exception("Invalid field id: 0, something went wrong in the stream");
                 ProtocolParser.SkipKey(stream, key);
             }
@@ -345,22 +345,22 @@ namespace ProtobufPacket
 
         public static CG_MULPVP_AGREEAGAIN DeserializeLengthDelimited(Stream stream, CG_MULPVP_AGREEAGAIN instance)
         {
-            long num1 = (long)ProtocolParser.ReadUInt32(stream);
-            long num2 = num1 + stream.Position;
+            long length = ProtocolParser.ReadUInt32(stream);
+            long limit = length + stream.Position;
             while (true)
             {
-                if (stream.Position >= num2)
+                if (stream.Position >= limit)
                 {
-                    if (stream.Position == num2)
+                    if (stream.Position == limit)
                         break;
                     throw new InvalidOperationException("Read past max limit");
                 }
-                int num3 = stream.ReadByte();
-                if (num3 == -1)
+                int keyByte = stream.ReadByte();
+                if (keyByte == -1)
                     throw new EndOfStreamException();
-                Key key = ProtocolParser.ReadKey((byte)num3, stream);
+                Key key = ProtocolParser.ReadKey((byte)keyByte, stream);
                 uint field = key.Field;
-                if ((int)field == 0)
+                if (field == 0)
                     throw new Exception("Invalid field id: 0, something went wrong in the stream");
                 ProtocolParser.SkipKey(stream, key);
             }
@@ -369,21 +369,21 @@ namespace ProtobufPacket
 
         public static CG_MULPVP_AGREEAGAIN DeserializeLength(Stream stream, int length, CG_MULPVP_AGREEAGAIN instance)
         {
-            long num1 = stream.Position + (long)length;
+            long limit = stream.Position + length;
             while (true)
             {
-                if (stream.Position >= num1)
+                if (stream.Position >= limit)
                 {
-                    if (stream.Position == num1)
+                    if (stream.Position == limit)
                         break;
                     throw new InvalidOperationException("Read past max limit");
                 }
-                int num2 = stream.ReadByte();
-                if (num2 == -1)
+                int keyByte = stream.ReadByte();
+                if (keyByte == -1)
                     throw new EndOfStreamException();
-                Key key = ProtocolParser.ReadKey((byte)num2, stream);
+                Key key = ProtocolParser.ReadKey((byte)keyByte, stream);
                 uint field = key.Field;
-                if ((int)field == 0)
+                if (field == 0)
                     throw new Exception("Invalid field id: 0, something went wrong in the stream");
                 ProtocolParser.SkipKey(stream, key);
             }

@@ -93,10 +93,10 @@ namespace ProtobufPacket
       {
         // The end of the stream ends the message, so the caller must give this method a stream
         // bounded to this message alone.
-        int num = stream.ReadByte();
-        if (num == -1)
+        int keyByte = stream.ReadByte();
+        if (keyByte == -1)
           break;
-        switch (num)
+        switch (keyByte)
         {
           case 8:
             // The value is truncated from 64 to 32 bits. Negative ids round-trip because the
@@ -108,7 +108,7 @@ namespace ProtobufPacket
             continue;
           // Skipping unknown keys lets older readers accept messages that carry extra fields.
           default:
-            global::SilentOrbit.ProtocolBuffers.Key key = global::SilentOrbit.ProtocolBuffers.ProtocolParser.ReadKey((byte) num, stream);
+            global::SilentOrbit.ProtocolBuffers.Key key = global::SilentOrbit.ProtocolBuffers.ProtocolParser.ReadKey((byte) keyByte, stream);
             if (key.Field == 0U)
               throw new global::System.Exception("Invalid field id: 0, something went wrong in the stream");
             global::SilentOrbit.ProtocolBuffers.ProtocolParser.SkipKey(stream, key);
@@ -122,13 +122,13 @@ namespace ProtobufPacket
     {
       // The framed end is the prefix plus the position after the prefix. For example, prefix 4 at
       // offset 0 gives an end of 5.
-      long num1 = (long) global::SilentOrbit.ProtocolBuffers.ProtocolParser.ReadUInt32(stream) + stream.Position;
-      while (stream.Position < num1)
+      long limit = global::SilentOrbit.ProtocolBuffers.ProtocolParser.ReadUInt32(stream) + stream.Position;
+      while (stream.Position < limit)
       {
-        int num2 = stream.ReadByte();
-        if (num2 == -1)
+        int keyByte = stream.ReadByte();
+        if (keyByte == -1)
           throw new global::System.IO.EndOfStreamException();
-        switch (num2)
+        switch (keyByte)
         {
           case 8:
             instance.RoomId = (int) global::SilentOrbit.ProtocolBuffers.ProtocolParser.ReadUInt64(stream);
@@ -137,7 +137,7 @@ namespace ProtobufPacket
             instance.SubRoomId = (int) global::SilentOrbit.ProtocolBuffers.ProtocolParser.ReadUInt64(stream);
             continue;
           default:
-            global::SilentOrbit.ProtocolBuffers.Key key = global::SilentOrbit.ProtocolBuffers.ProtocolParser.ReadKey((byte) num2, stream);
+            global::SilentOrbit.ProtocolBuffers.Key key = global::SilentOrbit.ProtocolBuffers.ProtocolParser.ReadKey((byte) keyByte, stream);
             if (key.Field == 0U)
               throw new global::System.Exception("Invalid field id: 0, something went wrong in the stream");
             global::SilentOrbit.ProtocolBuffers.ProtocolParser.SkipKey(stream, key);
@@ -145,7 +145,7 @@ namespace ProtobufPacket
         }
       }
       // Rejects a field that overshot the frame instead of silently reading into the next message.
-      if (stream.Position != num1)
+      if (stream.Position != limit)
         throw new global::System.InvalidOperationException("Read past max limit");
       else
         return instance;
@@ -156,13 +156,13 @@ namespace ProtobufPacket
     /// </summary>
     public static GC_ANCHOR_ENTERROOM DeserializeLength(global::System.IO.Stream stream, int length, GC_ANCHOR_ENTERROOM instance)
     {
-      long num1 = stream.Position + (long) length;
-      while (stream.Position < num1)
+      long limit = stream.Position + length;
+      while (stream.Position < limit)
       {
-        int num2 = stream.ReadByte();
-        if (num2 == -1)
+        int keyByte = stream.ReadByte();
+        if (keyByte == -1)
           throw new global::System.IO.EndOfStreamException();
-        switch (num2)
+        switch (keyByte)
         {
           case 8:
             instance.RoomId = (int) global::SilentOrbit.ProtocolBuffers.ProtocolParser.ReadUInt64(stream);
@@ -171,14 +171,14 @@ namespace ProtobufPacket
             instance.SubRoomId = (int) global::SilentOrbit.ProtocolBuffers.ProtocolParser.ReadUInt64(stream);
             continue;
           default:
-            global::SilentOrbit.ProtocolBuffers.Key key = global::SilentOrbit.ProtocolBuffers.ProtocolParser.ReadKey((byte) num2, stream);
+            global::SilentOrbit.ProtocolBuffers.Key key = global::SilentOrbit.ProtocolBuffers.ProtocolParser.ReadKey((byte) keyByte, stream);
             if (key.Field == 0U)
               throw new global::System.Exception("Invalid field id: 0, something went wrong in the stream");
             global::SilentOrbit.ProtocolBuffers.ProtocolParser.SkipKey(stream, key);
             continue;
         }
       }
-      if (stream.Position != num1)
+      if (stream.Position != limit)
         throw new global::System.InvalidOperationException("Read past max limit");
       else
         return instance;

@@ -48,14 +48,14 @@ namespace ProtobufPacket {
             int field;
             while (true)
             {
-                int val = stream.ReadByte();
-                if (val == -1)
+                int keyByte = stream.ReadByte();
+                if (keyByte == -1)
                 {
                     break;
                 }
                 // Every key is an unknown field here. It is parsed so that SkipKey can step over
                 // its payload by wire type.
-                Key key = ProtocolParser.ReadKey((byte)val, stream);
+                Key key = ProtocolParser.ReadKey((byte)keyByte, stream);
                 field = (int)key.Field;
                 // A field number of 0 is never legal in protocol buffers. Seeing one means the
                 // reader has lost its place in the stream, so it aborts rather than guessing.
@@ -77,29 +77,29 @@ namespace ProtobufPacket {
         /// at 15. The stream must support Position.
         /// </summary>
         public static GC_ANCHOR_LEAVEROOM DeserializeLengthDelimited(Stream stream, GC_ANCHOR_LEAVEROOM instance) {
-            long val = (long)ProtocolParser.ReadUInt32(stream);
-            val += stream.Position;
+            long limit = ProtocolParser.ReadUInt32(stream);
+            limit += stream.Position;
             int field;
             while (true)
             {
                 // Landing exactly on the end is the normal exit. Going past it means a skipped
                 // field overran the declared length.
-                if (stream.Position >= val)
+                if (stream.Position >= limit)
                 {
-                    if (stream.Position == val)
+                    if (stream.Position == limit)
                     {
                         break;
                     }
                     throw new InvalidOperationException("Read past max limit");
                 }
-                int num2 = stream.ReadByte();
-                if (num2 == -1)
+                int keyByte = stream.ReadByte();
+                if (keyByte == -1)
                 {
                     // Running out of bytes inside a declared length is treated as truncation,
                     // unlike the unbounded reader, which stops quietly.
                     throw new EndOfStreamException();
                 }
-                Key key = ProtocolParser.ReadKey((byte)num2, stream);
+                Key key = ProtocolParser.ReadKey((byte)keyByte, stream);
                 field = (int)key.Field;
                 if (field != 0)
                 {
@@ -128,12 +128,12 @@ namespace ProtobufPacket {
                     }
                     throw new InvalidOperationException("Read past max limit");
                 }
-                int val = stream.ReadByte();
-                if (val == -1)
+                int keyByte = stream.ReadByte();
+                if (keyByte == -1)
                 {
                     throw new EndOfStreamException();
                 }
-                Key key = ProtocolParser.ReadKey((byte)val, stream);
+                Key key = ProtocolParser.ReadKey((byte)keyByte, stream);
                 field = (int)key.Field;
                 if (field != 0)
                 {

@@ -57,17 +57,17 @@ namespace ProtobufPacket
         {
             while (true)
             {
-                int num = stream.ReadByte();
-                if (num == -1)
+                int keyByte = stream.ReadByte();
+                if (keyByte == -1)
                     break;
                 // Tag 8 is field 1 with wire type 0 (varint). Reading 64 bits and casting keeps
                 // negative ids intact.
-                if (num == 8)
+                if (keyByte == 8)
                     instance.id = (int)ProtocolParser.ReadUInt64(stream);
                 else
                 {
-                    Key key = ProtocolParser.ReadKey((byte)num, stream);
-                    if ((int)key.Field == 0)
+                    Key key = ProtocolParser.ReadKey((byte)keyByte, stream);
+                    if (key.Field == 0)
                         throw new Exception("Invalid field id: 0, something went wrong in the stream");
                     ProtocolParser.SkipKey(stream, key);
                 }
@@ -77,25 +77,25 @@ namespace ProtobufPacket
 
         public static GC_COPYSCENE_DEATHNOTICE DeserializeLengthDelimited(Stream stream, GC_COPYSCENE_DEATHNOTICE instance)
         {
-            long num1 = (long)ProtocolParser.ReadUInt32(stream);
-            long num2 = num1 + stream.Position;
+            long length = ProtocolParser.ReadUInt32(stream);
+            long limit = length + stream.Position;
             while (true)
             {
-                if (stream.Position >= num2)
+                if (stream.Position >= limit)
                 {
-                    if (stream.Position == num2)
+                    if (stream.Position == limit)
                         break;
                     throw new InvalidOperationException("Read past max limit");
                 }
-                int num3 = stream.ReadByte();
-                if (num3 == -1)
+                int keyByte = stream.ReadByte();
+                if (keyByte == -1)
                     throw new EndOfStreamException();
-                if (num3 == 8)
+                if (keyByte == 8)
                     instance.id = (int)ProtocolParser.ReadUInt64(stream);
                 else
                 {
-                    Key key = ProtocolParser.ReadKey((byte)num3, stream);
-                    if ((int)key.Field == 0)
+                    Key key = ProtocolParser.ReadKey((byte)keyByte, stream);
+                    if (key.Field == 0)
                         throw new Exception("Invalid field id: 0, something went wrong in the stream");
                     ProtocolParser.SkipKey(stream, key);
                 }
@@ -105,24 +105,24 @@ namespace ProtobufPacket
 
         public static GC_COPYSCENE_DEATHNOTICE DeserializeLength(Stream stream, int length, GC_COPYSCENE_DEATHNOTICE instance)
         {
-            long num1 = stream.Position + (long)length;
+            long limit = stream.Position + length;
             while (true)
             {
-                if (stream.Position >= num1)
+                if (stream.Position >= limit)
                 {
-                    if (stream.Position == num1)
+                    if (stream.Position == limit)
                         break;
                     throw new InvalidOperationException("Read past max limit");
                 }
-                int num2 = stream.ReadByte();
-                if (num2 == -1)
+                int keyByte = stream.ReadByte();
+                if (keyByte == -1)
                     throw new EndOfStreamException();
-                if (num2 == 8)
+                if (keyByte == 8)
                     instance.id = (int)ProtocolParser.ReadUInt64(stream);
                 else
                 {
-                    Key key = ProtocolParser.ReadKey((byte)num2, stream);
-                    if ((int)key.Field == 0)
+                    Key key = ProtocolParser.ReadKey((byte)keyByte, stream);
+                    if (key.Field == 0)
                         throw new Exception("Invalid field id: 0, something went wrong in the stream");
                     ProtocolParser.SkipKey(stream, key);
                 }

@@ -134,10 +134,10 @@ namespace ProtobufPacket
       {
         // -1 ends the message normally. Trailing bytes belonging to another message would be
         // decoded as fields of this one.
-        int num = stream.ReadByte();
-        if (num == -1)
+        int keyByte = stream.ReadByte();
+        if (keyByte == -1)
           break;
-        switch (num)
+        switch (keyByte)
         {
           case 8:
             // The cast to int drops the high 32 bits of the varint, so values above int range wrap
@@ -156,7 +156,7 @@ namespace ProtobufPacket
           // Unknown fields are skipped. Field 0 is never valid and means the reader has lost its
           // place in the stream.
           default:
-            global::SilentOrbit.ProtocolBuffers.Key key = global::SilentOrbit.ProtocolBuffers.ProtocolParser.ReadKey((byte) num, stream);
+            global::SilentOrbit.ProtocolBuffers.Key key = global::SilentOrbit.ProtocolBuffers.ProtocolParser.ReadKey((byte) keyByte, stream);
             if (key.Field == 0U)
               throw new global::System.Exception("Invalid field id: 0, something went wrong in the stream");
             global::SilentOrbit.ProtocolBuffers.ProtocolParser.SkipKey(stream, key);
@@ -170,14 +170,14 @@ namespace ProtobufPacket
     {
       // The end is the prefix value plus the position just after the prefix varint. For example, a
       // prefix of 8 read from offset 10 leaves position 11, so the end is 19.
-      long num1 = (long) global::SilentOrbit.ProtocolBuffers.ProtocolParser.ReadUInt32(stream) + stream.Position;
-      while (stream.Position < num1)
+      long limit = global::SilentOrbit.ProtocolBuffers.ProtocolParser.ReadUInt32(stream) + stream.Position;
+      while (stream.Position < limit)
       {
-        int num2 = stream.ReadByte();
+        int keyByte = stream.ReadByte();
         // Truncated input inside a framed message throws instead of returning a partial reply.
-        if (num2 == -1)
+        if (keyByte == -1)
           throw new global::System.IO.EndOfStreamException();
-        switch (num2)
+        switch (keyByte)
         {
           case 8:
             instance.equipslot = (int) global::SilentOrbit.ProtocolBuffers.ProtocolParser.ReadUInt64(stream);
@@ -192,7 +192,7 @@ namespace ProtobufPacket
             instance.prelevel = (int) global::SilentOrbit.ProtocolBuffers.ProtocolParser.ReadUInt64(stream);
             continue;
           default:
-            global::SilentOrbit.ProtocolBuffers.Key key = global::SilentOrbit.ProtocolBuffers.ProtocolParser.ReadKey((byte) num2, stream);
+            global::SilentOrbit.ProtocolBuffers.Key key = global::SilentOrbit.ProtocolBuffers.ProtocolParser.ReadKey((byte) keyByte, stream);
             if (key.Field == 0U)
               throw new global::System.Exception("Invalid field id: 0, something went wrong in the stream");
             global::SilentOrbit.ProtocolBuffers.ProtocolParser.SkipKey(stream, key);
@@ -200,7 +200,7 @@ namespace ProtobufPacket
         }
       }
       // Guards against a field that ran past the framed length.
-      if (stream.Position != num1)
+      if (stream.Position != limit)
         throw new global::System.InvalidOperationException("Read past max limit");
       else
         return instance;
@@ -211,13 +211,13 @@ namespace ProtobufPacket
     /// </summary>
     public static GC_GEMSLOT_LEVELUP_RET DeserializeLength(global::System.IO.Stream stream, int length, GC_GEMSLOT_LEVELUP_RET instance)
     {
-      long num1 = stream.Position + (long) length;
-      while (stream.Position < num1)
+      long limit = stream.Position + length;
+      while (stream.Position < limit)
       {
-        int num2 = stream.ReadByte();
-        if (num2 == -1)
+        int keyByte = stream.ReadByte();
+        if (keyByte == -1)
           throw new global::System.IO.EndOfStreamException();
-        switch (num2)
+        switch (keyByte)
         {
           case 8:
             instance.equipslot = (int) global::SilentOrbit.ProtocolBuffers.ProtocolParser.ReadUInt64(stream);
@@ -232,14 +232,14 @@ namespace ProtobufPacket
             instance.prelevel = (int) global::SilentOrbit.ProtocolBuffers.ProtocolParser.ReadUInt64(stream);
             continue;
           default:
-            global::SilentOrbit.ProtocolBuffers.Key key = global::SilentOrbit.ProtocolBuffers.ProtocolParser.ReadKey((byte) num2, stream);
+            global::SilentOrbit.ProtocolBuffers.Key key = global::SilentOrbit.ProtocolBuffers.ProtocolParser.ReadKey((byte) keyByte, stream);
             if (key.Field == 0U)
               throw new global::System.Exception("Invalid field id: 0, something went wrong in the stream");
             global::SilentOrbit.ProtocolBuffers.ProtocolParser.SkipKey(stream, key);
             continue;
         }
       }
-      if (stream.Position != num1)
+      if (stream.Position != limit)
         throw new global::System.InvalidOperationException("Read past max limit");
       else
         return instance;

@@ -55,10 +55,10 @@ namespace ProtobufPacket
         /// </summary>
         public static GC_GSF_SYNCPOINT Deserialize(System.IO.Stream stream, GC_GSF_SYNCPOINT instance)
         {
-            int num;
-            while ((num = stream.ReadByte()) != -1) 
+            int keyByte;
+            while ((keyByte = stream.ReadByte()) != -1) 
             {
-                switch(num) 
+                switch(keyByte) 
                 {
                     // Tag byte 8 is field 1 with wire type 0 (1 << 3 | 0); the other cases go up
                     // in steps of 8, for fields 2 to 6.
@@ -100,7 +100,7 @@ namespace ProtobufPacket
                 // A byte that matched no case is parsed as a full key, which may be a multi-byte
                 // varint, so unknown fields are skipped rather than rejected and newer senders
                 // stay readable.
-                var key = ProtocolParser.ReadKey((byte)num, stream);
+                var key = ProtocolParser.ReadKey((byte)keyByte, stream);
                 // A field number of 0 never occurs in valid data, so this usually means the reader
                 // has lost its place in the stream.
                 if(key.Field == 0)
@@ -130,10 +130,10 @@ namespace ProtobufPacket
 
                 // Running out of bytes before the limit means the message was truncated, unlike
                 // the plain Deserialize, which treats end of stream as done.
-                int num = stream.ReadByte();
-                if (num == -1)
+                int keyByte = stream.ReadByte();
+                if (keyByte == -1)
                     throw new System.IO.EndOfStreamException();
-                switch(num) 
+                switch(keyByte) 
                 {
                     case 8:
                     {
@@ -167,7 +167,7 @@ namespace ProtobufPacket
                     }
                 }
                 
-                var key = ProtocolParser.ReadKey((byte)num, stream);
+                var key = ProtocolParser.ReadKey((byte)keyByte, stream);
                 if(key.Field == 0)
                     throw new System.Exception("Invalid field id: 0, something went wrong in the stream");
                 ProtocolParser.SkipKey(stream, key); continue;
@@ -190,10 +190,10 @@ namespace ProtobufPacket
                     throw new System.InvalidOperationException("Read past max limit");
                 }
 
-                int num = stream.ReadByte();
-                if (num == -1)
+                int keyByte = stream.ReadByte();
+                if (keyByte == -1)
                     throw new System.IO.EndOfStreamException();
-                switch(num) 
+                switch(keyByte) 
                 {
                     case 8:
                     {
@@ -227,7 +227,7 @@ namespace ProtobufPacket
                     }
                 }
                 
-                var key = ProtocolParser.ReadKey((byte)num, stream);
+                var key = ProtocolParser.ReadKey((byte)keyByte, stream);
                 if(key.Field == 0)
                     throw new System.Exception("Invalid field id: 0, something went wrong in the stream");
                 ProtocolParser.SkipKey(stream, key); continue;

@@ -82,17 +82,16 @@ namespace ProtobufPacket
 		{
 			while (true)
 			{
-				int num = stream.ReadByte();
-				if (num == -1)
+				int keyByte = stream.ReadByte();
+				if (keyByte == -1)
 				{
 					break;
 				}
-				int num2 = num;
 				// Tag 8 is field 1 as a varint; any other field the server adds is skipped, so
 				// older clients still read the message.
-				if (num2 != 8)
+				if (keyByte != 8)
 				{
-					Key key = ProtocolParser.ReadKey((byte)num, stream);
+					Key key = ProtocolParser.ReadKey((byte)keyByte, stream);
 					uint field = key.Field;
 					if (field == 0u)
 					{
@@ -112,19 +111,18 @@ namespace ProtobufPacket
 
 		public static GC_GUILD_RET_LEVELUP DeserializeLengthDelimited(Stream stream, GC_GUILD_RET_LEVELUP instance)
 		{
-			long num = (long)((ulong)ProtocolParser.ReadUInt32(stream));
-			num += stream.Position;
-			while (stream.Position < num)
+			long limit = ProtocolParser.ReadUInt32(stream);
+			limit += stream.Position;
+			while (stream.Position < limit)
 			{
-				int num2 = stream.ReadByte();
-				if (num2 == -1)
+				int keyByte = stream.ReadByte();
+				if (keyByte == -1)
 				{
 					throw new EndOfStreamException();
 				}
-				int num3 = num2;
-				if (num3 != 8)
+				if (keyByte != 8)
 				{
-					Key key = ProtocolParser.ReadKey((byte)num2, stream);
+					Key key = ProtocolParser.ReadKey((byte)keyByte, stream);
 					uint field = key.Field;
 					if (field == 0u)
 					{
@@ -137,7 +135,7 @@ namespace ProtobufPacket
 					instance.level = (int)ProtocolParser.ReadUInt64(stream);
 				}
 			}
-			if (stream.Position != num)
+			if (stream.Position != limit)
 			{
 				throw new InvalidOperationException("Read past max limit");
 			}
@@ -148,18 +146,17 @@ namespace ProtobufPacket
 		{
 			// With a negative length the end is before the current position, so the loop never
 			// runs and the position check passes.
-			long num = stream.Position + (long)length;
-			while (stream.Position < num)
+			long limit = stream.Position + length;
+			while (stream.Position < limit)
 			{
-				int num2 = stream.ReadByte();
-				if (num2 == -1)
+				int keyByte = stream.ReadByte();
+				if (keyByte == -1)
 				{
 					throw new EndOfStreamException();
 				}
-				int num3 = num2;
-				if (num3 != 8)
+				if (keyByte != 8)
 				{
-					Key key = ProtocolParser.ReadKey((byte)num2, stream);
+					Key key = ProtocolParser.ReadKey((byte)keyByte, stream);
 					uint field = key.Field;
 					if (field == 0u)
 					{
@@ -172,7 +169,7 @@ namespace ProtobufPacket
 					instance.level = (int)ProtocolParser.ReadUInt64(stream);
 				}
 			}
-			if (stream.Position != num)
+			if (stream.Position != limit)
 			{
 				throw new InvalidOperationException("Read past max limit");
 			}

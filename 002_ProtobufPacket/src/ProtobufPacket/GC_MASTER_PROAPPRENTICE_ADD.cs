@@ -58,18 +58,18 @@ namespace ProtobufPacket
             {
                 // A key below 128 fits in one byte, so the known tags are matched on the raw byte
                 // before falling back to a full key read.
-                int num = stream.ReadByte();
-                if (num == -1)
+                int keyByte = stream.ReadByte();
+                if (keyByte == -1)
                     break;
                 // Byte 8 is field 1 with wire type 0 (1 << 3 | 0); byte 16 is field 2 with wire
                 // type 0 (2 << 3 | 0).
-                if (num != 8)
+                if (keyByte != 8)
                 {
-                    if (num != 16)
+                    if (keyByte != 16)
                     {
                         // Unknown fields are skipped rather than rejected, so a sender may add
                         // fields without breaking this reader.
-                        Key key = ProtocolParser.ReadKey((byte)num, stream);
+                        Key key = ProtocolParser.ReadKey((byte)keyByte, stream);
                         uint field = key.Field;
                         if (field == 0)
                             throw new Exception("Invalid field id: 0, something went wrong in the stream");
@@ -89,19 +89,19 @@ namespace ProtobufPacket
         {
             // The length prefix counts only the body bytes after itself, so the end offset is
             // taken from the position after the prefix is read.
-            long num = (long)ProtocolParser.ReadUInt32(stream);
-            num += stream.Position;
+            long limit = ProtocolParser.ReadUInt32(stream);
+            limit += stream.Position;
             // Needs a seekable stream, since Position is read on every pass.
-            while (stream.Position < num)
+            while (stream.Position < limit)
             {
-                int num2 = stream.ReadByte();
-                if (num2 == -1)
+                int keyByte = stream.ReadByte();
+                if (keyByte == -1)
                     throw new EndOfStreamException();
-                if (num2 != 8)
+                if (keyByte != 8)
                 {
-                    if (num2 != 16)
+                    if (keyByte != 16)
                     {
-                        Key key = ProtocolParser.ReadKey((byte)num2, stream);
+                        Key key = ProtocolParser.ReadKey((byte)keyByte, stream);
                         uint field = key.Field;
                         if (field == 0)
                             throw new Exception("Invalid field id: 0, something went wrong in the stream");
@@ -115,7 +115,7 @@ namespace ProtobufPacket
             }
             // A field whose varint runs past the declared end leaves the position beyond it, which
             // is reported here instead of being silently accepted.
-            if (stream.Position != num)
+            if (stream.Position != limit)
                 throw new InvalidOperationException("Read past max limit");
             return instance;
         }
@@ -123,17 +123,17 @@ namespace ProtobufPacket
         {
             // Same as the length-delimited reader, but the caller supplies the body length instead
             // of reading a prefix.
-            long num = stream.Position + (long)length;
-            while (stream.Position < num)
+            long limit = stream.Position + length;
+            while (stream.Position < limit)
             {
-                int num2 = stream.ReadByte();
-                if (num2 == -1)
+                int keyByte = stream.ReadByte();
+                if (keyByte == -1)
                     throw new EndOfStreamException();
-                if (num2 != 8)
+                if (keyByte != 8)
                 {
-                    if (num2 != 16)
+                    if (keyByte != 16)
                     {
-                        Key key = ProtocolParser.ReadKey((byte)num2, stream);
+                        Key key = ProtocolParser.ReadKey((byte)keyByte, stream);
                         uint field = key.Field;
                         if (field == 0)
                             throw new Exception("Invalid field id: 0, something went wrong in the stream");
@@ -145,7 +145,7 @@ namespace ProtobufPacket
                 }
                 instance.ApprenticeGuid = ProtocolParser.ReadUInt64(stream);
             }
-            if (stream.Position != num)
+            if (stream.Position != limit)
                 throw new InvalidOperationException("Read past max limit");
             return instance;
         }

@@ -56,18 +56,18 @@ namespace ProtobufPacket
         {
             while (true)
             {
-                int num = stream.ReadByte();
-                if (num == -1)
+                int keyByte = stream.ReadByte();
+                if (keyByte == -1)
                     break;
                 // Bytes 8 and 16 are the single-byte keys for fields 1 and 2 with varint wire
                 // type.
-                if (num != 8)
+                if (keyByte != 8)
                 {
-                    if (num != 16)
+                    if (keyByte != 16)
                     {
                         // Any other key is read in full, which may take more than one byte, and
                         // its value is skipped.
-                        Key key = ProtocolParser.ReadKey((byte)num, stream);
+                        Key key = ProtocolParser.ReadKey((byte)keyByte, stream);
                         uint field = key.Field;
                         if (field == 0)
                             throw new Exception("Invalid field id: 0, something went wrong in the stream");
@@ -87,18 +87,18 @@ namespace ProtobufPacket
         {
             // Position must be available on the stream, because both the end offset and the loop
             // test use it.
-            long num = (long)ProtocolParser.ReadUInt32(stream);
-            num += stream.Position;
-            while (stream.Position < num)
+            long limit = ProtocolParser.ReadUInt32(stream);
+            limit += stream.Position;
+            while (stream.Position < limit)
             {
-                int num2 = stream.ReadByte();
-                if (num2 == -1)
+                int keyByte = stream.ReadByte();
+                if (keyByte == -1)
                     throw new EndOfStreamException();
-                if (num2 != 8)
+                if (keyByte != 8)
                 {
-                    if (num2 != 16)
+                    if (keyByte != 16)
                     {
-                        Key key = ProtocolParser.ReadKey((byte)num2, stream);
+                        Key key = ProtocolParser.ReadKey((byte)keyByte, stream);
                         uint field = key.Field;
                         if (field == 0)
                             throw new Exception("Invalid field id: 0, something went wrong in the stream");
@@ -111,24 +111,24 @@ namespace ProtobufPacket
                 instance.ApprenticeGuid = ProtocolParser.ReadUInt64(stream);
             }
             // Unequal here means the last field read past the declared end of the message.
-            if (stream.Position != num)
+            if (stream.Position != limit)
                 throw new InvalidOperationException("Read past max limit");
             return instance;
         }
         public static GC_MASTER_PROAPPRENTICE_CANCEL DeserializeLength(Stream stream, int length, GC_MASTER_PROAPPRENTICE_CANCEL instance)
         {
             // The end is computed as a long so that position plus length cannot overflow int.
-            long num = stream.Position + (long)length;
-            while (stream.Position < num)
+            long limit = stream.Position + length;
+            while (stream.Position < limit)
             {
-                int num2 = stream.ReadByte();
-                if (num2 == -1)
+                int keyByte = stream.ReadByte();
+                if (keyByte == -1)
                     throw new EndOfStreamException();
-                if (num2 != 8)
+                if (keyByte != 8)
                 {
-                    if (num2 != 16)
+                    if (keyByte != 16)
                     {
-                        Key key = ProtocolParser.ReadKey((byte)num2, stream);
+                        Key key = ProtocolParser.ReadKey((byte)keyByte, stream);
                         uint field = key.Field;
                         if (field == 0)
                             throw new Exception("Invalid field id: 0, something went wrong in the stream");
@@ -140,7 +140,7 @@ namespace ProtobufPacket
                 }
                 instance.ApprenticeGuid = ProtocolParser.ReadUInt64(stream);
             }
-            if (stream.Position != num)
+            if (stream.Position != limit)
                 throw new InvalidOperationException("Read past max limit");
             return instance;
         }

@@ -46,14 +46,14 @@ namespace ProtobufPacket {
             int field;
             while (true)
             {
-                int val = stream.ReadByte();
-                if (val == -1)
+                int keyByte = stream.ReadByte();
+                if (keyByte == -1)
                 {
                     break;
                 }
                 // Byte 8 is field 1 with varint wire type, decoded here without building a Key. A
                 // TimeIndex sent with any other wire type is skipped as unknown.
-                switch (val)
+                switch (keyByte)
                 {
                     case 8:
                         // Truncated from 64 to 32 bits, so values above the int range wrap instead
@@ -61,7 +61,7 @@ namespace ProtobufPacket {
                         instance.TimeIndex = (int)ProtocolParser.ReadUInt64(stream);
                         continue;
                 }
-                Key key = ProtocolParser.ReadKey((byte)val, stream);
+                Key key = ProtocolParser.ReadKey((byte)keyByte, stream);
                 field = (int)key.Field;
                 if (field != 0)
                 {
@@ -80,31 +80,31 @@ namespace ProtobufPacket {
         /// the loop must land exactly there or it throws.
         /// </summary>
         public static GC_MASTER_PROAPPRENTICE_CDOVER DeserializeLengthDelimited(Stream stream, GC_MASTER_PROAPPRENTICE_CDOVER instance) {
-            long val = (long)ProtocolParser.ReadUInt32(stream);
-            val += stream.Position;
+            long limit = ProtocolParser.ReadUInt32(stream);
+            limit += stream.Position;
             int field;
             while (true)
             {
-                if (stream.Position >= val)
+                if (stream.Position >= limit)
                 {
-                    if (stream.Position == val)
+                    if (stream.Position == limit)
                     {
                         break;
                     }
                     throw new InvalidOperationException("Read past max limit");
                 }
-                int num2 = stream.ReadByte();
-                if (num2 == -1)
+                int keyByte = stream.ReadByte();
+                if (keyByte == -1)
                 {
                     throw new EndOfStreamException();
                 }
-                switch (num2)
+                switch (keyByte)
                 {
                     case 8:
                         instance.TimeIndex = (int)ProtocolParser.ReadUInt64(stream);
                         continue;
                 }
-                Key key = ProtocolParser.ReadKey((byte)num2, stream);
+                Key key = ProtocolParser.ReadKey((byte)keyByte, stream);
                 field = (int)key.Field;
                 if (field != 0)
                 {
@@ -135,18 +135,18 @@ namespace ProtobufPacket {
                     }
                     throw new InvalidOperationException("Read past max limit");
                 }
-                int val = stream.ReadByte();
-                if (val == -1)
+                int keyByte = stream.ReadByte();
+                if (keyByte == -1)
                 {
                     throw new EndOfStreamException();
                 }
-                switch (val)
+                switch (keyByte)
                 {
                     case 8:
                         instance.TimeIndex = (int)ProtocolParser.ReadUInt64(stream);
                         continue;
                 }
-                Key key = ProtocolParser.ReadKey((byte)val, stream);
+                Key key = ProtocolParser.ReadKey((byte)keyByte, stream);
                 field = (int)key.Field;
                 if (field != 0)
                 {

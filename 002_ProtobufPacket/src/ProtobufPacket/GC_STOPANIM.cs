@@ -45,18 +45,18 @@ namespace ProtobufPacket {
         }
 
         public static GC_STOPANIM Deserialize(Stream stream, GC_STOPANIM instance) {
-            int num;
+            int field;
             while (true)
             {
-                int val = stream.ReadByte();
-                if (val == -1)
+                int keyByte = stream.ReadByte();
+                if (keyByte == -1)
                 {
                     break;
                 }
                 // Fast path for the common single-byte keys. Tag 8 is field 1 as a varint and tag
                 // 16 is field 2 as a varint. Any other byte, including these fields with another
                 // wire type, falls through to the generic key reader.
-                switch (val)
+                switch (keyByte)
                 {
                     case 8:
                         // The 64-bit varint is cut down to int. Negative ints are written as
@@ -69,11 +69,11 @@ namespace ProtobufPacket {
                         instance.animId = (int)ProtocolParser.ReadUInt64(stream);
                         continue;
                 }
-                Key key = ProtocolParser.ReadKey((byte)val, stream);
-                num = (int)key.Field;
+                Key key = ProtocolParser.ReadKey((byte)keyByte, stream);
+                field = (int)key.Field;
                 // Fields this class does not know are skipped, so newer senders can add fields
                 // without breaking this reader.
-                if (num != 0)
+                if (field != 0)
                 {
                     ProtocolParser.SkipKey(stream, key);
                 }
@@ -90,25 +90,25 @@ namespace ProtobufPacket {
         /// are left for the caller.
         /// </summary>
         public static GC_STOPANIM DeserializeLengthDelimited(Stream stream, GC_STOPANIM instance) {
-            long val = (long)ProtocolParser.ReadUInt32(stream);
-            val += stream.Position;
-            int num;
+            long limit = ProtocolParser.ReadUInt32(stream);
+            limit += stream.Position;
+            int field;
             while (true)
             {
-                if (stream.Position >= val)
+                if (stream.Position >= limit)
                 {
-                    if (stream.Position == val)
+                    if (stream.Position == limit)
                     {
                         break;
                     }
                     throw new InvalidOperationException("Read past max limit");
                 }
-                int num2 = stream.ReadByte();
-                if (num2 == -1)
+                int keyByte = stream.ReadByte();
+                if (keyByte == -1)
                 {
                     throw new EndOfStreamException();
                 }
-                switch (num2)
+                switch (keyByte)
                 {
                     case 8:
                         instance.objId = (int)ProtocolParser.ReadUInt64(stream);
@@ -117,9 +117,9 @@ namespace ProtobufPacket {
                         instance.animId = (int)ProtocolParser.ReadUInt64(stream);
                         continue;
                 }
-                Key key = ProtocolParser.ReadKey((byte)num2, stream);
-                num = (int)key.Field;
-                if (num != 0)
+                Key key = ProtocolParser.ReadKey((byte)keyByte, stream);
+                field = (int)key.Field;
+                if (field != 0)
                 {
                     ProtocolParser.SkipKey(stream, key);
                 }
@@ -133,7 +133,7 @@ namespace ProtobufPacket {
 
         public static GC_STOPANIM DeserializeLength(Stream stream, int length, GC_STOPANIM instance) {
             long limit = stream.Position + length;
-            int num;
+            int field;
             while (true)
             {
                 if (stream.Position >= limit)
@@ -144,12 +144,12 @@ namespace ProtobufPacket {
                     }
                     throw new InvalidOperationException("Read past max limit");
                 }
-                int val = stream.ReadByte();
-                if (val == -1)
+                int keyByte = stream.ReadByte();
+                if (keyByte == -1)
                 {
                     throw new EndOfStreamException();
                 }
-                switch (val)
+                switch (keyByte)
                 {
                     case 8:
                         instance.objId = (int)ProtocolParser.ReadUInt64(stream);
@@ -158,9 +158,9 @@ namespace ProtobufPacket {
                         instance.animId = (int)ProtocolParser.ReadUInt64(stream);
                         continue;
                 }
-                Key key = ProtocolParser.ReadKey((byte)val, stream);
-                num = (int)key.Field;
-                if (num != 0)
+                Key key = ProtocolParser.ReadKey((byte)keyByte, stream);
+                field = (int)key.Field;
+                if (field != 0)
                 {
                     ProtocolParser.SkipKey(stream, key);
                 }

@@ -91,10 +91,10 @@ namespace ProtobufPacket
         {
             while(true)
             {
-                int num = stream.ReadByte();
-                if (num == -1)
+                int keyByte = stream.ReadByte();
+                if (keyByte == -1)
                     break;
-                switch (num)
+                switch (keyByte)
                 {
                     // Each tag byte is (field number << 3) | wire type. 10 = field 1,
                     // length-delimited (2); 18 = field 2, type 2; 24 = field 3, varint (0); 32 =
@@ -121,7 +121,7 @@ namespace ProtobufPacket
                     // Field 0 is never valid, and seeing it means the reader has lost its place in
                     // the stream.
                     default:
-                        SilentOrbit.ProtocolBuffers.Key key = SilentOrbit.ProtocolBuffers.ProtocolParser.ReadKey((byte) num, stream);
+                        SilentOrbit.ProtocolBuffers.Key key = SilentOrbit.ProtocolBuffers.ProtocolParser.ReadKey((byte) keyByte, stream);
                         uint field = key.Field;
                         if (field == 0)
                             throw new System.Exception("Invalid field id: 0, something went wrong in the stream");
@@ -136,16 +136,16 @@ namespace ProtobufPacket
         {
             // The length prefix is relative, so it is turned into an absolute end position.
             // Stream.Position requires a seekable stream.
-            long length = (long) SilentOrbit.ProtocolBuffers.ProtocolParser.ReadUInt32(stream);
+            long length = SilentOrbit.ProtocolBuffers.ProtocolParser.ReadUInt32(stream);
             length += stream.Position;
             while(stream.Position < length)
             {
-                int num = stream.ReadByte();
+                int keyByte = stream.ReadByte();
                 // Hitting the end of the stream before the prefixed length is used up means the
                 // data was cut short.
-                if (num == -1)
+                if (keyByte == -1)
                     throw new System.IO.EndOfStreamException();
-                switch (num)
+                switch (keyByte)
                 {
                     case 10:
                         instance.PlayerName = SilentOrbit.ProtocolBuffers.ProtocolParser.ReadString(stream);
@@ -163,7 +163,7 @@ namespace ProtobufPacket
                         instance.PlayerGuid = SilentOrbit.ProtocolBuffers.ProtocolParser.ReadUInt64(stream);
                         continue;
                     default:
-                        SilentOrbit.ProtocolBuffers.Key key = SilentOrbit.ProtocolBuffers.ProtocolParser.ReadKey((byte) num, stream);
+                        SilentOrbit.ProtocolBuffers.Key key = SilentOrbit.ProtocolBuffers.ProtocolParser.ReadKey((byte) keyByte, stream);
                         uint field = key.Field;
                         if (field == 0)
                             throw new System.Exception("Invalid field id: 0, something went wrong in the stream");
@@ -183,10 +183,10 @@ namespace ProtobufPacket
             long limit = stream.Position + length;
             while(stream.Position < limit)
             {
-                int num = stream.ReadByte();
-                if (num == -1)
+                int keyByte = stream.ReadByte();
+                if (keyByte == -1)
                     throw new System.IO.EndOfStreamException();
-                switch (num)
+                switch (keyByte)
                 {
                     case 10:
                         instance.PlayerName = SilentOrbit.ProtocolBuffers.ProtocolParser.ReadString(stream);
@@ -204,7 +204,7 @@ namespace ProtobufPacket
                         instance.PlayerGuid = SilentOrbit.ProtocolBuffers.ProtocolParser.ReadUInt64(stream);
                         continue;
                     default:
-                        SilentOrbit.ProtocolBuffers.Key key = SilentOrbit.ProtocolBuffers.ProtocolParser.ReadKey((byte) num, stream);
+                        SilentOrbit.ProtocolBuffers.Key key = SilentOrbit.ProtocolBuffers.ProtocolParser.ReadKey((byte) keyByte, stream);
                         uint field = key.Field;
                         if (field == 0)
                             throw new System.Exception("Invalid field id: 0, something went wrong in the stream");
@@ -429,10 +429,10 @@ namespace ProtobufPacket
                 instance.AnchorPlayerRank = new System.Collections.Generic.List<_ANCHORPLAYERRANKITEM>();
             while(true)
             {
-                int num = stream.ReadByte();
-                if (num == -1)
+                int keyByte = stream.ReadByte();
+                if (keyByte == -1)
                     break;
-                switch (num)
+                switch (keyByte)
                 {
                     // 8 = field 1, varint. 18 = field 2 and 26 = field 3, both length-delimited
                     // nested messages. Each occurrence adds one list entry.
@@ -448,7 +448,7 @@ namespace ProtobufPacket
                         instance.AnchorPlayerRank.Add(_ANCHORPLAYERRANKITEM.DeserializeLengthDelimited(stream));
                         continue;
                     default:
-                        SilentOrbit.ProtocolBuffers.Key key = SilentOrbit.ProtocolBuffers.ProtocolParser.ReadKey((byte) num, stream);
+                        SilentOrbit.ProtocolBuffers.Key key = SilentOrbit.ProtocolBuffers.ProtocolParser.ReadKey((byte) keyByte, stream);
                         uint field = key.Field;
                         if (field == 0)
                             throw new System.Exception("Invalid field id: 0, something went wrong in the stream");
@@ -465,14 +465,14 @@ namespace ProtobufPacket
                 instance.AnchorRank = new System.Collections.Generic.List<_ANCHORRANKITEM>();
             if (instance.AnchorPlayerRank == null)
                 instance.AnchorPlayerRank = new System.Collections.Generic.List<_ANCHORPLAYERRANKITEM>();
-            long length = (long) SilentOrbit.ProtocolBuffers.ProtocolParser.ReadUInt32(stream);
+            long length = SilentOrbit.ProtocolBuffers.ProtocolParser.ReadUInt32(stream);
             length += stream.Position;
             while(stream.Position < length)
             {
-                int num = stream.ReadByte();
-                if (num == -1)
+                int keyByte = stream.ReadByte();
+                if (keyByte == -1)
                     throw new System.IO.EndOfStreamException();
-                switch (num)
+                switch (keyByte)
                 {
                     case 8:
                         instance.RankType = (int) SilentOrbit.ProtocolBuffers.ProtocolParser.ReadUInt64(stream);
@@ -484,7 +484,7 @@ namespace ProtobufPacket
                         instance.AnchorPlayerRank.Add(_ANCHORPLAYERRANKITEM.DeserializeLengthDelimited(stream));
                         continue;
                     default:
-                        SilentOrbit.ProtocolBuffers.Key key = SilentOrbit.ProtocolBuffers.ProtocolParser.ReadKey((byte) num, stream);
+                        SilentOrbit.ProtocolBuffers.Key key = SilentOrbit.ProtocolBuffers.ProtocolParser.ReadKey((byte) keyByte, stream);
                         uint field = key.Field;
                         if (field == 0)
                             throw new System.Exception("Invalid field id: 0, something went wrong in the stream");
@@ -506,10 +506,10 @@ namespace ProtobufPacket
             long limit = stream.Position + length;
             while(stream.Position < limit)
             {
-                int num = stream.ReadByte();
-                if (num == -1)
+                int keyByte = stream.ReadByte();
+                if (keyByte == -1)
                     throw new System.IO.EndOfStreamException();
-                switch (num)
+                switch (keyByte)
                 {
                     case 8:
                         instance.RankType = (int) SilentOrbit.ProtocolBuffers.ProtocolParser.ReadUInt64(stream);
@@ -521,7 +521,7 @@ namespace ProtobufPacket
                         instance.AnchorPlayerRank.Add(_ANCHORPLAYERRANKITEM.DeserializeLengthDelimited(stream));
                         continue;
                     default:
-                        SilentOrbit.ProtocolBuffers.Key key = SilentOrbit.ProtocolBuffers.ProtocolParser.ReadKey((byte) num, stream);
+                        SilentOrbit.ProtocolBuffers.Key key = SilentOrbit.ProtocolBuffers.ProtocolParser.ReadKey((byte) keyByte, stream);
                         uint field = key.Field;
                         if (field == 0)
                             throw new System.Exception("Invalid field id: 0, something went wrong in the stream");
@@ -702,10 +702,10 @@ namespace ProtobufPacket
         {
             while(true)
             {
-                int num = stream.ReadByte();
-                if (num == -1)
+                int keyByte = stream.ReadByte();
+                if (keyByte == -1)
                     break;
-                switch (num)
+                switch (keyByte)
                 {
                     // 8 = field 1 (ObjID), 16 = field 2 (EffectID), 24 = field 3 (tarObjID), all
                     // varints.
@@ -719,7 +719,7 @@ namespace ProtobufPacket
                         instance.tarObjID = (int) SilentOrbit.ProtocolBuffers.ProtocolParser.ReadUInt64(stream);
                         continue;
                     default:
-                        SilentOrbit.ProtocolBuffers.Key key = SilentOrbit.ProtocolBuffers.ProtocolParser.ReadKey((byte) num, stream);
+                        SilentOrbit.ProtocolBuffers.Key key = SilentOrbit.ProtocolBuffers.ProtocolParser.ReadKey((byte) keyByte, stream);
                         uint field = key.Field;
                         if (field == 0)
                             throw new System.Exception("Invalid field id: 0, something went wrong in the stream");
@@ -732,14 +732,14 @@ namespace ProtobufPacket
 
         public static GC_PLAY_LIANTIAOEFFECT DeserializeLengthDelimited(System.IO.Stream stream, GC_PLAY_LIANTIAOEFFECT instance)
         {
-            long length = (long) SilentOrbit.ProtocolBuffers.ProtocolParser.ReadUInt32(stream);
+            long length = SilentOrbit.ProtocolBuffers.ProtocolParser.ReadUInt32(stream);
             length += stream.Position;
             while(stream.Position < length)
             {
-                int num = stream.ReadByte();
-                if (num == -1)
+                int keyByte = stream.ReadByte();
+                if (keyByte == -1)
                     throw new System.IO.EndOfStreamException();
-                switch (num)
+                switch (keyByte)
                 {
                     case 8:
                         instance.ObjID = (int) SilentOrbit.ProtocolBuffers.ProtocolParser.ReadUInt64(stream);
@@ -751,7 +751,7 @@ namespace ProtobufPacket
                         instance.tarObjID = (int) SilentOrbit.ProtocolBuffers.ProtocolParser.ReadUInt64(stream);
                         continue;
                     default:
-                        SilentOrbit.ProtocolBuffers.Key key = SilentOrbit.ProtocolBuffers.ProtocolParser.ReadKey((byte) num, stream);
+                        SilentOrbit.ProtocolBuffers.Key key = SilentOrbit.ProtocolBuffers.ProtocolParser.ReadKey((byte) keyByte, stream);
                         uint field = key.Field;
                         if (field == 0)
                             throw new System.Exception("Invalid field id: 0, something went wrong in the stream");
@@ -769,10 +769,10 @@ namespace ProtobufPacket
             long limit = stream.Position + length;
             while(stream.Position < limit)
             {
-                int num = stream.ReadByte();
-                if (num == -1)
+                int keyByte = stream.ReadByte();
+                if (keyByte == -1)
                     throw new System.IO.EndOfStreamException();
-                switch (num)
+                switch (keyByte)
                 {
                     case 8:
                         instance.ObjID = (int) SilentOrbit.ProtocolBuffers.ProtocolParser.ReadUInt64(stream);
@@ -784,7 +784,7 @@ namespace ProtobufPacket
                         instance.tarObjID = (int) SilentOrbit.ProtocolBuffers.ProtocolParser.ReadUInt64(stream);
                         continue;
                     default:
-                        SilentOrbit.ProtocolBuffers.Key key = SilentOrbit.ProtocolBuffers.ProtocolParser.ReadKey((byte) num, stream);
+                        SilentOrbit.ProtocolBuffers.Key key = SilentOrbit.ProtocolBuffers.ProtocolParser.ReadKey((byte) keyByte, stream);
                         uint field = key.Field;
                         if (field == 0)
                             throw new System.Exception("Invalid field id: 0, something went wrong in the stream");

@@ -57,10 +57,10 @@ namespace ProtobufPacket
         {
             if(instance.attr == null)
                 instance.attr = new System.Collections.Generic.List<_SOULBODYATTR>();
-            int num;
-            while ((num = stream.ReadByte()) != -1) 
+            int keyByte;
+            while ((keyByte = stream.ReadByte()) != -1) 
             {
-                switch(num) 
+                switch(keyByte) 
                 {
                     case 8:
                     {
@@ -84,7 +84,7 @@ namespace ProtobufPacket
                 }
                 
                 // Skips unknown fields; field 0 is treated as corrupt data.
-                var key = ProtocolParser.ReadKey((byte)num, stream);
+                var key = ProtocolParser.ReadKey((byte)keyByte, stream);
                 if(key.Field == 0)
                     throw new System.Exception("Invalid field id: 0, something went wrong in the stream");
                 ProtocolParser.SkipKey(stream, key); continue;
@@ -109,10 +109,10 @@ namespace ProtobufPacket
                     throw new System.InvalidOperationException("Read past max limit");
                 }
 
-                int num = stream.ReadByte();
-                if (num == -1)
+                int keyByte = stream.ReadByte();
+                if (keyByte == -1)
                     throw new System.IO.EndOfStreamException();
-                switch(num) 
+                switch(keyByte) 
                 {
                     case 8:
                     {
@@ -131,7 +131,7 @@ namespace ProtobufPacket
                     }
                 }
                 
-                var key = ProtocolParser.ReadKey((byte)num, stream);
+                var key = ProtocolParser.ReadKey((byte)keyByte, stream);
                 if(key.Field == 0)
                     throw new System.Exception("Invalid field id: 0, something went wrong in the stream");
                 ProtocolParser.SkipKey(stream, key); continue;
@@ -155,10 +155,10 @@ namespace ProtobufPacket
                     throw new System.InvalidOperationException("Read past max limit");
                 }
 
-                int num = stream.ReadByte();
-                if (num == -1)
+                int keyByte = stream.ReadByte();
+                if (keyByte == -1)
                     throw new System.IO.EndOfStreamException();
-                switch(num) 
+                switch(keyByte) 
                 {
                     case 8:
                     {
@@ -177,7 +177,7 @@ namespace ProtobufPacket
                     }
                 }
                 
-                var key = ProtocolParser.ReadKey((byte)num, stream);
+                var key = ProtocolParser.ReadKey((byte)keyByte, stream);
                 if(key.Field == 0)
                     throw new System.Exception("Invalid field id: 0, something went wrong in the stream");
                 ProtocolParser.SkipKey(stream, key); continue;

@@ -55,10 +55,10 @@ namespace ProtobufPacket
         /// </summary>
         public static _SOULBODYATTR Deserialize(System.IO.Stream stream, _SOULBODYATTR instance)
         {
-            int num;
-            while ((num = stream.ReadByte()) != -1) 
+            int keyByte;
+            while ((keyByte = stream.ReadByte()) != -1) 
             {
-                switch(num) 
+                switch(keyByte) 
                 {
                     // Tag 8 is field 1 as a varint; ReadBool decodes the bool field from it.
                     case 8:
@@ -91,7 +91,7 @@ namespace ProtobufPacket
                 
                 // Skips fields that have no case here; a field of 0 means the stream is out of
                 // step.
-                var key = ProtocolParser.ReadKey((byte)num, stream);
+                var key = ProtocolParser.ReadKey((byte)keyByte, stream);
                 if(key.Field == 0)
                     throw new System.Exception("Invalid field id: 0, something went wrong in the stream");
                 ProtocolParser.SkipKey(stream, key); continue;
@@ -117,11 +117,11 @@ namespace ProtobufPacket
                     throw new System.InvalidOperationException("Read past max limit");
                 }
 
-                int num = stream.ReadByte();
+                int keyByte = stream.ReadByte();
                 // Running out of bytes before the limit means the entry was truncated.
-                if (num == -1)
+                if (keyByte == -1)
                     throw new System.IO.EndOfStreamException();
-                switch(num) 
+                switch(keyByte) 
                 {
                     case 8:
                     {
@@ -150,7 +150,7 @@ namespace ProtobufPacket
                     }
                 }
                 
-                var key = ProtocolParser.ReadKey((byte)num, stream);
+                var key = ProtocolParser.ReadKey((byte)keyByte, stream);
                 if(key.Field == 0)
                     throw new System.Exception("Invalid field id: 0, something went wrong in the stream");
                 ProtocolParser.SkipKey(stream, key); continue;
@@ -172,10 +172,10 @@ namespace ProtobufPacket
                     throw new System.InvalidOperationException("Read past max limit");
                 }
 
-                int num = stream.ReadByte();
-                if (num == -1)
+                int keyByte = stream.ReadByte();
+                if (keyByte == -1)
                     throw new System.IO.EndOfStreamException();
-                switch(num) 
+                switch(keyByte) 
                 {
                     case 8:
                     {
@@ -204,7 +204,7 @@ namespace ProtobufPacket
                     }
                 }
                 
-                var key = ProtocolParser.ReadKey((byte)num, stream);
+                var key = ProtocolParser.ReadKey((byte)keyByte, stream);
                 if(key.Field == 0)
                     throw new System.Exception("Invalid field id: 0, something went wrong in the stream");
                 ProtocolParser.SkipKey(stream, key); continue;
