@@ -87,33 +87,33 @@ namespace ProtobufPacket
 
 		public static CG_GUILD_APPROVE_RESERVE Deserialize(Stream stream)
 		{
-			CG_GUILD_APPROVE_RESERVE cg_GUILD_APPROVE_RESERVE = new CG_GUILD_APPROVE_RESERVE();
-			CG_GUILD_APPROVE_RESERVE.Deserialize(stream, cg_GUILD_APPROVE_RESERVE);
-			return cg_GUILD_APPROVE_RESERVE;
+			CG_GUILD_APPROVE_RESERVE instance = new CG_GUILD_APPROVE_RESERVE();
+			CG_GUILD_APPROVE_RESERVE.Deserialize(stream, instance);
+			return instance;
 		}
 
 		public static CG_GUILD_APPROVE_RESERVE DeserializeLengthDelimited(Stream stream)
 		{
-			CG_GUILD_APPROVE_RESERVE cg_GUILD_APPROVE_RESERVE = new CG_GUILD_APPROVE_RESERVE();
-			CG_GUILD_APPROVE_RESERVE.DeserializeLengthDelimited(stream, cg_GUILD_APPROVE_RESERVE);
-			return cg_GUILD_APPROVE_RESERVE;
+			CG_GUILD_APPROVE_RESERVE instance = new CG_GUILD_APPROVE_RESERVE();
+			CG_GUILD_APPROVE_RESERVE.DeserializeLengthDelimited(stream, instance);
+			return instance;
 		}
 
 		public static CG_GUILD_APPROVE_RESERVE DeserializeLength(Stream stream, int length)
 		{
-			CG_GUILD_APPROVE_RESERVE cg_GUILD_APPROVE_RESERVE = new CG_GUILD_APPROVE_RESERVE();
-			CG_GUILD_APPROVE_RESERVE.DeserializeLength(stream, length, cg_GUILD_APPROVE_RESERVE);
-			return cg_GUILD_APPROVE_RESERVE;
+			CG_GUILD_APPROVE_RESERVE instance = new CG_GUILD_APPROVE_RESERVE();
+			CG_GUILD_APPROVE_RESERVE.DeserializeLength(stream, length, instance);
+			return instance;
 		}
 
 		public static CG_GUILD_APPROVE_RESERVE Deserialize(byte[] buffer)
 		{
-			CG_GUILD_APPROVE_RESERVE cg_GUILD_APPROVE_RESERVE = new CG_GUILD_APPROVE_RESERVE();
+			CG_GUILD_APPROVE_RESERVE instance = new CG_GUILD_APPROVE_RESERVE();
 			using (MemoryStream memoryStream = new MemoryStream(buffer))
 			{
-				CG_GUILD_APPROVE_RESERVE.Deserialize(memoryStream, cg_GUILD_APPROVE_RESERVE);
+				CG_GUILD_APPROVE_RESERVE.Deserialize(memoryStream, instance);
 			}
-			return cg_GUILD_APPROVE_RESERVE;
+			return instance;
 		}
 
 		public static CG_GUILD_APPROVE_RESERVE Deserialize(byte[] buffer, CG_GUILD_APPROVE_RESERVE instance)
@@ -293,9 +293,9 @@ namespace ProtobufPacket
 
 		public static void SerializeLengthDelimited(Stream stream, CG_GUILD_APPROVE_RESERVE instance)
 		{
-			byte[] array = CG_GUILD_APPROVE_RESERVE.SerializeToBytes(instance);
-			ProtocolParser.WriteUInt32(stream, (uint)array.Length);
-			stream.Write(array, 0, array.Length);
+			byte[] buffer = CG_GUILD_APPROVE_RESERVE.SerializeToBytes(instance);
+			ProtocolParser.WriteUInt32(stream, (uint)buffer.Length);
+			stream.Write(buffer, 0, buffer.Length);
 		}
 	}
 }

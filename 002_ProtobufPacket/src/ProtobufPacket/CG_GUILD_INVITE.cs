@@ -36,33 +36,33 @@ namespace ProtobufPacket
 
 		public static CG_GUILD_INVITE Deserialize(Stream stream)
 		{
-			CG_GUILD_INVITE cg_GUILD_INVITE = new CG_GUILD_INVITE();
-			CG_GUILD_INVITE.Deserialize(stream, cg_GUILD_INVITE);
-			return cg_GUILD_INVITE;
+			CG_GUILD_INVITE instance = new CG_GUILD_INVITE();
+			CG_GUILD_INVITE.Deserialize(stream, instance);
+			return instance;
 		}
 
 		public static CG_GUILD_INVITE DeserializeLengthDelimited(Stream stream)
 		{
-			CG_GUILD_INVITE cg_GUILD_INVITE = new CG_GUILD_INVITE();
-			CG_GUILD_INVITE.DeserializeLengthDelimited(stream, cg_GUILD_INVITE);
-			return cg_GUILD_INVITE;
+			CG_GUILD_INVITE instance = new CG_GUILD_INVITE();
+			CG_GUILD_INVITE.DeserializeLengthDelimited(stream, instance);
+			return instance;
 		}
 
 		public static CG_GUILD_INVITE DeserializeLength(Stream stream, int length)
 		{
-			CG_GUILD_INVITE cg_GUILD_INVITE = new CG_GUILD_INVITE();
-			CG_GUILD_INVITE.DeserializeLength(stream, length, cg_GUILD_INVITE);
-			return cg_GUILD_INVITE;
+			CG_GUILD_INVITE instance = new CG_GUILD_INVITE();
+			CG_GUILD_INVITE.DeserializeLength(stream, length, instance);
+			return instance;
 		}
 
 		public static CG_GUILD_INVITE Deserialize(byte[] buffer)
 		{
-			CG_GUILD_INVITE cg_GUILD_INVITE = new CG_GUILD_INVITE();
+			CG_GUILD_INVITE instance = new CG_GUILD_INVITE();
 			using (MemoryStream memoryStream = new MemoryStream(buffer))
 			{
-				CG_GUILD_INVITE.Deserialize(memoryStream, cg_GUILD_INVITE);
+				CG_GUILD_INVITE.Deserialize(memoryStream, instance);
 			}
-			return cg_GUILD_INVITE;
+			return instance;
 		}
 
 		public static CG_GUILD_INVITE Deserialize(byte[] buffer, CG_GUILD_INVITE instance)
@@ -196,9 +196,9 @@ namespace ProtobufPacket
 		/// </summary>
 		public static void SerializeLengthDelimited(Stream stream, CG_GUILD_INVITE instance)
 		{
-			byte[] array = CG_GUILD_INVITE.SerializeToBytes(instance);
-			ProtocolParser.WriteUInt32(stream, (uint)array.Length);
-			stream.Write(array, 0, array.Length);
+			byte[] buffer = CG_GUILD_INVITE.SerializeToBytes(instance);
+			ProtocolParser.WriteUInt32(stream, (uint)buffer.Length);
+			stream.Write(buffer, 0, buffer.Length);
 		}
 	}
 }

@@ -63,33 +63,33 @@ namespace ProtobufPacket
 
 		public static CG_GUILD_JOB_CHANGE Deserialize(Stream stream)
 		{
-			CG_GUILD_JOB_CHANGE cg_GUILD_JOB_CHANGE = new CG_GUILD_JOB_CHANGE();
-			CG_GUILD_JOB_CHANGE.Deserialize(stream, cg_GUILD_JOB_CHANGE);
-			return cg_GUILD_JOB_CHANGE;
+			CG_GUILD_JOB_CHANGE instance = new CG_GUILD_JOB_CHANGE();
+			CG_GUILD_JOB_CHANGE.Deserialize(stream, instance);
+			return instance;
 		}
 
 		public static CG_GUILD_JOB_CHANGE DeserializeLengthDelimited(Stream stream)
 		{
-			CG_GUILD_JOB_CHANGE cg_GUILD_JOB_CHANGE = new CG_GUILD_JOB_CHANGE();
-			CG_GUILD_JOB_CHANGE.DeserializeLengthDelimited(stream, cg_GUILD_JOB_CHANGE);
-			return cg_GUILD_JOB_CHANGE;
+			CG_GUILD_JOB_CHANGE instance = new CG_GUILD_JOB_CHANGE();
+			CG_GUILD_JOB_CHANGE.DeserializeLengthDelimited(stream, instance);
+			return instance;
 		}
 
 		public static CG_GUILD_JOB_CHANGE DeserializeLength(Stream stream, int length)
 		{
-			CG_GUILD_JOB_CHANGE cg_GUILD_JOB_CHANGE = new CG_GUILD_JOB_CHANGE();
-			CG_GUILD_JOB_CHANGE.DeserializeLength(stream, length, cg_GUILD_JOB_CHANGE);
-			return cg_GUILD_JOB_CHANGE;
+			CG_GUILD_JOB_CHANGE instance = new CG_GUILD_JOB_CHANGE();
+			CG_GUILD_JOB_CHANGE.DeserializeLength(stream, length, instance);
+			return instance;
 		}
 
 		public static CG_GUILD_JOB_CHANGE Deserialize(byte[] buffer)
 		{
-			CG_GUILD_JOB_CHANGE cg_GUILD_JOB_CHANGE = new CG_GUILD_JOB_CHANGE();
+			CG_GUILD_JOB_CHANGE instance = new CG_GUILD_JOB_CHANGE();
 			using (MemoryStream memoryStream = new MemoryStream(buffer))
 			{
-				CG_GUILD_JOB_CHANGE.Deserialize(memoryStream, cg_GUILD_JOB_CHANGE);
+				CG_GUILD_JOB_CHANGE.Deserialize(memoryStream, instance);
 			}
-			return cg_GUILD_JOB_CHANGE;
+			return instance;
 		}
 
 		public static CG_GUILD_JOB_CHANGE Deserialize(byte[] buffer, CG_GUILD_JOB_CHANGE instance)
@@ -252,9 +252,9 @@ namespace ProtobufPacket
 		/// </summary>
 		public static void SerializeLengthDelimited(Stream stream, CG_GUILD_JOB_CHANGE instance)
 		{
-			byte[] array = CG_GUILD_JOB_CHANGE.SerializeToBytes(instance);
-			ProtocolParser.WriteUInt32(stream, (uint)array.Length);
-			stream.Write(array, 0, array.Length);
+			byte[] buffer = CG_GUILD_JOB_CHANGE.SerializeToBytes(instance);
+			ProtocolParser.WriteUInt32(stream, (uint)buffer.Length);
+			stream.Write(buffer, 0, buffer.Length);
 		}
 	}
 }

@@ -12,33 +12,33 @@ namespace ProtobufPacket
 	{
 		public static CG_GUILD_REQ_LEVELUP Deserialize(Stream stream)
 		{
-			CG_GUILD_REQ_LEVELUP cg_GUILD_REQ_LEVELUP = new CG_GUILD_REQ_LEVELUP();
-			CG_GUILD_REQ_LEVELUP.Deserialize(stream, cg_GUILD_REQ_LEVELUP);
-			return cg_GUILD_REQ_LEVELUP;
+			CG_GUILD_REQ_LEVELUP instance = new CG_GUILD_REQ_LEVELUP();
+			CG_GUILD_REQ_LEVELUP.Deserialize(stream, instance);
+			return instance;
 		}
 
 		public static CG_GUILD_REQ_LEVELUP DeserializeLengthDelimited(Stream stream)
 		{
-			CG_GUILD_REQ_LEVELUP cg_GUILD_REQ_LEVELUP = new CG_GUILD_REQ_LEVELUP();
-			CG_GUILD_REQ_LEVELUP.DeserializeLengthDelimited(stream, cg_GUILD_REQ_LEVELUP);
-			return cg_GUILD_REQ_LEVELUP;
+			CG_GUILD_REQ_LEVELUP instance = new CG_GUILD_REQ_LEVELUP();
+			CG_GUILD_REQ_LEVELUP.DeserializeLengthDelimited(stream, instance);
+			return instance;
 		}
 
 		public static CG_GUILD_REQ_LEVELUP DeserializeLength(Stream stream, int length)
 		{
-			CG_GUILD_REQ_LEVELUP cg_GUILD_REQ_LEVELUP = new CG_GUILD_REQ_LEVELUP();
-			CG_GUILD_REQ_LEVELUP.DeserializeLength(stream, length, cg_GUILD_REQ_LEVELUP);
-			return cg_GUILD_REQ_LEVELUP;
+			CG_GUILD_REQ_LEVELUP instance = new CG_GUILD_REQ_LEVELUP();
+			CG_GUILD_REQ_LEVELUP.DeserializeLength(stream, length, instance);
+			return instance;
 		}
 
 		public static CG_GUILD_REQ_LEVELUP Deserialize(byte[] buffer)
 		{
-			CG_GUILD_REQ_LEVELUP cg_GUILD_REQ_LEVELUP = new CG_GUILD_REQ_LEVELUP();
+			CG_GUILD_REQ_LEVELUP instance = new CG_GUILD_REQ_LEVELUP();
 			using (MemoryStream memoryStream = new MemoryStream(buffer))
 			{
-				CG_GUILD_REQ_LEVELUP.Deserialize(memoryStream, cg_GUILD_REQ_LEVELUP);
+				CG_GUILD_REQ_LEVELUP.Deserialize(memoryStream, instance);
 			}
-			return cg_GUILD_REQ_LEVELUP;
+			return instance;
 		}
 
 		public static CG_GUILD_REQ_LEVELUP Deserialize(byte[] buffer, CG_GUILD_REQ_LEVELUP instance)
@@ -146,9 +146,9 @@ namespace ProtobufPacket
 
 		public static void SerializeLengthDelimited(Stream stream, CG_GUILD_REQ_LEVELUP instance)
 		{
-			byte[] array = CG_GUILD_REQ_LEVELUP.SerializeToBytes(instance);
-			ProtocolParser.WriteUInt32(stream, (uint)array.Length);
-			stream.Write(array, 0, array.Length);
+			byte[] buffer = CG_GUILD_REQ_LEVELUP.SerializeToBytes(instance);
+			ProtocolParser.WriteUInt32(stream, (uint)buffer.Length);
+			stream.Write(buffer, 0, buffer.Length);
 		}
 	}
 }

@@ -36,33 +36,33 @@ namespace ProtobufPacket
 
 		public static GC_GUILD_RET_LEVELUP Deserialize(Stream stream)
 		{
-			GC_GUILD_RET_LEVELUP gc_GUILD_RET_LEVELUP = new GC_GUILD_RET_LEVELUP();
-			GC_GUILD_RET_LEVELUP.Deserialize(stream, gc_GUILD_RET_LEVELUP);
-			return gc_GUILD_RET_LEVELUP;
+			GC_GUILD_RET_LEVELUP instance = new GC_GUILD_RET_LEVELUP();
+			GC_GUILD_RET_LEVELUP.Deserialize(stream, instance);
+			return instance;
 		}
 
 		public static GC_GUILD_RET_LEVELUP DeserializeLengthDelimited(Stream stream)
 		{
-			GC_GUILD_RET_LEVELUP gc_GUILD_RET_LEVELUP = new GC_GUILD_RET_LEVELUP();
-			GC_GUILD_RET_LEVELUP.DeserializeLengthDelimited(stream, gc_GUILD_RET_LEVELUP);
-			return gc_GUILD_RET_LEVELUP;
+			GC_GUILD_RET_LEVELUP instance = new GC_GUILD_RET_LEVELUP();
+			GC_GUILD_RET_LEVELUP.DeserializeLengthDelimited(stream, instance);
+			return instance;
 		}
 
 		public static GC_GUILD_RET_LEVELUP DeserializeLength(Stream stream, int length)
 		{
-			GC_GUILD_RET_LEVELUP gc_GUILD_RET_LEVELUP = new GC_GUILD_RET_LEVELUP();
-			GC_GUILD_RET_LEVELUP.DeserializeLength(stream, length, gc_GUILD_RET_LEVELUP);
-			return gc_GUILD_RET_LEVELUP;
+			GC_GUILD_RET_LEVELUP instance = new GC_GUILD_RET_LEVELUP();
+			GC_GUILD_RET_LEVELUP.DeserializeLength(stream, length, instance);
+			return instance;
 		}
 
 		public static GC_GUILD_RET_LEVELUP Deserialize(byte[] buffer)
 		{
-			GC_GUILD_RET_LEVELUP gc_GUILD_RET_LEVELUP = new GC_GUILD_RET_LEVELUP();
+			GC_GUILD_RET_LEVELUP instance = new GC_GUILD_RET_LEVELUP();
 			using (MemoryStream memoryStream = new MemoryStream(buffer))
 			{
-				GC_GUILD_RET_LEVELUP.Deserialize(memoryStream, gc_GUILD_RET_LEVELUP);
+				GC_GUILD_RET_LEVELUP.Deserialize(memoryStream, instance);
 			}
-			return gc_GUILD_RET_LEVELUP;
+			return instance;
 		}
 
 		public static GC_GUILD_RET_LEVELUP Deserialize(byte[] buffer, GC_GUILD_RET_LEVELUP instance)
@@ -197,9 +197,9 @@ namespace ProtobufPacket
 
 		public static void SerializeLengthDelimited(Stream stream, GC_GUILD_RET_LEVELUP instance)
 		{
-			byte[] array = GC_GUILD_RET_LEVELUP.SerializeToBytes(instance);
-			ProtocolParser.WriteUInt32(stream, (uint)array.Length);
-			stream.Write(array, 0, array.Length);
+			byte[] buffer = GC_GUILD_RET_LEVELUP.SerializeToBytes(instance);
+			ProtocolParser.WriteUInt32(stream, (uint)buffer.Length);
+			stream.Write(buffer, 0, buffer.Length);
 		}
 	}
 }
