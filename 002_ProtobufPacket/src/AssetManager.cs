@@ -34,7 +34,7 @@ public class AssetManager
         {
             return null;
         }
-        GameObject obj = Object.Instantiate(resObj) as GameObject;
+        GameObject obj = Object.Instantiate(resObj);
         if (!string.IsNullOrEmpty(name))
         {
             obj.name = name;

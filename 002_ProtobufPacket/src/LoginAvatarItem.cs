@@ -39,7 +39,7 @@ public class LoginAvatarItem : MonoBehaviour
             GameObject res = Resources.Load<GameObject>(charModel.ResPath);
             if (null != res)
             {
-                m_Model = (GameObject)Instantiate(res, transform);
+                m_Model = Instantiate(res, transform);
             }
         }
         if (null == m_AnimLogic)
