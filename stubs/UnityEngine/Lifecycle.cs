@@ -48,8 +48,7 @@ namespace UnityEngine
 		// SendMessage: true when the object had a method of that name to take it.
 		internal static bool CallWith(MonoBehaviour mb, string name, object arg)
 		{
-			object result;
-			return Run(mb, Pick(mb, name, arg, true), arg, out result);
+			return Run(mb, Pick(mb, name, arg, true), arg, out _);
 		}
 
 		// With an argument, the method taking it comes first; without, the one taking nothing.
