@@ -36,33 +36,33 @@ namespace ProtobufPacket
 
 		public static CG_GUILD_INVITE Deserialize(Stream stream)
 		{
-			CG_GUILD_INVITE cg_GUILD_INVITE = new CG_GUILD_INVITE();
-			CG_GUILD_INVITE.Deserialize(stream, cg_GUILD_INVITE);
-			return cg_GUILD_INVITE;
+			CG_GUILD_INVITE instance = new CG_GUILD_INVITE();
+			CG_GUILD_INVITE.Deserialize(stream, instance);
+			return instance;
 		}
 
 		public static CG_GUILD_INVITE DeserializeLengthDelimited(Stream stream)
 		{
-			CG_GUILD_INVITE cg_GUILD_INVITE = new CG_GUILD_INVITE();
-			CG_GUILD_INVITE.DeserializeLengthDelimited(stream, cg_GUILD_INVITE);
-			return cg_GUILD_INVITE;
+			CG_GUILD_INVITE instance = new CG_GUILD_INVITE();
+			CG_GUILD_INVITE.DeserializeLengthDelimited(stream, instance);
+			return instance;
 		}
 
 		public static CG_GUILD_INVITE DeserializeLength(Stream stream, int length)
 		{
-			CG_GUILD_INVITE cg_GUILD_INVITE = new CG_GUILD_INVITE();
-			CG_GUILD_INVITE.DeserializeLength(stream, length, cg_GUILD_INVITE);
-			return cg_GUILD_INVITE;
+			CG_GUILD_INVITE instance = new CG_GUILD_INVITE();
+			CG_GUILD_INVITE.DeserializeLength(stream, length, instance);
+			return instance;
 		}
 
 		public static CG_GUILD_INVITE Deserialize(byte[] buffer)
 		{
-			CG_GUILD_INVITE cg_GUILD_INVITE = new CG_GUILD_INVITE();
+			CG_GUILD_INVITE instance = new CG_GUILD_INVITE();
 			using (MemoryStream memoryStream = new MemoryStream(buffer))
 			{
-				CG_GUILD_INVITE.Deserialize(memoryStream, cg_GUILD_INVITE);
+				CG_GUILD_INVITE.Deserialize(memoryStream, instance);
 			}
-			return cg_GUILD_INVITE;
+			return instance;
 		}
 
 		public static CG_GUILD_INVITE Deserialize(byte[] buffer, CG_GUILD_INVITE instance)
@@ -81,17 +81,16 @@ namespace ProtobufPacket
 		{
 			while (true)
 			{
-				int num = stream.ReadByte();
-				if (num == -1)
+				int keyByte = stream.ReadByte();
+				if (keyByte == -1)
 				{
 					break;
 				}
-				int num2 = num;
 				// Tag 8 is field 1 as a varint; other tags are skipped according to their wire
 				// type.
-				if (num2 != 8)
+				if (keyByte != 8)
 				{
-					Key key = ProtocolParser.ReadKey((byte)num, stream);
+					Key key = ProtocolParser.ReadKey((byte)keyByte, stream);
 					uint field = key.Field;
 					if (field == 0u)
 					{
@@ -110,19 +109,18 @@ namespace ProtobufPacket
 
 		public static CG_GUILD_INVITE DeserializeLengthDelimited(Stream stream, CG_GUILD_INVITE instance)
 		{
-			long num = (long)((ulong)ProtocolParser.ReadUInt32(stream));
-			num += stream.Position;
-			while (stream.Position < num)
+			long limit = ProtocolParser.ReadUInt32(stream);
+			limit += stream.Position;
+			while (stream.Position < limit)
 			{
-				int num2 = stream.ReadByte();
-				if (num2 == -1)
+				int keyByte = stream.ReadByte();
+				if (keyByte == -1)
 				{
 					throw new EndOfStreamException();
 				}
-				int num3 = num2;
-				if (num3 != 8)
+				if (keyByte != 8)
 				{
-					Key key = ProtocolParser.ReadKey((byte)num2, stream);
+					Key key = ProtocolParser.ReadKey((byte)keyByte, stream);
 					uint field = key.Field;
 					if (field == 0u)
 					{
@@ -135,7 +133,7 @@ namespace ProtobufPacket
 					instance.invitedGuid = ProtocolParser.ReadUInt64(stream);
 				}
 			}
-			if (stream.Position != num)
+			if (stream.Position != limit)
 			{
 				throw new InvalidOperationException("Read past max limit");
 			}
@@ -145,18 +143,17 @@ namespace ProtobufPacket
 		public static CG_GUILD_INVITE DeserializeLength(Stream stream, int length, CG_GUILD_INVITE instance)
 		{
 			// length counts bytes from the current position, with no prefix read from the stream.
-			long num = stream.Position + (long)length;
-			while (stream.Position < num)
+			long limit = stream.Position + length;
+			while (stream.Position < limit)
 			{
-				int num2 = stream.ReadByte();
-				if (num2 == -1)
+				int keyByte = stream.ReadByte();
+				if (keyByte == -1)
 				{
 					throw new EndOfStreamException();
 				}
-				int num3 = num2;
-				if (num3 != 8)
+				if (keyByte != 8)
 				{
-					Key key = ProtocolParser.ReadKey((byte)num2, stream);
+					Key key = ProtocolParser.ReadKey((byte)keyByte, stream);
 					uint field = key.Field;
 					if (field == 0u)
 					{
@@ -169,7 +166,7 @@ namespace ProtobufPacket
 					instance.invitedGuid = ProtocolParser.ReadUInt64(stream);
 				}
 			}
-			if (stream.Position != num)
+			if (stream.Position != limit)
 			{
 				throw new InvalidOperationException("Read past max limit");
 			}
@@ -199,9 +196,9 @@ namespace ProtobufPacket
 		/// </summary>
 		public static void SerializeLengthDelimited(Stream stream, CG_GUILD_INVITE instance)
 		{
-			byte[] array = CG_GUILD_INVITE.SerializeToBytes(instance);
-			ProtocolParser.WriteUInt32(stream, (uint)array.Length);
-			stream.Write(array, 0, array.Length);
+			byte[] buffer = CG_GUILD_INVITE.SerializeToBytes(instance);
+			ProtocolParser.WriteUInt32(stream, (uint)buffer.Length);
+			stream.Write(buffer, 0, buffer.Length);
 		}
 	}
 }
