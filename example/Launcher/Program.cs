@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Threading;
 using GameServer;
+using Games.GlobeDefine;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 
@@ -21,7 +22,7 @@ public static class Program
 
         AndroidHelper.Settings["getServerListPath"] = WriteServerList(server.Port);
         Scenes.Register();
-        SceneManager.LoadScene(0);
+        SceneManager.LoadScene((int)SCENE_DEFINE.SCENE_LAUNCH);
 
         float seconds = args.Length > 0 ? float.Parse(args[0]) : float.MaxValue;
         while (Time.time < seconds && !Application.isQuitting)

@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
+using Games.GlobeDefine;
 using Games.Scene;
 using UnityEngine;
 using UnityEngine.SceneManagement;
@@ -19,9 +20,9 @@ public static class Scenes
 
     public static void Register()
     {
-        SceneManager.Register(0, "Launch", BuildLaunch);
-        SceneManager.Register(1, "Login", BuildLogin);
-        SceneManager.Register(2, "LoadingScene", BuildLoading);
+        SceneManager.Register((int)SCENE_DEFINE.SCENE_LAUNCH, "Launch", BuildLaunch);
+        SceneManager.Register((int)SCENE_DEFINE.SCENE_LOGIN, "Login", BuildLogin);
+        SceneManager.Register((int)SCENE_DEFINE.SCENE_LOADINGSCENE, "LoadingScene", BuildLoading);
         SceneManager.Register(CityScene, "City", BuildCity);
 
         Resources.Register("Prefab/Logic/AndroidHelper", Asset<AndroidHelper>("AndroidHelper"));
