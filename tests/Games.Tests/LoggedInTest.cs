@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using GameServer;
+using Games.GlobeDefine;
 using Network;
 using UnityEngine;
 using UnityEngine.SceneManagement;
@@ -56,7 +57,7 @@ namespace Games.Tests
 			LoginData.m_bPlayCreateFenXiangnvProTV = true;
 			AndroidHelper.Settings["getServerListPath"] = Program.WriteServerList(port);
 			Scenes.Register();
-			SceneManager.LoadScene(0);
+			SceneManager.LoadScene((int)SCENE_DEFINE.SCENE_LAUNCH);
 			RunUntil(() => null != LoginController.Instance() && LoginController.Instance().isActiveAndEnabled);
 			EngineLoop.RunFrames(2);
 			return LoginController.Instance();
