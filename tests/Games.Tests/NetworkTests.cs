@@ -84,11 +84,11 @@ public class NetworkTests : IDisposable
 
 		CG_CHAT_PAK chat = new CG_CHAT_PAK();
 		chat.data.Content = "hello";
-		chat.data.Channel = 2;
+		chat.data.Channel = (int)ProtobufPacket.CG_CHAT.CHANNELTYPE.CHANNEL_TEAM;
 		chat.SendPacket();
 		Assert.True(RunFrames(() => atServer != null));
 		Assert.Equal("hello", atServer.Content);
-		Assert.Equal(2, atServer.Channel);
+		Assert.Equal((int)ProtobufPacket.CG_CHAT.CHANNELTYPE.CHANNEL_TEAM, atServer.Channel);
 
 		// Push waits until the server has taken the connection in.
 		Assert.True(RunFrames(() => m_Server.Push((short)MessageID.GC.GC_SYNC_SURVEY_INFO, Survey(7))));
