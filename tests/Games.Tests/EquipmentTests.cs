@@ -1,4 +1,6 @@
 using System.Collections.Generic;
+using Games.GlobeDefine;
+using Games.Item;
 using ProtobufPacket;
 using UnityEngine;
 using Xunit;
@@ -48,9 +50,9 @@ namespace Games.Tests
 			ItemTests.Knapsack();
 			Intensity();
 
-			Push(Equip(1, 0, 201, 0, 20));
-			Push(Equip(0, 0, 202, 0, 25));
-			Push(ItemTests.Update(0, 1, 203, 1001, 5));
+			Push(Equip((int)ItemPack.Type.TYPE_EQUIPPACK, (int)EquipPackSlot.Slot_WEAPON, 201, 0, 20));
+			Push(Equip((int)ItemPack.Type.TYPE_BACKPACK, 0, 202, 0, 25));
+			Push(ItemTests.Update((int)ItemPack.Type.TYPE_BACKPACK, 1, 203, 1001, 5));
 			PlayerData data = GameManager.PlayerDataPool;
 			RunUntil(() => data.EquipPack.GetItem(0).IsValid() && data.BackPack.GetItem(0).IsValid() && data.BackPack.GetItem(1).IsValid());
 			UIManager.ShowUI(UIInfo.Knapsack);

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using Games.Item;
 using ProtobufPacket;
 using Xunit;
 
@@ -27,7 +28,7 @@ namespace Games.Tests
 				info.gemslotlevel.Add(0);
 			}
 			Push(info);
-			Push(ItemTests.Update(0, 0, 301, 3001, 4));
+			Push(ItemTests.Update((int)ItemPack.Type.TYPE_BACKPACK, 0, 301, 3001, 4));
 			PlayerData data = GameManager.PlayerDataPool;
 			RunUntil(() => data.GemData.GetGemId(ring, 0) == 3001 && data.BackPack.GetItem(0).IsValid());
 			Assert.Equal(-1, data.GemData.GetGemId(ring, 1));

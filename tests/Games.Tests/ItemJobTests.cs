@@ -11,7 +11,7 @@ namespace Games.Tests
 	{
 		void PushItem(int index, ulong guid, int dataId, int count, params int[] dynamic)
 		{
-			GC_UPDATEITEM packet = ItemTests.Update(0, index, guid, dataId, count);
+			GC_UPDATEITEM packet = ItemTests.Update((int)ItemPack.Type.TYPE_BACKPACK, index, guid, dataId, count);
 			packet.item.createtime = 1;
 			packet.item.dynamicdata.AddRange(dynamic);
 			Push(packet);
@@ -83,10 +83,10 @@ namespace Games.Tests
 		{
 			TestTables.Rows("CommonItem", ItemTests.Item(6001, "BoxKey", 3), ItemTests.Item(6101, "Box", 3));
 			TestTables.Rows("OpenBoxKey", TestTables.Row("OpenBoxKey", "ID=6001", "BOXDATAID=6101"));
-			GC_UPDATEITEM bound = ItemTests.Update(0, 0, 601, 6001, 3);
+			GC_UPDATEITEM bound = ItemTests.Update((int)ItemPack.Type.TYPE_BACKPACK, 0, 601, 6001, 3);
 			bound.item.bindflag = true;
 			Push(bound);
-			Push(ItemTests.Update(0, 1, 602, 6001, 4));
+			Push(ItemTests.Update((int)ItemPack.Type.TYPE_BACKPACK, 1, 602, 6001, 4));
 			RunUntil(() => GameManager.PlayerDataPool.BackPack.GetItemCountByDataId(6001) == 7);
 			OpenBoxKeyItem row = Scenes.Page<OpenBoxKeyItem>(Resources.Load<GameObject>(UIInfo.OpenBoxKey.path), "BoxKeyItem");
 			row.Init(Games.Table.TableManager.GetOpenBoxKeyByID(6001, 0));

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using Games.Item;
 using ProtobufPacket;
 using Xunit;
 
@@ -47,9 +48,9 @@ namespace Games.Tests
 			TestTables.Rows("StrDictionary", "110\tbag size\t{0}/{1}");
 			Knapsack();
 
-			Push(Update(0, 0, 101, 1001, 5));
-			Push(Update(0, 1, 102, 1001, 2));
-			Push(Update(0, 2, 103, 2001));
+			Push(Update((int)ItemPack.Type.TYPE_BACKPACK, 0, 101, 1001, 5));
+			Push(Update((int)ItemPack.Type.TYPE_BACKPACK, 1, 102, 1001, 2));
+			Push(Update((int)ItemPack.Type.TYPE_BACKPACK, 2, 103, 2001));
 			PlayerData data = GameManager.PlayerDataPool;
 			RunUntil(() => data.BackPack.GetItemCountByDataId(1001) == 7 && data.BackPack.GetItem(2).IsValid());
 			UIManager.ShowUI(UIInfo.Knapsack);

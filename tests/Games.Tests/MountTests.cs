@@ -1,4 +1,6 @@
 using System.Collections.Generic;
+using Games.GlobeDefine;
+using Games.Item;
 using ProtobufPacket;
 using Xunit;
 
@@ -32,13 +34,13 @@ namespace Games.Tests
 			window.OnBtnChange();
 			Frames();
 			Assert.Empty(mount);
-			Push(ItemTests.Update(1, 9, 9100, 15360));
+			Push(ItemTests.Update((int)ItemPack.Type.TYPE_EQUIPPACK, (int)EquipPackSlot.Slot_TALISMAN, 9100, 15360));
 			RunUntil(() => GameManager.PlayerDataPool.IsEquipedTalisman());
 			window.OnBtnChange();
 			Caught(mount);
 			Assert.Equal(2, mount[0].MountID);
 			UIManager.CloseUI(UIInfo.MountRoot);
-			Push(ItemTests.Update(1, 9, 9100, -1));
+			Push(ItemTests.Update((int)ItemPack.Type.TYPE_EQUIPPACK, (int)EquipPackSlot.Slot_TALISMAN, 9100, -1));
 		}
 
 		[Fact]

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using Games.GlobeDefine;
+using Games.Item;
 using ProtobufPacket;
 using UnityEngine;
 using Xunit;
@@ -237,7 +238,7 @@ namespace Games.Tests
 		{
 			// A plain item of quality 1, which sells without a question.
 			TestTables.Rows("CommonItem", SWORD + "\td\tSword\ti\ta\tt\t1\t1\t1\t-1\t0\t10\t0\t1\t-1\t0\t1\t1\t0\t0\t-1");
-			Push(ItemTests.Update(0, 3, 7001, SWORD));
+			Push(ItemTests.Update((int)ItemPack.Type.TYPE_BACKPACK, 3, 7001, SWORD));
 			RunUntil(() => null != GameManager.PlayerDataPool.BackPack.GetItemByGuid(7001));
 			Games.Item.Item sword = GameManager.PlayerDataPool.BackPack.GetItemByGuid(7001);
 			Assert.NotNull(sword);
@@ -251,7 +252,7 @@ namespace Games.Tests
 			Assert.Equal(7001ul, sell[0].itemGuid);
 
 			// The server takes it out of the backpack; a second click sells nothing.
-			GC_UPDATEITEM gone = ItemTests.Update(0, 3, 0, -1);
+			GC_UPDATEITEM gone = ItemTests.Update((int)ItemPack.Type.TYPE_BACKPACK, 3, 0, -1);
 			Push(gone);
 			RunUntil(() => null == GameManager.PlayerDataPool.BackPack.GetItemByGuid(7001));
 			tips.OnClickSale();

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using Games.Item;
 using ProtobufPacket;
 using Xunit;
 
@@ -39,7 +40,7 @@ namespace Games.Tests
 			Frames();
 			Assert.Empty(refine);
 			GC_UPDATEITEM stones = new GC_UPDATEITEM();
-			stones.packtype = 0;
+			stones.packtype = (int)ItemPack.Type.TYPE_BACKPACK;
 			stones.packindex = 0;
 			stones.item = new _ITEM { guid = 9001, dataid = 16000, stackcount = 3 };
 			Push(stones);

@@ -1,4 +1,6 @@
 using System.Collections.Generic;
+using Games.GlobeDefine;
+using Games.Item;
 using ProtobufPacket;
 using UnityEngine;
 using Xunit;
@@ -23,9 +25,9 @@ namespace Games.Tests
 			vigour.CastingLevel.Add(3);
 			vigour.IsActive.Add(true);
 			Push(vigour);
-			Push(ItemTests.Update(1, 9, 220, 2009));
-			Push(ItemTests.Update(0, 0, 221, 2010));
-			Push(ItemTests.Update(0, 1, 222, 2011));
+			Push(ItemTests.Update((int)ItemPack.Type.TYPE_EQUIPPACK, (int)EquipPackSlot.Slot_TALISMAN, 220, 2009));
+			Push(ItemTests.Update((int)ItemPack.Type.TYPE_BACKPACK, 0, 221, 2010));
+			Push(ItemTests.Update((int)ItemPack.Type.TYPE_BACKPACK, 1, 222, 2011));
 			PlayerData data = GameManager.PlayerDataPool;
 			RunUntil(() => null != data.TalismanVigourList.GetTalismanVigourItem(2009) && data.BackPack.GetItem(1).IsValid());
 
