@@ -1,4 +1,5 @@
 using System;
+using Games.GlobeDefine;
 using LitJson;
 
 /// <summary>
@@ -9,8 +10,8 @@ public class AutoPlayerData
 {
     public class AutoData
     {
-        public int m_AutoHpID = 8100;               // 自动吃的HP药
-        public int m_AutoMpID = 8150;               // 自动吃的MP药
+        public int m_AutoHpID = GlobeVar.HPSTORE_DATAID;   // 自动吃的HP药
+        public int m_AutoMpID = GlobeVar.MPSTORE_DATAID;   // 自动吃的MP药
         public int m_AutoHpPercent = 50;            // HP低于此百分比时吃药
         public int m_AutoMpPercent = 50;
         public int m_AutoFollowTeam = 1;            // 1: 队长召集时自动跟随
