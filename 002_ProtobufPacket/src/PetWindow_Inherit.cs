@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using Games.Table;
 using Games.Item;
+using Games.GlobeDefine;
 using Games.LogicObj;
 
 public class PetWindow_Inherit : MonoBehaviour
@@ -156,7 +157,7 @@ public class PetWindow_Inherit : MonoBehaviour
     {
         // The item count is shown against a need of 1. Both the inherit and the confirm checks
         // require at least one of this same item id.
-        int num = GameManager.PlayerDataPool.BackPack.GetItemCountByDataId(15360);
+        int num = GameManager.PlayerDataPool.BackPack.GetItemCountByDataId(GlobeVar.FELLOW_INHERIT_ITEM_ID);
         m_ItemNumLabel.text = string.Format("{0}/{1}", num, 1);
     }
 
@@ -227,7 +228,7 @@ public class PetWindow_Inherit : MonoBehaviour
         // Before opening the shop, the page is searched for the inherit item by name. The pet tab
         // and the selected fellow are also stored, so the pet window can reopen on this page
         // afterwards.
-        YuanBaoShopWindow.SetDefaultSearchWords(new Item() { DataID = 15360 }.GetName());
+        YuanBaoShopWindow.SetDefaultSearchWords(new Item() { DataID = GlobeVar.FELLOW_INHERIT_ITEM_ID }.GetName());
         ShoppingMallController.ShowShangCheng(ShoppingMallController.FromType.NONE);
         PetController.s_tabpage = PetController.TABPAGE.INHERIT;
         if (m_CurFellow != null)
@@ -273,7 +274,7 @@ public class PetWindow_Inherit : MonoBehaviour
             Utils.CentreNotice(8176, false);
             return;
         }
-        int num = GameManager.PlayerDataPool.BackPack.GetItemCountByDataId(15360);
+        int num = GameManager.PlayerDataPool.BackPack.GetItemCountByDataId(GlobeVar.FELLOW_INHERIT_ITEM_ID);
 
         if (num <= 0)
         {
@@ -485,7 +486,7 @@ public class PetWindow_Inherit : MonoBehaviour
                 return;
             }
         }
-        int num = GameManager.PlayerDataPool.BackPack.GetItemCountByDataId(15360);
+        int num = GameManager.PlayerDataPool.BackPack.GetItemCountByDataId(GlobeVar.FELLOW_INHERIT_ITEM_ID);
 
         if (num <= 0)
         {
