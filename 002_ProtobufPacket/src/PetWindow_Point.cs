@@ -1,5 +1,6 @@
 using UnityEngine;
 using System;
+using Games.GlobeDefine;
 using Games.LogicObj;
 
 public class PetWindow_Point : MonoBehaviour {
@@ -274,11 +275,11 @@ public class PetWindow_Point : MonoBehaviour {
         // A temporary item with only its data id set. It is used just to show the reset item's
         // icon, name and tip.
         Games.Item.Item item = new Games.Item.Item();
-        item.DataID = 15051;
+        item.DataID = GlobeVar.FELLOW_RESET_ITEM_ID;
         m_ResetItem.Init_Item(item, new KnapsackItem.Click(KnapsackItem.ClickOpenInfoTips), false, string.Empty, false, false, false);
 
         m_ResetItemName.text = item.GetName();
-        int num = GameManager.PlayerDataPool.BackPack.GetItemCountByDataId(15051);
+        int num = GameManager.PlayerDataPool.BackPack.GetItemCountByDataId(GlobeVar.FELLOW_RESET_ITEM_ID);
         // The owned count is formatted together with the fixed 1 that one reset needs.
         m_ResetItemNum.text = StrDictionary.GetClientDictionaryString("#{73}", num, 1);
     }
@@ -570,7 +571,7 @@ public class PetWindow_Point : MonoBehaviour {
 
     public void OnClickBuyResetItem()//购买洗点道具
     {
-        YuanBaoShopWindow.SetDefaultSearchWords(new Games.Item.Item(){DataID = 15051}.GetName());
+        YuanBaoShopWindow.SetDefaultSearchWords(new Games.Item.Item(){DataID = GlobeVar.FELLOW_RESET_ITEM_ID}.GetName());
         ShoppingMallController.ShowShangCheng();
         // The tab and selected pet are stored so the pet window can reopen on this page after the
         // mall closes.
