@@ -388,9 +388,9 @@ public class PetWindow_Common : MonoBehaviour
         }
 
         // 判断有没有道具
-        if (GameManager.PlayerDataPool.BackPack.GetItemCountByDataId(15350) <= 0)
+        if (GameManager.PlayerDataPool.BackPack.GetItemCountByDataId(GlobeVar.FELLOW_FLY_ITEM_ID) <= 0)
         {
-            int iItemId = 15350;
+            int iItemId = GlobeVar.FELLOW_FLY_ITEM_ID;
             MessageBoxController.OpenOKCancelBox(7978, -1, delegate() { this.OnClickFellowFlyBuyItemOk(iItemId); });
             return;
         }
@@ -401,7 +401,7 @@ public class PetWindow_Common : MonoBehaviour
     // 弹出窗口
     public void OnClickFellowFlyBuyItemOk(int itemId)
     {
-        YuanBaoShopWindow.SetDefaultSearchWords(new Item() { DataID = 15350 }.GetName());
+        YuanBaoShopWindow.SetDefaultSearchWords(new Item() { DataID = GlobeVar.FELLOW_FLY_ITEM_ID }.GetName());
 
         ShoppingMallController.ShowShangCheng();
 
