@@ -1,5 +1,6 @@
 using UnityEngine;
 using Games.Table;
+using Games.GlobeDefine;
 using Games.LogicObj;
 using Games.Item;
 
@@ -99,7 +100,7 @@ public class PetWindow_Star : MonoBehaviour
 	{
 		if (m_CurFellow != null)
 		{
-			int curNum = GameManager.PlayerDataPool.BackPack.GetItemCountByDataId(15300);
+			int curNum = GameManager.PlayerDataPool.BackPack.GetItemCountByDataId(GlobeVar.FELLOW_STAR_ITEM_ID);
 			int needNum = m_CurFellow.GetStarNeedItemNum();
 			m_StarItemCurNum.text = StrDictionary.GetClientDictionaryString("#{861}", curNum, needNum);
 			m_NeedCoin.text = StrDictionary.GetClientDictionaryString("#{833}", m_CurFellow.GetStarNeedSilverCoinNum());
@@ -265,7 +266,7 @@ public class PetWindow_Star : MonoBehaviour
 	public void OnClickBuyStarItem()
 	{
 		Item item = new Item();
-		item.DataID = 15300;		
+		item.DataID = GlobeVar.FELLOW_STAR_ITEM_ID;		
 		YuanBaoShopWindow.SetDefaultSearchWords(item.GetName());
 
 		ShoppingMallController.ShowShangCheng(ShoppingMallController.FromType.NONE);
