@@ -720,9 +720,9 @@ public class PetWindow_IllusionCommon : MonoBehaviour
         }
         if (m_CurSelectMainFellow.IllusionID != -1 && m_CurSelectMainFellow.IllusionLv != -1)
         {
-            // Item 14999 is consumed to undo an illusion; its table name is shown in the confirm
-            // text.
-            Tab_CommonItem tbCommItem = TableManager.GetCommonItemByID(14999, 0);
+            // The illusion reset item is consumed to undo an illusion; its table name is shown in the
+            // confirm text.
+            Tab_CommonItem tbCommItem = TableManager.GetCommonItemByID(GlobeVar.FELLOW_ILLUSION_RESET_ITEM_ID, 0);
             if(tbCommItem == null)
             {
                 return;
@@ -740,7 +740,7 @@ public class PetWindow_IllusionCommon : MonoBehaviour
 
         // The item count is checked again on confirm; without it, the player is offered the shop
         // instead of a request being sent.
-        if (GameManager.PlayerDataPool.BackPack.GetItemCountByDataId(14999) < 1)
+        if (GameManager.PlayerDataPool.BackPack.GetItemCountByDataId(GlobeVar.FELLOW_ILLUSION_RESET_ITEM_ID) < 1)
         {
             MessageBoxController.OpenOKCancelBox(StrDictionary.GetDicByID(8636), string.Empty, OnClickBuy);
             return;
@@ -752,9 +752,10 @@ public class PetWindow_IllusionCommon : MonoBehaviour
     }
     public void OnClickBuy()
     {
-        // A throwaway Item is built only to get the display name of 14999 for the shop search box.
+        // A throwaway Item is built only to get the display name of the illusion reset item for the
+        // shop search box.
         Games.Item.Item item = new Games.Item.Item();
-        item.DataID = 14999;
+        item.DataID = GlobeVar.FELLOW_ILLUSION_RESET_ITEM_ID;
         YuanBaoShopWindow.SetDefaultSearchWords(item.GetName());
         ShoppingMallController.ShowShangCheng(ShoppingMallController.FromType.NONE);
         // These two lines make the pet window open again on the illusion tab once the shop UI has
