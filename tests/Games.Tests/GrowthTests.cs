@@ -6,7 +6,7 @@ using Xunit;
 namespace Games.Tests
 {
 	// Growth: fashions, fellows.
-	public class GrowthJobTests : LoggedInTest
+	public class GrowthTests : LoggedInTest
 	{
 		[Fact]
 		public void UnownedFashionIsListedDisabled()
