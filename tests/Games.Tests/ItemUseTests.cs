@@ -7,7 +7,7 @@ using Xunit;
 namespace Games.Tests
 {
 	// Items: crafting in the qian kun dai, inheriting between equipments, using box keys.
-	public class ItemJobTests : LoggedInTest
+	public class ItemUseTests : LoggedInTest
 	{
 		void PushItem(int index, ulong guid, int dataId, int count, params int[] dynamic)
 		{
