@@ -10,7 +10,7 @@ using Xunit;
 namespace Games.Tests
 {
 	/// <summary>
-	/// A job's test starts as a new user would: the launch scene, the login, a new role "Tester" and
+	/// Each test starts as a new user would: the launch scene, the login, a new role "Tester" and
 	/// the server's first scene. Then it pushes server packets from the stand-in server, works the
 	/// windows' own methods, and catches the client's packets at the server.
 	/// </summary>
