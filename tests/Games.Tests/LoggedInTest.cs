@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using GameServer;
+using Games.GlobeDefine;
 using Network;
 using UnityEngine;
 using UnityEngine.SceneManagement;
@@ -9,7 +10,7 @@ using Xunit;
 namespace Games.Tests
 {
 	/// <summary>
-	/// A job's test starts as a new user would: the launch scene, the login, a new role "Tester" and
+	/// Each test starts as a new user would: the launch scene, the login, a new role "Tester" and
 	/// the server's first scene. Then it pushes server packets from the stand-in server, works the
 	/// windows' own methods, and catches the client's packets at the server.
 	/// </summary>
@@ -56,7 +57,7 @@ namespace Games.Tests
 			LoginData.m_bPlayCreateFenXiangnvProTV = true;
 			AndroidHelper.Settings["getServerListPath"] = Program.WriteServerList(port);
 			Scenes.Register();
-			SceneManager.LoadScene(0);
+			SceneManager.LoadScene((int)SCENE_DEFINE.SCENE_LAUNCH);
 			RunUntil(() => null != LoginController.Instance() && LoginController.Instance().isActiveAndEnabled);
 			EngineLoop.RunFrames(2);
 			return LoginController.Instance();
