@@ -257,7 +257,6 @@ public partial class Family
         FamilyNotice = info.familyNotice;
         CreatDay = info.creatDay;
         MinFriendPointValue = info.minFriendpointvalue;
-        m_formalNum = 0;
         OpenRecuit = info.openRecuit;
         RecuitCombat = info.recuitCombat;
 
@@ -300,7 +299,6 @@ public partial class Family
             if (info.memberJob.Count > i)
             {
                 member.Job = info.memberJob[i];
-                m_formalNum++;
             }
             if (info.memberLastLogout.Count > i) member.LastLogout = info.memberLastLogout[i];
             if (info.memberProf.Count > i) member.Profession = info.memberProf[i];

@@ -169,8 +169,6 @@ public class SwordTeam
 		Group = info.nGroup;
 		PlaceInGroup = info.nPlaceInGroup;
 
-		m_formalNum = 0;
-
 		for(int i = 0; i < info.memberGuid.Count; ++i)
 		{
             ulong memberGuid = info.memberGuid[i];
@@ -193,7 +191,6 @@ public class SwordTeam
 			
 			if(info.memberJob.Count > i) {
 				member.Job = info.memberJob[i];
-				m_formalNum++;
 			}
 			
 			if(info.memberLastLogout.Count > i)
@@ -279,7 +276,6 @@ public class SwordTeam
 		SwordTeamScore = info.swordteamScore;
 		Group = info.nGroup;
 		PlaceInGroup = info.nPlaceInGroup;
-		m_formalNum = 0;
 
 		for(int i = 0; i < info.memberGuid.Count; ++i)
 		{
@@ -303,7 +299,6 @@ public class SwordTeam
 			
 			if(info.memberJob.Count > i) {
 				member.Job = info.memberJob[i];
-				m_formalNum++;
 			}
 			
 			if(info.memberLastLogout.Count > i)
