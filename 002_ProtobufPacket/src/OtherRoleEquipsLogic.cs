@@ -187,6 +187,10 @@ public class OtherRoleEquipsLogic : MonoBehaviour
              {
                  m_ModelFakeObj.ChangeFaceVisual(FaceId);
              }
+             if (AvatarInfo.m_HairId != m_ModelFakeObj.FakeAvatar.HairId)
+             {
+                 m_ModelFakeObj.ChangeHairVisual(HairId);
+             }
              if (AvatarInfo.m_WeaponId != m_ModelFakeObj.FakeAvatar.WeaponId)
              {
                  m_ModelFakeObj.ChangeWeaponVisual(WeaponId);
@@ -197,8 +201,8 @@ public class OtherRoleEquipsLogic : MonoBehaviour
 
              }
 
-             // Refine is reapplied if either hand's effect differs. Hair and polish effects are
-             // not compared on reuse.
+             // Refine is reapplied if either hand's effect differs. Polish effects are not
+             // compared on reuse.
              if (AvatarInfo.m_WeaponRefineEffect_RHand != m_ModelFakeObj.FakeAvatar.WeaponRefineEffect_RHand ||
                 AvatarInfo.m_WeaponRefineEffect_LHand != m_ModelFakeObj.FakeAvatar.WeaponRefineEffect_LHand)
              {

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using Games.GlobeDefine;
+using Games.LogicObj;
 using Games.Mission;
 using ProtobufPacket;
 using UnityEngine;
@@ -242,6 +243,28 @@ namespace Games.Tests
 			OtherRoleViewController view = OtherRoleViewController.Instance();
 			Assert.Equal("500/1000", view.m_AttrInfos.m_CombatAttrValueLable[0].text);
 			Assert.Equal("77", view.m_AttrInfos.m_CombatAttrValueLable[3].text);
+		}
+
+		[Fact]
+		public void ViewingASecondRoleShowsItsHairOnThePreview()
+		{
+			TestTables.Rows("ProfessionConfig_FakeObject", TestTables.Row("ProfessionConfig_FakeObject", "ID=1", "PLAYERFAKEOBJID1=7"));
+			TestTables.Rows("FakeObject", TestTables.Row("FakeObject", "ID=7"));
+			TestTables.Rows("ItemVisual", TestTables.Row("ItemVisual", "ID=30", "AVATARMODELID_MALE2=301"), TestTables.Row("ItemVisual", "ID=31", "AVATARMODELID_MALE2=311"));
+			GC_RET_VIEWOTHERROLEINFO info = new GC_RET_VIEWOTHERROLEINFO { playername = "Other", HairId = 30 };
+			info.roleviewinfo = new _ROLEVIEWINFO { Level = 40, profession = 1 };
+			Push(info);
+			RunUntil(() => UIManager.IsWindowOpen(UIInfo.ViewOtherPlayerRoot));
+			OtherRoleEquipsLogic equips = OtherRoleViewController.Instance().m_equipInfos;
+			RunUntil(() => null != equips.m_FakeObjSpin.target);
+			Obj_Fake preview = equips.m_FakeObjSpin.target.GetComponent<Obj_Fake>();
+			Assert.Equal(301, preview.FakeAvatar.HairId);
+
+			info.playername = "Second";
+			info.HairId = 31;
+			Push(info);
+			RunUntil(() => "Second" == equips.m_PlayerName.text);
+			Assert.Equal(311, preview.FakeAvatar.HairId);
 		}
 	}
 }
