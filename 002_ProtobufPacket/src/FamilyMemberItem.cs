@@ -247,6 +247,11 @@ public class FamilyMemberItem : MonoBehaviour
             {
                 m_ModelFakeObj.ChangeWeaponRefineVisual(data.WeaponRefineEffect);
             }
+            if (tempInfo.m_WeaponPolishEffect_RHand != m_ModelFakeObj.FakeAvatar.WeaponPolishEffect_RHand ||
+                tempInfo.m_WeaponPolishEffect_LHand != m_ModelFakeObj.FakeAvatar.WeaponPolishEffect_LHand)
+            {
+                m_ModelFakeObj.ChangeWeaponPolishVisual(data.WeaponPolishVisual);
+            }
             if (tempInfo.m_BodyColorEffect != m_ModelFakeObj.FakeAvatar.BodyColorEffect)
             {
                 m_ModelFakeObj.ChangeBodyColorEffectVisual(data.BodyColorEffectVisual);

@@ -201,12 +201,17 @@ public class OtherRoleEquipsLogic : MonoBehaviour
 
              }
 
-             // Refine is reapplied if either hand's effect differs. Polish effects are not
-             // compared on reuse.
+             // Refine is reapplied if either hand's effect differs.
              if (AvatarInfo.m_WeaponRefineEffect_RHand != m_ModelFakeObj.FakeAvatar.WeaponRefineEffect_RHand ||
                 AvatarInfo.m_WeaponRefineEffect_LHand != m_ModelFakeObj.FakeAvatar.WeaponRefineEffect_LHand)
              {
                  m_ModelFakeObj.ChangeWeaponRefineVisual(WeaponRefineVisual);
+             }
+
+             if (AvatarInfo.m_WeaponPolishEffect_RHand != m_ModelFakeObj.FakeAvatar.WeaponPolishEffect_RHand ||
+                AvatarInfo.m_WeaponPolishEffect_LHand != m_ModelFakeObj.FakeAvatar.WeaponPolishEffect_LHand)
+             {
+                 m_ModelFakeObj.ChangeWeaponPolishVisual(WeaponPolishVisual);
              }
 
              if (AvatarInfo.m_BodyColorEffect != m_ModelFakeObj.FakeAvatar.BodyColorEffect) 
