@@ -32,16 +32,14 @@ public class GC_TELEMOVE_Handler
             objChar.IsMoveToNoFaceTo = true;
         }
 
-        // Only the main player is moved here; any auto-move path is cancelled first so it cannot
-        // pull the player back.
+        // The main player's auto-move path is cancelled first so it cannot pull the player back.
         if (objChar.IsMainPlayer())
         {
             AutoMove autoMove = objChar.GetComponent<AutoMove>();
             if (autoMove != null)
                 autoMove.ResetAutoMove();
-
-            objChar.MoveTo(targetPos);
         }
+        objChar.MoveTo(targetPos);
 
         //播放移动动作
         if (packet.has_animaId && objChar.AnimLogic != null)

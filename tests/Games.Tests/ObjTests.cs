@@ -56,6 +56,23 @@ namespace Games.Tests
 		}
 
 		[Fact]
+		public void TeleMoveMovesACharacterThatIsNotTheMainPlayer()
+		{
+			EngineLoop.Reset();
+			ObjManager.CleanPools();
+			Obj_Char npc = ObjManager.NewCharacterObj(OBJ_TYPE.OBJ_NPC, Data(5, 0f, 0f));
+			ProtobufPacket.GC_TELEMOVE packet = new ProtobufPacket.GC_TELEMOVE();
+			packet.objId = 5;
+			packet.targetPosX = 2f;
+			packet.targetPosZ = 0f;
+
+			GC_TELEMOVE_Handler.ReceivePacket(packet);
+			EngineLoop.RunFor(1f);
+
+			Assert.Equal(new Vector3(2f, 0f, 0f), npc.Position);
+		}
+
+		[Fact]
 		public void ChainLightningHangsUnderTheCasterAndPointsAtItsTarget()
 		{
 			EngineLoop.Reset();
