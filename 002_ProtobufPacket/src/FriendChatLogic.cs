@@ -335,21 +335,6 @@ public class FriendChatLogic : MonoBehaviour
             return;
         }
 
-		// Our own echoed message shows the receiver's name; an incoming message shows the sender's
-		// name.
-		if (item.SenderGuid == mainPlayer.GUID.ToString())
-		{
-			m_TargetPlayerName.text = item.ReceiverName;
-		}
-		else
-		{
-			m_TargetPlayerName.text = item.SenderName;
-			if (0 <= item.SenderProfession && item.SenderProfession < 5)
-			{
-				m_PlayerProfession.spriteName = Utils.GetProfessionIconName(item.SenderProfession);
-			}
-		}
-		
         if (null != m_friendRelationInfo)
         {
             // A message that is neither from the current partner nor from us belongs to another
@@ -369,6 +354,21 @@ public class FriendChatLogic : MonoBehaviour
             }
         }
 
+		// Our own echoed message shows the receiver's name; an incoming message shows the sender's
+		// name.
+		if (item.SenderGuid == mainPlayer.GUID.ToString())
+		{
+			m_TargetPlayerName.text = item.ReceiverName;
+		}
+		else
+		{
+			m_TargetPlayerName.text = item.SenderName;
+			if (0 <= item.SenderProfession && item.SenderProfession < 5)
+			{
+				m_PlayerProfession.spriteName = Utils.GetProfessionIconName(item.SenderProfession);
+			}
+		}
+		
         AddNewChat(item);
 
         if (null != m_ChatItemTable.GetComponent<UITable>())

@@ -63,6 +63,20 @@ namespace Games.Tests
 			Assert.False(page.m_OtherPersonalSpace.gameObject.activeSelf);
 		}
 
+		[Fact]
+		public void APersonalMessageFromAnotherPlayerLeavesTheOpenChatsHeaderOnItsPartner()
+		{
+			Push(new GC_ADDFRIEND { guid = 201, Name = "Alice", Prof = 1 });
+			UIManager.ShowUI(UIInfo.SocialRoot);
+			RunUntil(() => null != RelationController.Instance());
+			RelationController.Instance().OpenChat(GameManager.PlayerDataPool.FriendList.GetTargetFriendInfo(201));
+			FriendChatLogic chat = RelationController.Instance().m_FriendChat;
+
+			Push(new GC_CHAT_PERSONAL { SenderGuid = 202, SenderName = "Bob", SenderProfession = 2, ReciverGuid = ObjManager.MainPlayer.GUID, Content = "hi" });
+			Assert.Equal("Alice", chat.m_TargetPlayerName.text);
+			Assert.Equal(Utils.GetProfessionIconName(1), chat.m_PlayerProfession.spriteName);
+		}
+
 		static GC_PLAYER_PERSONALSPACEINFO_RET Space(ulong guid, string name, uint points)
 		{
 			return new GC_PLAYER_PERSONALSPACEINFO_RET { guid = guid, Name = name, RelationPoint = points, TextSign = "", LittleHeadPicName = "", Birthday = "", PersonalLocation = "" };
