@@ -55,9 +55,6 @@ public class FamilyRecruitLogic : MonoBehaviour
 
 	public void InitView()
 	{
-		//设置开关状态
-		m_on_off.value = GameManager.PlayerDataPool.FamilyInfo.OpenRecuit;
-		SetOnOffPic(GameManager.PlayerDataPool.FamilyInfo.OpenRecuit);
 		//设置需要的战力
 		m_needCombat.text = "" + GameManager.PlayerDataPool.FamilyInfo.RecuitCombat;
 		//设置当前可招人员战力
@@ -83,6 +80,10 @@ public class FamilyRecruitLogic : MonoBehaviour
 				professionValue[i] = needProList[i];
 			}
 		}
+		//设置开关状态
+		openFlag = m_on_off.value != GameManager.PlayerDataPool.FamilyInfo.OpenRecuit;
+		m_on_off.value = GameManager.PlayerDataPool.FamilyInfo.OpenRecuit;
+		SetOnOffPic(GameManager.PlayerDataPool.FamilyInfo.OpenRecuit);
 
 		m_panel.SetActive(false);
 	}
@@ -259,8 +260,8 @@ public class FamilyRecruitLogic : MonoBehaviour
 		}
 		
 		openRecruit = m_on_off.value;
-		// openFlag swallows the first call; the toggle fires once when InitView sets its value,
-		// and that must not open a confirmation box.
+		// openFlag swallows the call the toggle makes when InitView changes its value; that must
+		// not open a confirmation box.
 		if (openFlag)
 		{
 			openFlag = false;

@@ -41,5 +41,25 @@ namespace Games.Tests
 			Assert.Equal(new ulong[] { me, 1001 }, family.FamilyMemberList.Keys);
 			Assert.Equal(1002ul, Assert.Single(family.FamilyReserveMemberList).Key);
 		}
+
+		[Fact]
+		public void TheChiefsFirstSwitchOfAnOpenRecruitmentAsksToCloseIt()
+		{
+			GC_FAMILY_RET_INFO info = new GC_FAMILY_RET_INFO { familyGuid = 500, familyName = "Clan", familyChiefGuid = ObjManager.MainPlayer.GUID, familyNotice = "", familyColor = "", openRecuit = true };
+			info.recuitProfession.AddRange(new[] { true, false, false, false, false });
+			Push(info);
+			// The recruit page of the family window, built here with its switch wired as the window wires it.
+			FamilyRecruitLogic page = Child<FamilyRecruitLogic>(null, "Recruit");
+			EventDelegate.Add(page.m_on_off.onChange, page.On_OffChange);
+			Frames();
+
+			Click(page.m_on_off);
+			Frames(3);
+			Assert.True(UIManager.IsWindowOpen(UIInfo.MessageBox));
+			// Cancelled, the next family info puts the switch back without asking again.
+			MessageBoxController.Instance().OnClickCancel();
+			Push(info);
+			Assert.False(UIManager.IsWindowOpen(UIInfo.MessageBox));
+		}
 	}
 }
