@@ -675,10 +675,6 @@ public partial class Family
             if (info.memberJob.Count > i)
             {
                 member.Job = info.memberJob[i];
-                // The union message also adds to the own guild's formal member count and never
-                // resets it, so each union update raises the value further until the next
-                // own-guild update or CleanUp.
-                m_formalNum++;
             }
             if (info.memberLastLogout.Count > i) member.LastLogout = info.memberLastLogout[i];
             if (info.memberProf.Count > i) member.Profession = info.memberProf[i];

@@ -61,5 +61,22 @@ namespace Games.Tests
 			Push(info);
 			Assert.False(UIManager.IsWindowOpen(UIInfo.MessageBox));
 		}
+
+		[Fact]
+		public void TheAlliedGuildsMembersLeaveTheOwnFormalCountAlone()
+		{
+			GC_FAMILY_RET_INFO info = new GC_FAMILY_RET_INFO { familyGuid = 500, familyName = "Clan", familyChiefGuid = ObjManager.MainPlayer.GUID, familyNotice = "", familyColor = "" };
+			info.memberGuid.AddRange(new ulong[] { ObjManager.MainPlayer.GUID, 1001 });
+			info.memberName.AddRange(new[] { "Tester", "Bob" });
+			info.memberJob.AddRange(new[] { 0, 1 });
+			Push(info);
+			GC_FAMILYUNION_RET_INFO union = new GC_FAMILYUNION_RET_INFO { familyGuid = 600, familyName = "Ally", familyChiefGuid = 2001 };
+			union.memberGuid.AddRange(new ulong[] { 2001, 2002 });
+			union.memberName.AddRange(new[] { "Dan", "Eve" });
+			union.memberJob.AddRange(new[] { 0, 1 });
+			Push(union);
+			Assert.Equal(2, GameManager.PlayerDataPool.FamilyInfo.FamilyUnionMemberList.Count);
+			Assert.Equal(2, GameManager.PlayerDataPool.FamilyInfo.FormalMemberCount);
+		}
 	}
 }
