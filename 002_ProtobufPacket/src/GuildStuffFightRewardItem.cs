@@ -78,7 +78,7 @@ public class GuildStuffFightRewardItem : MonoBehaviour
         int itemIconCount = 0;
         if (itemIconCount < itemIcons.Length && tabPlayerAward.BindYuanBao > 0)
         {
-            itemIcons[itemIconCount].Init_Money((int)ER_YB_Silver.HISILVER, tabPlayerAward.BindYuanBao, KnapsackItem.ClickOpenMoneyInfoTips);
+            itemIcons[itemIconCount].Init_Money((int)CURRENCY_TYPE.CURRENCY_TYPE_YUANBAO_BIND, tabPlayerAward.BindYuanBao, KnapsackItem.ClickOpenMoneyInfoTips);
             itemIcons[itemIconCount].gameObject.SetActive(true);
 
             itemIconCount++;
@@ -87,7 +87,7 @@ public class GuildStuffFightRewardItem : MonoBehaviour
 
         if (itemIconCount < itemIcons.Length && tabPlayerAward.Gold > 0)
         {
-            itemIcons[itemIconCount].Init_Money((int)ER_YB_Silver.GOLD, tabPlayerAward.Gold, KnapsackItem.ClickOpenMoneyInfoTips);
+            itemIcons[itemIconCount].Init_Money((int)CURRENCY_TYPE.CURRENCY_TYPE_GOLDCOIN, tabPlayerAward.Gold, KnapsackItem.ClickOpenMoneyInfoTips);
             itemIcons[itemIconCount].gameObject.SetActive(true);
 
             itemIconCount++;
@@ -95,7 +95,7 @@ public class GuildStuffFightRewardItem : MonoBehaviour
 
         if (itemIconCount < itemIcons.Length && tabPlayerAward.Silver > 0)
         {
-            itemIcons[itemIconCount].Init_Money((int)ER_YB_Silver.SILVER, tabPlayerAward.Silver, KnapsackItem.ClickOpenMoneyInfoTips);
+            itemIcons[itemIconCount].Init_Money((int)CURRENCY_TYPE.CURRENCY_TYPE_SILVERCOIN, tabPlayerAward.Silver, KnapsackItem.ClickOpenMoneyInfoTips);
             itemIcons[itemIconCount].gameObject.SetActive(true);
 
             itemIconCount++;

@@ -86,6 +86,15 @@ namespace Games.Tests
 			Assert.Equal("GuildReward", reward.m_tabController.GetHighlightTab().name);
 			Assert.Equal(1, reward.objRewardGrid.transform.childCount);
 		}
+
+		[Fact]
+		public void PersonalRewardShowsBoundYuanbaoGoldAndSilverByTheirOwnIcons()
+		{
+			TestTables.Rows("GuildStuffFightPlayerAward", TestTables.Row("GuildStuffFightPlayerAward", "ID=1", "BINDYUANBAO=50", "GOLD=7", "SILVER=3"));
+			GuildStuffFightRewardItem item = Scenes.Page<GuildStuffFightRewardItem>(null, "Item");
+			item.InitSelfRewardItem(Games.Table.TableManager.GetGuildStuffFightPlayerAwardByID(1, 0));
+			Assert.Equal(new[] { "bangdingyuanbao", "jinbi", "yinbi" }, System.Array.ConvertAll(item.itemIcons, icon => icon.m_Icon.spriteName));
+		}
 	}
 
 	public class SwordTeamReplyTests : LoggedInTest
