@@ -647,6 +647,6 @@ public class KnapsackWindow : MonoBehaviour
             return;
         }
 
-        SoulBodyTipsController.Show(GameManager.PlayerDataPool.GetCurSoulBody(),true);
+        SoulBodyTipsController.Show(GameManager.PlayerDataPool.GetCurSoulBody(),true, ObjManager.MainPlayer.Profession);
     }
 }

@@ -28,6 +28,7 @@ public class OtherRoleViewController : MonoBehaviour
 
     SoulBody m_SoulBodyInfo = new SoulBody();
     int m_OtherRoleLevel = -1;
+    int m_OtherRoleProfession = -1;
 
     public enum OPEN_TYPE
     {
@@ -178,6 +179,7 @@ public class OtherRoleViewController : MonoBehaviour
         if (info.SoulBody.Count > 0)
         {
             m_OtherRoleLevel = info.roleviewinfo.Level;
+            m_OtherRoleProfession = info.roleviewinfo.profession;
             // Below the unlock level the button shows the lock and clears both sprites.
             if (m_OtherRoleLevel < Games.GlobeDefine.GlobeVar._GameConfig.m_OpenSoulBodyLevel)
             {
@@ -279,6 +281,6 @@ public class OtherRoleViewController : MonoBehaviour
             return;
         }
 
-        SoulBodyTipsController.Show(m_SoulBodyInfo, false);
+        SoulBodyTipsController.Show(m_SoulBodyInfo, false, m_OtherRoleProfession);
     }
 }

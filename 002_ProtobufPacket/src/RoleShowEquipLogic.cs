@@ -345,6 +345,6 @@ public class RoleShowEquipLogic : UIControllerBase<RoleShowEquipLogic>
             Utils.CentreNotice(3762);
             return;
         }
-        SoulBodyTipsController.Show(GameManager.PlayerDataPool.GetCurSoulBody(), true);
+        SoulBodyTipsController.Show(GameManager.PlayerDataPool.GetCurSoulBody(), true, ObjManager.MainPlayer.Profession);
     }
 }

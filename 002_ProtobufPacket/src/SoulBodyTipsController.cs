@@ -27,7 +27,7 @@ public class SoulBodyTipsController : MonoBehaviour
     /// <summary>
     /// When the feature is turned off in the game config, a notice is shown and the UI never opens.
     /// </summary>
-    public static void Show(SoulBody soulbody, bool bMainPlayer)
+    public static void Show(SoulBody soulbody, bool bMainPlayer, int nProfession)
     {
         if (!GlobeVar._GameConfig.m_IsOpenSoulBody)
         {//是否开启
@@ -35,10 +35,11 @@ public class SoulBodyTipsController : MonoBehaviour
             return;
         }
 
-        // Both arguments travel in one list; OnTipsShow needs exactly two entries in this order.
+        // The arguments travel in one list; OnTipsShow needs exactly three entries in this order.
         System.Collections.Generic.List<object> parator = new System.Collections.Generic.List<object>();
         parator.Add(soulbody);
         parator.Add(bMainPlayer);
+        parator.Add(nProfession);
         UIManager.ShowUI(UIInfo.YuanYingTips, OnTipsShow, parator);
     }
     public static void OnTipsShow(bool bSuccess, object param)
@@ -49,7 +50,7 @@ public class SoulBodyTipsController : MonoBehaviour
         }
 
         System.Collections.Generic.List<object> paratoer = param as System.Collections.Generic.List<object>;
-        if (paratoer == null || paratoer.Count != 2)
+        if (paratoer == null || paratoer.Count != 3)
         {
             return;
         }
@@ -61,14 +62,15 @@ public class SoulBodyTipsController : MonoBehaviour
         }
         // Direct cast: a second entry that is not a bool would throw here.
         bool bMainPlayer = (bool)paratoer[1];
+        int nProfession = (int)paratoer[2];
 
         if (Instance() != null)
         {
-            Instance().Init(soulbody, bMainPlayer);
+            Instance().Init(soulbody, bMainPlayer, nProfession);
         }
     }
 
-    public void Init(SoulBody soulbody, bool bMainPlayer)
+    public void Init(SoulBody soulbody, bool bMainPlayer, int nProfession)
     {
         if (soulbody == null)
         {
@@ -81,7 +83,7 @@ public class SoulBodyTipsController : MonoBehaviour
 
         //战斗力
         m_CombatValueLabel.text = StrDictionary.GetClientDictionaryString("#{8719}", 
-            SoulBodyTool.GetSoulBodyCombatValue(soulbody, ObjManager.MainPlayer.Profession)
+            SoulBodyTool.GetSoulBodyCombatValue(soulbody, nProfession)
             );
 
 

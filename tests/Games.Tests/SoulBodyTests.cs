@@ -108,5 +108,32 @@ namespace Games.Tests
 			Assert.Equal("200~300", window.m_ChooseNextMainRangeLabel.text);
 			UIManager.CloseUI(UIInfo.YuanYingRoot);
 		}
+
+		[Fact]
+		public void TipsOfAnotherPlayersSoulBodyRateItsCombatValueByThatPlayersProfession()
+		{
+			int other = 1 == ObjManager.MainPlayer.Profession ? 2 : 1;
+			TestTables.Rows("StrDictionary", "8719\tsoul body combat\t{0}");
+			TestTables.Rows("ProfessionConfig_All", TestTables.Row("ProfessionConfig_All", "ID=" + other, "COMBATVALUEREFIX=200"));
+			TestTables.Rows("SoulBody", TestTables.Row("SoulBody", "ID=1"));
+			TestTables.Rows("SoulBodyAttrLevel", TestTables.Row("SoulBodyAttrLevel", "ID=1", "MAXHP=100"));
+			// The test gives no model rows, so the view builds no model of the other player.
+			UIManager.ShowUI(UIInfo.ViewOtherPlayerRoot);
+			RunUntil(() => null != OtherRoleViewController.Instance());
+			OtherRoleViewController.Instance().m_equipInfos = null;
+			GC_RET_VIEWOTHERROLEINFO info = new GC_RET_VIEWOTHERROLEINFO { playername = "Other" };
+			info.roleviewinfo = new _ROLEVIEWINFO { Level = 40, profession = other };
+			_SOULBODY soulbody = new _SOULBODY { id = 1, isactive = true };
+			soulbody.attr.Add(new _SOULBODYATTR { isactive = true, level = 1, assistattrtype = -1 });
+			info.SoulBody.Add(soulbody);
+			Push(info);
+
+			Games.GlobeDefine.GlobeVar._GameConfig.m_IsOpenSoulBody = true;
+			OtherRoleViewController.Instance().OnSoulBodyClick();
+			Games.GlobeDefine.GlobeVar._GameConfig.m_IsOpenSoulBody = false;
+			RunUntil(() => null != SoulBodyTipsController.Instance());
+			// MaxHP 100 at 0.2 a point is 20, doubled by the other player's profession.
+			Assert.Equal("40", SoulBodyTipsController.Instance().m_CombatValueLabel.text);
+		}
 	}
 }
