@@ -255,12 +255,13 @@ namespace Games.Tests
 		}
 
 		[Fact]
-		public void ViewingASecondRoleShowsItsHairOnThePreview()
+		public void ViewingASecondRoleShowsItsHairAndWeaponPolishOnThePreview()
 		{
 			TestTables.Rows("ProfessionConfig_FakeObject", TestTables.Row("ProfessionConfig_FakeObject", "ID=1", "PLAYERFAKEOBJID1=7"));
 			TestTables.Rows("FakeObject", TestTables.Row("FakeObject", "ID=7"));
 			TestTables.Rows("ItemVisual", TestTables.Row("ItemVisual", "ID=30", "AVATARMODELID_MALE2=301"), TestTables.Row("ItemVisual", "ID=31", "AVATARMODELID_MALE2=311"));
-			GC_RET_VIEWOTHERROLEINFO info = new GC_RET_VIEWOTHERROLEINFO { playername = "Other", HairId = 30 };
+			TestTables.Rows("EffectVisual", TestTables.Row("EffectVisual", "ID=40", "TIANYIN1=401"), TestTables.Row("EffectVisual", "ID=41", "TIANYIN1=411"));
+			GC_RET_VIEWOTHERROLEINFO info = new GC_RET_VIEWOTHERROLEINFO { playername = "Other", HairId = 30, WeaponPolishVisual = 40 };
 			info.roleviewinfo = new _ROLEVIEWINFO { Level = 40, profession = 1 };
 			Push(info);
 			RunUntil(() => UIManager.IsWindowOpen(UIInfo.ViewOtherPlayerRoot));
@@ -268,33 +269,14 @@ namespace Games.Tests
 			RunUntil(() => null != equips.m_FakeObjSpin.target);
 			Obj_Fake preview = equips.m_FakeObjSpin.target.GetComponent<Obj_Fake>();
 			Assert.Equal(301, preview.FakeAvatar.HairId);
-
-			info.playername = "Second";
-			info.HairId = 31;
-			Push(info);
-			RunUntil(() => "Second" == equips.m_PlayerName.text);
-			Assert.Equal(311, preview.FakeAvatar.HairId);
-		}
-
-		[Fact]
-		public void ViewingASecondRoleShowsItsWeaponPolishOnThePreview()
-		{
-			TestTables.Rows("ProfessionConfig_FakeObject", TestTables.Row("ProfessionConfig_FakeObject", "ID=1", "PLAYERFAKEOBJID1=7"));
-			TestTables.Rows("FakeObject", TestTables.Row("FakeObject", "ID=7"));
-			TestTables.Rows("EffectVisual", TestTables.Row("EffectVisual", "ID=40", "TIANYIN1=401"), TestTables.Row("EffectVisual", "ID=41", "TIANYIN1=411"));
-			GC_RET_VIEWOTHERROLEINFO info = new GC_RET_VIEWOTHERROLEINFO { playername = "Other", WeaponPolishVisual = 40 };
-			info.roleviewinfo = new _ROLEVIEWINFO { Level = 40, profession = 1 };
-			Push(info);
-			RunUntil(() => UIManager.IsWindowOpen(UIInfo.ViewOtherPlayerRoot));
-			OtherRoleEquipsLogic equips = OtherRoleViewController.Instance().m_equipInfos;
-			RunUntil(() => null != equips.m_FakeObjSpin.target);
-			Obj_Fake preview = equips.m_FakeObjSpin.target.GetComponent<Obj_Fake>();
 			Assert.Equal(401, preview.FakeAvatar.WeaponPolishEffect_RHand);
 
 			info.playername = "Second";
+			info.HairId = 31;
 			info.WeaponPolishVisual = 41;
 			Push(info);
 			RunUntil(() => "Second" == equips.m_PlayerName.text);
+			Assert.Equal(311, preview.FakeAvatar.HairId);
 			Assert.Equal(411, preview.FakeAvatar.WeaponPolishEffect_RHand);
 		}
 	}
